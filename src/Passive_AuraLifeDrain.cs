@@ -1,0 +1,186 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// Aura that hooks LifeDrain into the after-damage handlers of each player or monster it reaches,
+/// so the attacker heals by a share of its ordinary physical damage.
+/// </summary>
+public class Passive_AuraLifeDrain : Passive_Aura
+{
+	/// <summary>
+	/// Fraction of physical attack value returned as health; 0.2 with 500 physical attack heals
+	/// 100.
+	/// </summary>
+	public float effectValue;
+
+	public Passive_AuraLifeDrain()
+	{
+	}
+
+	public override bool Init(Hero hero, HeroProfile profile)
+	{
+		bool result;
+		if (!base.Init(hero, profile))
+		{
+			result = false;
+		}
+		else
+		{
+			this.InitData();
+			result = true;
+		}
+		return result;
+	}
+
+	private void InitData()
+	{
+		if (this.skillData.readByFile)
+		{
+			SkillSettingParam skillSettingParam = null;
+			this.GetDataByType(SkillEffectParamType.ATTR_ENHANCE, ref skillSettingParam);
+			if (skillSettingParam != null)
+			{
+				// Only the first parameter of the ATTR_ENHANCE entry is read.
+				this.effectValue = (float)skillSettingParam.paramValueList[0];
+			}
+			else
+			{
+				Logger.LogError("Skill configuration does not have type ATTR_ENHANCE! Skill ID is: " + this.skillData.skillId);
+			}
+		}
+		else if (this.skillData.hasSetting)
+		{
+			// Without file data, the first value of the first setting group is the drain share.
+			this.effectValue = (float)this.skillData.settingData[0][0].value;
+		}
+		else
+		{
+			Logger.LogError("Skill has no configuration! skill id is: " + this.skillData.skillId);
+		}
+	}
+
+	protected override int ApplyToTarget(GameObject target)
+	{
+		PlayerAttackController playerAttackController = target.GetComponent<PlayerAttackController>();
+		MonsterAttackMoveController monsterAttackMoveController = target.GetComponentInChildren<MonsterAttackMoveController>();
+		Transform transform = null;
+		if (playerAttackController != null)
+		{
+			bool flag = false;
+			// Delegates built from the same method and instance compare equal, so this check keeps
+			// one LifeDrain per target even when the aura is applied repeatedly.
+			foreach (HurtDelegateInfo current in playerAttackController.hurtDelegateInfos)
+			{
+				if (current.dlg == new HurtDelegate(this.LifeDrain))
+				{
+					flag = true;
+					break;
+				}
+			}
+			if (!flag)
+			{
+				// transform stays null when the hook already exists, so AddBuffEffect receives
+				// null on repeat application.
+				transform = playerAttackController.transform;
+				HurtDelegateInfo item = HurtDelegateInfo.CreateInfo(new HurtDelegate(this.LifeDrain), HurtDelegateType.HDT_AfterDamage);
+				playerAttackController.hurtDelegateInfos.Add(item);
+			}
+		}
+		else if (monsterAttackMoveController != null)
+		{
+			bool flag2 = false;
+			foreach (HurtDelegateInfo current2 in monsterAttackMoveController.hurtDelegateInfo)
+			{
+				if (current2.dlg == new HurtDelegate(this.LifeDrain))
+				{
+					flag2 = true;
+					break;
+				}
+			}
+			if (!flag2)
+			{
+				transform = monsterAttackMoveController.transform;
+				HurtDelegateInfo item2 = HurtDelegateInfo.CreateInfo(new HurtDelegate(this.LifeDrain), HurtDelegateType.HDT_AfterDamage);
+				monsterAttackMoveController.hurtDelegateInfo.Add(item2);
+			}
+		}
+		// Runs for every target, including ones with neither controller.
+		base.AddBuffEffect(transform);
+		return 1;
+	}
+
+	protected override void RemoveFromTarget(GameObject target, int key)
+	{
+		if (target == null)
+		{
+			return;
+		}
+		PlayerAttackController playerAttackController = target.GetComponent<PlayerAttackController>();
+		MonsterAttackMoveController monsterAttackMoveController = target.GetComponentInChildren<MonsterAttackMoveController>();
+		Transform effectTransform = null;
+		if (playerAttackController != null)
+		{
+			foreach (HurtDelegateInfo current in playerAttackController.hurtDelegateInfos)
+			{
+				// Removal stops at the first match, and the break also avoids continuing to
+				// enumerate a list that has just been modified.
+				if (current.dlg == new HurtDelegate(this.LifeDrain))
+				{
+					playerAttackController.hurtDelegateInfos.Remove(current);
+					break;
+				}
+			}
+		}
+		else if (monsterAttackMoveController != null)
+		{
+			foreach (HurtDelegateInfo current2 in monsterAttackMoveController.hurtDelegateInfo)
+			{
+				if (current2.dlg == new HurtDelegate(this.LifeDrain))
+				{
+					monsterAttackMoveController.hurtDelegateInfo.Remove(current2);
+					break;
+				}
+			}
+		}
+		base.RemoveBuffEffect(effectTransform);
+	}
+
+	private void LifeDrain(HurtDelegateParame param)
+	{
+		// Skill hits give no healing; only ordinary attacks drain.
+		if (param.hurtInfo.hurtDetail.GetDetailType(HurtDetailType.HDT_SkillAttack))
+		{
+			return;
+		}
+		float num = param.hurtInfo.damageValueInfo.phyAtkValue;
+		num *= this.effectValue;
+		// The cast truncates toward zero, so shares below one point heal nothing.
+		int num2 = (int)num;
+		Health health = this.GetHealth(param.sender);
+		if (health != null && num2 > 0)
+		{
+			health.Recover(num2);
+		}
+	}
+
+	private Health GetHealth(GameObject obj)
+	{
+		if (obj == null)
+		{
+			Logger.LogError("HurtDelegateParame's sender is null!!");
+			return null;
+		}
+		Health health = obj.GetComponent<Health>();
+		// Monster controllers can sit on a child object, so the parent is tried for Health as
+		// well.
+		if (health == null && obj.transform.parent != null)
+		{
+			health = obj.transform.parent.GetComponent<Health>();
+		}
+		if (health == null)
+		{
+			Logger.LogError("Can not get Health component from GameObject!!");
+		}
+		return health;
+	}
+}

@@ -1,0 +1,541 @@
+namespace RESINFO
+{
+    using tsf4g_tdr_csharp;
+
+    /// <summary>
+    /// Record for one in-game event: an ID, a name, four linked effect IDs, trigger, rate and
+    /// unlock settings, a panel type, an icon name and a description. It goes to and from a binary
+    /// format and to readable text.
+    /// </summary>
+    public class EventData : tsf4g_csharp_interface
+    {
+        public static readonly uint BASEVERSION = 1;
+        public int[] BuffIDs;
+        public byte bPanelType;
+        public byte bTriggerPhase;
+        public uint dwID;
+        public uint dwUnlockLevel;
+        public int iPopRate;
+        public static readonly uint CURRVERSION = 1;
+        public byte[] szDesc;
+        public byte[] szIconName;
+        public byte[] szName;
+
+        public EventData()
+        {
+            // Array sizes are the caps that pack and unpack enforce, terminating zero included: 93
+            // bytes for the name and 256 bytes each for the icon name and the description.
+            this.szName = new byte[0x5d];
+            this.BuffIDs = new int[4];
+            this.szIconName = new byte[0x100];
+            this.szDesc = new byte[0x100];
+        }
+
+        public TdrError.ErrorType construct()
+        {
+            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            return tdr_NO_ERROR;
+        }
+
+        /// <summary>
+        /// Any non-empty buffer still ends in TDR_ERR_HAVE_NOT_SET_SIZEINFO. A null buffer is not
+        /// caught here.
+        /// </summary>
+        public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
+        {
+            if ((buffer.GetLength(0) == 0) || (size > buffer.GetLength(0)))
+            {
+                return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+            }
+            TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+            TdrError.ErrorType sizeInfo2 = this.getSizeInfo(srcBuf, ref sizeInfo);
+            return sizeInfo2;
+        }
+
+        public TdrError.ErrorType getSizeInfo(TdrReadBuf srcBuf, ref uint sizeInfo)
+        {
+            return TdrError.ErrorType.TDR_ERR_HAVE_NOT_SET_SIZEINFO;
+        }
+
+        public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+        {
+            if ((buffer == null) || (buffer.GetLength(0) == 0) || (size > buffer.GetLength(0)))
+            {
+                return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+            }
+            TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+            TdrError.ErrorType error = this.load(ref srcBuf, cutVer);
+            usedSize = srcBuf.getUsedSize();
+            return error;
+        }
+
+        /// <summary>
+        /// Reads the fixed-width layout, with byte-order conversion off: dwID, a 93-byte name
+        /// field, the four effect IDs, bTriggerPhase, iPopRate, dwUnlockLevel, bPanelType, then
+        /// 256-byte icon and description fields. Nothing here is length-prefixed, so this does not
+        /// read pack output.
+        /// </summary>
+        public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            srcBuf.disableEndian();
+            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            if ((cutVer == 0) || (CURRVERSION < cutVer))
+            {
+                cutVer = CURRVERSION;
+            }
+            if (BASEVERSION > cutVer)
+            {
+                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }
+            tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwID);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            int howMuch = 0x5d;
+            tdr_NO_ERROR = srcBuf.readCString(ref this.szName, howMuch);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            for (int i = 0; i < 4; i++)
+            {
+                tdr_NO_ERROR = srcBuf.readInt32(ref this.BuffIDs[i]);
+                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                {
+                    return tdr_NO_ERROR;
+                }
+            }
+            tdr_NO_ERROR = srcBuf.readUInt8(ref this.bTriggerPhase);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            tdr_NO_ERROR = srcBuf.readInt32(ref this.iPopRate);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwUnlockLevel);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            tdr_NO_ERROR = srcBuf.readUInt8(ref this.bPanelType);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            int num4 = 0x100;
+            tdr_NO_ERROR = srcBuf.readCString(ref this.szIconName, num4);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            int num5 = 0x100;
+            tdr_NO_ERROR = srcBuf.readCString(ref this.szDesc, num5);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            return tdr_NO_ERROR;
+        }
+
+        public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+        {
+            if ((buffer == null) || (buffer.GetLength(0) == 0) || (size > buffer.GetLength(0)))
+            {
+                return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+            }
+            TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
+            TdrError.ErrorType error = this.pack(ref destBuf, cutVer);
+            if (error == TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                buffer = destBuf.getBeginPtr();
+                usedSize = destBuf.getUsedSize();
+            }
+            return error;
+        }
+
+        /// <summary>
+        /// Wire order is dwID, name, four BuffIDs, bTriggerPhase, iPopRate, dwUnlockLevel,
+        /// bPanelType, icon name, then description. Each string is a uint32 length that counts the
+        /// trailing zero, followed by its bytes and that zero. unpack reads in exactly this order.
+        /// </summary>
+        public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
+        {
+            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            if ((cutVer == 0) || (CURRVERSION < cutVer))
+            {
+                cutVer = CURRVERSION;
+            }
+            if (BASEVERSION > cutVer)
+            {
+                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }
+            tdr_NO_ERROR = destBuf.writeUInt32(this.dwID);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            // Remembers where the name length goes. The four reserved bytes are overwritten once
+            // the name is written.
+            int usedSize = destBuf.getUsedSize();
+            tdr_NO_ERROR = destBuf.reserve(4);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            int num3 = destBuf.getUsedSize();
+            int length = TdrTypeUtil.cstrlen(this.szName);
+            // A name needs at most 92 characters so the zero still fits the 93-byte array.
+            if (length >= 0x5d)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+            }
+            tdr_NO_ERROR = destBuf.writeCString(this.szName, length);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            tdr_NO_ERROR = destBuf.writeUInt8(0);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            // For the name "Rush" the length is 4 + 1 = 5.
+            int num4 = destBuf.getUsedSize() - num3;
+            tdr_NO_ERROR = destBuf.writeUInt32((uint) num4, usedSize);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            for (int i = 0; i < 4; i++)
+            {
+                tdr_NO_ERROR = destBuf.writeInt32(this.BuffIDs[i]);
+                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                {
+                    return tdr_NO_ERROR;
+                }
+            }
+            tdr_NO_ERROR = destBuf.writeUInt8(this.bTriggerPhase);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            tdr_NO_ERROR = destBuf.writeInt32(this.iPopRate);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            tdr_NO_ERROR = destBuf.writeUInt32(this.dwUnlockLevel);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            tdr_NO_ERROR = destBuf.writeUInt8(this.bPanelType);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            // Same reserve-then-backfill pattern as the name, using its own offsets. The icon name
+            // is limited to 255 characters.
+            int num5 = destBuf.getUsedSize();
+            tdr_NO_ERROR = destBuf.reserve(4);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            int num6 = destBuf.getUsedSize();
+            int num7 = TdrTypeUtil.cstrlen(this.szIconName);
+            if (num7 >= 0x100)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+            }
+            tdr_NO_ERROR = destBuf.writeCString(this.szIconName, num7);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            tdr_NO_ERROR = destBuf.writeUInt8(0);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            int num8 = destBuf.getUsedSize() - num6;
+            tdr_NO_ERROR = destBuf.writeUInt32((uint) num8, num5);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            // Same reserve-then-backfill pattern for the description, also limited to 255
+            // characters.
+            int num9 = destBuf.getUsedSize();
+            tdr_NO_ERROR = destBuf.reserve(4);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            int num10 = destBuf.getUsedSize();
+            int num11 = TdrTypeUtil.cstrlen(this.szDesc);
+            if (num11 >= 0x100)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+            }
+            tdr_NO_ERROR = destBuf.writeCString(this.szDesc, num11);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            tdr_NO_ERROR = destBuf.writeUInt8(0);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            int num12 = destBuf.getUsedSize() - num10;
+            tdr_NO_ERROR = destBuf.writeUInt32((uint) num12, num9);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            return tdr_NO_ERROR;
+        }
+
+        public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
+        {
+            if ((buffer == null) || (buffer.GetLength(0) == 0) || (size > buffer.GetLength(0)))
+            {
+                return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+            }
+            TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
+            TdrError.ErrorType error = this.unpack(ref srcBuf, cutVer);
+            usedSize = srcBuf.getUsedSize();
+            return error;
+        }
+
+        /// <summary>
+        /// Reads the layout written by pack. Every string prefix is checked against the unread
+        /// input and the target array before copying. If a step fails, fields read earlier keep
+        /// their new values.
+        /// </summary>
+        public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
+        {
+            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            if ((cutVer == 0) || (CURRVERSION < cutVer))
+            {
+                cutVer = CURRVERSION;
+            }
+            if (BASEVERSION > cutVer)
+            {
+                return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
+            }
+            tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwID);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            uint num2 = 0;
+            tdr_NO_ERROR = srcBuf.readUInt32(ref num2);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            // The length must be at least 1 so that the index num2 - 1 below is valid.
+            if (num2 > srcBuf.getLeftSize())
+            {
+                return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+            }
+            if (num2 > this.szName.GetLength(0))
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+            }
+            if (1 > num2)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
+            }
+            tdr_NO_ERROR = srcBuf.readCString(ref this.szName, (int) num2);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            // The prefix must match the string exactly: the zero must be the last counted byte,
+            // with no zero before it.
+            if (this.szName[((int) num2) - 1] != 0)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+            }
+            int num3 = TdrTypeUtil.cstrlen(this.szName) + 1;
+            if (num2 != num3)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+            }
+            for (int i = 0; i < 4; i++)
+            {
+                tdr_NO_ERROR = srcBuf.readInt32(ref this.BuffIDs[i]);
+                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                {
+                    return tdr_NO_ERROR;
+                }
+            }
+            tdr_NO_ERROR = srcBuf.readUInt8(ref this.bTriggerPhase);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            tdr_NO_ERROR = srcBuf.readInt32(ref this.iPopRate);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwUnlockLevel);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            tdr_NO_ERROR = srcBuf.readUInt8(ref this.bPanelType);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            uint num4 = 0;
+            tdr_NO_ERROR = srcBuf.readUInt32(ref num4);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            if (num4 > srcBuf.getLeftSize())
+            {
+                return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+            }
+            if (num4 > this.szIconName.GetLength(0))
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+            }
+            if (1 > num4)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
+            }
+            tdr_NO_ERROR = srcBuf.readCString(ref this.szIconName, (int) num4);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            if (this.szIconName[((int) num4) - 1] != 0)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+            }
+            int num5 = TdrTypeUtil.cstrlen(this.szIconName) + 1;
+            if (num4 != num5)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+            }
+            uint num6 = 0;
+            tdr_NO_ERROR = srcBuf.readUInt32(ref num6);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            if (num6 > srcBuf.getLeftSize())
+            {
+                return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+            }
+            if (num6 > this.szDesc.GetLength(0))
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+            }
+            if (1 > num6)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
+            }
+            tdr_NO_ERROR = srcBuf.readCString(ref this.szDesc, (int) num6);
+            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return tdr_NO_ERROR;
+            }
+            if (this.szDesc[((int) num6) - 1] != 0)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+            }
+            int num7 = TdrTypeUtil.cstrlen(this.szDesc) + 1;
+            if (num6 != num7)
+            {
+                return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
+            }
+            return tdr_NO_ERROR;
+        }
+
+        public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
+        {
+            TdrVisualBuf destBuf = new TdrVisualBuf();
+            TdrError.ErrorType error = this.visualize(ref destBuf, indent, separator);
+            buffer = destBuf.getVisualBuf();
+            return error;
+        }
+
+        public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
+        {
+            TdrError.ErrorType error = TdrError.ErrorType.TDR_NO_ERROR;
+            error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwID]", "{0:d}", new object[] { this.dwID });
+            if (error != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return error;
+            }
+            error = TdrBufUtil.printString(ref destBuf, indent, separator, "[szName]", this.szName);
+            if (error != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return error;
+            }
+            // The four effect IDs are printed on a single line, closed by the separator, rather
+            // than one labelled line each.
+            error = TdrBufUtil.printArray(ref destBuf, indent, separator, "[BuffIDs]", (long) 4L);
+            if (error != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return error;
+            }
+            for (int i = 0; i < 4; i++)
+            {
+                error = destBuf.sprintf("{0:d}", new object[] { this.BuffIDs[i] });
+                if (error != TdrError.ErrorType.TDR_NO_ERROR)
+                {
+                    return error;
+                }
+            }
+            error = destBuf.sprintf("{0}", new object[] { separator });
+            if (error != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return error;
+            }
+            error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bTriggerPhase]", "{0:d}", new object[] { this.bTriggerPhase });
+            if (error != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return error;
+            }
+            error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iPopRate]", "{0:d}", new object[] { this.iPopRate });
+            if (error != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return error;
+            }
+            error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[dwUnlockLevel]", "{0:d}", new object[] { this.dwUnlockLevel });
+            if (error != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return error;
+            }
+            error = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[bPanelType]", "{0:d}", new object[] { this.bPanelType });
+            if (error != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return error;
+            }
+            error = TdrBufUtil.printString(ref destBuf, indent, separator, "[szIconName]", this.szIconName);
+            if (error != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return error;
+            }
+            error = TdrBufUtil.printString(ref destBuf, indent, separator, "[szDesc]", this.szDesc);
+            if (error != TdrError.ErrorType.TDR_NO_ERROR)
+            {
+                return error;
+            }
+            return error;
+        }
+    }
+}

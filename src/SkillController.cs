@@ -1,0 +1,573 @@
+using UnityEngine;
+
+/// <summary>
+/// Drag handle for a skill button: the knob follows one touch, clamped to the collider radius, and
+/// the drag aims the skill socket by direction, ground position or target.
+/// </summary>
+public class SkillController : MonoBehaviour
+{
+    public Transform analogTrans;
+
+    [HideInInspector]
+    public SkillControlType controlType;
+
+    [HideInInspector]
+    public Vector3 faceDir;
+
+    [HideInInspector]
+    public Vector3 worldPos;
+
+    [HideInInspector]
+    public Transform targetTrans;
+
+    private Camera uiCamera;
+
+    private SphereCollider sphereCollider;
+
+    private int fingerId;
+
+    private bool isOutOfRange;
+
+    private Hero releaser;
+
+    private SyncRelativeObject skillSocket;
+
+    private SkillInfo skillInfo;
+
+    private Transform mainCameraTransform;
+
+    private Quaternion screenSpace;
+
+    private Vector3 screenForward;
+
+    private Vector3 screenRight;
+
+    private bool beginUpdete;
+
+    private Vector3 orignalTouchPos;
+
+    private UISprite uiSprite;
+
+    private Color originalColor;
+
+    public int faultTolerantPicDis = 5;
+
+    private float uiScale = 1f;
+
+    /// <summary>
+    /// A drag counts only with a control type, the touch inside the ring, and for target skills a
+    /// chosen target.
+    /// </summary>
+    public bool isValide
+    {
+        get
+        {
+            return controlType != SkillControlType.SCT_None && !isOutOfRange && !(controlType == SkillControlType.SCT_Target && (Object)targetTrans == (Object)null);
+        }
+    }
+
+    private void Awake()
+    {
+        uiSprite = base.gameObject.GetComponent<UISprite>();
+        originalColor = uiSprite.color;
+        uiCamera = ssGameWorld.Instance.uiCamera;
+        sphereCollider = base.gameObject.GetComponent<SphereCollider>();
+    }
+
+    private void Start()
+    {
+        // Scale factor against a 1136-pixel-wide layout; at 2272 pixels wide the drag radius
+        // doubles.
+        uiScale = (float)Screen.width / 1136f;
+        Camera curCamera = ssGameWorld.Instance.CurCamera;
+        mainCameraTransform = ((Component)curCamera).transform.parent;
+        // Only the camera rig's yaw is kept, so screen up maps to the ground direction the camera
+        // faces; pitch is ignored.
+        screenSpace = Quaternion.Euler(0f, mainCameraTransform.eulerAngles.y, 0f);
+        screenForward = screenSpace * Vector3.forward;
+        screenRight = screenSpace * Vector3.right;
+        // Hidden until a skill button shows it; OnEnable then resets the knob and picks a finger.
+        base.gameObject.SetActive(false);
+    }
+
+    private Vector3 GetTouchPosition()
+    {
+        return GetTouchPositionHW();
+    }
+
+    /// <summary>
+    /// Clamps screenPos onto the ring of radius collider radius times uiScale around the button and
+    /// tints the sprite red while outside it.
+    /// </summary>
+    private void CorrectPos(ref Vector3 screenPos)
+    {
+        // Update can run before Awake has cached these references, so they are fetched again here.
+        if ((Object)uiCamera == (Object)null)
+        {
+            uiCamera = ssGameWorld.Instance.uiCamera;
+            sphereCollider = base.gameObject.GetComponent<SphereCollider>();
+            uiSprite = base.gameObject.GetComponent<UISprite>();
+        }
+        Vector3 vector = uiCamera.WorldToScreenPoint(base.transform.position);
+        Vector3 vector2 = screenPos - vector;
+        float sqrMagnitude = vector2.sqrMagnitude;
+        // Squared lengths are compared to skip a square root.
+        float num = sphereCollider.radius * sphereCollider.radius * uiScale * uiScale;
+        isOutOfRange = (sqrMagnitude > num);
+        if (isOutOfRange)
+        {
+            vector2.Normalize();
+            vector2 *= (sphereCollider.radius * uiScale);
+            screenPos = vector + vector2;
+            uiSprite.color = Color.red;
+        }
+        else
+        {
+            uiSprite.color = originalColor;
+        }
+    }
+
+    /// <summary>
+    /// Moves the handle onto the pressed button and loads the hero's skill; with no range-parent
+    /// name skillSocket keeps its previous value.
+    /// </summary>
+    public void Reset(Transform buttonTrans, SkillControlType type, Hero hero, int index)
+    {
+        base.transform.position = buttonTrans.position;
+        controlType = type;
+        releaser = hero;
+        skillInfo = releaser.GetSkillInfo(index);
+        if (skillInfo != null && skillInfo.SkillRangeParentName.Length > 0)
+        {
+            skillSocket = ((Component)hero.transform.Search(skillInfo.SkillRangeParentName)).GetComponent<SyncRelativeObject>();
+        }
+        SetToDefaultPlace();
+    }
+
+    private void OnEnable()
+    {
+        analogTrans.localPosition = Vector3.zero;
+        isOutOfRange = false;
+        GetAvailableFinngerId();
+        beginUpdete = false;
+        // The start position is recorded so NeedUpdate can ignore small jitter.
+        orignalTouchPos = GetTouchPosition();
+        uiSprite.color = originalColor;
+    }
+
+    private void OnDisable()
+    {
+        fingerId = -1;
+    }
+
+    /// <summary>
+    /// Picks a touch that is not the joystick's finger; with several candidates the last one in
+    /// touch order wins.
+    /// </summary>
+    private void GetAvailableFinngerId()
+    {
+        Joystick joystick = ssGameWorld.Instance.GetJoystick();
+        int lastFingerId = -1;
+        if ((Object)joystick != (Object)null)
+        {
+            lastFingerId = joystick.lastFingerId;
+        }
+        fingerId = -1;
+        for (int i = 0; i < Input.touchCount; i++)
+        {
+            Touch touch = Input.GetTouch(i);
+            if (touch.phase != TouchPhase.Ended || touch.phase != TouchPhase.Canceled)
+            {
+                if (touch.fingerId != lastFingerId)
+                {
+                    fingerId = touch.fingerId;
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Reads the tracked finger's position; if that finger lifted or is now the joystick's, it
+    /// switches to another non-joystick touch, else returns zero.
+    /// </summary>
+    private Vector3 GetTouchPositionHW()
+    {
+        bool flag = false;
+        Vector3 result = default(Vector3);
+        Joystick joystick = ssGameWorld.Instance.GetJoystick();
+        int num = -1;
+        if ((Object)joystick != (Object)null)
+        {
+            num = joystick.lastFingerId;
+        }
+        for (int i = 0; i < Input.touchCount; i++)
+        {
+            Touch touch = Input.GetTouch(i);
+            if (touch.fingerId == fingerId)
+            {
+                if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled && touch.fingerId != num)
+                {
+                    flag = true;
+                    result.x = touch.position.x;
+                    result.y = touch.position.y;
+                }
+                // Finger ids are unique, so the search stops at the first match whether or not it
+                // is usable.
+                break;
+            }
+        }
+        if (!flag)
+        {
+            fingerId = -1;
+            for (int j = 0; j < Input.touchCount; j++)
+            {
+                Touch touch2 = Input.GetTouch(j);
+                if (touch2.phase != TouchPhase.Ended || touch2.phase != TouchPhase.Canceled)
+                {
+                    if (touch2.fingerId != num)
+                    {
+                        fingerId = touch2.fingerId;
+                    }
+                }
+            }
+            if (fingerId != -1)
+            {
+                for (int k = 0; k < Input.touchCount; k++)
+                {
+                    Touch touch3 = Input.GetTouch(k);
+                    if (touch3.fingerId == fingerId)
+                    {
+                        result.x = touch3.position.x;
+                        result.y = touch3.position.y;
+                        break;
+                    }
+                }
+            }
+        }
+        return result;
+    }
+
+    public void Update()
+    {
+        Vector3 screenPos = GetTouchPosition();
+        CorrectPos(ref screenPos);
+        // z is cleared so the knob stays on the UI plane whatever depth the camera returns.
+        Vector3 position = uiCamera.ScreenToWorldPoint(screenPos);
+        position.z = 0f;
+        analogTrans.position = position;
+        ControlSkillSocket(screenPos);
+    }
+
+    private void SetToOriginalPlace()
+    {
+        if ((Object)skillSocket != (Object)null)
+        {
+            skillSocket.SetToOriginal();
+        }
+    }
+
+    /// <summary>
+    /// Initial aim before any drag: the socket's resting forward and position, plus a default
+    /// target.
+    /// </summary>
+    private void SetToDefaultPlace()
+    {
+        Transform targetObj = releaser.GetComponent<PlayerAttackController>().targetObj;
+        SetToOriginalPlace();
+        if ((Object)skillSocket != (Object)null)
+        {
+            faceDir = ((Component)skillSocket).transform.forward;
+            worldPos = ((Component)skillSocket).transform.position;
+        }
+        SetDefaultTarget();
+    }
+
+    /// <summary>
+    /// Drag mode starts only once the touch has moved more than faultTolerantPicDis pixels (5 gives
+    /// a 25 squared-pixel threshold), then stays on.
+    /// </summary>
+    private bool NeedUpdate()
+    {
+        if (!beginUpdete)
+        {
+            Vector3 touchPosition = GetTouchPosition();
+            if ((touchPosition - orignalTouchPos).sqrMagnitude > (float)faultTolerantPicDis * (float)faultTolerantPicDis)
+            {
+                beginUpdete = true;
+                return true;
+            }
+            return false;
+        }
+        return true;
+    }
+
+    private void UseDefaultData()
+    {
+        SetToOriginalPlace();
+        if ((Object)skillSocket != (Object)null)
+        {
+            faceDir = ((Component)skillSocket).transform.forward;
+            worldPos = ((Component)skillSocket).transform.position;
+        }
+        SetDefaultTarget();
+    }
+
+    /// <summary>
+    /// For target skills the attack controller's target is kept only within SkillControlRange;
+    /// otherwise the nearest living AI or Hero of the opposing layer in range is used.
+    /// </summary>
+    private void SetDefaultTarget()
+    {
+        if (controlType != SkillControlType.SCT_Target)
+        {
+            targetTrans = releaser.GetComponent<PlayerAttackController>().targetObj;
+            return;
+        }
+        targetTrans = releaser.GetComponent<PlayerAttackController>().targetObj;
+        if ((Object)targetTrans != (Object)null && (targetTrans.position - ((Component)releaser).transform.position).magnitude > skillInfo.SkillControlRange)
+        {
+            targetTrans = null;
+        }
+        if ((Object)targetTrans == (Object)null)
+        {
+            // The opposing layer is chosen from the releaser's own layer, so enemy casters aim at
+            // the player side.
+            string layerName = "Player";
+            if (((Component)releaser).gameObject.layer == LayerMask.NameToLayer("Player"))
+            {
+                layerName = "Enemies";
+            }
+            Collider[] array = Physics.OverlapSphere(((Component)releaser).transform.position, skillInfo.SkillControlRange, 1 << LayerMask.NameToLayer(layerName));
+            // Starting at range squared means only colliders strictly inside the range can win.
+            float num = skillInfo.SkillControlRange * skillInfo.SkillControlRange;
+            Collider[] array2 = array;
+            foreach (Collider val in array2)
+            {
+                bool flag = false;
+                AI aI = ((Component)((Component)val).transform).GetComponentInChildren<AI>();
+                Hero hero = ((Component)((Component)val).transform).GetComponent<Hero>();
+                if ((Object)aI != (Object)null || (Object)hero != (Object)null)
+                {
+                    Health componentInChildren = ((Component)((Component)val).transform).GetComponentInChildren<Health>();
+                    if ((Object)componentInChildren != (Object)null && !componentInChildren.dead)
+                    {
+                        flag = true;
+                    }
+                }
+                if (flag)
+                {
+                    Vector3 vector = ((Component)val).transform.position - ((Component)releaser).transform.position;
+                    float sqrMagnitude = vector.sqrMagnitude;
+                    if (sqrMagnitude < num)
+                    {
+                        targetTrans = ((Component)val).transform;
+                        num = sqrMagnitude;
+                    }
+                }
+            }
+        }
+        // skillSocket is used here without a null check, so target skills need a range parent.
+        if ((Object)targetTrans != (Object)null)
+        {
+            ((Component)skillSocket).gameObject.SetActive(true);
+            skillSocket.Position(targetTrans.position);
+            faceDir = targetTrans.position - ((Component)releaser).transform.position;
+        }
+        else
+        {
+            ((Component)skillSocket).gameObject.SetActive(false);
+        }
+    }
+
+    private void ControlSkillSocket(Vector3 touchPos)
+    {
+        if (controlType == SkillControlType.SCT_Direction)
+        {
+            DirectionControl(touchPos);
+        }
+        else if (controlType == SkillControlType.SCT_Position)
+        {
+            PositionControl(touchPos);
+        }
+        else if (controlType == SkillControlType.SCT_Target)
+        {
+            TargetControl(touchPos);
+        }
+    }
+
+    private void DirectionControl(Vector3 touchPos)
+    {
+        // Auto-aim only in a normal battle with normal gameplay; every other mode aims freely.
+        if (Singleton<BattleManager>.Instance.battleType != BattleType.NORMAL_BATTLE || ssGameWorld.Instance.gameplayType != GamePlayType.NORMAL)
+        {
+            DirectionControl_Free(touchPos);
+        }
+        else
+        {
+            DirectionControl_NormalBattle(touchPos);
+        }
+    }
+
+    private void PositionControl(Vector3 touchPos)
+    {
+        if (Singleton<BattleManager>.Instance.battleType != BattleType.NORMAL_BATTLE || ssGameWorld.Instance.gameplayType != GamePlayType.NORMAL)
+        {
+            PositionControl_Free(touchPos);
+        }
+        else
+        {
+            PositionControl_NormalBattle(touchPos);
+        }
+    }
+
+    private void TargetControl(Vector3 touchPos)
+    {
+        bool isAssist = Singleton<BattleManager>.Instance.battleType == BattleType.NORMAL_BATTLE && ssGameWorld.Instance.gameplayType == GamePlayType.NORMAL;
+        Transform transform = SearchNearestEnemyByTouchPos(touchPos, isAssist);
+        if ((Object)transform != (Object)null)
+        {
+            ((Component)skillSocket).gameObject.SetActive(true);
+            skillSocket.Position(transform.position);
+            targetTrans = transform;
+            faceDir = transform.position - ((Component)releaser).transform.position;
+        }
+        else
+        {
+            ((Component)skillSocket).gameObject.SetActive(false);
+            targetTrans = null;
+        }
+    }
+
+    /// <summary>
+    /// Maps the drag offset onto the ground: at the ring edge the aim point sits SkillControlRange
+    /// from the releaser, at half the ring half as far; returns the nearest living enemy to that
+    /// point.
+    /// </summary>
+    private Transform SearchNearestEnemyByTouchPos(Vector3 touchPos, bool isAssist)
+    {
+        float num = skillInfo.SkillControlRange;
+        // Assisted aim falls back to a 4-unit search radius when the skill has almost no range.
+        if (isAssist && num < 0.1f)
+        {
+            num = 4f;
+        }
+        Vector3 vector = uiCamera.WorldToScreenPoint(base.transform.position);
+        Vector3 vector2 = touchPos - vector;
+        Vector3 vector3 = vector2.x * screenRight + vector2.y * screenForward;
+        vector3.Normalize();
+        float num2 = sphereCollider.radius * uiScale;
+        Vector3 vector4 = vector3 * num * (vector2.magnitude / num2);
+        Vector3 vector5 = ((Component)releaser).transform.position + vector4;
+        string layerName = "Player";
+        if (((Component)releaser).gameObject.layer == LayerMask.NameToLayer("Player"))
+        {
+            layerName = "Enemies";
+        }
+        Collider[] array = Physics.OverlapSphere(((Component)releaser).transform.position, num, 1 << LayerMask.NameToLayer(layerName));
+        Transform result = null;
+        // Accepts candidates up to twice the range from the aim point.
+        float num3 = num * num * 4f;
+        bool flag = false;
+        Collider[] array2 = array;
+        foreach (Collider val in array2)
+        {
+            bool flag2 = false;
+            AI aI = ((Component)((Component)val).transform).GetComponentInChildren<AI>();
+            Hero hero = ((Component)((Component)val).transform).GetComponent<Hero>();
+            if ((Object)aI != (Object)null || (Object)hero != (Object)null)
+            {
+                Health componentInChildren = ((Component)((Component)val).transform).GetComponentInChildren<Health>();
+                if ((Object)componentInChildren != (Object)null && !componentInChildren.dead)
+                {
+                    flag2 = true;
+                }
+            }
+            if (!flag2)
+            {
+                continue;
+            }
+            bool flag3 = (Object)hero != (Object)null;
+            // With assist, heroes win: the first live hero is taken unconditionally and later
+            // non-heroes are skipped, so only other heroes nearer the aim point replace it.
+            if (isAssist && !flag && flag3)
+            {
+                result = ((Component)val).transform;
+                flag = true;
+                continue;
+            }
+            if (isAssist && flag && !flag3)
+            {
+                continue;
+            }
+            Vector3 vector6 = ((Component)val).transform.position - vector5;
+            float sqrMagnitude = vector6.sqrMagnitude;
+            if (sqrMagnitude < num3)
+            {
+                result = ((Component)val).transform;
+                num3 = sqrMagnitude;
+                flag = ((Object)hero != (Object)null);
+            }
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// With assist the socket turns toward the chosen enemy, flattened to the ground; with none it
+    /// follows the drag.
+    /// </summary>
+    private void DirectionControl_NormalBattle(Vector3 touchPos)
+    {
+        Transform transform = SearchNearestEnemyByTouchPos(touchPos, true);
+        if ((Object)transform == (Object)null)
+        {
+            DirectionControl_Free(touchPos);
+            return;
+        }
+        Vector3 vector = transform.position - ((Component)releaser).transform.position;
+        vector.y = 0f;
+        vector.Normalize();
+        skillSocket.Rotate(vector);
+        faceDir = vector;
+    }
+
+    private void DirectionControl_Free(Vector3 touchPos)
+    {
+        Vector3 vector = uiCamera.WorldToScreenPoint(base.transform.position);
+        Vector3 vector2 = touchPos - vector;
+        Vector3 vector3 = vector2.x * screenRight + vector2.y * screenForward;
+        vector3.Normalize();
+        skillSocket.Rotate(vector3);
+        faceDir = vector3;
+    }
+
+    private void PositionControl_NormalBattle(Vector3 touchPos)
+    {
+        Transform transform = SearchNearestEnemyByTouchPos(touchPos, true);
+        if ((Object)transform == (Object)null)
+        {
+            PositionControl_Free(touchPos);
+            return;
+        }
+        Vector3 position = transform.position;
+        // The socket's own height is kept so only its ground position jumps to the target.
+        position.y = ((Component)skillSocket).transform.position.y;
+        skillSocket.Position(position);
+        faceDir = (transform.position - ((Component)releaser).transform.position).normalized;
+        worldPos = ((Component)skillSocket).transform.position;
+    }
+
+    private void PositionControl_Free(Vector3 touchPos)
+    {
+        Vector3 vector = uiCamera.WorldToScreenPoint(base.transform.position);
+        Vector3 vector2 = touchPos - vector;
+        Vector3 vector3 = vector2.x * screenRight + vector2.y * screenForward;
+        vector3.Normalize();
+        float num = sphereCollider.radius * uiScale;
+        // Offset grows linearly with drag distance up to SkillControlRange at the ring edge; a
+        // range of 0 keeps the socket on the releaser.
+        Vector3 vector4 = vector3 * skillInfo.SkillControlRange * (vector2.magnitude / num);
+        skillSocket.PositionByRelative(vector4);
+        faceDir = vector3;
+        worldPos = ((Component)skillSocket).transform.position;
+    }
+}

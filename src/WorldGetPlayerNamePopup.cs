@@ -1,0 +1,75 @@
+using Logic;
+using ScriptsConfig;
+
+/// <summary>
+/// Popup that asks the server for a player's brief info by number and hands the result to
+/// onSetPlayerInfo.
+/// </summary>
+public class WorldGetPlayerNamePopup : PopupBase
+{
+    public UIInput inputName;
+
+    public SetPlayerInfoDelegate onSetPlayerInfo;
+
+    public BRIEF_THRONE_MEMBER_INFO playerInfo;
+    
+    public WorldGetPlayerNamePopup():base(PopupTypes.ePT_WorldGetPlayerName)
+    {
+    }
+
+    public override void init(PopupParam param)
+    {
+        if (param != null)
+        {
+            WorldGetPlayerNameParam _param = param as WorldGetPlayerNameParam;
+            // A param of another type leaves onSetPlayerInfo unset, because the "as" cast yields
+            // null and the read throws.
+            onSetPlayerInfo = _param.onSetPlayerInfo;
+        }
+    }
+
+    public void OnInputChange()
+    {
+        if (inputName.value.Length > 8)
+        {
+        }
+    }
+
+    public void OnConfirm()
+    {
+        if (inputName.value.Length == 0) return;
+
+        // long.Parse throws on any input that is not a plain integer; only an empty field is
+        // turned away above.
+        long iGUID = long.Parse(inputName.value);
+        CGAskPlayerBriefInfo packet = new CGAskPlayerBriefInfo();
+        packet.SetGuid(iGUID);
+        NetManager.GetMe().SendCSPacket(packet, OnAskPlayerInfoCallback);
+
+        // The loading overlay stays up until the callback releases it.
+        MenuLoading.Create("");
+    }
+    public void OnAskPlayerInfoCallback(CSMsgResult result, Packet msg)
+    {
+        MenuLoading.ReleaseObject();
+        if (result == CSMsgResult.Success)
+        {
+            GCRetPlayerBriefInfo packet = msg as GCRetPlayerBriefInfo;
+            byte ret = packet.GetRet();
+            playerInfo = packet.GetBriefInfo();
+            if (ret > 0)
+            {
+                // Called without a null check, unlike the else branch.
+                onSetPlayerInfo(playerInfo);
+                OnCancel();
+            }
+            else
+            {
+                if (onSetPlayerInfo != null)
+                {
+                    Singleton<PromptManager>.Instance.showPrompt(Localization.Get("UI_NO_MAN"));
+                }
+            }
+        }
+    }
+}
