@@ -79,6 +79,7 @@ namespace UnityEngine
     public struct AnimatorStateInfo
     {
         internal string stateName;
+        public int nameHash { get { return Animator.StringToHash(stateName); } }
         public float normalizedTime { get; internal set; }
         public float length { get; internal set; }
         public bool IsName(string name) { return stateName == name; }
@@ -89,6 +90,11 @@ namespace UnityEngine
         readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
         string state = "";
         public float speed { get; set; } = 1f;
+        /// A stable hash of a state or parameter name.
+        public static int StringToHash(string name)
+        {
+            unchecked { int h = (int)2166136261; foreach (char c in name ?? "") h = (h ^ c) * 16777619; return h; }
+        }
         public void SetBool(string name, bool value) { parameters[name] = value; }
         public bool GetBool(string name) { return parameters.TryGetValue(name, out object v) && v is bool b && b; }
         public void SetFloat(string name, float value) { parameters[name] = value; }

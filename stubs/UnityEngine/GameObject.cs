@@ -39,6 +39,10 @@ namespace UnityEngine
             get { return inScene && !destroyed && active && ((object)tr.parent == null || tr.parent.gameObject.activeInHierarchy); }
         }
         public bool isStatic { get; set; }
+        public Animation animation { get { return GetComponent<Animation>(); } }
+        public Collider collider { get { return GetComponent<Collider>(); } }
+        public Renderer renderer { get { return GetComponent<Renderer>(); } }
+        public Camera camera { get { return GetComponent<Camera>(); } }
 
         public void SetActive(bool value)
         {

@@ -28,6 +28,7 @@ namespace UnityEngine
         public float nearClipPlane = 0.3f, farClipPlane = 1000f;
         public float depth;
         public int cullingMask = -1;
+        public bool useOcclusionCulling = true;
         public Color backgroundColor = Color.black;
         public RenderTexture targetTexture;
         public float aspect { get { return (float)Screen.width / Screen.height; } }

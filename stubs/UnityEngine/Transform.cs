@@ -43,6 +43,7 @@ namespace UnityEngine
 
         public Transform root { get { Transform t = this; while ((object)t.parentT != null) t = t.parentT; return t; } }
         public int childCount { get { return children.Count; } }
+        public int GetChildCount() { return children.Count; }
         public Transform GetChild(int index) { return children[index]; }
         public IEnumerator GetEnumerator() { return new List<Transform>(children).GetEnumerator(); }
         public void DetachChildren() { foreach (Transform c in new List<Transform>(children)) c.SetParent(null, true); }
