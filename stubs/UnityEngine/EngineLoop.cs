@@ -76,6 +76,7 @@ namespace UnityEngine
                 if (pendingLevel != null) LoadNow();
             }
             finally { inFrame = false; }
+            Input.EndFrame();
             Time.Advance();
         }
 

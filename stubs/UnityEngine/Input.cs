@@ -37,6 +37,7 @@ namespace UnityEngine
             up[button] = !pressed && buttons[button];
             buttons[button] = pressed;
         }
+        internal static void EndFrame() { for (int i = 0; i < 3; i++) down[i] = up[i] = false; }
         internal static void Clear()
         {
             touchList.Clear();

@@ -143,13 +143,15 @@ namespace UnityEngine
                     bool stub = t.Assembly == typeof(Object).Assembly;
                     foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
-                        if (f.IsNotSerialized || f.IsInitOnly) continue;
+                        if (NotSerialized(f)) continue;
                         if (stub || f.IsPublic || f.IsDefined(typeof(SerializeField), true)) list.Add(f);
                     }
                 }
                 return serialized[type] = list.ToArray();
             }
         }
+
+        static bool NotSerialized(FieldInfo f) { return f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false); }
 
         static void CopyFields(Component src, Component dst, Dictionary<Object, Object> map)
         {
@@ -180,7 +182,7 @@ namespace UnityEngine
             {
                 object copy = Activator.CreateInstance(vt);
                 foreach (FieldInfo f in vt.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-                    if (!f.IsNotSerialized && !f.IsInitOnly) f.SetValue(copy, CopyValue(f.GetValue(v), f.FieldType, map, depth + 1));
+                    if (!NotSerialized(f)) f.SetValue(copy, CopyValue(f.GetValue(v), f.FieldType, map, depth + 1));
                 return copy;
             }
             return v;
