@@ -56,20 +56,20 @@ static class Program
 
     static void Show()
     {
-        foreach (GameObject go in EngineLoop.AllObjects.Where(o => o.activeInHierarchy))
-            Console.WriteLine(PathOf(go) + Describe(go));
+        foreach (GameObject root in EngineLoop.AllObjects.Where(o => o.transform.parent == null))
+            Show(root.transform, root.name);
+    }
+
+    static void Show(Transform t, string path)
+    {
+        if (!t.gameObject.activeInHierarchy) return;
+        Console.WriteLine(path + Describe(t.gameObject));
+        foreach (Transform child in t) Show(child, path + "/" + child.name);
     }
 
     /// What the screen shows on an object (its label text, its sprite), after its path.
     static string Describe(GameObject go)
     {
         return "";
-    }
-
-    static string PathOf(GameObject go)
-    {
-        string path = go.name;
-        for (Transform t = go.transform.parent; t != null; t = t.parent) path = t.name + "/" + path;
-        return path;
     }
 }

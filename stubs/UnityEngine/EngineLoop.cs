@@ -21,6 +21,7 @@ namespace UnityEngine
         static string pendingLevel;
         static AsyncOperation pendingOp;
         static bool inFrame;
+        static int assemblyCount;
 
         class Inv { public MonoBehaviour owner; public string name; public float due, rate; }
 
@@ -245,8 +246,10 @@ namespace UnityEngine
         {
             lock (types)
             {
+                Assembly[] assemblies = AppDomain.CurrentDomain.GetAssemblies();
+                if (assemblies.Length != assemblyCount) { types.Clear(); assemblyCount = assemblies.Length; }
                 if (types.TryGetValue(name, out Type t)) return t;
-                foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+                foreach (Assembly a in assemblies)
                 {
                     if (a.IsDynamic) continue;
                     Type[] ts;
