@@ -79,10 +79,12 @@ namespace UnityEngine
     public struct AnimatorStateInfo
     {
         internal string stateName;
-        public int nameHash { get { return Animator.StringToHash(stateName); } }
+        /// The hash of the full name ("Base Layer." + state).
+        public int nameHash { get { return Animator.StringToHash(FullName); } }
+        string FullName { get { return stateName != null && stateName.Contains('.') ? stateName : "Base Layer." + stateName; } }
         public float normalizedTime { get; internal set; }
         public float length { get; internal set; }
-        public bool IsName(string name) { return stateName == name; }
+        public bool IsName(string name) { return stateName == name || FullName == name; }
     }
 
     public class Animator : Behaviour
@@ -103,6 +105,8 @@ namespace UnityEngine
         public int GetInteger(string name) { return parameters.TryGetValue(name, out object v) && v is int i ? i : 0; }
         public void SetTrigger(string name) { parameters[name] = true; }
         public void Play(string stateName) { state = stateName; }
+        public void Play(string stateName, int layer) { state = stateName; }
+        public void Play(string stateName, int layer, float normalizedTime) { state = stateName; }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo { stateName = state, normalizedTime = 1f, length = 0f }; }
     }
 }
