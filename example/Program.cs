@@ -29,21 +29,23 @@ static class Program
     {
     }
 
+    /// Paths may hold spaces ("UI Root/..."): tap takes the rest of the line, send all but the last word.
     static void Run(string[] w)
     {
-        GameObject go = w.Length > 1 ? EngineLoop.FindByPath(w[1]) : null;
+        string path = string.Join(" ", w.Skip(1).Take(w[0] == "send" ? w.Length - 2 : w.Length - 1));
+        GameObject go = path.Length > 0 ? EngineLoop.FindByPath(path) : null;
         switch (w[0])
         {
             case "tap":
-                if (go == null) Console.WriteLine("no object " + (w.Length > 1 ? w[1] : ""));
+                if (go == null) Console.WriteLine("no object " + path);
                 else Tap(go);
                 break;
             case "send":
                 if (go == null || w.Length < 3) Console.WriteLine("usage: send <path> <handler>");
-                else go.SendMessage(w[2], SendMessageOptions.DontRequireReceiver);
+                else go.SendMessage(w[w.Length - 1], SendMessageOptions.DontRequireReceiver);
                 break;
             case "show": Show(); break;
-            case "frames": EngineLoop.Frames(w.Length > 1 ? int.Parse(w[1]) : 1); break;
+            case "frames": EngineLoop.Frames(w.Length > 1 && int.TryParse(w[1], out int n) ? n : 1); break;
             default: Console.WriteLine("commands: tap <path> | send <path> <handler> | show | frames <n> | quit"); break;
         }
     }
