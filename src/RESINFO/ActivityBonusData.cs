@@ -6,7 +6,7 @@ namespace RESINFO {
     /// reward slots of type, id and amount, and a parameter text. It can be packed to and unpacked
     /// from the length-prefixed form, loaded from the fixed-width resource form, or printed.
     /// </summary>
-    public class ActivityBonusData : tsf4g_tdr_csharp.tsf4g_csharp_interface {
+    public class ActivityBonusData : tsf4g_csharp_interface {
         /// <summary>
         /// Both string arrays are allocated at 93 bytes because unpack and load read into them in
         /// place. unpack also checks incoming lengths against these arrays, so a shorter array

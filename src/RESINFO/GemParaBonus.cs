@@ -4,7 +4,7 @@ namespace RESINFO
     /// Record of one gem bonus row. Its binary layout is exactly the field order used by pack,
     /// unpack and load: three Int32 then eleven floats, 56 bytes when each value takes 4 bytes.
     /// </summary>
-    public class GemParaBonus : tsf4g_tdr_csharp.tsf4g_csharp_interface
+    public class GemParaBonus : tsf4g_csharp_interface
     {
         public int iID;
         public int iGemNum;

@@ -4,7 +4,7 @@ namespace RESINFO
     /// Record of one gem price row. Its binary layout is nine Int32 values in declaration order, 36
     /// bytes with 4-byte integers, shared by pack, unpack and load.
     /// </summary>
-    public class GemPrice : tsf4g_tdr_csharp.tsf4g_csharp_interface
+    public class GemPrice : tsf4g_csharp_interface
     {
         public int iID;
         public int iPurchaseNum;

@@ -1,10 +1,9 @@
 using System;
-using tsf4g_csharp_interface;
 using tsf4g_tdr_csharp;
 
 namespace RESINFO 
 {
-	public class HeroTrialModeData : tsf4g_csharp_interface.tsf4g_csharp_interface
+	public class HeroTrialModeData : tsf4g_csharp_interface
 	{
 		/// <summary>
 		/// Both string fields are allocated at 93 bytes, the capacity pack and unpack check

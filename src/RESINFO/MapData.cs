@@ -7,7 +7,7 @@ namespace RESINFO
 	/// length prefix, so pack, unpack and load must keep the same field order, and reordering any
 	/// field misreads existing data.
 	/// </summary>
-	public class MapData : tsf4g_tdr_csharp.tsf4g_csharp_interface
+	public class MapData : tsf4g_csharp_interface
 	{
 		public int iID;
 

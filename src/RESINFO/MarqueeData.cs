@@ -7,7 +7,7 @@ namespace RESINFO
 	/// and unpack put a 4-byte length before the text. load instead reads a fixed 93 bytes with no
 	/// length, so the two layouts differ.
 	/// </summary>
-	public class MarqueeData : tsf4g_tdr_csharp.tsf4g_csharp_interface
+	public class MarqueeData : tsf4g_csharp_interface
 	{
 		public int iModeID;
 

@@ -6,7 +6,7 @@ namespace RESINFO
 	/// Exchange record of four Int32 fields, 16 bytes in every binary form. The write order in pack
 	/// must match the read order in unpack and load.
 	/// </summary>
-	public class MoneyExchangeData : tsf4g_tdr_csharp.tsf4g_csharp_interface
+	public class MoneyExchangeData : tsf4g_csharp_interface
 	{
 		public int iExchangeCount;
 

@@ -1,5 +1,4 @@
 using System;
-using tsf4g_csharp_interface;
 
 namespace RESINFO
 {
@@ -7,7 +6,7 @@ namespace RESINFO
 	/// Arena skill cooldown record: an id and a cooldown value, with packed, table and readable
 	/// forms.
 	/// </summary>
-	public class ArenaSkillCDData: tsf4g_csharp_interface.tsf4g_csharp_interface 
+	public class ArenaSkillCDData: tsf4g_csharp_interface 
 	{
 		public 		Int32		iId;
 		public 		float		fCd;
@@ -203,7 +202,7 @@ namespace RESINFO
 	/// Attribute conversion record: a fixed 93-byte zero-terminated name plus strength, dexterity,
 	/// wit and main factors.
 	/// </summary>
-	public class AttributeConvertData: tsf4g_csharp_interface.tsf4g_csharp_interface 
+	public class AttributeConvertData: tsf4g_csharp_interface 
 	{
 		public 		byte[]		szAttribute;
 		public 		float		fStrValue;
