@@ -235,9 +235,9 @@ public class SummonItem : MonoBehaviour
 
         if (periodNumber > 0)
         {
-            // Before the lineup guide phase the countdown always reads 1 and the ten-summon label
+            // Before the guided diamond summon is done the countdown always reads 1 and the ten-summon label
             // is not refreshed this frame.
-            if (ssGuideMgr.Instance.FinishedPhase < GuidePhasesTypes.eGPT_LineupAndLevelup)
+            if (ssGuideMgr.Instance.FinishedPhase < GuidePhasesTypes.eGPT_GetDiamondHero)
             {
                 lblForeshow.text = string.Format(Localization.Get("UI_SUMMON_FORESHOW_HERO"), 1);
                 return;
@@ -334,9 +334,9 @@ public class SummonItem : MonoBehaviour
             || (dayCount > 0 && passedSec <= 0))
         {
             CGManipulatePlayer p = new CGManipulatePlayer();
-            p.SetType((byte)MANIPULATE_PLAYER.MP_SUMMON_ITEM);
+            p.SetType((byte)ENUM_MANIPULATEPLAYER.MANIPULATEPLAYER_SUMMON);
             p.SetItemId(itemId);
-            if (ssGuideMgr.Instance.FinishedPhase < GuidePhasesTypes.eGPT_LineupAndLevelup)
+            if (ssGuideMgr.Instance.FinishedPhase < GuidePhasesTypes.eGPT_GetDiamondHero)
             {
                 p.setGuideStep(5);    // magic
                 IosHelper.Instance.ZYTalkingDataCustEvent(4);
@@ -391,7 +391,7 @@ public class SummonItem : MonoBehaviour
         {
             Logger.LogError("msg is not GCManipulatePlayerRet!");
         }
-        else if (response.GetRet() == ((byte)MANIPULATE_PLAYER_RET.MP_OPERATE_SUCCED))
+        else if (response.GetRet() == ((byte)MANIPULATEP_LAYER_RET.MANIPULATE_PLAYER_RET_OK))
         {
             Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_SummonItems, itemShowParam);
         }

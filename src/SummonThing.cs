@@ -162,8 +162,8 @@ public class SummonThing : MonoBehaviour
                 item.m_RewardType = (uint)ItemRewardType.ERD_SOUL;
                 bool isFull = Singleton<SummonInfo>.Instance.GetConvertSoulNumber(ref item.m_RewardNum, item.m_RewardId);
                 item.m_RewardId = (uint)data.iSoulID;
-                summonState = isFull ? UISummonHeroDetail.SHDSummonState.SHDSS_ExistHero_Full 
-                    : UISummonHeroDetail.SHDSummonState.SHDSS_ExistHero;
+                summonState = isFull ? UISummonHeroDetail.SHDSummonState.SHDSS_OldHero 
+                    : UISummonHeroDetail.SHDSummonState.SHDSS_OldNewHero;
             }
             // Receives the soul id when the hero was converted, otherwise the hero id.
             Singleton<SummonInfo>.Instance.RefreshHeroId(item.m_RewardId);

@@ -122,7 +122,7 @@ public class UIDailyTask : PopupBase
                 else if (temp.taskID >= MONTH_ID_START)//月卡领取任务
                 {
                     CGMissionSubmit sendmsg = new CGMissionSubmit();
-                    sendmsg.SetType((int)MISSION_SUBMIT_TYPE.MISSION_MOON_CARD);//1:每日任务奖励领取  2:主线任务奖励领取  7:每日活跃度任务奖励
+                    sendmsg.SetType((int)ENUM_TASK_TYPE.TASK_TYPE_MOON_CARD);//1:每日任务奖励领取  2:主线任务奖励领取  7:每日活跃度任务奖励
                     // Server expects the card index: 9000 is sent as 0, 9001 as 1.
                     sendmsg.SetID((UInt32)(temp.taskID - MONTH_ID_START));
                     NetManager.GetMe().SendCSPacket(sendmsg, GCHandler.GameResponseEnterBattle);
@@ -134,7 +134,7 @@ public class UIDailyTask : PopupBase
                 if (temp.taskID == ACCOUNT_BIND_ID)//防沉迷认证
                 {
                     CGMissionSubmit sendmsg = new CGMissionSubmit();
-                    sendmsg.SetType((int)MISSION_SUBMIT_TYPE.MISSION_CHIDREN_CONFIRM);
+                    sendmsg.SetType((int)ENUM_TASK_TYPE.TASK_TYPE_ACCOUNT_BIND);
                     sendmsg.SetID(2);//2:手机认证  
                     NetManager.GetMe().SendCSPacket(sendmsg, GCHandler.GameResponseEnterBattle);
                     MenuLoading.Create("", LoadingType.LoadingType_Network, false);

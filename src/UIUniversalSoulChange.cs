@@ -117,7 +117,7 @@ public class UIUniversalSoulChange : PopupBase
 		req.SetID(2599);
 		// Sends every whole soul computed in the last Fresh, so the count must be refreshed before
 		// this is pressed.
-		req.SetCount((uint)this.destSoulCount);
+		req.SetCount(this.destSoulCount);
 		req.SetType((byte)ExchageType.EXCH_TYPE_EQUIP_COMPOUND);
 		NetManager.GetMe().SendCSPacket(req, new CSMsgDelegate(this.GameResponseExchange));
 		MenuLoading.Create(string.Empty, LoadingType.LoadingType_Network, false);
@@ -141,8 +141,8 @@ public class UIUniversalSoulChange : PopupBase
 		// Caches the hero ids before the exchange goes out.
 		Singleton<SummonInfo>.Instance.CacheCurrentHeroIds();
 		CGExchangeAction req = new CGExchangeAction();
-		req.SetCount((uint)count);
-		req.SetID((uint)this.destItemID);
+		req.SetCount(count);
+		req.SetID(this.destItemID);
 		req.SetType((byte)ExchageType.EXCH_TYPE_EQUIP_ESSENCE);
 		NetManager.GetMe().SendCSPacket(req, new CSMsgDelegate(this.GameResponseExchange));
 	}
@@ -154,7 +154,7 @@ public class UIUniversalSoulChange : PopupBase
 		if(this.isCompound)
 		{
 			List<REWARD_ITEM> items = new List<REWARD_ITEM>();
-			REWARD_ITEM item = new REWARD_ITEM((uint)REWARD_TYPE.REWARD_TYPE_ITEM, 2599, (uint)this.destSoulCount);
+			REWARD_ITEM item = new REWARD_ITEM((int)REWARD_TYPE.REWARD_TYPE_ITEM, 2599, this.destSoulCount);
 			items.Add(item);
 			Singleton<FetchRewardManager>.Instance.ShowReward(items, null, DROP_ADDRESS.A_NONE);
 		}
