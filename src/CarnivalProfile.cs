@@ -157,6 +157,10 @@ public class Carnival : PopupBase
             MyTabButton tab = new MyTabButton(subTypeTabs[i], 1, i + 1);
             subTypeTabButtons.Add(tab);
         }
+        // Opens on day 1, first sub tab, so the grid is filled and Refresh has valid tab indexes.
+        carnivalType = 1;
+        subType = 1;
+        needRefresh = true;
 
         
         lblActivityRemain.text = Localization.Get("Carnival_Countdown_Text");
@@ -327,9 +331,7 @@ public class Carnival : PopupBase
 
     void Refresh()
     {
-        // subType and carnivalType are 1-based tab indexes, so both must be at least 1 here; on
-        // the first refresh they are still 0 unless a tab click has set them, and index -1 would
-        // throw.
+        // subType and carnivalType are 1-based tab indexes; init starts them at 1.
         subTypeTabButtons[subType - 1].toggle.value = true;
         typeTabButtons[carnivalType - 1].toggle.value = true;
         for (int i = 0; i < subTypeTabButtons.Count; i++)

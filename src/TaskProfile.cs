@@ -85,8 +85,7 @@ public class TaskProfile
             }
             else
             {
-                // Data is indexed 1-based here (taskType - 1), unlike GetDailyTaskData(uint),
-                // which indexes m_Data[taskType] directly.
+                // Data is indexed 1-based here (taskType - 1), as in GetDailyTaskData(uint).
                 flag |= (daily.iFinishCondition1 <= Data[taskType -1]);
             }
         }
@@ -102,15 +101,15 @@ public class TaskProfile
 
 
     /// <summary>
-    /// Indexes m_Data directly by taskType, so index 0 is valid here.
+    /// Task types are 1-based, as in IsDailyTaskComplete: type 1 is m_Data[0].
     /// </summary>
     public ushort GetDailyTaskData(uint taskType)
     {
-        if (taskType >= MAX_DAILY_TASK)
+        if (taskType == 0 || taskType > MAX_DAILY_TASK)
         {
             return 0;
         }
-        return m_Data[(int)taskType];
+        return m_Data[(int)taskType - 1];
     }
 
     /// <summary>

@@ -549,9 +549,10 @@ public class UIDailyTask : PopupBase
             if (taskID == ACCOUNT_BIND_ID)
                 taskID = 0;
 
-            // Matching is by name suffix, so an ID such as 5 ("05") also matches any row ending in
-            // 05, e.g. 105 or 9005.
-            string temp_info = string.Format("{0:D2}", taskID);
+            // Matching is by name suffix: the row's instance name, ending in ")", then the ID in
+            // two digits on the daily side and three on the main side, as the init methods name
+            // them, so ID 1 does not also match rows 9001 or 10001.
+            string temp_info = string.Format(isDaily ? "){0:D2}" : "){0:D3}", taskID);
             string info = tempObj.name;
             if (info.EndsWith(temp_info))
             {
