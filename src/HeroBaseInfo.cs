@@ -347,7 +347,7 @@ public class HeroBaseInfo : MonoBehaviour {
         foreach (var one in heroProfile.equipDict)
         {
             EquipProfile equip = one.Value;
-            var expList = equip.GetEquipLevelUpExpList();
+            equip.GetEquipLevelUpExpList();
             int quality = equip.baseData.iQuality;
             if (quality == 2)
             {

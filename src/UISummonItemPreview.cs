@@ -240,9 +240,8 @@ public class UISummonItemPreview : PopupBase
             {
                 continue;
             }
-            // quality * 1000 + id orders first by quality, then by id, as long as the ids stay
-            // below 1000.
-            int key = quality * 1000 + id;
+            // quality * 10000 + id orders first by quality, then by id; hero ids go up to 1999.
+            int key = quality * 10000 + id;
             KeyValuePair<int, int> pair = new KeyValuePair<int, int>(key, id);
             if (!tmpList.Contains(pair))
             {
