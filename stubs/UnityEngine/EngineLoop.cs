@@ -196,7 +196,8 @@ namespace UnityEngine
             MethodInfo m = Find(target.GetType(), name, arg, withArg);
             if (m == null) return null;
             found = true;
-            object[] args = m.GetParameters().Length == 0 ? null : new[] { arg ?? Default(m.GetParameters()[0].ParameterType) };
+            ParameterInfo[] ps = m.GetParameters();
+            object[] args = ps.Length == 0 ? null : new[] { arg ?? (ps[0].HasDefaultValue ? ps[0].DefaultValue : Default(ps[0].ParameterType)) };
             try { return m.Invoke(target, args); }
             catch (TargetInvocationException e)
             {
