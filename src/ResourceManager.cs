@@ -286,6 +286,7 @@ public class ResourceManager
         handle.url = url;
         handle.completeCallback = completeCallback;
         handle.errorCallback = errorCallback;
+        handle.priority = priority;
         fetchingQueue.Add(handle);
 
         return handle;

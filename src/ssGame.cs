@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -11,6 +12,9 @@ public class ssGame : MonoBehaviour
     /// <summary>The camera of the UI root.</summary>
     public static Camera UICamera;
 
+    /// <summary>The servers of the server-list table, by id.</summary>
+    public Dictionary<uint, RESINFO.ServerStatusListData> m_ServerStatusList = new Dictionary<uint, RESINFO.ServerStatusListData>();
+
     void Awake()
     {
         Instance = this;
@@ -20,10 +24,21 @@ public class ssGame : MonoBehaviour
 
     void Start()
     {
+        ProfileHelper.Instance.LoadTables();
+        foreach (RESINFO.ServerStatusListData server in ProfileHelper.Instance.getServerStatusList())
+            m_ServerStatusList[(uint)server.iID] = server;
     }
 
     void Update()
     {
+        ResourceManager.Instance.Update();
+    }
+
+    /// <summary>The server-list row of a server id, null when there is none.</summary>
+    public RESINFO.ServerStatusListData GetServerInfo(uint serverId)
+    {
+        RESINFO.ServerStatusListData server;
+        return m_ServerStatusList.TryGetValue(serverId, out server) ? server : null;
     }
 
     void OnDestroy()

@@ -1,6 +1,8 @@
-// Namespaces that some table files name in their using lines (src/RESINFO/EquipData.cs,
-// EvolutionData.cs, ExchangeActivity.cs, LimitActivitySetting.cs) but take nothing from.
+// Namespaces that some files name in their using lines but take nothing from: the tables
+// src/RESINFO/EquipData.cs, EvolutionData.cs, ExchangeActivity.cs, LimitActivitySetting.cs, and
+// src/ResourceManager.cs (GetData).
 namespace RESCOMMON { }
 namespace driver { }
 namespace protocol { }
 namespace tsf4g.tde4unity { }
+namespace GetData { }
