@@ -32,6 +32,11 @@ public class CDataPool
 
     public static CDataPool GetMe()
     {
+        // Nothing else creates the pool: the first caller does.
+        if (s_pMe == null)
+        {
+            new CDataPool();
+        }
         return s_pMe;
     }
 
