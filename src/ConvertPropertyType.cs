@@ -1,13 +1,12 @@
 /// <summary>
-/// The properties the base attributes convert into (ProfileHelper.attr2proper); each names a row
-/// of the attribute-convert table (AttributeConvertData.szAttribute, the name without "eCPT_").
+/// Attribute a strength/agility/intelligence bonus converts into (ProfileHelper.attr2proper).
 /// </summary>
 public enum ConvertPropertyType
 {
-    eCPT_HP,
+    eCPT_HP = 0,
     eCPT_PhysicsAttack,
-    eCPT_MagicPower,
     eCPT_PhysicsArmor,
-    eCPT_MagicResistance,
     eCPT_PhysicsCritical,
+    eCPT_MagicPower,
+    eCPT_MagicResistance,
 }
