@@ -1,6 +1,8 @@
+using System.IO;
 using System.Text;
 using RESINFO;
 using tsf4g_tdr_csharp;
+using UnityEngine;
 using Xunit;
 using E = tsf4g_tdr_csharp.TdrError.ErrorType;
 
@@ -11,6 +13,86 @@ public class TablesTests
         byte[] b = new byte[capacity];
         Encoding.UTF8.GetBytes(s).CopyTo(b, 0);
         return b;
+    }
+
+    /// <summary>Job 1: the start loads the shipped tables; the getters and the server list serve their rows.</summary>
+    [Fact]
+    public void StartLoadsTheTables()
+    {
+        EngineLoop.Reset();
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(1);
+
+        ServerStatusListData server = ssGame.Instance.GetServerInfo(1);
+        Assert.Equal("127.0.0.1", StringUtility.UTF8BytesToString(ref server.szServerIp));
+        Assert.Equal(7000, server.iServerPort);
+        Assert.Null(ssGame.Instance.GetServerInfo(2));
+
+        ProfileHelper tables = ProfileHelper.Instance;
+        ItemData item = tables.getItemData(1002);
+        Assert.Equal("ITEM_NAME_1002", StringUtility.UTF8BytesToString(ref item.szName));
+        Assert.Equal(200, item.iMoneyPrice);
+        Assert.Equal(2, tables.GetSummonConfigData(2).iDropID);
+        Assert.Equal(21, tables.GetDropConfigData(2).wDropID1);
+        Assert.Equal(2, tables.GetNormalTask(1).iSuccessorTask1);
+
+        // A hero row is hero id * 10 + star; the summon list has each hero at its lowest star.
+        Assert.Equal(21, tables.getCharBaseData(1, 2).iHeroQuanlity);
+        Assert.Equal(1, tables.GetCanSummonHeroList()[1]);
+        Assert.Equal(new[] { 1, 2, 3 }, tables.GetCanSummonHeroIdList());
+
+        // Every daily type 0..63 has a row (blank without one in the table), none past it.
+        Assert.Equal(10, tables.GetDailyTask(2).iLvCondition);
+        Assert.Equal(0, tables.GetDailyTask(63).iID);
+        Assert.Null(tables.GetDailyTask(64));
+        EngineLoop.Reset();
+    }
+
+    /// <summary>A file whose header count and rows disagree gives the header's count of rows.</summary>
+    [Fact]
+    public void HeaderCountRulesTheRows()
+    {
+        GuildBossData[] rows = ResourceManager.GetTDRData<GuildBossData>(BossFile(3, 2));
+        Assert.Equal(3, rows.Length);
+        Assert.Equal(new[] { 1, 2, 0 }, new[] { rows[0].iID, rows[1].iID, rows[2].iID });
+        Assert.Equal(20, rows[1].iLevel);
+
+        rows = ResourceManager.GetTDRData<GuildBossData>(BossFile(1, 2));
+        Assert.Single(rows);
+        Assert.Equal(10, rows[0].iLevel);
+    }
+
+    static byte[] BossFile(int count, int rows)
+    {
+        MemoryStream ms = new MemoryStream();
+        BinaryWriter w = new BinaryWriter(ms);
+        w.Write(TResHeadAll.MAGIC); w.Write(1); w.Write(8); w.Write(count);
+        for (int i = 1; i <= rows; i++)
+        {
+            w.Write(i); w.Write(i * 10);
+        }
+        return ms.ToArray();
+    }
+
+    /// <summary>Job 3: a queued request runs when the game ticks and hands bytes or the error to its callbacks.</summary>
+    [Fact]
+    public void RequestQueueDeliversOnUpdate()
+    {
+        EngineLoop.Reset();
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        string url = ResourceManager.GetTDRDataPath("ServerStatusListData");
+        byte[] got = null;
+        string error = null;
+        ResourceManager.Instance.RequestWWW(url, h => { got = h.RetainAsBytes(); h.Release(); }, null);
+        ResourceManager.Instance.RequestWWW(url + ".missing", null, h => error = h.error);
+        Assert.Null(got);
+
+        EngineLoop.Frames(4);
+        Assert.Equal(File.ReadAllBytes(url), got);
+        Assert.Single(ResourceManager.GetTDRData<ServerStatusListData>(got));
+        Assert.Contains("missing", error);
+        Assert.Equal(1f, ResourceManager.Instance.Progress);
+        EngineLoop.Reset();
     }
 
     /// <summary>Job 2: a row packs to network form, unpacks to equal fields and visualizes.</summary>
