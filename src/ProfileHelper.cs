@@ -147,7 +147,7 @@ public partial class ProfileHelper : Singleton<ProfileHelper>
 
         m_SummonConfigs = ByKey(LoadTable<SummonConfigData>(), r => r.iSummonID);
         m_DropConfigs = ByKey(LoadTable<DropConfigData>(), r => r.wID);
-        m_DropRevises = ByKey(LoadTable<DropReviseData>(), r => r.iOrderID);
+        m_DropRevises = ByKey(LoadTable<DropReviseData>(), r => r.iDropID);
         m_ExchangeActivities = LoadTable<ExchangeActivity>();
 
         m_CheerupBonuses = LoadTable<CheerupBonus>();
@@ -553,9 +553,10 @@ public partial class ProfileHelper : Singleton<ProfileHelper>
         return Find(m_DropConfigs, id);
     }
 
-    public DropReviseData GetDropReviseData(int id)
+    /// <summary>The revise rules of a drop, by the drop id they revise.</summary>
+    public DropReviseData GetDropReviseData(int dropID)
     {
-        return Find(m_DropRevises, id);
+        return Find(m_DropRevises, dropID);
     }
 
     // ---- guild and world ----
