@@ -1074,8 +1074,4 @@ public enum ESceneType
 };
 #endregion
 
-public enum ESkillType
-{
-    EST_SHUIDAO,            // 水道
-    EST_YOULINGCHUAN,
-};
+// ESkillType is defined beside its user, in SkillItem.cs.

@@ -904,7 +904,7 @@ public enum MapItem
 	eMI_HERO
 }
 
-public delegate void MenuClickDlg();
+// MenuClickDlg is declared beside its user, in MainMenu_Second.cs.
 
 public enum MenuTipModule
 {

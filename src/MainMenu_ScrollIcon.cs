@@ -1,5 +1,4 @@
 using UnityEngine;
-using Disney.MobileNetwork;
 
 public class MainMenu_ScrollIcon : MonoBehaviour
 {

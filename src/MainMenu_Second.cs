@@ -1,5 +1,4 @@
 using UnityEngine;
-using PigeonCoopToolkit.Effects.Trails;
 
 public delegate void MenuClickDlg();
 

@@ -10,7 +10,7 @@ public class MainMenu_Tab : MonoBehaviour
     public string relatePopupEnumName;
     public GameObject relateEntryObj;
     public bool reusePages;
-    public GAME_FUNCTION_TYPE functionType = GAME_FUNCTION_TYPE.FUNCITON_NONE;
+    public GAME_FUNCTION_TYPE functionType = GAME_FUNCTION_TYPE.FUNCTION_NONE;
 	GameObject activeTabObj = null;
 	GameObject inactiveTabObj = null;
 
@@ -55,7 +55,7 @@ public class MainMenu_Tab : MonoBehaviour
 		SetActive(false, true);
 	}
 
-	public void SetActive(bool isActive, bool force)
+	public void SetActive(bool isActive, bool force = false)
 	{
 		if (activeTabObj != null)
 		{
@@ -125,7 +125,7 @@ public class MainMenu_Tab : MonoBehaviour
 		MainMenu_Page page = transform.parent.GetComponent<MainMenu_Page>();
 		if (page != null)
 		{
-			if (functionType != GAME_FUNCTION_TYPE.FUNCITON_NONE && !MenuInterface.CheckIfFunctionUnlock(functionType, true))
+			if (functionType != GAME_FUNCTION_TYPE.FUNCTION_NONE && !MenuInterface.CheckIfFunctionUnlock(functionType, true))
 			{
 				return;
 			}

@@ -23,6 +23,9 @@ public class PromptBox : MonoBehaviour {
 		spriteBg.width = (int)labelContain.localSize.x + 60;
 		spriteBg.height = (int)labelContain.localSize.y + 50;
 	
+		// The prefab wires the fade's end to onFinish, so the box goes once it has faded; no prefab
+		// exists here, so the wiring is made in code.
+		EventDelegate.Add(tweenAnm.onFinished, onFinish, true);
 		tweenAnm.Play();
 	}
 	

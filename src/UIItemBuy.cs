@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using GameDefine;
 using NetProtocol;
 
 public class UIItemBuy : PopupBase
@@ -237,7 +236,7 @@ public class UIItemBuy : PopupBase
                         if( item.iType == (int)ItemType.eIT_Consumption || item.iType == (int)ItemType.eIT_ReelPiece)
                         {
                             // The fragment id is the item id offset by FRAGMENT_START.
-                            int fragId = itemId - GameDefine.GameDefine.FRAGMENT_START;
+                            int fragId = itemId - GameDefine.FRAGMENT_START;
                             ExchangeEquips exEquip = new ExchangeEquips(fragId);
                             bool bRet = Singleton<ProfileHelper>.Instance.GetCompoundInfo(ref exEquip);
                             // Even when the lookup reports failure, a filled equipId list is
@@ -302,7 +301,7 @@ public class UIItemBuy : PopupBase
         req.SetItemPos((byte)buyItem.itemPos);
         NetManager.GetMe().SendCSPacket(req, GameResponseBuyItem);
         // The network loading overlay stays up until GameResponseBuyItem releases it.
-        MenuLoading.Create(string.Empty, GameDefine.LoadingType.LoadingType_Network, false);
+        MenuLoading.Create(string.Empty, LoadingType.LoadingType_Network, false);
     }
     
     private void GameResponseBuyItem(CSMsgResult result, Packet msg)

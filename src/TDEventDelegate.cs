@@ -1,0 +1,4 @@
+/// <summary>
+/// A GMEventSystem event handler.
+/// </summary>
+public delegate void TDEventDelegate(EventParam param);
