@@ -35,7 +35,8 @@ static class Program
         switch (w[0])
         {
             case "tap":
-                if (go == null) Console.WriteLine("no object " + (w.Length > 1 ? w[1] : ""));
+                if (w.Length > 2 && float.TryParse(w[1], out float x) && float.TryParse(w[2], out float y)) UICamera.Tap(new Vector3(x, y, 0f));
+                else if (go == null) Console.WriteLine("no object " + (w.Length > 1 ? w[1] : ""));
                 else Tap(go);
                 break;
             case "send":
@@ -44,14 +45,15 @@ static class Program
                 break;
             case "show": Show(); break;
             case "frames": EngineLoop.Frames(w.Length > 1 ? int.Parse(w[1]) : 1); break;
-            default: Console.WriteLine("commands: tap <path> | send <path> <handler> | show | frames <n> | quit"); break;
+            default: Console.WriteLine("commands: tap <path> | tap <x> <y> | send <path> <handler> | show | frames <n> | quit"); break;
         }
     }
 
-    /// A tap on an object: what Unity's input and the UI's click handling would run.
+    /// A tap on an object: NGUI's UICamera sends it the press and click (its OnClick, click listeners
+    /// and button delegates run).
     static void Tap(GameObject go)
     {
-        go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        UICamera.Tap(go);
     }
 
     static void Show()
@@ -70,6 +72,11 @@ static class Program
     /// What the screen shows on an object (its label text, its sprite), after its path.
     static string Describe(GameObject go)
     {
-        return "";
+        string s = "";
+        UILabel label = go.GetComponents<UILabel>().FirstOrDefault();
+        if (label != null) s += " \"" + label.text.Replace("\n", "\\n") + "\"";
+        UISprite sprite = go.GetComponents<UISprite>().FirstOrDefault();
+        if (sprite != null && sprite.spriteName != "") s += " [" + sprite.spriteName + "]";
+        return s;
     }
 }

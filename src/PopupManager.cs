@@ -91,7 +91,8 @@ public class PopupManager : Singleton<PopupManager>
             go.transform.parent = uiRoot.transform;
             go.transform.localScale = Vector3.one;
         }
-        PopupBase popup = go.GetComponent<PopupBase>();
+        PopupBase[] popups = go.GetComponents<PopupBase>();
+        PopupBase popup = popups.Length > 0 ? popups[0] : null;
         if (popup == null)
         {
             Logger.LogError("The popup prefab has no popup: " + prefabName);

@@ -173,10 +173,9 @@ public class UIMainMenu : MonoBehaviour
             second.IntroMenu();
     }
 
-    /// <summary>The fortress: the player's castle on the world map.</summary>
+    /// <summary>The fortress: the player's castle, on the world map.</summary>
     public void OnYaoSaiClick()
     {
-        ssGame.Instance.SelectCastale = true;
         ssSceneLoader.LoadGameScene(ESceneType.ST_WORLD_MAP);
     }
 

@@ -16,6 +16,25 @@ public class ssGame : MonoBehaviour
         Instance = this;
         DontDestroyOnLoad(gameObject);
         Interface.GameRunning = true;
+        CreateUIRoot();
+    }
+
+    /// <summary>
+    /// The UI root (tagged "UIRoot") that screens, popups and prompts go under, kept for the whole run,
+    /// with the UI camera that NGUI's taps come through.
+    /// </summary>
+    void CreateUIRoot()
+    {
+        GameObject root = new GameObject("UIRoot");
+        root.tag = "UIRoot";
+        root.AddComponent<UIRoot>();
+        DontDestroyOnLoad(root);
+        GameObject cameraObj = new GameObject("Camera");
+        cameraObj.transform.parent = root.transform;
+        UICamera = cameraObj.AddComponent<Camera>();
+        UICamera.orthographic = true;
+        UICamera.orthographicSize = 1f;
+        cameraObj.AddComponent<global::UICamera>();
     }
 
     void Start()
