@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using NetProtocol;
 
 public class UIItemBuy : PopupBase
 {
@@ -331,10 +330,11 @@ public class UIItemBuy : PopupBase
             }
             else
             {
-                // When no regular store popup is open, the in-match store is assumed to be open
-                // instead.
+                // When no regular store popup is open, the in-match store's list is used if that
+                // popup is open.
                 pBase = Singleton<PopupManager>.Instance.getPopupWithType(PopupTypes.ePT_StoreInMoba);
-                uiStore = (pBase as UIStoreInMoba).storeItem;
+                if (pBase != null)
+                    uiStore = (pBase as UIStoreInMoba).storeItem;
             }
 
             // The position is narrowed back to byte to match how it was sent.
