@@ -74,7 +74,6 @@ public class UIMainMenu : MonoBehaviour
         tip.objectTip.SetActive(false);
         AddSecondMenu(Child(menuUI, "SecondMenu"));
         AddIconStrip(Child(menuUI, "IconStrip"));
-        menuUI.SetActive(true);
     }
 
     void OnDestroy()
@@ -136,21 +135,24 @@ public class UIMainMenu : MonoBehaviour
         second.menuPages = pages.ToArray();
     }
 
+    /// <summary>
+    /// The icon strip. Each icon's label container hides itself when it first wakes, so the strip is
+    /// woken (with the menu) before the icons and the strip get their scripts, as in the prefab.
+    /// </summary>
     static void AddIconStrip(GameObject stripObj)
     {
+        List<GameObject> iconObjs = new List<GameObject>();
         foreach (string[] iconDesc in StripIcons)
         {
             GameObject iconObj = Child(stripObj, iconDesc[0]);
-            MainMenu_Icon icon = iconObj.AddComponent<MainMenu_Icon>();
-            icon.UnselectedIcon = Child(iconObj, "Unselected");
-            icon.UnselectedIcon.AddComponent<UISprite>().spriteName = iconDesc[0];
-            icon.SelectedIcon = Child(iconObj, "Selected");
-            icon.SelectedIcon.AddComponent<UISprite>().spriteName = iconDesc[0] + "_on";
+            Child(iconObj, "Unselected").AddComponent<UISprite>().spriteName = iconDesc[0];
+            GameObject selected = Child(iconObj, "Selected");
+            selected.AddComponent<UISprite>().spriteName = iconDesc[0] + "_on";
             List<MainMenu_Label> labels = new List<MainMenu_Label>();
             for (int i = 1; i < iconDesc.Length; i++)
             {
                 string[] parts = iconDesc[i].Split(':');
-                GameObject labelObj = Child(icon.SelectedIcon, parts[0]);
+                GameObject labelObj = Child(selected, parts[0]);
                 MainMenu_Label label = labelObj.AddComponent<MainMenu_Label>();
                 label.RelatePopup = (PopupTypes)System.Enum.Parse(typeof(PopupTypes), parts[1]);
                 label.SelectedLabel = Child(labelObj, "On");
@@ -159,10 +161,19 @@ public class UIMainMenu : MonoBehaviour
                 label.UnselectedLabel.AddComponent<UILabel>().text = Localization.Get(parts[0]);
                 labels.Add(label);
             }
-            icon.SelectedIcon.AddComponent<MainMenu_LabelContainer>().Labels = labels.ToArray();
+            selected.AddComponent<MainMenu_LabelContainer>().Labels = labels.ToArray();
+            iconObjs.Add(iconObj);
         }
-        MainMenu_ScrollLabel strip = stripObj.AddComponent<MainMenu_ScrollLabel>();
-        strip.IconParent = stripObj.transform;
+        stripObj.transform.parent.gameObject.SetActive(true);
+        stripObj.SetActive(false);
+        foreach (GameObject iconObj in iconObjs)
+        {
+            MainMenu_Icon icon = iconObj.AddComponent<MainMenu_Icon>();
+            icon.UnselectedIcon = iconObj.transform.Find("Unselected").gameObject;
+            icon.SelectedIcon = iconObj.transform.Find("Selected").gameObject;
+        }
+        stripObj.AddComponent<MainMenu_ScrollLabel>().IconParent = stripObj.transform;
+        stripObj.SetActive(true);
     }
 
     /// <summary>The battle button brings up the second-level menu on its battle page.</summary>
