@@ -43,9 +43,9 @@ public class Arrow : RangedWeapon
 
     protected override bool CheckCollision(float deltaTime)
     {
-        // A player arrow hits the "Player" layer and any other arrow hits "Enemies"; both also hit
+        // A player arrow hits the "Enemies" layer and any other arrow hits "Player"; both also hit
         // "Neutral".
-        string neme = LauncherType.LauncherType_Player == LauncherType ? "Player" : "Enemies";
+        string neme = LauncherType.LauncherType_Player == LauncherType ? "Enemies" : "Player";
         int enemyLayer =  LayerMask.NameToLayer(neme);
         int neutralLayer = LayerMask.NameToLayer("Neutral");
         int layerMask = (1 << enemyLayer) | (1 << neutralLayer);

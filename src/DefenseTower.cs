@@ -645,7 +645,7 @@ public class DefenseTower : SyncController
 			}
 	        OnDestroyed(info);
             BattleManager mgr = Singleton<BattleManager>.Instance;
-            if (mgr.battleType == BattleType.BossBattle && this.gameObject.layer == LayerMask.NameToLayer("Player"))
+            if (mgr.battleType == BattleType.BATTLE_WORLD_BOSS && this.gameObject.layer == LayerMask.NameToLayer("Player"))
             {
                 mgr.SetStar(1, false);
             }

@@ -84,9 +84,7 @@ public class HQ_Blood : DefenseTower {
             // Lane one is weak when its value falls below laneSafeValue times lane two's; e.g.
             // safe value 0.5, lanes 3 and 10 give 3 - 5 = -2, so heroes defend lane one.
             float delta1 = firstLaneValue - ssBloodBattleMgr.Instance.laneSafeValue * secondLaneValue;
-            // This threshold is read from ssMOBAMgr, while the matching test below reads
-            // ssBloodBattleMgr.
-            if (secondLaneValue > ssMOBAMgr.Instance.changeLaneThreshold && delta1 < 0)
+            if (secondLaneValue > ssBloodBattleMgr.Instance.changeLaneThreshold && delta1 < 0)
             {
                 Vector3 pos = lanes[0].getFrontLinePos(isPlayerHQ);
                 ssBloodBattleMgr.Instance.NotifyHeroDefendLane(isPlayerHQ, pos, lanes[0], lanes[1]);

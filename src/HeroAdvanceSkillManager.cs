@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ClientTblLib;
 
 /// <summary>
 /// Lazily created scene singleton that collects battle heroes and re-runs every advanced skill

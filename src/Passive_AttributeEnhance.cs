@@ -63,9 +63,9 @@ public class Passive_AttributeEnhance : PassiveSkill
 
     public void ApplyToHero()
     {
-        // The propKey check stops a second apply from stacking; HAT_None means there is nothing to
+        // The propKey check stops a second apply from stacking; eHAT_NONE means there is nothing to
         // change.
-        if (attrType != HeroAttrType.HAT_None && propKey <= 0)
+        if (attrType != HeroAttrType.eHAT_NONE && propKey <= 0)
         {
             propKey = ownerHero.charProperty.AddAdditionalValue(attrType, enhanceValue);
         }
@@ -73,7 +73,7 @@ public class Passive_AttributeEnhance : PassiveSkill
 
     public void RemoveFromHero()
     {
-        if (attrType != HeroAttrType.HAT_None && propKey > 0)
+        if (attrType != HeroAttrType.eHAT_NONE && propKey > 0)
         {
             ownerHero.charProperty.RemoveAdditionalValue(attrType, propKey);
             // Resetting the key lets ApplyToHero add the value again.

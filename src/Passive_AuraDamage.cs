@@ -79,6 +79,7 @@ public class Passive_AuraDamage : Passive_Aura
         {
             elapseTime -= 1.0f;
 
+            attackObjList.Clear();
             PhysicsUtil.OverlapSphere(heroTrans.position, auraRangeRadius, targetLayer, attackObjList);
 
             foreach (GameObject obj in attackObjList)
@@ -86,8 +87,8 @@ public class Passive_AuraDamage : Passive_Aura
                 Health h = GetHealth(obj);
                 if (h!=null && !h.dead)
                 {
-                    // Damage is taken from the owner's HAT_DF or HAT_DM value at hit time.
-                    float adueAtkVal = ownerHero.charProperty.GetValue(isPhysicDamage ? HeroAttrType.HAT_DF : HeroAttrType.HAT_DM);
+                    // Damage is taken from the owner's physical or magical attack at hit time.
+                    float adueAtkVal = ownerHero.charProperty.GetValue(isPhysicDamage ? HeroAttrType.eHAT_PATK : HeroAttrType.eHAT_MATK);
                     float value = (adueAtkVal * atkRatio + atkValue);
                     SendHurt(obj, isPhysicDamage ? value : 0, isPhysicDamage ? 0 : value);
                 }

@@ -210,7 +210,7 @@ public abstract class RangedWeapon : SyncController {
 		//如果是玩家的武器
 		//只打到Enemy和Neutral的Object
 		if (this.LauncherType == LauncherType.LauncherType_Player && (obj.layer == LayerMask.NameToLayer("Enemies") || obj.layer == LayerMask.NameToLayer("Neutral")) ||
-				this.LauncherType == LauncherType.LauncherType_NPC && obj.layer == LayerMask.NameToLayer("Player") || obj.layer == LayerMask.NameToLayer("Neutral")) {
+				this.LauncherType == LauncherType.LauncherType_Enemy && obj.layer == LayerMask.NameToLayer("Player") || obj.layer == LayerMask.NameToLayer("Neutral")) {
 			// Damage goes to the AI object when one exists among the children, otherwise to the
 			// object holding Health. Dead objects and objects without Health give null.
 			AI ai = obj.GetComponentInChildren<AI>();

@@ -176,7 +176,7 @@ public class SkillController : MonoBehaviour
         for (int i = 0; i < Input.touchCount; i++)
         {
             Touch touch = Input.GetTouch(i);
-            if (touch.phase != TouchPhase.Ended || touch.phase != TouchPhase.Canceled)
+            if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled)
             {
                 if (touch.fingerId != lastFingerId)
                 {
@@ -222,7 +222,7 @@ public class SkillController : MonoBehaviour
             for (int j = 0; j < Input.touchCount; j++)
             {
                 Touch touch2 = Input.GetTouch(j);
-                if (touch2.phase != TouchPhase.Ended || touch2.phase != TouchPhase.Canceled)
+                if (touch2.phase != TouchPhase.Ended && touch2.phase != TouchPhase.Canceled)
                 {
                     if (touch2.fingerId != num)
                     {
@@ -398,7 +398,7 @@ public class SkillController : MonoBehaviour
     private void DirectionControl(Vector3 touchPos)
     {
         // Auto-aim only in a normal battle with normal gameplay; every other mode aims freely.
-        if (Singleton<BattleManager>.Instance.battleType != BattleType.NORMAL_BATTLE || ssGameWorld.Instance.gameplayType != GamePlayType.NORMAL)
+        if (Singleton<BattleManager>.Instance.battleType != BattleType.BATTLE_NORMAL || ssGameWorld.Instance.gameplayType != GamePlayType.NORMAL)
         {
             DirectionControl_Free(touchPos);
         }
@@ -410,7 +410,7 @@ public class SkillController : MonoBehaviour
 
     private void PositionControl(Vector3 touchPos)
     {
-        if (Singleton<BattleManager>.Instance.battleType != BattleType.NORMAL_BATTLE || ssGameWorld.Instance.gameplayType != GamePlayType.NORMAL)
+        if (Singleton<BattleManager>.Instance.battleType != BattleType.BATTLE_NORMAL || ssGameWorld.Instance.gameplayType != GamePlayType.NORMAL)
         {
             PositionControl_Free(touchPos);
         }
@@ -422,7 +422,7 @@ public class SkillController : MonoBehaviour
 
     private void TargetControl(Vector3 touchPos)
     {
-        bool isAssist = Singleton<BattleManager>.Instance.battleType == BattleType.NORMAL_BATTLE && ssGameWorld.Instance.gameplayType == GamePlayType.NORMAL;
+        bool isAssist = Singleton<BattleManager>.Instance.battleType == BattleType.BATTLE_NORMAL && ssGameWorld.Instance.gameplayType == GamePlayType.NORMAL;
         Transform transform = SearchNearestEnemyByTouchPos(touchPos, isAssist);
         if ((Object)transform != (Object)null)
         {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ProtoTable;
 
 public enum ESkillType
 {
@@ -98,7 +97,7 @@ public abstract class SkillItem : CommonMethodInterface
     {
         // At LOWEST quality or below, only the low pool is initialised. Otherwise only the full
         // pool is initialised.
-        if (ssGFXQuality.Instance.CurrentLevel >= EFFECT_QUALITY.LOWEST)
+        if (ssGFXQuality.Instance.CurrentLevel >= ssGFXQuality.EQualityLevel.QL_VeryLow)
         {
             if (EffectExLowPool != null)
                 EffectExLowPool.Init();

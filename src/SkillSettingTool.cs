@@ -1,4 +1,5 @@
 using UnityEngine;
+using SkillAttributeType = SkillEffectParamType;
 
 /// <summary>
 /// isMultiple is an integer flag. paramValue and paramGrow are stored as strings.

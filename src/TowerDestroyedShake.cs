@@ -26,7 +26,7 @@ public class TowerDestroyedShake : MonoBehaviour {
         }
         else if (string.IsNullOrEmpty(script.animName) == false)
         {
-            ssGameWorld.Instance.ShakeCameraAnimation(shakeAnimName);
+            ssGameWorld.Instance.ShakeCameraAnimation(script.animName);
         }
         else
         {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Games.LogicObj;
-using Games.MobAI;
 
 /// <summary>
 /// Places both arena line-ups at Awake, runs Init -&gt; Wait -&gt; Normal -&gt; Ending -&gt; End
@@ -407,7 +405,9 @@ public class ssArenaMgr : MonoBehaviour
 
             // Registered under the count before Add, so the world index matches the hero's
             // position in playerHeroObjList.
-            ssGameWorld.Instance.SetPlayerHero(playerHeroObjList.Count, heroCpt);
+            // The world has 4 player-hero slots; later heroes of the 9-slot line-up are not registered.
+            if (playerHeroObjList.Count < 4)
+                ssGameWorld.Instance.SetPlayerHero(playerHeroObjList.Count, heroCpt);
             playerHeroObjList.Add(heroObj);
             playerHealthList.Add(health);
             playerAIList.Add(_ai);

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Games.GlobeDefine;
 using System;
 
 /// <summary>
@@ -24,16 +23,17 @@ public class ssBattleMgr : MonoBehaviour
 
     private float remainTime;
 
+    private float totalTime = CountPlayTime;
+
     public bool isIngnoreTime = false;
     #endregion
 
     #region public properties
     public bool IsWin { get { return isWin; } }
     /// <summary>
-    /// Measured against the 180 s CountPlayTime even when Awake sets a shorter limit, so a 90 s
-    /// battle shows 90 already played at the start.
+    /// Measured against the limit Awake set for the battle type (180, 90 or 60 s).
     /// </summary>
-    public int PlayedTime { get { return (int)(CountPlayTime - remainTime); } } 
+    public int PlayedTime { get { return (int)(totalTime - remainTime); } } 
     /// <summary>
     /// 返回值向下取整
     /// </summary>
@@ -47,6 +47,14 @@ public class ssBattleMgr : MonoBehaviour
 
     #region singleton
     private static ssBattleMgr SingletonInstance = null; 
+
+    /// <summary>
+    /// Whether a battle manager exists (the frame driver ticks it only then).
+    /// </summary>
+    public static bool HasInstance
+    {
+        get { return SingletonInstance != null; }
+    }
 
     public static ssBattleMgr Instance
     {
@@ -95,6 +103,7 @@ public class ssBattleMgr : MonoBehaviour
         {
             remainTime = 90;
         }
+        totalTime = remainTime;
     }
 
 	// Use this for initialization
@@ -323,7 +332,8 @@ public class ssBattleMgr : MonoBehaviour
         }
 
         //分配每个怪物掉落的物品
-        for (int i = 1; i < totalDropItems.Count; ++i)
+        // A scene with no spawn zones hands out no items beyond the boss's.
+        for (int i = 1; i < totalDropItems.Count && spawnObjListArr.Length > 0; ++i)
         {
             int idZone = i % spawnObjListArr.Length;
             int idArray = i / spawnObjListArr.Length;
@@ -371,7 +381,7 @@ public class ssBattleMgr : MonoBehaviour
     #region camera关联
     void InitCamera()
     {
-        if (Singleton<BattleManager>.Instance.battleType == BattleType.BATTLE_GUIDE && ssGameWorld.Instance.gameplayType == ssGameWorld.GameMode.eGM_Single)
+        if (Singleton<BattleManager>.Instance.battleType == BattleType.BATTLE_GUIDE && ssGameWorld.Instance.gameplayType == GamePlayType.NORMAL)
         {
             ssMainCamera.Instance.SetFarFrom(true);
         }

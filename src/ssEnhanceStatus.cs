@@ -9,7 +9,7 @@ public class ssEnhanceStatus : ssPickupItem
     /// </summary>
     protected override void Affect( Hero TheHero)
     {
-        if (RecoverType == EnhanceType.Enhance_HP)
+        if (RecoverType == EnhanceType.Enhance_Hp)
         {
 			RecoverBuffer RecoverItem = ssBufferMgr.Instance.ActiveBuffer(EBufferType.EBT_RECOVER,TheHero.gameObject) as RecoverBuffer;
 			if (RecoverItem != null)

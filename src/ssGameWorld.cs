@@ -229,7 +229,7 @@ public class ssGameWorld : MonoBehaviour
 	Dictionary<GameObject, int> heroDamageDict;	
 	
 	public ChapterEntrance combat_Entrance = ChapterEntrance.Main;
-	public HeroInfoEntrance heroInfo_Entrance = HeroInfoEntrance.Main;
+	public HeroInfoEntrance heroInfo_Entrance = HeroInfoEntrance.Common;
 	
 	
 	
@@ -276,6 +276,7 @@ public class ssGameWorld : MonoBehaviour
 		{
 			ssGame game = gameObject.AddComponent<ssGame>();
         }
+		ssGame.Instance.GameWorld = this;
 		
 
 		if (levelConfigs != null && levelConfigs.Length > 0)
@@ -840,6 +841,7 @@ public class ssGameWorld : MonoBehaviour
 
 	void Update()
 	{
+		update();
 		// Plays the first-battle voice once, when an enemy first comes within 8 units of the
 		// player hero; the flag stays false while the hero has no HeroVoice.
 		if( Interface.GameRunning && firstBattleVO == false && PlayerHero != null )
@@ -916,6 +918,8 @@ public class ssGameWorld : MonoBehaviour
 
 	private void OnDestroy()
 	{
+		if (ssGame.Instance != null && ssGame.Instance.GameWorld == this)
+			ssGame.Instance.GameWorld = null;
 		ssAudioManager.StopAllSoundSfx();
 		ssAudioManager.Instance.UnLoadVoicesAndEffects();
 		Singleton<GamePauseManager>.Instance.Continue();
@@ -1469,7 +1473,7 @@ public class ssGameWorld : MonoBehaviour
 			Hero heroName = elem.Key.GetComponent<Hero>();
 			if (heroName == null)
 				continue;
-			if (heroName.GetHeroType() == Hero.HeroType.Hero && elem.Key.layer != LayerMask.NameToLayer("Enemies")) 
+			if (heroName.GetHeroType() == HeroType.Hero_Player && elem.Key.layer != LayerMask.NameToLayer("Enemies")) 
 			{
 				playHeroObjs.Add(elem.Key);
 			}

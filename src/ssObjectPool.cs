@@ -138,7 +138,8 @@ public class ssObjectPool : MonoBehaviour
                 }
 			}
 			
-			if(AutoRecycle) 
+			// An exhausted pool gives null, which is not tracked.
+			if(AutoRecycle && ObjectToAlloc != null) 
 			{
 				AllocatedObjectList.Add(ObjectToAlloc);
 			}

@@ -1,0 +1,51 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// Where a level's boss comes out. The boss carries the rest of the level's drops; killing it wins
+/// the battle.
+/// </summary>
+public class BossSpawnPoint : MonoBehaviour
+{
+    public GameObject bossPrefab;
+
+    [HideInInspector]
+    public bool hasDropThing;
+    [HideInInspector]
+    public int dropGold;
+    [HideInInspector]
+    public List<DROP_ITEM> dropItems;
+
+    private GameObject boss;
+    private bool finished;
+
+    public GameObject Boss
+    {
+        get { return boss; }
+    }
+
+    public GameObject Spawn()
+    {
+        if (boss != null)
+            return boss;
+        boss = bossPrefab != null ? (GameObject)Instantiate(bossPrefab, transform.position, transform.rotation) : gameObject;
+        if (ssGameWorld.Instance != null)
+            ssGameWorld.Instance.bloodBossList.Add(boss);
+        SpawnObject.StartMonster(boss, 0);
+        return boss;
+    }
+
+    void Update()
+    {
+        if (finished || boss == null)
+            return;
+        Health health = boss.GetComponent<Health>();
+        if (health == null || !health.dead)
+            return;
+        finished = true;
+        if (hasDropThing)
+            SpawnObject.GiveDrops(boss.transform, dropGold, dropItems);
+        if (ssGameWorld.Instance == null || ssGameWorld.Instance.IsTheLastBoss(boss))
+            EndOfLevel.AskEndBattle(Singleton<BattleManager>.Instance.isInGuide, Singleton<BattleManager>.Instance.battleType, EndOfLevel.ReasonWin);
+    }
+}

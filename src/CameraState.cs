@@ -1,0 +1,9 @@
+/// <summary>
+/// What the battle camera is doing.
+/// </summary>
+public enum CameraState
+{
+    eCS_Normal,
+    eCS_Moving,
+    eCS_ZoomIn,
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Where the chapter screen was opened from.
+/// </summary>
+public enum ChapterEntrance
+{
+    Main,
+}

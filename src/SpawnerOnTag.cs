@@ -1,0 +1,71 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// A spawn zone of a level: when one of the player's heroes steps within triggerRadius, it brings out
+/// every monster (and boss) of its lists. Zones are numbered from 1 in the order the level crosses them.
+/// </summary>
+public class SpawnerOnTag : MonoBehaviour
+{
+    public int zoneIndex;
+    public float triggerRadius = 8f;
+    public SpawnerList[] spawnerLists = new SpawnerList[0];
+
+    [HideInInspector]
+    public List<GameObject> spawned = new List<GameObject>();
+
+    private bool triggered;
+    private object trigger;
+
+    public bool Triggered
+    {
+        get { return triggered; }
+    }
+
+    void Start()
+    {
+        trigger = Singleton<SyncTriggerManager>.Instance.AddTrigger(transform.position, triggerRadius, OnItemEnter);
+    }
+
+    void OnDestroy()
+    {
+        if (trigger != null)
+            Singleton<SyncTriggerManager>.Instance.RemoveTrigger(trigger);
+    }
+
+    void OnItemEnter(GameObject item)
+    {
+        if (triggered || item == null)
+            return;
+        Hero hero = item.GetComponent<Hero>();
+        if (hero == null || hero.GetHeroType() != HeroType.Hero_Player)
+            return;
+        Spawn();
+    }
+
+    public void Spawn()
+    {
+        if (triggered)
+            return;
+        triggered = true;
+        foreach (SpawnerList list in spawnerLists)
+        {
+            if (list == null)
+                continue;
+            foreach (GameObject obj in list.objectsToSpawn)
+            {
+                if (obj == null)
+                    continue;
+                SpawnObject spawnObj = obj.GetComponent<SpawnObject>();
+                BossSpawnPoint bossPoint = obj.GetComponent<BossSpawnPoint>();
+                GameObject go = null;
+                if (spawnObj != null)
+                    go = spawnObj.Spawn();
+                else if (bossPoint != null)
+                    go = bossPoint.Spawn();
+                if (go != null)
+                    spawned.Add(go);
+            }
+        }
+    }
+}
