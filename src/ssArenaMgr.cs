@@ -124,7 +124,7 @@ public class ssArenaMgr : MonoBehaviour
             {
                 // The slot value is narrowed to a byte here, so a soldier type only keeps its low
                 // 8 bits.
-                byte monsterTypeId = playerLineUp.lineUpData[i];
+                byte monsterTypeId = (byte)playerLineUp.lineUpData[i];
                 if (monsterTypeId != 0)
                 {
                     createMonster(monsterTypeId, i, true);
@@ -144,7 +144,7 @@ public class ssArenaMgr : MonoBehaviour
             }
             else
             {
-                byte monsterTypeId = enemyLineUp.lineUpData[i];
+                byte monsterTypeId = (byte)enemyLineUp.lineUpData[i];
                 if (monsterTypeId != 0)
                 {
                     createMonster(monsterTypeId, i, false);

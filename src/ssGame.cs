@@ -11,9 +11,6 @@ public class ssGame : MonoBehaviour
     /// <summary>The camera of the UI root.</summary>
     public static Camera UICamera;
 
-    /// <summary>The battle scene's world, while a battle scene is loaded (ssGameWorld sets it).</summary>
-    public ssGameWorld GameWorld;
-
     void Awake()
     {
         Instance = this;
@@ -27,7 +24,6 @@ public class ssGame : MonoBehaviour
 
     void Update()
     {
-        FrameUtil.Update();
     }
 
     void OnDestroy()
