@@ -87,7 +87,7 @@ public class GuildBriefInfoItem : MonoBehaviour {
         // m_AllowJoin 0 means the guild accepts members directly, so it sends JOIN; any other
         // value sends APPLY and waits for approval.
         cgmg.SetType(m_AllowJoin == 0 ? ENUM_MANIPULATEGUILD.MANIPULATEGUILD_JOIN :
-            ENUM_MANIPULATEGUILD.MANIPULATEGUILD_APPLY);
+            ENUM_MANIPULATEGUILD.MANIPULATEGUILD_APPLY_JOIN);
         cgmg.SetPlayerGUID(VariableSystem.User_GUID);
         cgmg.SetParamUint(m_GuildID);
 

@@ -78,6 +78,7 @@ public class GuildMNGConMail : MonoBehaviour {
 		MenuLoading.ReleaseObject();
 		if (result == CSMsgResult.Msg_Success)
 		{
+			Singleton<GuildManager>.Instance.m_SendMailCount++;
 			OnReset();
 			MenuPopUp.Create(MenuPopUp.eStyle.Done, Localization.Get("GUILD_SEND_MAIL_SUCCESS"));
 		}

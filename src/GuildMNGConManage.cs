@@ -79,7 +79,7 @@ public class GuildMNGConManage : MonoBehaviour {
 		// frame end.
 		foreach(GameObject go in goMember)
 		{
-			if (goMember != null)
+			if (go != null)
 			{
 				go.transform.parent = null;
 				go.SetActive(false);

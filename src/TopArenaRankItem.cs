@@ -24,7 +24,7 @@ public class TopArenaRankItem : MonoBehaviour
     public void ShowAs(int index, TOP_RANK_INFO rankInfo)
     {
         playerGUID = rankInfo.guid;
-        rank = index;
+        rank = rankInfo.rank;
         
         if (playerGUID == VariableSystem.User_GUID)
         {

@@ -913,6 +913,7 @@ public class WorldBattleLogPopup : PopupBase
         {
             return;
         }
+        fetchRewardCallback(true);
     }
 
     /// <summary>

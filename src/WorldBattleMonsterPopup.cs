@@ -166,6 +166,7 @@ public class WorldBattleMonsterPopup : PopupBase
 		CGWorldlogOperate packet = new CGWorldlogOperate();
 		// Flag 6 asks the server to toggle the lock; flag 3 below deletes.
 		packet.SetFlag(6);
+		packet.SetMainType((byte)WORLD_LOG_MAIN_TYPE.WL_MT_MONSTER);
 		packet.AddPoolIndex(m_LogInfo.m_nPoolIndex);
 		NetManager.GetMe().SendCSPacket(packet, lockCallback);
 		// The loading overlay is released first thing in each callback, whatever the result.
@@ -202,6 +203,7 @@ public class WorldBattleMonsterPopup : PopupBase
 	{
 		CGWorldlogOperate packet = new CGWorldlogOperate();
 		packet.SetFlag(3);
+		packet.SetMainType((byte)WORLD_LOG_MAIN_TYPE.WL_MT_MONSTER);
 		packet.AddPoolIndex(m_LogInfo.m_nPoolIndex);
 		NetManager.GetMe().SendCSPacket(packet, deleteCallback);
 		MenuLoading.Create(string.Empty, LoadingType.LoadingType_Network, false);

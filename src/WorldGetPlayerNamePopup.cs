@@ -59,16 +59,15 @@ public class WorldGetPlayerNamePopup : PopupBase
             playerInfo = packet.GetBriefInfo();
             if (ret > 0)
             {
-                // Called without a null check, unlike the else branch.
-                onSetPlayerInfo(playerInfo);
+                if (onSetPlayerInfo != null)
+                {
+                    onSetPlayerInfo(playerInfo);
+                }
                 OnCancel();
             }
             else
             {
-                if (onSetPlayerInfo != null)
-                {
-                    Singleton<PromptManager>.Instance.showPrompt(Localization.Get("UI_NO_MAN"));
-                }
+                Singleton<PromptManager>.Instance.showPrompt(Localization.Get("UI_NO_MAN"));
             }
         }
     }

@@ -554,7 +554,7 @@ public class WorldMenu : MonoBehaviour
             switch (domain.type)
             {
                 case DomainTypes.eDT_Self:
-                    infoType = tile.isCastle ? WorldInfoPanelTypes.eWIPT_SelfCastle : WorldInfoPanelTypes.eWIPT_SelfDomain;
+                    infoType = tile.isCastle ? WorldInfoPanelTypes.eWIPT_MineCastle : WorldInfoPanelTypes.eWIPT_MineDomain;
                     break;
                 case DomainTypes.eDT_Allies:
                     infoType = tile.isCastle ? WorldInfoPanelTypes.eWIPT_AllyCastle : WorldInfoPanelTypes.eWIPT_AllyDomain;
@@ -589,9 +589,9 @@ public class WorldMenu : MonoBehaviour
         if (panelState == InfoPanelTweenState.eIPTS_Hide && nextTile != null)
         {
             currInfoType = getPanelTypeWithTile(nextTile);
-            // Panel types ordered before eWIPT_HalfDomain use the big panel and the rest use the
+            // Castle panel types (ordered before eWIPT_Castles) use the big panel and the rest use the
             // small one, so the order of WorldInfoPanelTypes decides the panel size.
-            if (currInfoType < WorldInfoPanelTypes.eWIPT_HalfDomain)
+            if (currInfoType < WorldInfoPanelTypes.eWIPT_Castles)
             {
                 currTween = bigInfoPanel.gameObject.GetComponent<TweenPosition>();
                 currTween.PlayForward();

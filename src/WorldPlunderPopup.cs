@@ -29,7 +29,7 @@ public class WorldPlunderPopup : PopupBase
     ITEM_INFO retreatInfo;
 
     PlunderLine plunderLine;
-    PlunderLineTypes type = PlunderLineTypes.ePLT_March;
+    PlunderLineTypes type = PlunderLineTypes.ePLT_Plunder;
 
     public WorldPlunderPopup() : base(PopupTypes.ePT_WorldPlunder)
     {
@@ -60,8 +60,8 @@ public class WorldPlunderPopup : PopupBase
         itemNum2.text = advanceInfo != null ? advanceInfo.m_Count.ToString() : "0";
         itemNum3.text = retreatInfo != null ? retreatInfo.m_Count.ToString() : "0";
 
-        // Any type other than March or Back leaves the panels as they were last set.
-        if (type == PlunderLineTypes.ePLT_March)
+        // Any type other than Plunder (marching out) or Back leaves the panels as they were last set.
+        if (type == PlunderLineTypes.ePLT_Plunder)
         {
             showAsSpeedUp();
         }

@@ -11,6 +11,12 @@ public class ssGame : MonoBehaviour
     /// <summary>The camera of the UI root.</summary>
     public static Camera UICamera;
 
+    // World map entry: select the castle, or jump to a tile (-1 = none); both are used once by WorldMenu.
+    public bool SelectCastale;
+    public int WorldJumpCoodX = -1;
+    public int WorldJumpCoodY = -1;
+    public bool autoOpenMapBuyPhysical;
+
     void Awake()
     {
         Instance = this;
@@ -24,6 +30,24 @@ public class ssGame : MonoBehaviour
 
     void Update()
     {
+    }
+
+    /// <summary>Plays the cloud cover backward to uncover the screen.</summary>
+    public void moveOutCloud()
+    {
+        if (ssLoading.Instance != null)
+            ssLoading.Instance.StartMoveAnim(false);
+    }
+
+    public bool getMoveAnimPlaying(bool moveIn)
+    {
+        return ssLoading.Instance != null && ssLoading.Instance.IsMoveAnimPlaying();
+    }
+
+    /// <summary>Leaves the map for the castle (the main menu scene).</summary>
+    public void returnToCastle()
+    {
+        Application.LoadLevel("MenuScene");
     }
 
     void OnDestroy()

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The chat preview line of the world map; WorldMenu moves it along with the tile info panel.
+/// </summary>
+public class ChatMessagePreview : MonoBehaviour
+{
+}

@@ -1,0 +1,109 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The world map's HUD (child "UIWorldHUD" of WorldMenu): coordinates of the selected tile, the
+/// back-to-castle and search buttons, the rows of marching teams, and which group of buttons
+/// shows (normal, popup open, moving the castle).
+/// </summary>
+public class WorldHUD : MonoBehaviour
+{
+    public UILabel labelCoord;
+    public GameObject normalGroup;
+    public GameObject moveCastleGroup;
+    public GameObject btnSearch;
+    public GameObject castleFocus;
+    public GameObject movePopup;
+    public UIGrid plunderGrid;
+    public GameObject plunderItemPrefab;
+
+    private WorldHUDState state = WorldHUDState.eWHS_Normal;
+    private Dictionary<uint, PlunderTimeItem> plunderItems = new Dictionary<uint, PlunderTimeItem>();
+
+    private WorldMenu Menu
+    {
+        get { return transform.parent.GetComponent<WorldMenu>(); }
+    }
+
+    public void OnBack2CastleClicked()
+    {
+        Menu.OnBack2CastleClicked();
+    }
+
+    public void OnSearchClicked()
+    {
+        Menu.showSearchPop();
+    }
+
+    public void OnBuyWorldVigor()
+    {
+        MenuPopUp.Create(MenuPopUp.eStyle.YesNo, BuyWorldVigor, null, Localization.Get("UI_BUY_WORLD_VIGOR"));
+    }
+
+    private void BuyWorldVigor()
+    {
+        CGManipulatePlayer packet = new CGManipulatePlayer();
+        packet.SetType((int)ENUM_MANIPULATEPLAYER.MANIPULATEPLAYER_BUY_VIGOR);
+        packet.SetCount((int)ENUM_VIGOR_TYPE.VIGOR_WORLDMAP);
+        NetManager.GetMe().SendCSPacket(packet);
+    }
+
+    public void addPlunderItem(PlunderLine line)
+    {
+        if (plunderItems.ContainsKey(line.startTime))
+            return;
+        GameObject go = NGUITools.AddChild(plunderGrid.gameObject, plunderItemPrefab);
+        go.SetActive(true);
+        go.name = string.Format("Plunder_{0}", line.startTime);
+        PlunderTimeItem item = go.GetComponent<PlunderTimeItem>();
+        item.line = line;
+        plunderItems[line.startTime] = item;
+        plunderGrid.Reposition();
+    }
+
+    public void removePlunderItem(uint startTime)
+    {
+        PlunderTimeItem item;
+        if (plunderItems.TryGetValue(startTime, out item))
+        {
+            plunderItems.Remove(startTime);
+            item.transform.parent = null;
+            Destroy(item.gameObject);
+            plunderGrid.Reposition();
+        }
+    }
+
+    public PlunderTimeItem getPlunderTimeItem(PlunderLine line)
+    {
+        PlunderTimeItem item;
+        plunderItems.TryGetValue(line.startTime, out item);
+        return item;
+    }
+
+    public void focusOnCastle(bool focus)
+    {
+        castleFocus.SetActive(focus);
+    }
+
+    public void setCoord(int x, int y)
+    {
+        labelCoord.text = string.Format("<{0},{1}>", x, y);
+    }
+
+    public void setState(WorldHUDState newState)
+    {
+        state = newState;
+        normalGroup.SetActive(state == WorldHUDState.eWHS_Normal);
+        moveCastleGroup.SetActive(state == WorldHUDState.eWHS_MoveCastel);
+    }
+
+    public void showMovePopup()
+    {
+        movePopup.SetActive(true);
+    }
+
+    public void showSearch(bool show)
+    {
+        btnSearch.SetActive(show);
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The small tile info panel, used for domains, wild tiles and towers.
+/// </summary>
+public class WorldInfoPanelSmall : WorldInfoPanel
+{
+}
