@@ -192,8 +192,8 @@ public class WorldMapHex : MonoBehaviour
         if (tile == null || slot >= tile.defenceHeroesData.Count || tile.defenceHeroesData[slot].m_HeroID == 0)
             return null;
         HERO_BRIEF_INFO info = tile.defenceHeroesData[slot];
-        HeroProfile hero = new HeroProfile(info.m_HeroID, info.m_Level);
-        hero.star = info.m_Star;
+        HeroProfile hero = new HeroProfile(info.m_HeroID, info.m_Star);
+        hero.level = info.m_Level;
         hero.stepStar = info.m_StepStar;
         hero.grade = info.m_Grade;
         return hero;
