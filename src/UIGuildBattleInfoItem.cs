@@ -7,6 +7,7 @@ using UnityEngine;
 /// </summary>
 public class UIGuildBattleInfoItem : MonoBehaviour
 {
+    public UILabel labelNames;
     public UILabel labelCheer;
     public UILabel labelRemain;
 
@@ -18,6 +19,8 @@ public class UIGuildBattleInfoItem : MonoBehaviour
     {
         mGuildBattleInfo = info;
         this.onCheer = onCheer;
+        labelNames.text = string.Format("{0} VS {1}", StringUtility.UTF8BytesToString(ref info.m_MemberName), StringUtility.UTF8BytesToString(ref info.m_EnemyName));
+        RefreshItem(info.m_CheerValue, info.m_RemainTime);
     }
 
     public void RefreshItem(uint cheerValue, uint remainTime)
