@@ -127,20 +127,11 @@ public class SummonInfo : Singleton<SummonInfo>
     {
         ownedHeroIds.Clear();
         newHeroIds.Clear();
-        for (int heroId = 1; heroId < MAX_HERO_CATEGORY; ++heroId)
+        foreach (int heroId in Singleton<PlayerProfile>.Instance.m_Heroes.Keys)
         {
-            if (Singleton<PlayerProfile>.Instance.getHeroProfile(heroId) != null)
-            {
-                ownedHeroIds.Add(heroId);
-            }
+            ownedHeroIds.Add(heroId);
         }
     }
-
-    /// <summary>
-    /// Hero rewards are character ids below 2000 (category * 10 + star), so categories stay
-    /// below 200.
-    /// </summary>
-    private const int MAX_HERO_CATEGORY = 200;
 
     /// <summary>
     /// Whether a hero of this category was owned before the summon or revealed earlier in it.
