@@ -151,7 +151,11 @@ namespace UnityEngine
             }
         }
 
-        static bool NotSerialized(FieldInfo f) { return f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false); }
+        /// Unity serializes neither readonly nor [NonSerialized] fields, nor delegates.
+        static bool NotSerialized(FieldInfo f)
+        {
+            return f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false) || typeof(Delegate).IsAssignableFrom(f.FieldType);
+        }
 
         static void CopyFields(Component src, Component dst, Dictionary<Object, Object> map)
         {
