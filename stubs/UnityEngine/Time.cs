@@ -6,9 +6,11 @@ namespace UnityEngine
         public const float Step = 1f / 30f;
         public static float timeScale = 1f;
         public static float fixedDeltaTime = 0.02f;
-        public static float time { get; private set; }
-        public static float unscaledTime { get; private set; }
-        public static float realtimeSinceStartup { get; private set; }
+        // Kept in double so that whole seconds land on whole frames.
+        static double now, unscaledNow;
+        public static float time { get { return (float)now; } }
+        public static float unscaledTime { get { return (float)unscaledNow; } }
+        public static float realtimeSinceStartup { get { return (float)unscaledNow; } }
         public static int frameCount { get; private set; }
         public static float deltaTime { get { return Step * timeScale; } }
         public static float smoothDeltaTime { get { return deltaTime; } }
@@ -17,15 +19,14 @@ namespace UnityEngine
 
         internal static void Advance()
         {
-            time += deltaTime;
-            unscaledTime += Step;
-            realtimeSinceStartup += Step;
+            now += 1.0 / 30.0 * timeScale;
+            unscaledNow += 1.0 / 30.0;
             frameCount++;
         }
 
         internal static void Reset()
         {
-            time = unscaledTime = realtimeSinceStartup = 0f;
+            now = unscaledNow = 0.0;
             frameCount = 0;
             timeScale = 1f;
             fixedDeltaTime = 0.02f;
