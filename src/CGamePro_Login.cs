@@ -25,6 +25,15 @@ public class CGamePro_Login :GameProcedureItem{
 		LOGIN_CHANGE_SCENE,             //换地图
 	};
 
+	// Why a connect failed; NetManager.WaitConnecting matches the connect thread's exit code
+	// against the negated values.
+	public static class PLAYER_LOGIN_ERROR
+	{
+		public const int ERROR_LOGIN_CREATE_SOCKET_FAILED = 1;
+		public const int ERROR_LOGIN_CONNECT_FAILED = 2;
+		public const int ERROR_LOGIN_CONNECT_TIMEOUT = 3;
+	}
+
 	private string m_LoginServerAddr;
 	private Int32 m_nLoginServerPort;
 	protected PLAYER_LOGIN_STATUS m_Status;

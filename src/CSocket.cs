@@ -292,7 +292,14 @@ public class CSocket
             // failure.
             IPAddress[] hostIp = Dns.GetHostAddresses(m_Host);
             ClearSocketErrorCode();
-            m_SocketID.Connect(hostIp, (int)m_Port);
+            // The connect gives up after 10 s (NetManager.MAX_CONNECT_TIME), so the connect
+            // thread always ends by itself.
+            IAsyncResult ar = m_SocketID.BeginConnect(hostIp, (int)m_Port, null, null);
+            if (!ar.AsyncWaitHandle.WaitOne(10 * 1000))
+            {
+                throw new SocketException((int)SocketError.TimedOut);
+            }
+            m_SocketID.EndConnect(ar);
             mState = SocketState.StateConnected;
         }
         catch (SocketException ex)
@@ -323,7 +330,7 @@ public class CSocket
             // 0 is returned, the same value as a zero-byte send.
             return (uint)m_SocketID.Send(buf, (int)offset, (int)len, flags);
         }
-        catch (SocketException se)
+        catch (SocketException se) when (se.SocketErrorCode != SocketError.WouldBlock)
         {
             SetErrorState(se.SocketErrorCode);
         }
@@ -332,15 +339,16 @@ public class CSocket
     }
 
     //! receive data, return recv size 
-    public uint receive(byte[] buf, uint offset, uint len, SocketFlags flags)
+    public uint receive(byte[] buf, uint offset, uint len, SocketFlags flags = SocketFlags.None)
     {
         try
         {
             // 0 is returned both on error and when the peer closes the connection, so callers
-            // should check IsErrorState to tell them apart.
+            // should check IsErrorState to tell them apart. Would-block is no error: it goes on to
+            // the stream, which waits for the next fill.
             return (uint)m_SocketID.Receive(buf, (int)offset, (int)len, flags);
         }
-        catch (SocketException se)
+        catch (SocketException se) when (se.SocketErrorCode != SocketError.WouldBlock)
         {
             SetErrorState(se.SocketErrorCode);
         }

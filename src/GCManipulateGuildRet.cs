@@ -22,8 +22,7 @@ public class GCManipulateGuildRet : Packet
 
 	public override uint Execute()
 	{
-		// Handler method name is spelled Exectue here; calls must match it.
-		return GCManipulateGuildRetHandler.Exectue(this);
+		return GCManipulateGuildRetHandler.Execute(this);
 	}
 
 	public override ushort GetPacketID()

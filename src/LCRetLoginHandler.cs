@@ -26,7 +26,7 @@ public class LCRetLoginHandler
 
 			// A wrong client version skips the splash message. It releases the loading menu and
 			// triggers the version-change flow instead.
-			if (iResult == LOGIN_RESULT.LOGIN_RESULT_WRONG_VERSION)
+			if (iResult == LOGIN_RESULT.LOGINR_VERSION_FAIL)
 			{
 				MenuLoading.ReleaseObject();
 				ssGame.Instance.OnVersionChange();
@@ -35,27 +35,27 @@ public class LCRetLoginHandler
             {
                 switch (iResult)
                 {
-                    case LOGIN_RESULT.LOGIN_RESULT_WRONG_PASSWD:
+                    case LOGIN_RESULT.LOGINR_AUTH_FAIL:
                         {
                             Splash.ShowMessageBox(Localization.Get("UI_CHECK_PWD_FAILED"), 2.0f, true);
                             break;
                         }
-                    case LOGIN_RESULT.LOGIN_RESULT_WRONG_VERSION:
+                    case LOGIN_RESULT.LOGINR_VERSION_FAIL:
                         {
                             Splash.ShowMessageBox(Localization.Get("UI_CLIENT_VERSION_WRONG"), 2.0f, true);
                             break;
                         }
-                    case LOGIN_RESULT.LOGIN_RESULT_MORE_POINT:
+                    case LOGIN_RESULT.LOGINR_NOT_EN_POINT:
                         {
                             Splash.ShowMessageBox(Localization.Get("UI_POINT_NOT_ENOUGH"), 2.0f, true);
                             break;
                         }
-                    case LOGIN_RESULT.LOGIN_RESULT_SERVER_STOP:
+                    case LOGIN_RESULT.LOGINR_STOP_SERVICE:
                         {
                             Splash.ShowMessageBox(Localization.Get("UI_SERVER_STOP"), 2.0f, true);
                             break;
                         }
-                    case LOGIN_RESULT.LOGIN_RESULT_SERVER_BUSY:
+                    case LOGIN_RESULT.LOGINR_SERVER_BUSY:
                         {
                             Splash.ShowMessageBox(Localization.Get("UI_SERVER_BUSY_WAIT"), 2.0f, true);
                             break;

@@ -30,6 +30,10 @@ public class LCStatusHandler
                     int iNumber = pPacket.GetTurnNumber();
 
                     string strInfo = string.Format(Localization.Get("UI_SERVER_FULL_QUEUE"), iNumber);
+                    if (ViewSplash.Instance != null)
+                    {
+                        ViewSplash.Instance.ShowMessageBox(strInfo, 2.0f, true);
+                    }
                     break;
                 }
         }

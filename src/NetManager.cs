@@ -346,6 +346,8 @@ public class NetManager : MonoBehaviour
 
     void HandleTimeOutMsg()
     {
+        // A sent packet without a callback waits for no reply, so it leaves the sent list here.
+        mCSMsgSentList.RemoveAll(p => { MsgInfo info = GetMsgInfo(p.GetPacketSequence()); return info == null || info.Msg != p; });
         // Check Msg time out
         if (mCSMsgSentList.Count > 0) {
             float msgTime = (float)mCSMsgSentList[0].dwClientTime/1000.0f;
@@ -511,7 +513,9 @@ public class NetManager : MonoBehaviour
         }
         else if (GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcChangeScene)
         {
-            GameProcedure.s_pProcChangeScene.SetStatus(CGamePro_ChangeScene.PLAYER_CHANGE_SERVER_STATUS.CHANGESCENE_CONNECT_SUCCESS);            
+            GameProcedure.s_pProcChangeScene.SetStatus(netStatus == NETMANAGER_STATUS.CONNECT_SUCESS
+                ? CGamePro_ChangeScene.PLAYER_CHANGE_SERVER_STATUS.CHANGESCENE_CONNECT_SUCCESS
+                : CGamePro_ChangeScene.PLAYER_CHANGE_SERVER_STATUS.CHANGESCENE_CONNECT_FAILED);
         }
     }
 
@@ -798,7 +802,9 @@ public class NetManager : MonoBehaviour
             }
             if (dwTimeDelta >= MAX_CONNECT_TIME)
             {
-                m_hConnectThread.Abort();
+                // No Thread.Abort on .NET: CSocket.connect gives up after MAX_CONNECT_TIME, so the
+                // thread ends by itself.
+                m_hConnectThread.Join();
                 dwResult = -CGamePro_Login.PLAYER_LOGIN_ERROR.ERROR_LOGIN_CONNECT_TIMEOUT;
             }
             else

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -10,6 +11,9 @@ public class ssGame : MonoBehaviour
 
     /// <summary>The camera of the UI root.</summary>
     public static Camera UICamera;
+
+    /// <summary>The server list (table ServerStatusListData) by server id.</summary>
+    public Dictionary<uint, RESINFO.ServerStatusListData> m_ServerStatusList = new Dictionary<uint, RESINFO.ServerStatusListData>();
 
     void Awake()
     {
@@ -24,6 +28,13 @@ public class ssGame : MonoBehaviour
 
     void Update()
     {
+    }
+
+    public RESINFO.ServerStatusListData GetServerInfo(uint serverId)
+    {
+        RESINFO.ServerStatusListData data;
+        m_ServerStatusList.TryGetValue(serverId, out data);
+        return data;
     }
 
     void OnDestroy()

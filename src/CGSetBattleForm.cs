@@ -1,0 +1,61 @@
+/// <summary>
+/// Sets the line-up the server keeps for a battle type (e.g. a hundred-tower floor): the type, a
+/// count byte and the heroes' GUIDs.
+/// </summary>
+public class CGSetBattleForm : Packet
+{
+	public const int MAX_HERO_NUM = 5;
+
+	byte m_BattleType;
+	HERO_GUID_t[] m_HeroIds = new HERO_GUID_t[0];
+
+	public override bool Read (SocketInputStream iStream)
+	{
+		byte count = 0;
+		iStream.ReadUInt8 (ref m_BattleType);
+		iStream.ReadUInt8 (ref count);
+		m_HeroIds = new HERO_GUID_t[count];
+		for (int i = 0; i < count; i++)
+		{
+			m_HeroIds[i] = new HERO_GUID_t ();
+			m_HeroIds[i].Read (iStream);
+		}
+		return true;
+	}
+
+	public override bool Write (SocketOutputStream oStream)
+	{
+		oStream.WriteUInt8 (m_BattleType);
+		oStream.WriteUInt8 ((byte)m_HeroIds.Length);
+		for (int i = 0; i < m_HeroIds.Length; i++)
+		{
+			m_HeroIds[i].Write (oStream);
+		}
+		return true;
+	}
+
+	public override uint Execute ()
+	{
+		return CGSetBattleFormHandler.Execute (this);
+	}
+
+	public override ushort GetPacketID ()
+	{
+		return (ushort)PACKET_DEFINE.CMD_CG_SET_BATTLE_FORM;
+	}
+
+	public override uint GetPacketSize ()
+	{
+		return (uint)(SIZE_UINT8 * 2 + HERO_GUID_t.GetSize () * m_HeroIds.Length);
+	}
+
+	public void SetBattleType (byte battleType) { m_BattleType = battleType; }
+	public byte GetBattleType () { return m_BattleType; }
+	public HERO_GUID_t[] GetHeroIds () { return m_HeroIds; }
+
+	public void SetHeroIds (HERO_GUID_t[] heroIds)
+	{
+		m_HeroIds = new HERO_GUID_t[System.Math.Min (heroIds.Length, MAX_HERO_NUM)];
+		System.Array.Copy (heroIds, m_HeroIds, m_HeroIds.Length);
+	}
+};

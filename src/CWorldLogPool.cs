@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// The player's world battle / event reports. Records of one event (same tile and time, e.g. the
+/// rounds of a king battle) form a group; the battle-log screen lists the groups.
+/// </summary>
+public class CWorldLogPool
+{
+	List<List<WORLDLOG_INFO>> m_Logs = new List<List<WORLDLOG_INFO>> ();
+
+	public void Clear ()
+	{
+		m_Logs.Clear ();
+	}
+
+	/// <summary>Adds a record, replacing one with the same pool index.</summary>
+	public void AddWorldLog (WORLDLOG_INFO info)
+	{
+		RemoveWorldLog (info.m_nPoolIndex);
+		List<WORLDLOG_INFO> group = m_Logs.Find (g => g[0].m_TileIndex == info.m_TileIndex && g[0].m_Time == info.m_Time);
+		if (group == null)
+		{
+			group = new List<WORLDLOG_INFO> ();
+			m_Logs.Add (group);
+		}
+		group.Add (info);
+	}
+
+	public int GetWorldLogCount ()
+	{
+		return m_Logs.Count;
+	}
+
+	public List<WORLDLOG_INFO> GetWorldLog (uint index)
+	{
+		return index < m_Logs.Count ? m_Logs[(int)index] : null;
+	}
+
+	public void RemoveWorldLog (int poolIndex)
+	{
+		foreach (List<WORLDLOG_INFO> group in m_Logs)
+		{
+			if (group.RemoveAll (l => l.m_nPoolIndex == poolIndex) > 0)
+			{
+				if (group.Count == 0)
+				{
+					m_Logs.Remove (group);
+				}
+				return;
+			}
+		}
+	}
+}

@@ -1,0 +1,22 @@
+/// <summary>
+/// The game server accepted (or refused) CGConnect: on success the enter-scene stage begins.
+/// </summary>
+public class GCConnectHandler
+{
+	public static uint Execute (GCConnect pPacket)
+	{
+		if (pPacket.GetResult () == LOGIN_CONNECT_RESULT.LOGINCR_SUCCESS)
+		{
+			LoginInfo.Instance.SetConnectToGameServer (true);
+			if (!LoginInfo.Instance.IsEnterScene ())
+			{
+				GameProcedure.s_pProcChangeScene.SendEnterScene ();
+			}
+		}
+		else if (ViewSplash.Instance != null)
+		{
+			ViewSplash.Instance.ShowMessageBox (Localization.Get (pPacket.GetResult () == LOGIN_CONNECT_RESULT.LOGINCR_FULL ? "UI_SERVER_FULL" : "UI_SERVER_IN_MAINTAIN"), 2.0f, true);
+		}
+		return PACKET_EXE.PACKET_EXE_NOTREMOVE;
+	}
+}

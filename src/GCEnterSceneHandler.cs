@@ -1,0 +1,31 @@
+using UnityEngine;
+
+/// <summary>
+/// The player is in the game: the world procedure takes over and the menu scene loads. After a
+/// reconnect, CGReConnect goes out first and its reply opens the gate for the waiting packets.
+/// </summary>
+public class GCEnterSceneHandler
+{
+	public static uint Execute (GCEnterScene pPacket)
+	{
+		if (pPacket.GetResult () != 0)
+		{
+			return PACKET_EXE.PACKET_EXE_NOTREMOVE;
+		}
+
+		LoginInfo pLogin = LoginInfo.Instance;
+		pLogin.SetEnterScene (true);
+		GameProcedure.SetActiveProc (GameProcedure.s_pProcWorld, true);
+		if (!pLogin.IsReconnected ())
+		{
+			NetManager.GetMe ().SendCSPacket (new CGReConnect (), delegate (CSMsgResult result, Packet msg) {
+				LoginInfo.Instance.SetReconnected (true);
+			});
+		}
+		else
+		{
+			Application.LoadLevel ("MenuScene");
+		}
+		return PACKET_EXE.PACKET_EXE_NOTREMOVE;
+	}
+}

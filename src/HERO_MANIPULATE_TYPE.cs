@@ -1,0 +1,10 @@
+/// <summary>Hero operations whose CGManipulateHero body differs from the item-list form.</summary>
+public enum HERO_MANIPULATE_TYPE
+{
+	MANTYPE_MIX = 1,
+	MANTYPE_QUICKMIX = 2,
+	MANTYPE_FINALEQUIP = 3,
+	MANTYPE_SKIN = 4,
+	MANTYPE_RECOVER = 5,
+	MANTYPE_CREATENEIGHBOUR = 6,
+}

@@ -1,0 +1,7 @@
+/// <summary>Kinds of battle whose end (CGAskEndBattle) carries extra fields.</summary>
+public enum PET_BATTLE_TYPE
+{
+	BATTLE_TYPE_PRACTICE,
+	BATTLE_TYPE_BOSS_BATTLE,
+	BATTLE_TYPE_COMPETITOR,
+}

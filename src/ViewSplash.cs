@@ -1,0 +1,42 @@
+using UnityEngine;
+
+/// <summary>
+/// The splash / login view: it shows the login's messages (network errors, server full, ...) for a
+/// while and then hides them.
+/// </summary>
+public class ViewSplash : MonoBehaviour
+{
+	public static ViewSplash Instance;
+
+	public string m_MessageText = string.Empty;
+	float m_fMessageEnd;
+
+	void Awake ()
+	{
+		Instance = this;
+	}
+
+	void OnDestroy ()
+	{
+		if (Instance == this)
+		{
+			Instance = null;
+		}
+	}
+
+	/// <summary>Shows a message for duration seconds; bKeep keeps it until the next message.</summary>
+	public void ShowMessageBox (string text, float duration, bool bKeep = false)
+	{
+		m_MessageText = text;
+		m_fMessageEnd = bKeep ? float.MaxValue : Time.time + duration;
+		Debug.Log ("[ViewSplash] " + text);
+	}
+
+	void Update ()
+	{
+		if (m_MessageText.Length > 0 && Time.time >= m_fMessageEnd)
+		{
+			m_MessageText = string.Empty;
+		}
+	}
+}
