@@ -13,6 +13,6 @@ public class CGAskTopRankFactory : PacketFactory
 	}
 	public override uint GetPacketMaxSize()
 	{
-		 return 5;
+		 return 6;
 	}
 }

@@ -42,9 +42,8 @@ public class GCReturnMobaData : Packet
 
 		if (m_AskCount > 20)
 			m_AskCount = 20;
-		for(byte index = 0;index < 20; index++)
+		for(byte index = 0;index < m_AskCount; index++)
 		{
-			m_RankInfo[index] = new RANK_INFO();
 			m_RankInfo[index].Write(oStream);
 		}
 		

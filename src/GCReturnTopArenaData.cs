@@ -39,9 +39,8 @@ public class GCReturnTopArenaData : Packet
 		oStream.WriteUInt8(m_AskCount);
 		if (m_AskCount > 20)
 			return false;
-		for (byte index = 0; index < 20; index++)
+		for (byte index = 0; index < m_AskCount; index++)
 		{
-			RANK_INFOS[index] = new RANK_INFO();
 			RANK_INFOS[index].Write(oStream);
 		}
 

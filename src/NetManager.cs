@@ -982,6 +982,9 @@ public class NetManager : MonoBehaviour
             // 提取数据包头
             if (m_SocketInputStream.Peek(EncryptBuffer, 12) == false)
             {
+                // Only part of the header has come: step back onto the separator, so the next
+                // Find starts this frame again.
+                m_SocketInputStream.RevSkip((uint)BaseType.PACK_COMPART_SIZE);
                 break;
             }
 

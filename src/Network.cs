@@ -7,3 +7,7 @@ namespace Network
 namespace Framework.Managers
 {
 }
+
+namespace GCGame
+{
+}

@@ -126,6 +126,7 @@ public class StandInServer
             }
         }
         catch (SocketException) { }
+        catch (Exception e) { Print("stand-in error: " + e.Message); }
         client.Close();
     }
 
