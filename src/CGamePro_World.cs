@@ -26,4 +26,24 @@ public class CGamePro_World : GameProcedureItem
 		msg.setTileRadius (range);
 		NetManager.GetMe ().SendCSPacket (msg);
 	}
+
+	/// <summary>Asks for one tile of the world map.</summary>
+	public void getTileInfo (int x, int y)
+	{
+		CGAskTileInfo msg = new CGAskTileInfo ();
+		msg.setTileIndex (WorldMapHex.Instance.getTileIndex (x, y));
+		NetManager.GetMe ().SendCSPacket (msg);
+	}
+
+	/// <summary>The tile asked for is in a battle already.</summary>
+	public void tileInBattle ()
+	{
+		Singleton<PromptManager>.Instance.showPrompt (Localization.Get ("UI_WORLD_TILE_IN_BATTLE"));
+	}
+
+	/// <summary>Another team is working on the tile asked for.</summary>
+	public void tileInManipulate ()
+	{
+		Singleton<PromptManager>.Instance.showPrompt (Localization.Get ("UI_WORLD_TILE_IN_MANIPULATE"));
+	}
 }

@@ -140,6 +140,8 @@ public class PacketDefine
         PACKET_GC_PLUTUS_CAT_TOP_RECORD,
         PACKET_GC_EXCHANGE_ITEM_INFO,
         PACKET_GC_CLAN_CRAFT,
+        PACKET_GC_RELATION,
+        PACKET_GC_INVITE,
 
         PACKET_MAX = 600,
     }

@@ -16,6 +16,22 @@ public class ViewSplash : MonoBehaviour
 		Instance = this;
 	}
 
+	/// <summary>The login screen opens the server list; picking a server connects to it.</summary>
+	void Start ()
+	{
+		Singleton<PopupManager>.Instance.showPopup (PopupTypes.ePT_ServerList);
+		PopupBase popup = Singleton<PopupManager>.Instance.getCurrentPopup ();
+		if (popup != null)
+		{
+			popup.addDelegate ("onConfirm", OnServerChosen);
+		}
+	}
+
+	void OnServerChosen (PopupBase popup)
+	{
+		GameProcedure.s_pProcLogIn.ConnectToLoginServer ();
+	}
+
 	void OnDestroy ()
 	{
 		if (Instance == this)
