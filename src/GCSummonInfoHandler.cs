@@ -1,10 +1,11 @@
 /// <summary>
-/// A reply to a request: the request's callback reads it.
+/// Stores the summon counts and times in SummonInfo.
 /// </summary>
 public class GCSummonInfoHandler
 {
 	public static uint Execute (GCSummonInfo pPacket)
 	{
+		Singleton<SummonInfo>.Instance.SetSummonInfo (pPacket);
 		return PACKET_EXE.PACKET_EXE_CONTINUE;
 	}
 }

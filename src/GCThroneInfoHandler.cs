@@ -1,10 +1,11 @@
 /// <summary>
-/// A reply to a request: the request's callback reads it.
+/// Stores the throne war's state in the king manager.
 /// </summary>
 public class GCThroneInfoHandler
 {
 	public static uint Execute (GCThroneInfo pPacket)
 	{
+		Singleton<KingManager>.Instance.UpdateThroneInfo (pPacket);
 		return PACKET_EXE.PACKET_EXE_CONTINUE;
 	}
 }
