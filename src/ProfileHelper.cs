@@ -63,6 +63,7 @@ public partial class ProfileHelper : Singleton<ProfileHelper>
     private Dictionary<int, SuperVIPConfigData> m_SuperVIPConfigs = new Dictionary<int, SuperVIPConfigData>();
     private BanStrings[] m_BanStrings = new BanStrings[0];
     private ServerStatusListData[] m_ServerStatusList = new ServerStatusListData[0];
+    private GameTipsData[] m_GameTipsDatas = new GameTipsData[0];
 
     /// <summary>Reads the rows of table T from StreamingAssets/T.bytes; no file gives no rows.</summary>
     public static T[] LoadTable<T>() where T : tsf4g_csharp_interface, new()
@@ -164,11 +165,18 @@ public partial class ProfileHelper : Singleton<ProfileHelper>
         m_SuperVIPConfigs = ByKey(LoadTable<SuperVIPConfigData>(), r => r.iSVIPModeID);
         m_BanStrings = LoadTable<BanStrings>();
         m_ServerStatusList = LoadTable<ServerStatusListData>();
+        m_GameTipsDatas = LoadTable<GameTipsData>();
     }
 
     public ServerStatusListData[] getServerStatusList()
     {
         return m_ServerStatusList;
+    }
+
+    /// <summary>The menu hints (main-menu tips by module, type and level).</summary>
+    public GameTipsData[] GetGameTipsDatas()
+    {
+        return m_GameTipsDatas;
     }
 
     // ---- items, equipment, levels ----
