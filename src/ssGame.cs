@@ -15,6 +15,12 @@ public class ssGame : MonoBehaviour
     /// <summary>The servers of the server-list table, by id.</summary>
     public Dictionary<uint, RESINFO.ServerStatusListData> m_ServerStatusList = new Dictionary<uint, RESINFO.ServerStatusListData>();
 
+    // World map entry: select the castle, or jump to a tile (-1 = none); both are used once by WorldMenu.
+    public bool SelectCastale;
+    public int WorldJumpCoodX = -1;
+    public int WorldJumpCoodY = -1;
+    public bool autoOpenMapBuyPhysical;
+
     void Awake()
     {
         Instance = this;
@@ -58,6 +64,24 @@ public class ssGame : MonoBehaviour
     {
         RESINFO.ServerStatusListData server;
         return m_ServerStatusList.TryGetValue(serverId, out server) ? server : null;
+    }
+
+    /// <summary>Plays the cloud cover backward to uncover the screen.</summary>
+    public void moveOutCloud()
+    {
+        if (ssLoading.Instance != null)
+            ssLoading.Instance.StartMoveAnim(false);
+    }
+
+    public bool getMoveAnimPlaying(bool moveIn)
+    {
+        return ssLoading.Instance != null && ssLoading.Instance.IsMoveAnimPlaying();
+    }
+
+    /// <summary>Leaves the map for the castle (the main menu scene).</summary>
+    public void returnToCastle()
+    {
+        Application.LoadLevel("MenuScene");
     }
 
     void OnDestroy()
