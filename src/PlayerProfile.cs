@@ -111,15 +111,17 @@ public class PlayerProfile : Singleton<PlayerProfile>
         bloodBattleHeroes[difficulty] = heroes;
     }
 
-    /// <summary>How many of the item (table id) the bag holds.</summary>
+    /// <summary>The bag's slots, as CDataPool keeps them.</summary>
+    const int BAG_SLOTS = 512;
+
+    /// <summary>How many of the item (table id) the bag holds, over all its slots.</summary>
     public int getItemCount(int itemId)
     {
         CDataPool pool = CDataPool.GetMe();
         if (pool == null)
             return 0;
         int count = 0;
-        uint slots = pool.UserBag_GetItemCount();
-        for (int i = 0; i < slots; i++)
+        for (int i = 0; i < BAG_SLOTS; i++)
         {
             ITEM_INFO item = pool.UserBag_GetItem(i);
             if (item != null && item.m_ItemIndex == (uint)itemId)
