@@ -33,7 +33,7 @@ public class PlayerProfile : Singleton<PlayerProfile>
     public Dictionary<int, HeroProfile> m_Heroes = new Dictionary<int, HeroProfile>();
     Dictionary<BLOOD_COPY_DIFFICULTY, HERO_GUID_t[]> bloodBattleHeroes = new Dictionary<BLOOD_COPY_DIFFICULTY, HERO_GUID_t[]>();
     TaskProfile taskProfile = new TaskProfile();
-    public MissionProfile missionProfile = new MissionProfile();
+    MissionProfile missionProfile = new MissionProfile();
     GuildBossInfo guildBossInfo = new GuildBossInfo();
 
     public MonthCardInfo MonthCardInfo = new MonthCardInfo();
@@ -70,6 +70,7 @@ public class PlayerProfile : Singleton<PlayerProfile>
     public uint getSkillPoint() { return m_SkillPoint; }
     public uint getUseCheerCount() { return m_UseCheerCount; }
     public TaskProfile getTaskProfile() { return taskProfile; }
+    public MissionProfile getMissionProfile() { return missionProfile; }
     public GuildBossInfo GetGuildBossInfo() { return guildBossInfo; }
 
     /// <summary>Remembers the level, so a later level-up can be told (getCacheLevel).</summary>
