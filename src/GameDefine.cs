@@ -678,12 +678,6 @@ internal enum LoadingCloudState
 	LoadingCloud_GuideMap
 }
 
-public enum LoadingType
-{
-	LoadingType_Normal,
-	LoadingType_Network
-}
-
 internal enum LogicState
 {
 	STATE_IDLE,

@@ -1,0 +1,5 @@
+public enum LoadingType
+{
+	LoadingType_Normal,
+	LoadingType_Network
+}
