@@ -1,0 +1,216 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+public class NetTests : IDisposable
+{
+    const string Login =
+        "CLCheckVersion -> LCRetLogin Result=0\n" +
+        "CLAskLogin -> LCRetCharLogin Result=ASKCHARLOGIN_SUCCESS ServerIP=127.0.0.1 ServerPort=$PORT UserKey=77 Account=tester PlayerGUID=10001\n" +
+        "CGConnect -> GCConnect Result=LOGINCR_SUCCESS\n" +
+        "CGEnterScene -> GCEnterScene Result=0\n";
+
+    StandInServer server;
+
+    public NetTests()
+    {
+        EngineLoop.Reset();
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(2);
+    }
+
+    public void Dispose()
+    {
+        NetManager.GetMe().Close();
+        if (server != null) server.Stop();
+        EngineLoop.Reset();
+    }
+
+    static bool Pump(Func<bool> done, int frames = 200)
+    {
+        for (int i = 0; i < frames; i++)
+        {
+            EngineLoop.Frame();
+            if (done()) return true;
+            Thread.Sleep(2);
+        }
+        return false;
+    }
+
+    // Picks the server row the login connects to, as UIServerList does.
+    static void ChooseServer(int port)
+    {
+        RESINFO.ServerStatusListData row = new RESINFO.ServerStatusListData();
+        System.Text.Encoding.ASCII.GetBytes("127.0.0.1").CopyTo(row.szServerIp, 0);
+        row.iServerPort = port;
+        ssGame.Instance.m_ServerStatusList[1] = row;
+        VariableSystem.CurServerID = 1;
+        VariableSystem.str_account_name = "tester";
+        VariableSystem.str_password = "secret";
+        GameProcedure.s_pProcLogIn.ConnectToLoginServer();
+    }
+
+    StandInServer StartServer(string replies)
+    {
+        server = new StandInServer(replies) { Out = System.IO.TextWriter.Null };
+        server.Start(0);
+        ChooseServer(server.Port);
+        return server;
+    }
+
+    string[] Requests() { lock (server.Requests) return server.Requests.ToArray(); }
+
+    [Fact]
+    public void LoginThroughTheStandInReachesTheMenuScene()
+    {
+        StartServer(Login);
+        bool changeScene = false;
+        Assert.True(Pump(() =>
+        {
+            changeScene |= GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcChangeScene;
+            return Application.loadedLevelName == "MenuScene";
+        }));
+        Assert.True(changeScene);
+        Assert.Same(GameProcedure.s_pProcWorld, GameProcedure.GetActiveProcedure());
+        string[] req = Requests();
+        Assert.Equal(new[] { "CLCheckVersion", "CLAskLogin", "CGConnect", "CGEnterScene" }, req.Select(r => r.Split(' ')[0]));
+        Assert.Contains("m_Account=\"tester\"", req[1]);
+        Assert.Contains("m_PassWord=\"secret\"", req[1]);
+        Assert.Contains("m_GUID=10001 m_Key=77", req[2]);
+        Assert.Equal(10001, VariableSystem.User_GUID);
+        Assert.Equal((uint)server.Port, VariableSystem.GameServer_Port);
+    }
+
+    [Fact]
+    public void RequestReachesTheServerAndItsReplyRunsTheCallback()
+    {
+        StartServer(Login + "CGArenaAction -> GCReturnArenaData m_AskType=2 m_AskCount=1 RANK_INFOS[0].rank=5\n");
+        Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));
+        CGArenaAction ask = new CGArenaAction();
+        ask.SetAskType(2);
+        Packet reply = null;
+        CSMsgResult result = CSMsgResult.NetworkError;
+        NetManager.GetMe().SendCSPacket(ask, (r, p) => { result = r; reply = p; });
+        Assert.True(Pump(() => reply != null));
+        Assert.Equal("CGArenaAction m_AskType=2", Requests().Last());
+        Assert.Equal(CSMsgResult.Success, result);
+        GCReturnArenaData data = Assert.IsType<GCReturnArenaData>(reply);
+        Assert.Equal(ask.GetPacketSequence(), data.GetPacketSequence());
+        Assert.Equal(5, data.GetData()[0].rank);
+    }
+
+    [Fact]
+    public void AnUnansweredRequestTimesOutAndOffersARetry()
+    {
+        StartServer(Login);
+        Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));
+        bool called = false;
+        NetManager.GetMe().SendCSPacket(new CGAskTopRank(), (r, p) => called = true);
+        // A callback-less request (the heartbeat) does not time out on its own.
+        NetManager.GetMe().SendCSPacket(new CGHeartBeat());
+        Assert.False(Pump(() => NetManager.GetMe().RetryPrompted, 250));
+        Assert.True(NetManager.GetMe().IsConnected);
+        Assert.True(Pump(() => NetManager.GetMe().RetryPrompted, 100));
+        Assert.False(called);
+        Assert.False(NetManager.GetMe().IsConnected);
+    }
+
+    [Fact]
+    public void WrongVersionAsksForAnUpdate()
+    {
+        StartServer("CLCheckVersion -> LCRetLogin Result=2\n");
+        Assert.True(Pump(() => ViewSplash.Instance.m_MessageText.Length > 0));
+        Assert.Equal(Localization.Get("UI_CLIENT_VERSION_WRONG"), ViewSplash.Instance.m_MessageText);
+        Assert.Equal(CGamePro_Login.PLAYER_LOGIN_STATUS.LOGIN_SELECT_SERVER, GameProcedure.s_pProcLogIn.GetStatus());
+        Assert.Equal(new[] { "CLCheckVersion" }, Requests().Select(r => r.Split(' ')[0]));
+    }
+
+    [Fact]
+    public void AFullServerIsReportedAndTheLoginStays()
+    {
+        StartServer("CLCheckVersion -> LCRetLogin Result=0\nCLAskLogin -> LCRetCharLogin Result=ASKCHARLIST_WORLD_FULL\n");
+        Assert.True(Pump(() => ViewSplash.Instance.m_MessageText.Length > 0));
+        Assert.Equal(Localization.Get("UI_SERVER_FULL"), ViewSplash.Instance.m_MessageText);
+        Assert.Same(GameProcedure.s_pProcLogIn, GameProcedure.GetActiveProcedure());
+    }
+
+    // A frame as the game server sends it: separator, then the encrypted header and body.
+    static byte[] Frame(Packet p)
+    {
+        SocketOutputStream o = new SocketOutputStream(new CSocket());
+        StandInServer.Send(p, o);
+        byte[] bytes = new byte[o.Length()];
+        Array.Copy(o.GetBuffer(), bytes, bytes.Length);
+        return bytes;
+    }
+
+    [Fact]
+    public void FramesSplitAcrossReadsOrSharingOneAreBothHandled()
+    {
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        ChooseServer(((IPEndPoint)listener.LocalEndpoint).Port);
+        Socket peer = null;
+        Assert.True(Pump(() => (peer = peer ?? (listener.Pending() ? listener.AcceptSocket() : null)) != null
+            && GameProcedure.s_pProcLogIn.GetStatus() == CGamePro_Login.PLAYER_LOGIN_STATUS.LOGIN_ACCOUNT_REQUESTING));
+        LCRetLogin refused = new LCRetLogin();
+        refused.SetResult((byte)LOGIN_RESULT.LOGINR_AUTH_FAIL);
+        LCStatus queue = new LCStatus();
+        queue.SetClientStatus(CLIENT_TURN_STATUS.CTS_TURN);
+        queue.SetTurnNumber(7);
+        byte[] first = Frame(refused), second = Frame(queue);
+
+        peer.Send(first, 0, 9, SocketFlags.None);
+        Pump(() => false, 10);
+        Assert.Equal(string.Empty, ViewSplash.Instance.m_MessageText);
+
+        peer.Send(first.Skip(9).Concat(second).ToArray());
+        Assert.True(Pump(() => ViewSplash.Instance.m_MessageText.Length > 0 && GameProcedure.s_pProcLogIn.GetStatus() == CGamePro_Login.PLAYER_LOGIN_STATUS.LOGIN_ACCOUNT_BEGIN_REQUESTING));
+        Assert.Equal(string.Format(Localization.Get("UI_SERVER_FULL_QUEUE"), 7), ViewSplash.Instance.m_MessageText);
+        peer.Close();
+        listener.Stop();
+    }
+
+    [Fact]
+    public void TheMailListFillsTheMailPoolAndRaisesTheMailEvent()
+    {
+        StartServer(Login + "CGAskMail -> GCMail MailList.m_Count=2 MailList.m_aMail[0].m_Time=100 MailList.m_aMail[0].m_Flag=1 " +
+            "MailList.m_aMail[0].m_Text=Old MailList.m_aMail[1].m_Time=200 MailList.m_aMail[1].m_Text=New MailList.m_TotalLeft=3\n");
+        Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));
+        bool notified = false;
+        Singleton<GMEventSystem>.Instance.RegisterEventHandle(GAME_EVENT_ID.GE_CHECK_MAIL_NOTIFY, p => notified = true);
+        CMailPool pool = CDataPool.GetMe().GetMailPool();
+        pool.NeedPull = true;
+        NetManager.GetMe().SendCSPacket(new CGAskMail());
+        Assert.True(Pump(() => notified));
+        Singleton<GMEventSystem>.Instance.UnregisterEventHandle(GAME_EVENT_ID.GE_CHECK_MAIL_NOTIFY);
+        Assert.Equal(2, pool.GetMailCount());
+        Assert.Equal("New", System.Text.Encoding.UTF8.GetString(pool.GetMail(0).m_Text));
+        Assert.Same(pool.GetMail(0), pool.LastMail);
+        Assert.Equal(3, pool.GetMailLeftCount());
+        Assert.False(pool.NeedPull);
+    }
+
+    [Fact]
+    public void TheBagListReplacesTheBag()
+    {
+        StartServer(Login + "CGAskMyBagList -> GCMyBagList m_AskCount=1 m_ItemData[0].m_nndex=3 m_ItemData[0].m_ItemID.m_Serial=2001 " +
+            "m_ItemData[0].m_ItemTableIndex=7 m_ItemData[0].m_Count=5\n");
+        Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));
+        _BAG_ITEM old = new _BAG_ITEM();
+        old.m_nndex = 9;
+        old.m_Count = 1;
+        CDataPool.GetMe().UserBag_SetItem(9, old);
+        NetManager.GetMe().SendCSPacket(new CGAskMyBagList());
+        Assert.True(Pump(() => CDataPool.GetMe().UserBag_GetItem(3) != null));
+        ITEM_INFO item = CDataPool.GetMe().UserBag_GetItem(3);
+        Assert.Equal(2001, item.m_ItemID.m_Serial);
+        Assert.Equal(5, item.m_Count);
+        Assert.Equal(7u, item.m_ItemIndex);
+        Assert.Null(CDataPool.GetMe().UserBag_GetItem(9));
+    }
+}
