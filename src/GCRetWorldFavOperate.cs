@@ -24,6 +24,8 @@ public class GCRetWorldFavOperate : Packet
 	//---------------------------------------------------
 	public override bool Write( SocketOutputStream oStream )
 	{
+		oStream.WriteUInt8(m_Type);
+		oStream.WriteUInt8(m_Result);
 		return true;
 	}
 
