@@ -52,7 +52,8 @@ public static class FrameUtil
         {
             Commands.Dispatch(world);
             world.SyncUpdate();
-            if (ssBattleMgr.HasInstance)
+            // The battle clock is made on the battle's first frame.
+            if (ssBattleMgr.HasInstance || Singleton<BattleManager>.Instance.InBattle)
                 ssBattleMgr.Instance.SyncUpdate();
         }
 

@@ -252,8 +252,9 @@ public class Hero : SyncController
 		float height = capsule.height/2.0f;
 		Vector3 pMin = transform.position + capsule.center - new Vector3(radius, height, radius);
 		Vector3 pMax = transform.position + capsule.center + new Vector3(radius, height, radius);
-		// Each call creates a new proxy and overwrites the field; OnDestroy frees only the proxy
-		// the field holds at that moment.
+		// A proxy made by an earlier call is freed first, so queries never find the hero where it was.
+		if (broadphaseProxy != null)
+			ssGameWorld.Instance.dbvtBroadphase.destroyProxy(broadphaseProxy);
 		broadphaseProxy = ssGameWorld.Instance.dbvtBroadphase.createProxy(pMin, pMax, transform.gameObject);
 		motor.SetPhysicsParam(broadphaseProxy, transform.collider);
 	}
