@@ -1,56 +1,53 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 /// <summary>
-/// Completes a hero prefab that comes without its art data (the engine stand-in gives blank
-/// placeholders): the body collider, the motor, health and controllers, the model with its animation,
-/// the pickup tester, and the two active skill slots (each a universal skill item).
+/// Hero prefabs come without their art data (the engine stand-in gives blank placeholders), so the hero
+/// prefab of a category is assembled here once, as its prefab holds it: the body collider, health,
+/// motor, buffers and controllers, the AI (off until the battle turns it on), the model with its
+/// animation, the pickup tester, and the two active skill slots (each a universal skill item). The
+/// template is kept inactive across scene loads and is what gets instantiated.
 /// </summary>
 public static class HeroTemplate
 {
+    private static Dictionary<string, GameObject> templates = new Dictionary<string, GameObject>();
+
     public static GameObject Prepare(GameObject prefab)
     {
         if (prefab == null)
             return null;
-        Hero hero = prefab.GetComponent<Hero>();
-        if (hero == null)
-            hero = prefab.AddComponent<Hero>();
-        if (prefab.GetComponent<CapsuleCollider>() == null)
+        GameObject template;
+        if (templates.TryGetValue(prefab.name, out template) && template != null)
+            return template;
+
+        template = new GameObject(prefab.name);
+        template.SetActive(false);
+        Object.DontDestroyOnLoad(template);
+        template.AddComponent<CapsuleCollider>().center = new Vector3(0f, 1f, 0f);
+        template.AddComponent<Health>();
+        template.AddComponent<FreeMovementMotor>();
+        template.AddComponent<BufferContainer>();
+        template.AddComponent<PlayerAttackController>();
+        template.AddComponent<PlayerMoveController>();
+        template.AddComponent<MobaAI>().enabled = false;
+        GameObject model = new GameObject("Model");
+        model.transform.parent = template.transform;
+        model.AddComponent<PlayerAnimation>();
+        GameObject tester = new GameObject("PickupTester");
+        tester.transform.parent = template.transform;
+        tester.AddComponent<PickupTester>();
+
+        Hero hero = template.AddComponent<Hero>();
+        hero.PassiveSkillPrebs = new GameObject[0];
+        hero.SkillInfos = new SkillInfo[2];
+        for (int i = 0; i < 2; i++)
         {
-            CapsuleCollider capsule = prefab.AddComponent<CapsuleCollider>();
-            capsule.center = new Vector3(0f, 1f, 0f);
+            SkillInfo info = new SkillInfo();
+            info.SkillItemTemplate = Resources.Load<GameObject>("Objects/Skills/Skill_Universal");
+            info.ControlType = SkillControlType.SCT_Direction;
+            hero.SkillInfos[i] = info;
         }
-        if (prefab.GetComponent<Health>() == null)
-            prefab.AddComponent<Health>();
-        if (prefab.GetComponent<FreeMovementMotor>() == null)
-            prefab.AddComponent<FreeMovementMotor>();
-        if (prefab.GetComponent<BufferContainer>() == null)
-            prefab.AddComponent<BufferContainer>();
-        if (prefab.GetComponent<PlayerAttackController>() == null)
-            prefab.AddComponent<PlayerAttackController>();
-        if (prefab.GetComponent<PlayerMoveController>() == null)
-            prefab.AddComponent<PlayerMoveController>();
-        if (prefab.transform.Find("Model") == null)
-        {
-            GameObject model = new GameObject("Model");
-            model.transform.parent = prefab.transform;
-            model.AddComponent<PlayerAnimation>();
-            GameObject tester = new GameObject("PickupTester");
-            tester.transform.parent = prefab.transform;
-            tester.AddComponent<PickupTester>();
-        }
-        if (hero.PassiveSkillPrebs == null)
-            hero.PassiveSkillPrebs = new GameObject[0];
-        if (hero.SkillInfos == null || hero.SkillInfos.Length < 2)
-        {
-            hero.SkillInfos = new SkillInfo[2];
-            for (int i = 0; i < 2; i++)
-            {
-                SkillInfo info = new SkillInfo();
-                info.SkillItemTemplate = Resources.Load<GameObject>("Objects/Skills/Skill_Universal");
-                info.ControlType = SkillControlType.SCT_Direction;
-                hero.SkillInfos[i] = info;
-            }
-        }
-        return prefab;
+        templates[prefab.name] = template;
+        return template;
     }
 }

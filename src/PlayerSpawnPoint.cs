@@ -25,6 +25,7 @@ public class PlayerSpawnPoint : MonoBehaviour
             GameObject prefab = HeroTemplate.Prepare(HeroGenerator.GetHeroPlayerPrefab(profile.baseData.iCategory));
             Vector3 pos = transform.position + transform.right * spacing * slot;
             GameObject obj = (GameObject)Instantiate(prefab, pos, transform.rotation);
+            obj.SetActive(true);
             obj.name = string.Format("Player{0:D3}_{1}", profile.baseData.iCategory, slot);
             obj.layer = LayerMask.NameToLayer("Player");
             obj.tag = slot == 0 ? "Hero" : "AIHero";
@@ -42,8 +43,7 @@ public class PlayerSpawnPoint : MonoBehaviour
             {
                 obj.GetComponent<PlayerMoveController>().enabled = false;
                 MobaAI ai = obj.GetComponent<MobaAI>();
-                if (ai == null)
-                    ai = obj.AddComponent<MobaAI>();
+                ai.enabled = true;
                 ai.startAutoNormalBattle();
             }
             slot++;
