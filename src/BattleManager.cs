@@ -9,12 +9,16 @@ public class BattleManager : Singleton<BattleManager>
 {
     public BattleType battleType = BattleType.BATTLE_NORMAL;
     public int levelID;
-    public int levelProgress;
+    public byte levelProgress;
     public bool InBattle;
     public bool isInGuide;
     public bool BloodAutoMode;
     public bool MobaAutoMode;
     public List<int> HeroIds = new List<int>();
+    /// <summary>The level's monsters: zone × 10 + wave to monster id.</summary>
+    public Dictionary<int, int> seq2resDict = new Dictionary<int, int>();
+    /// <summary>Monster id to its resource id.</summary>
+    public Dictionary<int, int> resPathDict = new Dictionary<int, int>();
     public int dropGold;
     public DROP_ITEM[] dropItems;
     public int dropItemCount;
@@ -64,6 +68,37 @@ public class BattleManager : Singleton<BattleManager>
         for (int i = 0; i < stars.Length; i++)
             stars[i] = true;
         InBattle = true;
+    }
+
+    /// <summary>
+    /// The server granted the battle asked for (its enter-battle reply): the level and its drops are
+    /// set up (the gold is the level's), the level's monsters read, and the battle scene loaded.
+    /// </summary>
+    public void OnEnterBattleReply(GCRetEnterBattle reply)
+    {
+        int level = (int)reply.GetBattleLevel();
+        RESINFO.LevelConfigData data = Singleton<ProfileHelper>.Instance.getLevelConfig(level);
+        EnterBattle(battleType, level, data != null ? data.iGold : 0, reply.getDropItem(), reply.getDropItemCount());
+        seq2resDict.Clear();
+        resPathDict.Clear();
+        Singleton<ProfileHelper>.Instance.getLevelMonsterDictionary(level, ref resPathDict, ref seq2resDict);
+        Interface.GameRunning = true;
+        ssSceneLoader.LoadGameScene(SceneTypeOf(battleType), null, null);
+    }
+
+    static ESceneType SceneTypeOf(BattleType type)
+    {
+        switch (type)
+        {
+            case BattleType.BATTLE_HERO_TRIAL: return ESceneType.ST_HeroTrial;
+            case BattleType.BATTLE_BLOOD_COPY: return ESceneType.ST_BLOOD;
+            case BattleType.BATTLE_ARENA: return ESceneType.ST_ARENA;
+            case BattleType.BATTLE_TOPARENA: return ESceneType.ST_TOP_ARENA;
+            case BattleType.BATTLE_WORLD: return ESceneType.ST_WORLD_BATTLE;
+            case BattleType.BATTLE_TOWER: return ESceneType.ST_HUNDREDTOWER_BATTLE;
+            case BattleType.BATTLE_WORLD_BOSS: return ESceneType.ST_WORLD_BOSS;
+            default: return ESceneType.ST_Game;
+        }
     }
 
     /// <summary>

@@ -10,6 +10,10 @@ public class SpawnObject : MonoBehaviour
     public GameObject spawnPrefab;
     public int monsterID;
 
+    /// <summary>Zone × 10 + wave of the level's monster list; the zone sets it.</summary>
+    [HideInInspector]
+    public int seq;
+
     [HideInInspector]
     public bool hasDropThing;
     [HideInInspector]
@@ -34,11 +38,23 @@ public class SpawnObject : MonoBehaviour
     {
         if (spawned != null)
             return spawned;
-        if (spawnPrefab != null)
-            spawned = (GameObject)Instantiate(spawnPrefab, transform.position, transform.rotation);
+        // Without a set monster, the level's monster of this zone and wave (and its resource's prefab).
+        BattleManager bm = Singleton<BattleManager>.Instance;
+        int id = monsterID;
+        if (id <= 0)
+            bm.seq2resDict.TryGetValue(seq, out id);
+        GameObject prefab = spawnPrefab;
+        if (prefab == null && id > 0)
+        {
+            int resId;
+            bm.resPathDict.TryGetValue(id, out resId);
+            prefab = MonsterTemplate.Prepare(resId);
+        }
+        if (prefab != null)
+            spawned = (GameObject)Instantiate(prefab, transform.position, transform.rotation);
         else
             spawned = gameObject;
-        StartMonster(spawned, monsterID);
+        StartMonster(spawned, id);
         return spawned;
     }
 

@@ -3,7 +3,8 @@ using System.Collections.Generic;
 
 /// <summary>
 /// A spawn zone of a level: when one of the player's heroes steps within triggerRadius, it brings out
-/// every monster (and boss) of its lists. Zones are numbered from 1 in the order the level crosses them.
+/// its monsters (and boss) wave by wave, one list per wave, the next once the last is all dead. Zones
+/// are numbered from 1 in the order the level crosses them.
 /// </summary>
 public class SpawnerOnTag : MonoBehaviour
 {
@@ -43,29 +44,55 @@ public class SpawnerOnTag : MonoBehaviour
         Spawn();
     }
 
+    private int wave;
+
+    public int Wave
+    {
+        get { return wave; }
+    }
+
     public void Spawn()
     {
         if (triggered)
             return;
         triggered = true;
-        foreach (SpawnerList list in spawnerLists)
+        SpawnWave();
+    }
+
+    void SpawnWave()
+    {
+        wave++;
+        if (wave > spawnerLists.Length || spawnerLists[wave - 1] == null)
+            return;
+        foreach (GameObject obj in spawnerLists[wave - 1].objectsToSpawn)
         {
-            if (list == null)
+            if (obj == null)
                 continue;
-            foreach (GameObject obj in list.objectsToSpawn)
+            SpawnObject spawnObj = obj.GetComponent<SpawnObject>();
+            BossSpawnPoint bossPoint = obj.GetComponent<BossSpawnPoint>();
+            GameObject go = null;
+            if (spawnObj != null)
             {
-                if (obj == null)
-                    continue;
-                SpawnObject spawnObj = obj.GetComponent<SpawnObject>();
-                BossSpawnPoint bossPoint = obj.GetComponent<BossSpawnPoint>();
-                GameObject go = null;
-                if (spawnObj != null)
-                    go = spawnObj.Spawn();
-                else if (bossPoint != null)
-                    go = bossPoint.Spawn();
-                if (go != null)
-                    spawned.Add(go);
+                spawnObj.seq = zoneIndex * 10 + wave;
+                go = spawnObj.Spawn();
             }
+            else if (bossPoint != null)
+                go = bossPoint.Spawn();
+            if (go != null)
+                spawned.Add(go);
         }
+    }
+
+    void Update()
+    {
+        if (!triggered || wave >= spawnerLists.Length)
+            return;
+        foreach (GameObject go in spawned)
+        {
+            Health health = go != null ? go.GetComponent<Health>() : null;
+            if (health != null && !health.dead)
+                return;
+        }
+        SpawnWave();
     }
 }
