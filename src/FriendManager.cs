@@ -161,7 +161,7 @@ class FriendManager : Singleton<FriendManager>
     {
         CGInvite msg = new CGInvite();
         // The guild id comes from GuildManager and is truncated to an int.
-        msg.SetData(ACTION_INVITE.INVITE_REQUEST, playerGUID, (int)Singleton<GuildManager>.Instance.m_GuildID);
+        msg.SetData((byte)ACTION_INVITE.INVITE_REQUEST, playerGUID, (int)Singleton<GuildManager>.Instance.m_GuildID);
         NetManager.GetMe().SendCSPacket(msg);
     }
 
@@ -200,7 +200,7 @@ class FriendManager : Singleton<FriendManager>
     {
         CGInvite msg = new CGInvite();
         ACTION_INVITE actionType = accepte ? ACTION_INVITE.ACCEPT_INVITE_REPLY : ACTION_INVITE.REFUSE_INVITE_REPLY;
-        msg.SetData(actionType, invitePlayerGUID, guildID);
+        msg.SetData((byte)actionType, invitePlayerGUID, guildID);
         NetManager.GetMe().SendCSPacket(msg);
     }
     #endregion

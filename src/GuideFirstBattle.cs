@@ -406,7 +406,7 @@ public class GuideFirstBattle : MonoBehaviour {
 		case MoveCameraStep.eMCS_MoveTo:
 			// Waits for the camera to settle, not a fixed time, so the move speed alone sets how
 			// long this takes.
-			if (ssMainCamera.CAMERA_STATE.CAMERA_STATE_STABLE == ssMainCamera.Instance.State) {
+			if (CameraState.eCS_Normal == ssMainCamera.Instance.State) {
 				stayLookElapseTime = 0.0f;
 				moveStep  = MoveCameraStep.eMCS_Stay;
 			}
@@ -424,7 +424,7 @@ public class GuideFirstBattle : MonoBehaviour {
 			}
 			break;
 		case MoveCameraStep.eMCS_MoveBack:
-			if (ssMainCamera.CAMERA_STATE.CAMERA_STATE_STABLE == ssMainCamera.Instance.State) {
+			if (CameraState.eCS_Normal == ssMainCamera.Instance.State) {
 
                 ssMainCamera.Instance.cameraMoveSpeed = defaultCameraMoveSpeed;
 

@@ -95,7 +95,7 @@ public class GuideNewFirstBattle : MonoBehaviour
         
         // The battle script only runs while no guide phase has been finished. Otherwise it
         // disables itself before anything is registered.
-        if (ssGuideMgr.Instance.FinishedPhase != GuidePhasesTypes.eGPT_Invalidate)
+        if (ssGuideMgr.Instance.FinishedPhase != GuidePhasesTypes.eGPT_None)
         {
             gameObject.SetActive(false);
             return;

@@ -61,7 +61,7 @@ public class GuildFirstSceneController : MonoBehaviour
 		// No finished guide phase means a first visit, which plays the opening. Otherwise the
 		// scene is being re-entered after the battle and jumps straight to the end of the second
 		// pan.
-		if (ssGuideMgr.Instance.FinishedPhase == GuidePhasesTypes.eGPT_Invalid)
+		if (ssGuideMgr.Instance.FinishedPhase == GuidePhasesTypes.eGPT_None)
 		{
 			ssGame.Instance.moveOutCloud ();
 			state = State.S_WaitCloudOut;

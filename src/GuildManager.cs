@@ -398,8 +398,8 @@ public class GuildManager : Singleton<GuildManager>
 		if (m_GuildID == 0) {
 			return false;
 		}
-		// Only vice chairmen and higher positions are told about join requests.
-		if (m_Position < (byte)GUILD_POSITION_TITLE.GUILD_POSITION_VICE_CHAIRMAN) {
+		// Only elders (the vice chairmen) and the captain are told about join requests.
+		if (m_Position < (byte)GUILD_POSITION_TITLE.GUILD_TITLE_ELDER) {
 			return false;
 		}
 		return applyMemberCount != 0;

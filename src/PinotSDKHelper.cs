@@ -43,7 +43,9 @@ public class PinotSDKHelper : MonoBehaviour
 				    GO = new GameObject("PinotSDKHelper");
 				    GameObject.DontDestroyOnLoad(GO);
 			    }
-                if ( GO != null && GO.GetComponent<PinotSDKHelper>() == null )
+                // An object that already carries the helper gives its component.
+                instance = GO.GetComponent<PinotSDKHelper>();
+                if ( instance == null )
                 {
 				    instance = GO.AddComponent<PinotSDKHelper>();
 			    }

@@ -237,7 +237,7 @@ public class SummonItem : MonoBehaviour
         {
             // Before the lineup guide phase the countdown always reads 1 and the ten-summon label
             // is not refreshed this frame.
-            if (ssGuideMgr.Instance.FinishedPhase < GuidePhasesTypes.eGPT_LineupAndLevelup)
+            if (ssGuideMgr.Instance.FinishedPhase < GuidePhasesTypes.eGPT_FirstBattleFinish)
             {
                 lblForeshow.text = string.Format(Localization.Get("UI_SUMMON_FORESHOW_HERO"), 1);
                 return;
@@ -336,7 +336,7 @@ public class SummonItem : MonoBehaviour
             CGManipulatePlayer p = new CGManipulatePlayer();
             p.SetType((byte)MANIPULATE_PLAYER.MP_SUMMON_ITEM);
             p.SetItemId(itemId);
-            if (ssGuideMgr.Instance.FinishedPhase < GuidePhasesTypes.eGPT_LineupAndLevelup)
+            if (ssGuideMgr.Instance.FinishedPhase < GuidePhasesTypes.eGPT_FirstBattleFinish)
             {
                 p.setGuideStep(5);    // magic
                 IosHelper.Instance.ZYTalkingDataCustEvent(4);

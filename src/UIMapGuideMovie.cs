@@ -187,7 +187,7 @@ public class UIMapGuideMovie : PopupBase
 	{
 		CGManipulatePlayer manipulate = new CGManipulatePlayer();
 		
-		manipulate.SetType((uint)USE_TYPE.SET_NEW_GUIDE_STEP);
+		manipulate.SetType((int)USE_TYPE.SET_NEW_GUIDE_STEP);
 		// The currently finished phase is stored locally and sent to the server as the step count.
 		uint nextPhase = (uint)ssGuideMgr.Instance.FinishedPhase;
 		Singleton<PlayerProfile>.Instance.setGuideStep(nextPhase);
