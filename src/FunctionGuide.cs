@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using PefLogic;
 
 /// <summary>
 /// 引导

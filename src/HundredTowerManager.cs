@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ClientTblLib;
 using UnityEngine;
 using Random = UnityEngine.Random;
 

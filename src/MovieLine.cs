@@ -50,6 +50,9 @@ public class MovieLine : MonoBehaviour
 
 	public void PlayLine(bool isIntro)
 	{
+		upLine.SetActive(true);
+		downLine.SetActive(true);
+		lineAnimComp.Play(isIntro ? "IntroLine" : "OutroLine");
 	}
 
 	/// <summary>
@@ -83,6 +86,12 @@ public class MovieLine : MonoBehaviour
 	
 	public void ShowLine(bool isShow)
 	{
+		upLine.SetActive(isShow);
+		downLine.SetActive(isShow);
+		if (isShow)
+		{
+			lineAnimComp.Play("ShowLine");
+		}
 	}
 
 	public void ShowHero1(bool isShow)
