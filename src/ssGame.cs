@@ -20,18 +20,10 @@ public class ssGame : MonoBehaviour
 
     void Start()
     {
-        ssGuideMgr.Create();
-        ssAudioManager.Instance.LoadSoundEffect();
     }
 
     void Update()
     {
-        ssAudioManager.Instance.Update();
-        Singleton<EnergyManager>.Instance.Update();
-        Singleton<GuildManager>.Instance.Update();
-        // The guild boss reminders pop on the main menu only.
-        if (GameObject.Find("MainMenuArt") != null)
-            Singleton<GuildBossReminderManager>.Instance.Update();
     }
 
     /// <summary>A scene load through the Loading scene has finished: drop what the old scene used.</summary>
