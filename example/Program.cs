@@ -29,29 +29,33 @@ static class Program
     {
     }
 
+    /// Paths may hold spaces ("UI Root/..."): tap takes the rest of the line, send all but the last word.
     static void Run(string[] w)
     {
-        GameObject go = w.Length > 1 ? EngineLoop.FindByPath(w[1]) : null;
+        string path = string.Join(" ", w.Skip(1).Take(w[0] == "send" ? w.Length - 2 : w.Length - 1));
+        GameObject go = path.Length > 0 ? EngineLoop.FindByPath(path) : null;
         switch (w[0])
         {
             case "tap":
-                if (go == null) Console.WriteLine("no object " + (w.Length > 1 ? w[1] : ""));
+                if (w.Length == 3 && float.TryParse(w[1], out float x) && float.TryParse(w[2], out float y)) UICamera.Tap(new Vector3(x, y, 0f));
+                else if (go == null) Console.WriteLine("no object " + path);
                 else Tap(go);
                 break;
             case "send":
                 if (go == null || w.Length < 3) Console.WriteLine("usage: send <path> <handler>");
-                else go.SendMessage(w[2], SendMessageOptions.DontRequireReceiver);
+                else go.SendMessage(w[w.Length - 1], SendMessageOptions.DontRequireReceiver);
                 break;
             case "show": Show(); break;
-            case "frames": EngineLoop.Frames(w.Length > 1 ? int.Parse(w[1]) : 1); break;
-            default: Console.WriteLine("commands: tap <path> | send <path> <handler> | show | frames <n> | quit"); break;
+            case "frames": EngineLoop.Frames(w.Length > 1 && int.TryParse(w[1], out int n) ? n : 1); break;
+            default: Console.WriteLine("commands: tap <path> | tap <x> <y> | send <path> <handler> | show | frames <n> | quit"); break;
         }
     }
 
-    /// A tap on an object: what Unity's input and the UI's click handling would run.
+    /// A tap on an object: NGUI's UICamera sends it the press and click (its OnClick, click listeners
+    /// and button delegates run).
     static void Tap(GameObject go)
     {
-        go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        UICamera.Tap(go);
     }
 
     static void Show()
@@ -70,6 +74,11 @@ static class Program
     /// What the screen shows on an object (its label text, its sprite), after its path.
     static string Describe(GameObject go)
     {
-        return "";
+        string s = "";
+        UILabel label = go.GetComponents<UILabel>().FirstOrDefault();
+        if (label != null) s += " \"" + label.text.Replace("\n", "\\n") + "\"";
+        UISprite sprite = go.GetComponents<UISprite>().FirstOrDefault();
+        if (sprite != null && sprite.spriteName != "") s += " [" + sprite.spriteName + "]";
+        return s;
     }
 }

@@ -1,9 +1,8 @@
 /// <summary>
-/// Button sounds, by their line in Resources/LocalConfig/ButtonSFX (ssAudioManager.PlayButtonSfx).
+/// The button sounds; the value indexes ssAudioManager's button sound list.
 /// </summary>
 public enum BtnEffectType
 {
-    BET_Click = 0,
-    BET_Page,
-    BET_Back,
+    eBET_Click = 0,
+    eBET_Select,
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -11,19 +12,52 @@ public class ssGame : MonoBehaviour
     /// <summary>The camera of the UI root.</summary>
     public static Camera UICamera;
 
+    /// <summary>The servers of the server-list table, by id.</summary>
+    public Dictionary<uint, RESINFO.ServerStatusListData> m_ServerStatusList = new Dictionary<uint, RESINFO.ServerStatusListData>();
+
     void Awake()
     {
         Instance = this;
         DontDestroyOnLoad(gameObject);
         Interface.GameRunning = true;
+        CreateUIRoot();
+    }
+
+    /// <summary>
+    /// The UI root (tagged "UIRoot") that screens, popups and prompts go under, kept for the whole run,
+    /// with the UI camera that NGUI's taps come through.
+    /// </summary>
+    void CreateUIRoot()
+    {
+        GameObject root = new GameObject("UIRoot");
+        root.tag = "UIRoot";
+        root.AddComponent<UIRoot>();
+        DontDestroyOnLoad(root);
+        GameObject cameraObj = new GameObject("Camera");
+        cameraObj.transform.parent = root.transform;
+        UICamera = cameraObj.AddComponent<Camera>();
+        UICamera.orthographic = true;
+        UICamera.orthographicSize = 1f;
+        cameraObj.AddComponent<global::UICamera>();
     }
 
     void Start()
     {
+        ProfileHelper.Instance.LoadTables();
+        foreach (RESINFO.ServerStatusListData server in ProfileHelper.Instance.getServerStatusList())
+            m_ServerStatusList[(uint)server.iID] = server;
     }
 
     void Update()
     {
+        ResourceManager.Instance.Update();
+    }
+
+    /// <summary>The server-list row of a server id, null when there is none.</summary>
+    public RESINFO.ServerStatusListData GetServerInfo(uint serverId)
+    {
+        RESINFO.ServerStatusListData server;
+        return m_ServerStatusList.TryGetValue(serverId, out server) ? server : null;
     }
 
     /// <summary>A scene load through the Loading scene has finished: drop what the old scene used.</summary>
