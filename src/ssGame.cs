@@ -66,6 +66,12 @@ public class ssGame : MonoBehaviour
         return m_ServerStatusList.TryGetValue(serverId, out server) ? server : null;
     }
 
+    /// <summary>A scene load through the Loading scene has finished: drop what the old scene used.</summary>
+    public void OnLoadingComplete()
+    {
+        Resources.UnloadUnusedAssets();
+    }
+
     /// <summary>Plays the cloud cover backward to uncover the screen.</summary>
     public void moveOutCloud()
     {
