@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public class UIGuildBattleInfoItem : MonoBehaviour
 {
-    public UILabel labelNames;
+    public UILabel labelName;
     public UILabel labelCheer;
     public UILabel labelRemain;
 
@@ -19,7 +19,7 @@ public class UIGuildBattleInfoItem : MonoBehaviour
     {
         mGuildBattleInfo = info;
         this.onCheer = onCheer;
-        labelNames.text = string.Format("{0} VS {1}", StringUtility.UTF8BytesToString(ref info.m_MemberName), StringUtility.UTF8BytesToString(ref info.m_EnemyName));
+        labelName.text = StringUtility.UTF8BytesToString(ref info.m_Name);
         RefreshItem(info.m_CheerValue, info.m_RemainTime);
     }
 
