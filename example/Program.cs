@@ -37,7 +37,8 @@ static class Program
         switch (w[0])
         {
             case "tap":
-                if (go == null) Console.WriteLine("no object " + path);
+                if (w.Length == 3 && float.TryParse(w[1], out float x) && float.TryParse(w[2], out float y)) UICamera.Tap(new Vector3(x, y, 0f));
+                else if (go == null) Console.WriteLine("no object " + path);
                 else Tap(go);
                 break;
             case "send":
@@ -46,14 +47,15 @@ static class Program
                 break;
             case "show": Show(); break;
             case "frames": EngineLoop.Frames(w.Length > 1 && int.TryParse(w[1], out int n) ? n : 1); break;
-            default: Console.WriteLine("commands: tap <path> | send <path> <handler> | show | frames <n> | quit"); break;
+            default: Console.WriteLine("commands: tap <path> | tap <x> <y> | send <path> <handler> | show | frames <n> | quit"); break;
         }
     }
 
-    /// A tap on an object: what Unity's input and the UI's click handling would run.
+    /// A tap on an object: NGUI's UICamera sends it the press and click (its OnClick, click listeners
+    /// and button delegates run).
     static void Tap(GameObject go)
     {
-        go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        UICamera.Tap(go);
     }
 
     static void Show()
@@ -72,6 +74,11 @@ static class Program
     /// What the screen shows on an object (its label text, its sprite), after its path.
     static string Describe(GameObject go)
     {
-        return "";
+        string s = "";
+        UILabel label = go.GetComponents<UILabel>().FirstOrDefault();
+        if (label != null) s += " \"" + label.text.Replace("\n", "\\n") + "\"";
+        UISprite sprite = go.GetComponents<UISprite>().FirstOrDefault();
+        if (sprite != null && sprite.spriteName != "") s += " [" + sprite.spriteName + "]";
+        return s;
     }
 }
