@@ -1,5 +1,4 @@
 using UnityEngine;
-using GCGame;
 
 /// <summary>
 /// Detail popup for one monster battle record; the list row it came from is kept so lock and delete

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ArrayExtension;
 
 /// <summary>
 /// Popup for one world-map battle log entry; initWithLog must run before any handler, since every

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ArrayExtension;
 
 /// <summary>
 /// Carries selection state into the defender choice popup; limitNum caps and atleastNum floors the

@@ -1,5 +1,3 @@
-using Logic;
-using ScriptsConfig;
 
 /// <summary>
 /// Popup that asks the server for a player's brief info by number and hands the result to

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Data.KingDataContainer;
-using Data.KingDataHeader;
 
 public class WorldKingBattleDetailPopup : PopupBase {
     public UIScrollView scrollView;

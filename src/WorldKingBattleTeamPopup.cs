@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Data.KingDataHeader;
-using Data.KingDataContainer;
 
 
 /// <summary>
