@@ -15,6 +15,8 @@ public class GCEnterSceneHandler
 
 		LoginInfo pLogin = LoginInfo.Instance;
 		pLogin.SetEnterScene (true);
+		// From now on a dropped connection logs in again by itself.
+		NetManager.GetMe ().EnableReconnect = true;
 		GameProcedure.SetActiveProc (GameProcedure.s_pProcWorld, true);
 		if (!pLogin.IsReconnected ())
 		{
