@@ -30,13 +30,13 @@ public class NetTests : IDisposable
         EngineLoop.Reset();
     }
 
-    static bool Pump(Func<bool> done, int frames = 200)
+    static bool Pump(Func<bool> done, int frames = 200, int sleepMs = 2)
     {
         for (int i = 0; i < frames; i++)
         {
             EngineLoop.Frame();
             if (done()) return true;
-            Thread.Sleep(2);
+            Thread.Sleep(sleepMs);
         }
         return false;
     }
@@ -101,6 +101,19 @@ public class NetTests : IDisposable
         GCReturnArenaData data = Assert.IsType<GCReturnArenaData>(reply);
         Assert.Equal(ask.GetPacketSequence(), data.GetPacketSequence());
         Assert.Equal(5, data.GetData()[0].rank);
+    }
+
+    [Fact]
+    public void TheWorldSendsAHeartBeatEveryThirtySeconds()
+    {
+        StartServer(Login);
+        Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));
+        float start = Time.realtimeSinceStartup;
+        Assert.True(Pump(() => Requests().Last().StartsWith("CGHeartBeat"), 1000, 1));
+        Assert.InRange(Time.realtimeSinceStartup - start, 0f, 30.1f);
+        int beats = Requests().Count(r => r.StartsWith("CGHeartBeat"));
+        Assert.True(Pump(() => Requests().Count(r => r.StartsWith("CGHeartBeat")) > beats, 1000, 1));
+        Assert.False(NetManager.GetMe().RetryPrompted);
     }
 
     [Fact]
