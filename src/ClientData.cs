@@ -510,6 +510,8 @@ public class CDataPool
     #endregion
 }
 
+	public delegate void HurtDelegate(HurtDelegateParame param);
+
 	public class HurtDelegateParame
 	{
 		public HurtInfo hurtInfo;

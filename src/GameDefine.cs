@@ -280,7 +280,7 @@ public enum HUNDREDTOWER_DIFFICULTY
 	HUNDREDTOWER_COUNT = 4
 }
 
-public delegate void HeadClickedDelegate(BattleHeroHead head);
+// HeadClickedDelegate is declared beside BattleHeroHead, in BattleHeroHead.cs.
 
 public delegate void HeadIconReplaceDelegate(HeadIconReplaceItem item);
 
@@ -396,7 +396,7 @@ public enum HeroInfoEntrance
 
 public delegate void HeroItemDelegate(HeroItem item);
 
-public delegate void HeroItemDelegateNew(HeroItemNew item);
+// HeroItemDelegateNew is declared beside HeroItemNew, in HeroItemNew.cs.
 
 /// <summary>
 /// Numbering starts at 3000, so eHSAT_Race is 3001 and eHSAT_Count is 3012. These values do not
@@ -520,7 +520,7 @@ public delegate void HundredTowerHeroItemDelegate(HundredTowerHeroItem item);
 
 public delegate void HundredTowerRewardItemDelegate(HundredTowerRewardItem item);
 
-public delegate void HurtDelegate(HurtDelegateParame param);
+// HurtDelegate is declared beside HurtDelegateParame, in ClientData.cs.
 
 public enum HurtDelegateType
 {
@@ -925,7 +925,7 @@ public enum NotifyCacheType
 
 public delegate void OkCancelDelegate(bool ok);
 
-public delegate void OnClickItem(TopArenaOpponentItem item);
+// OnClickItem is declared beside TopArenaOpponentItem, in TopArenaOpponentItem.cs.
 
 /// <summary>
 /// Returns an IEnumerator so a loading step can run as a Unity coroutine over several frames.

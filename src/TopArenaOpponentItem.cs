@@ -1,6 +1,8 @@
 using System;
 using UnityEngine;
 
+public delegate void OnClickItem(TopArenaOpponentItem item);
+
 public class TopArenaOpponentItem : MonoBehaviour
 {
 	/// <summary>
