@@ -1,3 +1,4 @@
+using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
@@ -71,11 +72,38 @@ public class BattleManager : Singleton<BattleManager>
     }
 
     /// <summary>
-    /// The server granted the battle asked for (its enter-battle reply): the level and its drops are
-    /// set up (the gold is the level's), the level's monsters read, and the battle scene loaded.
+    /// Asks the server for a battle of a kind and level (CGAskEnterBattle); its answer comes back
+    /// through GCHandler.GameResponseEnterBattle.
     /// </summary>
-    public void OnEnterBattleReply(GCRetEnterBattle reply)
+    public void AskEnterBattle(BattleType type, int level)
     {
+        battleType = type;
+        levelID = level;
+        CGAskEnterBattle req = new CGAskEnterBattle();
+        req.SetBattleType((byte)type);
+        req.SetLevelID((short)level);
+        NetManager.GetMe().SendCSPacket(req, new CSMsgDelegate(GCHandler.GameResponseEnterBattle));
+        MenuLoading.Create("", LoadingType.LoadingType_Network);
+    }
+
+    /// <summary>
+    /// The server's answer to an enter- or end-battle request (the same reply). Ending (the battle
+    /// scene has sent its end, or stopped running): the drops are the result and the game goes back to
+    /// the menu. Entering: the level and its drops are set up (the gold is the level's), the level's
+    /// monsters read, and the battle scene loaded.
+    /// </summary>
+    public void OnBattleReply(GCRetEnterBattle reply)
+    {
+        ssGameWorld world = ssGameWorld.Instance;
+        if (world != null && (world.isSendEndMsg || !Interface.GameRunning))
+        {
+            dropItems = reply.getDropItem();
+            dropItemCount = reply.getDropItemCount();
+            InBattle = false;
+            Interface.GameRunning = true;
+            Application.LoadLevel("MenuScene");
+            return;
+        }
         int level = (int)reply.GetBattleLevel();
         RESINFO.LevelConfigData data = Singleton<ProfileHelper>.Instance.getLevelConfig(level);
         EnterBattle(battleType, level, data != null ? data.iGold : 0, reply.getDropItem(), reply.getDropItemCount());
