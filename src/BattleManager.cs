@@ -27,6 +27,8 @@ public class BattleManager : Singleton<BattleManager>
     public List<uint> getItemInBattle = new List<uint>();
     public BattleEndFrom battleEndFrom = BattleEndFrom.eBEF_None;
     public bool battleWin;
+    /// <summary>The battle's end has been sent to the server (EndOfLevel).</summary>
+    public bool endAsked;
 
     private string battleScene = "";
     private bool[] stars = new bool[3];
@@ -66,6 +68,7 @@ public class BattleManager : Singleton<BattleManager>
         getGoldInBattle = 0;
         getItemInBattle.Clear();
         battleWin = false;
+        endAsked = false;
         for (int i = 0; i < stars.Length; i++)
             stars[i] = true;
         InBattle = true;
@@ -87,16 +90,16 @@ public class BattleManager : Singleton<BattleManager>
     }
 
     /// <summary>
-    /// The server's answer to an enter- or end-battle request (the same reply). Ending (the battle
-    /// scene has sent its end, or stopped running): the drops are the result and the game goes back to
+    /// The server's answer to an enter- or end-battle request (the same reply). Ending (the end was
+    /// asked, or the battle stopped running): the drops are the result and the game goes back to
     /// the menu. Entering: the level and its drops are set up (the gold is the level's), the level's
     /// monsters read, and the battle scene loaded.
     /// </summary>
     public void OnBattleReply(GCRetEnterBattle reply)
     {
-        ssGameWorld world = ssGameWorld.Instance;
-        if (world != null && (world.isSendEndMsg || !Interface.GameRunning))
+        if (endAsked || (InBattle && !Interface.GameRunning))
         {
+            endAsked = false;
             dropItems = reply.getDropItem();
             dropItemCount = reply.getDropItemCount();
             InBattle = false;

@@ -31,6 +31,7 @@ public static class EndOfLevel
             world.PlayEndMusic(win);
         if (isGuide)
             return;
+        bm.endAsked = true;
 
         int totalHurt = 0;
         if (world != null)
