@@ -33,7 +33,7 @@ public class PlayerProfile : Singleton<PlayerProfile>
     public Dictionary<int, HeroProfile> m_Heroes = new Dictionary<int, HeroProfile>();
     Dictionary<BLOOD_COPY_DIFFICULTY, HERO_GUID_t[]> bloodBattleHeroes = new Dictionary<BLOOD_COPY_DIFFICULTY, HERO_GUID_t[]>();
     TaskProfile taskProfile = new TaskProfile();
-    public MissionProfile missionProfile = new MissionProfile();
+    MissionProfile missionProfile = new MissionProfile();
     GuildBossInfo guildBossInfo = new GuildBossInfo();
 
     public MonthCardInfo MonthCardInfo = new MonthCardInfo();
@@ -70,6 +70,7 @@ public class PlayerProfile : Singleton<PlayerProfile>
     public uint getSkillPoint() { return m_SkillPoint; }
     public uint getUseCheerCount() { return m_UseCheerCount; }
     public TaskProfile getTaskProfile() { return taskProfile; }
+    public MissionProfile getMissionProfile() { return missionProfile; }
     public GuildBossInfo GetGuildBossInfo() { return guildBossInfo; }
 
     /// <summary>Remembers the level, so a later level-up can be told (getCacheLevel).</summary>
@@ -111,15 +112,17 @@ public class PlayerProfile : Singleton<PlayerProfile>
         bloodBattleHeroes[difficulty] = heroes;
     }
 
-    /// <summary>How many of the item (table id) the bag holds.</summary>
+    /// <summary>The bag's slots, as CDataPool keeps them.</summary>
+    const int BAG_SLOTS = 512;
+
+    /// <summary>How many of the item (table id) the bag holds, over all its slots.</summary>
     public int getItemCount(int itemId)
     {
         CDataPool pool = CDataPool.GetMe();
         if (pool == null)
             return 0;
         int count = 0;
-        uint slots = pool.UserBag_GetItemCount();
-        for (int i = 0; i < slots; i++)
+        for (int i = 0; i < BAG_SLOTS; i++)
         {
             ITEM_INFO item = pool.UserBag_GetItem(i);
             if (item != null && item.m_ItemIndex == (uint)itemId)
