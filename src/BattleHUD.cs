@@ -9,6 +9,8 @@ public class BattleHUD : SkillButtonsUI
 {
     public BattleHeroHead[] heroHead = new BattleHeroHead[0];
     public BattleHeadMgr battleHeadMgr;
+    public BattleHeroHead bossHead;
+    public GameObject autoSkillBtn;
     public UILabel goldLabel;
     public UILabel itemLabel;
 
@@ -22,6 +24,29 @@ public class BattleHUD : SkillButtonsUI
         Joystick joystick = ssGameWorld.Instance != null ? ssGameWorld.Instance.GetJoystick() : null;
         if (joystick != null)
             joystick.gameObject.SetActive(enable);
+    }
+
+    public void ShowSkillBtn(bool show)
+    {
+        if (skill0Btn != null)
+            skill0Btn.gameObject.SetActive(show);
+        if (skill1Btn != null)
+            skill1Btn.gameObject.SetActive(show);
+    }
+
+    public void ShowAutoSkillBtn(bool show)
+    {
+        if (autoSkillBtn != null)
+            autoSkillBtn.SetActive(show);
+    }
+
+    /// <summary>
+    /// The manual-skill toggle: the heroes' main skills are left to the player or to their AI.
+    /// </summary>
+    public void OnSkillManualClick()
+    {
+        if (ssGameWorld.Instance != null)
+            ssGameWorld.Instance.ChangeSkillManualMode();
     }
 
     // Button handlers (what the HUD prefab's buttons call on press and release).

@@ -13,6 +13,16 @@ public class BattleHeroHead : MonoBehaviour
     [HideInInspector]
     public float healthRatio = 1f;
 
+    /// <summary>
+    /// Shows the portrait for a unit (index -1: not a player slot, e.g. the boss).
+    /// </summary>
+    public void Show(GameObject unit, int index)
+    {
+        heroIndex = index;
+        hero = unit != null ? unit.GetComponent<Hero>() : null;
+        gameObject.SetActive(unit != null);
+    }
+
     public void SetHero(Hero _hero)
     {
         hero = _hero;

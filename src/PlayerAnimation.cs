@@ -12,6 +12,10 @@ public class PlayerAnimation : MonoBehaviour
     [HideInInspector]
     public AttackState attackState = AttackState.AttackState_None;
 
+    /// <summary>Where the hero is dashing to (an entrance), null when not dashing.</summary>
+    [HideInInspector]
+    public Transform tr;
+
     private float speedCoef = 1f;
     private string currentClip = "idle";
     private float clipTime;
@@ -46,6 +50,20 @@ public class PlayerAnimation : MonoBehaviour
         if (dying || stunLeft > 0f || attackState != AttackState.AttackState_None)
             return false;
         return motor == null || motor.movementDirection.sqrMagnitude <= 0f;
+    }
+
+    /// <summary>
+    /// Ends a dash: the hero stands where it is.
+    /// </summary>
+    public void StopDash()
+    {
+        tr = null;
+        MovementMotor m = GetComponentInParent<MovementMotor>();
+        if (m != null)
+        {
+            m.fastMoveSpeed = 0f;
+            m.movementDirection = Vector3.zero;
+        }
     }
 
     public void SetSpeedCoef(float coef)

@@ -18,6 +18,7 @@ public class PopupManager : Singleton<PopupManager>
     {
         { PopupTypes.ePT_ArenaHighRank, "UIArenaHighRank" },
         { PopupTypes.ePT_BattlePause, "BattlePauseMenu" },
+        { PopupTypes.ePT_BossInfo, "UIBossInfo" },
         { PopupTypes.ePT_Carnival, "Carnival" },
         { PopupTypes.ePT_CommonTip, "UICommonTip" },
         { PopupTypes.ePT_DailyTask, "UIDailyTask" },

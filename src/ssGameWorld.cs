@@ -1259,6 +1259,7 @@ public class ssGameWorld : MonoBehaviour
 			GCWorldBossInfo pk = msg as GCWorldBossInfo;
 			if (pk == null)
 				return;
+			UIBossInfo.bossInfo = pk;
 			
 			PopupBase popupBase = Singleton<PopupManager>.Instance.getCurrentPopup();
 			UIBossInfo popup = null;

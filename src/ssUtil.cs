@@ -4,6 +4,9 @@ using System.Net.Sockets;
 /// <summary>Small shared helpers.</summary>
 public static class ssUtil
 {
+	/// <summary>The identity rotation (pooled objects are reset to it).</summary>
+	public static readonly UnityEngine.Quaternion IdentityQuat = UnityEngine.Quaternion.identity;
+
 	/// <summary>
 	/// The address family to connect with: a literal address gives its own family; a host name is
 	/// resolved and its first address is used (realIp empty when it cannot be resolved).

@@ -1,0 +1,66 @@
+using UnityEngine;
+
+/// <summary>
+/// On the level's "PlayerSpawnPoint": at Start it brings out the heroes of the battle
+/// (BattleManager.HeroIds, from the player's profile) around this point. Slot 0 is the hero the
+/// player controls; the others fight on their own.
+/// </summary>
+public class Battle : MonoBehaviour
+{
+    public float spacing = 1.5f;
+
+    void Start()
+    {
+        BattleManager bm = Singleton<BattleManager>.Instance;
+        if (!bm.InBattle || ssGameWorld.Instance == null)
+            return;
+        int slot = 0;
+        foreach (int heroId in bm.HeroIds)
+        {
+            if (slot >= 4)
+                break;
+            GameObject obj = createHeroById(heroId, slot);
+            if (obj == null)
+                continue;
+            obj.SetActive(true);
+            Hero hero = obj.GetComponent<Hero>();
+            ssGameWorld.Instance.SetPlayerHero(slot, hero);
+            if (slot == 0)
+            {
+                obj.tag = "Hero";
+                ssGameWorld.Instance.PlayerHero = hero;
+                if (ssMainCamera.Instance != null)
+                    ssMainCamera.Instance.setLookAtTarget(obj);
+            }
+            else
+            {
+                obj.GetComponent<PlayerMoveController>().enabled = false;
+                MobaAI ai = obj.GetComponent<MobaAI>();
+                ai.enabled = true;
+                ai.startAutoNormalBattle();
+            }
+            slot++;
+        }
+    }
+
+    /// <summary>
+    /// A hero of the player's (by hero id) beside this point, on the player's side, with its profile;
+    /// inactive until shown. Null when the player has no such hero.
+    /// </summary>
+    public GameObject createHeroById(int heroId, int index)
+    {
+        HeroProfile profile = Singleton<PlayerProfile>.Instance.getHeroProfile(heroId);
+        if (profile == null)
+            return null;
+        GameObject prefab = HeroTemplate.Prepare(HeroGenerator.GetHeroPlayerPrefab(profile.baseData.iCategory));
+        Vector3 pos = transform.position + transform.right * spacing * index;
+        GameObject obj = (GameObject)Instantiate(prefab, pos, transform.rotation);
+        obj.name = string.Format("Player{0:D3}_{1}", profile.baseData.iCategory, index);
+        obj.layer = LayerMask.NameToLayer("Player");
+        obj.tag = "AIHero";
+        Hero hero = obj.GetComponent<Hero>();
+        hero.playerID = profile.baseData.iCategory;
+        hero.SetHeroProfile(profile);
+        return obj;
+    }
+}
