@@ -1,5 +1,7 @@
 using UnityEngine;
 
+public delegate void HeadClickedDelegate(BattleHeroHead head);
+
 /// <summary>
 /// A hero's portrait on the battle HUD: shows its health and, tapped, asks to switch to it.
 /// </summary>
@@ -12,6 +14,16 @@ public class BattleHeroHead : MonoBehaviour
     public Hero hero;
     [HideInInspector]
     public float healthRatio = 1f;
+
+    /// <summary>
+    /// Shows the portrait for a unit (index -1: not a player slot, e.g. the boss).
+    /// </summary>
+    public void Show(GameObject unit, int index)
+    {
+        heroIndex = index;
+        hero = unit != null ? unit.GetComponent<Hero>() : null;
+        gameObject.SetActive(unit != null);
+    }
 
     public void SetHero(Hero _hero)
     {
