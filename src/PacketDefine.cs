@@ -142,6 +142,8 @@ public class PacketDefine
         PACKET_GC_CLAN_CRAFT,
         PACKET_GC_RELATION,
         PACKET_GC_INVITE,
+        PACKET_GC_RET_THRONE_HISTORY,
+        PACKET_GC_RET_WORLD_TILE_LIST,
 
         PACKET_MAX = 600,
     }
