@@ -22,7 +22,7 @@ public class TaskItem : MonoBehaviour
     {
         isDaily = false;
         taskID = data.m_TaskID;
-        Show(baseData.szTitle, baseData.szDescription, data.m_FininshCount, baseData.iFinishConditionPara1,
+        Show(baseData.szTitle, baseData.szDescription, (int)data.m_FininshCount, baseData.iFinishConditionPara1,
             new int[] { baseData.iBonusType1, baseData.iBonusID1, baseData.iBonusPara1,
                 baseData.iBonusType2, baseData.iBonusID2, baseData.iBonusPara2,
                 baseData.iBonusType3, baseData.iBonusID3, baseData.iBonusPara3 });
