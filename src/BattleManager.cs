@@ -1,3 +1,4 @@
+using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
@@ -9,12 +10,16 @@ public class BattleManager : Singleton<BattleManager>
 {
     public BattleType battleType = BattleType.BATTLE_NORMAL;
     public int levelID;
-    public int levelProgress;
+    public byte levelProgress;
     public bool InBattle;
     public bool isInGuide;
     public bool BloodAutoMode;
     public bool MobaAutoMode;
     public List<int> HeroIds = new List<int>();
+    /// <summary>The level's monsters: zone × 10 + wave to monster id.</summary>
+    public Dictionary<int, int> seq2resDict = new Dictionary<int, int>();
+    /// <summary>Monster id to its resource id.</summary>
+    public Dictionary<int, int> resPathDict = new Dictionary<int, int>();
     public int dropGold;
     public DROP_ITEM[] dropItems;
     public int dropItemCount;
@@ -22,6 +27,8 @@ public class BattleManager : Singleton<BattleManager>
     public List<uint> getItemInBattle = new List<uint>();
     public BattleEndFrom battleEndFrom = BattleEndFrom.eBEF_None;
     public bool battleWin;
+    /// <summary>The battle's end has been sent to the server (EndOfLevel).</summary>
+    public bool endAsked;
 
     private string battleScene = "";
     private bool[] stars = new bool[3];
@@ -61,9 +68,68 @@ public class BattleManager : Singleton<BattleManager>
         getGoldInBattle = 0;
         getItemInBattle.Clear();
         battleWin = false;
+        endAsked = false;
         for (int i = 0; i < stars.Length; i++)
             stars[i] = true;
         InBattle = true;
+    }
+
+    /// <summary>
+    /// Asks the server for a battle of a kind and level (CGAskEnterBattle); its answer comes back
+    /// through GCHandler.GameResponseEnterBattle.
+    /// </summary>
+    public void AskEnterBattle(BattleType type, int level)
+    {
+        battleType = type;
+        levelID = level;
+        CGAskEnterBattle req = new CGAskEnterBattle();
+        req.SetBattleType((byte)type);
+        req.SetLevelID((short)level);
+        NetManager.GetMe().SendCSPacket(req, new CSMsgDelegate(GCHandler.GameResponseEnterBattle));
+        MenuLoading.Create("", LoadingType.LoadingType_Network);
+    }
+
+    /// <summary>
+    /// The server's answer to an enter- or end-battle request (the same reply). Ending (the end was
+    /// asked, or the battle stopped running): the drops are the result and the game goes back to
+    /// the menu. Entering: the level and its drops are set up (the gold is the level's), the level's
+    /// monsters read, and the battle scene loaded.
+    /// </summary>
+    public void OnBattleReply(GCRetEnterBattle reply)
+    {
+        if (endAsked || (InBattle && !Interface.GameRunning))
+        {
+            endAsked = false;
+            dropItems = reply.getDropItem();
+            dropItemCount = reply.getDropItemCount();
+            InBattle = false;
+            Interface.GameRunning = true;
+            Application.LoadLevel("MenuScene");
+            return;
+        }
+        int level = (int)reply.GetBattleLevel();
+        RESINFO.LevelConfigData data = Singleton<ProfileHelper>.Instance.getLevelConfig(level);
+        EnterBattle(battleType, level, data != null ? data.iGold : 0, reply.getDropItem(), reply.getDropItemCount());
+        seq2resDict.Clear();
+        resPathDict.Clear();
+        Singleton<ProfileHelper>.Instance.getLevelMonsterDictionary(level, ref resPathDict, ref seq2resDict);
+        Interface.GameRunning = true;
+        ssSceneLoader.LoadGameScene(SceneTypeOf(battleType), null, null);
+    }
+
+    static ESceneType SceneTypeOf(BattleType type)
+    {
+        switch (type)
+        {
+            case BattleType.BATTLE_HERO_TRIAL: return ESceneType.ST_HeroTrial;
+            case BattleType.BATTLE_BLOOD_COPY: return ESceneType.ST_BLOOD;
+            case BattleType.BATTLE_ARENA: return ESceneType.ST_ARENA;
+            case BattleType.BATTLE_TOPARENA: return ESceneType.ST_TOP_ARENA;
+            case BattleType.BATTLE_WORLD: return ESceneType.ST_WORLD_BATTLE;
+            case BattleType.BATTLE_TOWER: return ESceneType.ST_HUNDREDTOWER_BATTLE;
+            case BattleType.BATTLE_WORLD_BOSS: return ESceneType.ST_WORLD_BOSS;
+            default: return ESceneType.ST_Game;
+        }
     }
 
     /// <summary>

@@ -280,7 +280,7 @@ public enum HUNDREDTOWER_DIFFICULTY
 	HUNDREDTOWER_COUNT = 4
 }
 
-public delegate void HeadClickedDelegate(BattleHeroHead head);
+// HeadClickedDelegate is declared beside BattleHeroHead, in BattleHeroHead.cs.
 
 public delegate void HeadIconReplaceDelegate(HeadIconReplaceItem item);
 
@@ -396,7 +396,7 @@ public enum HeroInfoEntrance
 
 public delegate void HeroItemDelegate(HeroItem item);
 
-public delegate void HeroItemDelegateNew(HeroItemNew item);
+// HeroItemDelegateNew is declared beside HeroItemNew, in HeroItemNew.cs.
 
 /// <summary>
 /// Numbering starts at 3000, so eHSAT_Race is 3001 and eHSAT_Count is 3012. These values do not
@@ -520,7 +520,7 @@ public delegate void HundredTowerHeroItemDelegate(HundredTowerHeroItem item);
 
 public delegate void HundredTowerRewardItemDelegate(HundredTowerRewardItem item);
 
-public delegate void HurtDelegate(HurtDelegateParame param);
+// HurtDelegate is declared beside HurtDelegateParame, in ClientData.cs.
 
 public enum HurtDelegateType
 {
@@ -632,23 +632,6 @@ public enum LOADING_PIC_TYPE
 	LOADING_PIC_ACTIVITY
 }
 
-public enum LOGIN_CONNECT_RESULT
-{
-	LOGINCR_SUCCESS = 0,
-	LOGINCR_FULL = 1,
-	LOGINCR_STOP_SERVICE = 2
-}
-
-public enum LOGIN_RESULT
-{
-	LOGINR_SUCCESS = 0,
-	LOGINR_AUTH_FAIL = 1,
-	LOGINR_VERSION_FAIL = 2,
-	LOGINR_NOT_EN_POINT = 3,
-	LOGINR_STOP_SERVICE = 4,
-	LOGINR_SERVER_BUSY = 5
-}
-
 public enum LauncherType
 {
 	LauncherType_Enemy,
@@ -693,12 +676,6 @@ internal enum LoadingCloudState
 	LoadingCloud_EnterWorld,
 	LoadingCloud_ReturnToCastle,
 	LoadingCloud_GuideMap
-}
-
-public enum LoadingType
-{
-	LoadingType_Normal,
-	LoadingType_Network
 }
 
 internal enum LogicState
@@ -792,30 +769,6 @@ public enum MANIPULATEP_LAYER_RET
 	MANIPULATE_PLAYER_RET_DUPLICATE_NAME = 2,
 	MANIPULATE_PLAYER_RET_LACK_DIAMOND = 3,
 	MANIPULATE_PLAYER_RET_SAMENAME = 4
-}
-
-public enum MANIPULATE_GUILD_RET
-{
-	MANIPULATE_GUILD_RET_OK = 0,
-	MANIPULATE_GUILD_RET_ERROR = 1,
-	MANIPULATE_GUILD_RET_GUILD_NOT_EXIST = 2,
-	MANIPULATE_GUILD_RET_DUPLICATE_NAME = 3,
-	MANIPULATE_GUILD_RET_LEAVE_CD = 4,
-	MANIPULATE_GUILD_RET_APPLY_CD = 5,
-	MANIPULATE_GUILD_RET_MEMBER_FULL = 6,
-	MANIPULATE_GUILD_RET_APPLY_FULL = 7,
-	MANIPULATE_GUILD_RET_WAIT_CONFIRM = 8,
-	MANIPULATE_GUILD_RET_NO_MEMBER = 9,
-	MANIPULATE_GUILD_RET_NO_APPLYID = 10,
-	MANIPULATE_GUILD_RET_PERMISSION = 11,
-	MANIPULATE_GUILD_RET_INGUILD = 12,
-	MANIPULATE_GUILD_RET_NOTENOUGH_POINT = 13,
-	MANIPULATE_GUILD_RET_NOTENOUGH_MEMBER = 14,
-	MANIPULATE_GUILD_RET_MINE_EXIST = 15,
-	MANIPULATE_GUILD_RET_BOSS_EXIST = 16,
-	MANIPULATE_GUILD_RET_CREATE_MINE_FAILED = 17,
-	MANIPULATE_GUILD_RET_RESEARCH_NOT_FINISH = 18,
-	MANIPULATE_GUILD_RET_CHEER_FULL = 19
 }
 
 public enum MARQUEE_BROADCAST_TYPE
@@ -966,7 +919,7 @@ public enum NotifyCacheType
 
 public delegate void OkCancelDelegate(bool ok);
 
-public delegate void OnClickItem(TopArenaOpponentItem item);
+// OnClickItem is declared beside TopArenaOpponentItem, in TopArenaOpponentItem.cs.
 
 /// <summary>
 /// Returns an IEnumerator so a loading step can run as a Unity coroutine over several frames.
@@ -976,18 +929,6 @@ public delegate IEnumerator OnCustomLoading();
 public delegate void OnSceneTransitionComplete();
 
 public delegate void OnSelectKingDelegate(long kingGUID);
-
-/// <summary>
-/// Values are implicit, so the result codes depend on member order.
-/// </summary>
-internal enum PACKET_EXE
-{
-	PACKET_EXE_ERROR,
-	PACKET_EXE_BREAK,
-	PACKET_EXE_CONTINUE,
-	PACKET_EXE_NOTREMOVE,
-	PACKET_EXE_NOTREMOVE_ERROR
-}
 
 public enum PMRRETURN
 {
