@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// One hero head in a world battle report: avatar, level and star, then either the hero's energy
-/// and energy cost (PvP), nothing more (PvE), or its damage and damage share; a dead hero is
+/// and energy cost (PvP), nothing more (PvE), or its damage and damage share (as text); a dead hero is
 /// greyed.
 /// </summary>
 public class WorldBattleAvatar : MonoBehaviour
@@ -12,7 +12,6 @@ public class WorldBattleAvatar : MonoBehaviour
     public UILabel labelStar;
     public UILabel labelCost;
     public UILabel labelDamage;
-    public UISprite spriteDamageBar;
     public UISprite spriteDead;
 
     public void showAs(HERO_BRIEF_INFO info)
@@ -43,14 +42,12 @@ public class WorldBattleAvatar : MonoBehaviour
     {
         labelCost.gameObject.SetActive(false);
         labelDamage.gameObject.SetActive(false);
-        spriteDamageBar.gameObject.SetActive(false);
     }
 
     public void asDamage()
     {
         labelCost.gameObject.SetActive(false);
         labelDamage.gameObject.SetActive(true);
-        spriteDamageBar.gameObject.SetActive(true);
     }
 
     public void setCost(byte energy, byte energyCost)
@@ -68,6 +65,5 @@ public class WorldBattleAvatar : MonoBehaviour
     public void setDamage(uint damage, float ratio)
     {
         labelDamage.text = string.Format("{0}({1:P0})", damage, ratio);
-        spriteDamageBar.fillAmount = ratio;
     }
 }

@@ -884,7 +884,7 @@ public class WorldBattleLogPopup : PopupBase
                 {
                     // Gold is folded into the same list as a currency reward, so the bag check
                     // sees it too.
-                    REWARD_ITEM rewardItem = new REWARD_ITEM((int)REWARD_TYPE.CURENCY, (int)CURENCY_TYPE.CURENCY_JINBI, (int)node.m_BaseInfo[0].m_RewardGold);
+                    REWARD_ITEM rewardItem = new REWARD_ITEM((int)REWARD_TYPE.CURENCY, (int)CURRENCY_TYPE.TYPE_CURRENCY_MONEY, (int)node.m_BaseInfo[0].m_RewardGold);
                     bool needAdd = true;
                     foreach (REWARD_ITEM item in rewardList)
                     {
