@@ -56,7 +56,10 @@ public class WorldMapHex : MonoBehaviour
         return getTile(getTileIndex(x, y));
     }
 
-    /// <summary>Stores a tile the server described and files it into its owner's domain.</summary>
+    /// <summary>
+    /// Stores a tile the server described (with the object showing it on the map) and files it into
+    /// its owner's domain.
+    /// </summary>
     public void setTileInfo(WorldTileHex tile)
     {
         int index = getTileIndex(tile.x, tile.y);
@@ -66,6 +69,15 @@ public class WorldMapHex : MonoBehaviour
             WorldDomainHex oldDomain = getDomain(old.playerID);
             if (oldDomain != null)
                 oldDomain.tiles.Remove(old);
+        }
+        if (old != null && old.tileObj != null)
+            tile.tileObj = old.tileObj;
+        if (tile.tileObj == null)
+        {
+            // 地块的显示物体
+            tile.tileObj = new GameObject(string.Format("Tile_{0}_{1}", tile.x, tile.y));
+            tile.tileObj.transform.parent = transform;
+            tile.tileObj.transform.localPosition = getPositionWithCoord(tile.x, tile.y);
         }
         tiles[index] = tile;
         if (tile.playerID > 0)
