@@ -1,0 +1,52 @@
+using UnityEngine;
+
+/// <summary>
+/// The hero detail popup (PopupTypes.ePT_HeroInfo): its header (HeroBaseInfo) shows the hero and
+/// calls back here to refresh the page, play the grade-up effect or open the jewel page.
+/// </summary>
+public class UIHeroInfo : PopupBase
+{
+    public static UIHeroInfo Instance;
+
+    public HeroBaseInfo heroBaseInfo;
+    public GameObject gradeUpEffect;
+    public GameObject jewelPage;
+
+    public UIHeroInfo() : base(PopupTypes.ePT_HeroInfo)
+    {
+    }
+
+    void Awake()
+    {
+        Instance = this;
+    }
+
+    void OnDestroy()
+    {
+        if (Instance == this)
+            Instance = null;
+    }
+
+    public void RefreshHeroInfo(HeroProfile profile)
+    {
+        if (heroBaseInfo != null)
+            heroBaseInfo.RefreshHeroInfo(profile);
+    }
+
+    /// <summary>Restarts the grade-up effect object.</summary>
+    public void PlayGradeUpEffect()
+    {
+        if (gradeUpEffect != null)
+        {
+            gradeUpEffect.SetActive(false);
+            gradeUpEffect.SetActive(true);
+        }
+    }
+
+    /// <summary>Shows the hero's jewel page.</summary>
+    public void OnJewelClick()
+    {
+        if (jewelPage != null)
+            jewelPage.SetActive(true);
+    }
+}
