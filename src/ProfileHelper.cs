@@ -544,10 +544,10 @@ public partial class ProfileHelper : Singleton<ProfileHelper>
         return System.Array.Find(m_BloodRobotDatas, row => row.iLevel == playerLevel && row.iID == difficulty * 10 + wave);
     }
 
-    /// <summary>The first-purchase reward: the first row of the activity bonus table.</summary>
+    /// <summary>The first-purchase reward: the bonus row of the first-charge activity.</summary>
     public ActivityBonusData GetFirstPurchaseConfig()
     {
-        return m_ActivityBonusDatas.Length > 0 ? m_ActivityBonusDatas[0] : null;
+        return System.Array.Find(m_ActivityBonusDatas, row => row.iActivityID == (int)ACTIVITY_TYPE.ACTIVITY_FIRST_CHARGE);
     }
 
     // ---- summon and drops ----

@@ -35,6 +35,7 @@ public class TablesTests
         Assert.Equal(2, tables.GetSummonConfigData(2).iDropID);
         Assert.Equal(21, tables.GetDropConfigData(2).wDropID1);
         Assert.Equal(2, tables.GetNormalTask(1).iSuccessorTask1);
+        Assert.Equal(2001, tables.GetFirstPurchaseConfig().iStuffID2);
 
         // A hero row is hero id * 10 + star; the summon list has each hero at its lowest star.
         Assert.Equal(21, tables.getCharBaseData(1, 2).iHeroQuanlity);
