@@ -46,6 +46,9 @@ public class TablesTests
         Assert.Equal(10, tables.GetDailyTask(2).iLvCondition);
         Assert.Equal(0, tables.GetDailyTask(63).iID);
         Assert.Null(tables.GetDailyTask(64));
+
+        // Banned words are starred out, letter for letter.
+        Assert.Equal("no ***** here, *******", tables.checkBanString("no cheat here, badword"));
         EngineLoop.Reset();
     }
 
