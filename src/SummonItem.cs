@@ -25,7 +25,7 @@ public class SummonItem : MonoBehaviour
 
     private SummonItemDelegate summonItemDlg = null;
     private SummonItemShowParam itemShowParam = null;
-    private CSMsgResult msgResult = null;
+    private CSMsgResult msgResult;
     private Packet msgPacket = null;
     private bool isWaitSummonAnim = false;
     private bool needSummonAnim = false;
