@@ -1,0 +1,371 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+// Guild, social, world-map, battle-log and arena-row screens (issues 7, 8): each job through its popup or
+// scene, its request reaching the stand-in server, and the reply shown; then the rules the jobs rest on.
+public class UiWorldTests : IDisposable
+{
+    const string Login =
+        "CLCheckVersion -> LCRetLogin Result=0\n" +
+        "CLAskLogin -> LCRetCharLogin Result=ASKCHARLOGIN_SUCCESS ServerIP=127.0.0.1 ServerPort=$PORT UserKey=77 Account=tester PlayerGUID=10001\n" +
+        "CGConnect -> GCConnect Result=LOGINCR_SUCCESS\n" +
+        "CGEnterScene -> GCEnterScene Result=0\n";
+
+    StandInServer server;
+
+    public UiWorldTests()
+    {
+        EngineLoop.Reset();
+        Fresh<PopupManager>(); Fresh<GuildManager>(); Fresh<KingManager>(); Fresh<PlayerProfile>(); Fresh<WorldMsgManager>();
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        new GameObject("UI Root") { tag = "UIRoot" }.AddComponent<UIRoot>();
+        EngineLoop.Frames(2);
+    }
+
+    public void Dispose()
+    {
+        NetManager.GetMe().Close();
+        if (server != null) server.Stop();
+        EngineLoop.Reset();
+    }
+
+    static void Fresh<T>() where T : class, new()
+    {
+        typeof(Singleton<T>).GetField("s_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+    }
+
+    static bool Pump(Func<bool> done, int frames = 300)
+    {
+        for (int i = 0; i < frames; i++)
+        {
+            EngineLoop.Frame();
+            if (done()) return true;
+            Thread.Sleep(2);
+        }
+        return false;
+    }
+
+    /// Logs in through the stand-in server, which then also answers with the given replies.
+    void Start(string replies)
+    {
+        server = new StandInServer(Login + replies) { Out = System.IO.TextWriter.Null };
+        server.Start(0);
+        RESINFO.ServerStatusListData row = new RESINFO.ServerStatusListData();
+        System.Text.Encoding.ASCII.GetBytes("127.0.0.1").CopyTo(row.szServerIp, 0);
+        row.iServerPort = server.Port;
+        ssGame.Instance.m_ServerStatusList[1] = row;
+        VariableSystem.CurServerID = 1;
+        VariableSystem.str_account_name = "tester";
+        VariableSystem.str_password = "secret";
+        GameProcedure.s_pProcLogIn.ConnectToLoginServer();
+        Assert.True(Pump(() => GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld && Application.loadedLevelName == "MenuScene"));
+    }
+
+    /// The requests the server got after the login, as it printed them.
+    string[] Sent()
+    {
+        lock (server.Requests) return server.Requests.Skip(4).ToArray();
+    }
+
+    bool WaitSent(string start, int count = 1)
+    {
+        return Pump(() => Sent().Count(r => r.StartsWith(start)) >= count);
+    }
+
+    static T Open<T>(PopupTypes type, PopupParam param = null) where T : PopupBase
+    {
+        Singleton<PopupManager>.Instance.showPopup(type, param);
+        EngineLoop.Frame();
+        return Assert.IsType<T>(Singleton<PopupManager>.Instance.getPopupWithType(type));
+    }
+
+    static string Prompt()
+    {
+        PromptBox box = EngineLoop.AllObjects.SelectMany(o => o.GetComponents<PromptBox>()).LastOrDefault();
+        return box == null ? null : box.labelContain.text;
+    }
+
+    static string MessageBox()
+    {
+        MenuPopUp box = EngineLoop.AllObjects.SelectMany(o => o.GetComponents<MenuPopUp>()).LastOrDefault();
+        return box == null ? null : box.Text;
+    }
+
+    /// A prefab instance carrying T (a blank placeholder with T's fields filled).
+    static T Make<T>() where T : Component
+    {
+        GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>(typeof(T).Name));
+        return go.GetComponent<T>();
+    }
+
+    static List<T> Rows<T>(Component parent) where T : Component
+    {
+        return parent.GetComponentsInChildren<T>(true).ToList();
+    }
+
+    // ---- issue 7: guild and social ----
+
+    [Fact]
+    public void GuildListBrowsesAndSearchOnlyTakesAFourByteShortName()
+    {
+        Start("CGAskGuildList -> GCRetGuildList m_GuildNum=2 m_GuildInfos[0].m_ID=7 m_GuildInfos[0].m_Name=Wolves m_GuildInfos[0].m_LogoID=2 " +
+              "m_GuildInfos[1].m_ID=8 m_GuildInfos[1].m_Name=Bears m_GuildInfos[1].m_AllowJoin=1 m_GuildInfos[1].m_LevelLimit=30\n");
+        GuildBriefInfoPopup popup = Open<GuildBriefInfoPopup>(PopupTypes.ePT_GuildBriefInfo);
+        Assert.True(WaitSent("CGAskGuildList"));
+        Assert.True(Pump(() => Rows<GuildBriefInfoItem>(popup.m_Grid).Count == 2));
+        GuildBriefInfoItem wolves = Rows<GuildBriefInfoItem>(popup.m_Grid).Single(r => r.name == "Item_000");
+        Assert.Equal("Wolves", wolves.m_LabelName.text);
+        Assert.Equal("icon_juntuan_02", wolves.m_SpriteIcon.spriteName);
+
+        popup.m_InputFiled.value = "ABC";
+        popup.OnSearchClick();
+        Assert.Equal("GUILD_BRIEF_NOT3", MessageBox());
+        popup.m_InputFiled.value = "ABCD";
+        popup.OnSearchClick();
+        Assert.True(WaitSent("CGAskGuildList", 2));
+        Assert.Contains("m_Type=1 ", Sent().Last());
+    }
+
+    [Fact]
+    public void GuildRowJoinsOrAppliesByTheGuildsRuleBehindTheLevelAndKingWarGuards()
+    {
+        Start("CGManipulateGuild -> GCManipulateGuildRet Result=MANIPULATE_GUILD_RET_WAIT_CONFIRM\n" +
+              "CGAskGuildList -> GCRetGuildList m_GuildNum=0\n");
+        Open<GuildBriefInfoPopup>(PopupTypes.ePT_GuildBriefInfo);
+        GuildBriefInfoItem row = Make<GuildBriefInfoItem>();
+        GUILD_BRIEF_INFO info = new GUILD_BRIEF_INFO { m_ID = 9, m_AllowJoin = 1, m_LevelLimit = 20 };
+        row.showAs(info, false);
+
+        Singleton<PlayerProfile>.Instance.m_Level = 10;
+        row.OnButtonClick();
+        Assert.Equal("GUILD_LEVEL_LIMIT", MessageBox());
+
+        Singleton<PlayerProfile>.Instance.m_Level = 30;
+        Singleton<KingManager>.Instance.UpdateThroneInfo(new GCThroneInfo { m_State = THRONEWAR_STATE_TYPE.THRONEWAR_STATE_FIGHT_INER, m_StateRemain = 60 });
+        row.OnButtonClick();
+        Assert.Equal("UI_KING_WAR_GUILD_LOCKED", Prompt());
+        Singleton<KingManager>.Instance.UpdateThroneInfo(new GCThroneInfo());
+
+        row.OnButtonClick();
+        Assert.True(WaitSent("CGManipulateGuild"));
+        Assert.Contains("m_ManipulateType=MANIPULATEGUILD_APPLY_JOIN ", Sent().First(r => r.StartsWith("CGManipulateGuild")));
+        Assert.True(WaitSent("CGAskGuildList", 2));   // waiting for approval: the list is asked again
+
+        info.m_AllowJoin = 0;
+        row.showAs(info, false);
+        row.applyGuild();
+        Assert.True(WaitSent("CGManipulateGuild", 2));
+        Assert.Contains("m_ManipulateType=MANIPULATEGUILD_JOIN ", Sent().Last(r => r.StartsWith("CGManipulateGuild")));
+    }
+
+    [Fact]
+    public void GuildManageShowsTabsByTitleAndTheMailTabKeepsTheDailyLimit()
+    {
+        Start("CGManipulateGuild -> GCManipulateGuildRet Result=MANIPULATE_GUILD_RET_OK\n");
+        Singleton<GuildManager>.Instance.MyTitle = GUILD_POSITION_TITLE.GUILD_TITLE_ELDER;
+        GuildManagePopup elder = Open<GuildManagePopup>(PopupTypes.ePT_GuildManage);
+        Assert.True(elder.toggleApply.gameObject.activeSelf);
+        Assert.False(elder.toggleMail2.gameObject.activeSelf);
+        elder.OnBack();
+        Singleton<GuildManager>.Instance.MyTitle = GUILD_POSITION_TITLE.GUILD_TITLE_LEVEL1;
+        GuildManagePopup member = Open<GuildManagePopup>(PopupTypes.ePT_GuildManage);
+        Assert.False(member.toggleApply.gameObject.activeSelf);
+        Assert.True(member.toggleMail2.gameObject.activeSelf);
+
+        GuildMNGConMail mail = Make<GuildMNGConMail>();
+        mail.inputTitle.value = "News";
+        mail.inputContent.value = "";
+        mail.OnSend();
+        Assert.Equal("GUILD_MAIL_CONTENT_IS_EMPTY", MessageBox());
+        mail.inputContent.value = "Gather at noon";
+        mail.OnSend();
+        Assert.True(WaitSent("CGManipulateGuild"));
+        Assert.Contains("MANIPULATEGUILD_SEND_MAIL", Sent().Last());
+        Assert.True(Pump(() => Singleton<GuildManager>.Instance.m_SendMailCount == 1));
+        EngineLoop.Frame();
+        Assert.Equal("2", mail.labelMailCount.text);
+        Singleton<GuildManager>.Instance.m_SendMailCount = 3;
+        mail.inputContent.value = "again";
+        mail.OnSend();
+        Assert.Equal("GUILD_MAIN_SEND_TIMES_LIMIT", MessageBox());
+        Assert.Single(Sent());
+    }
+
+    [Fact]
+    public void RosterComesGroupedByTitleAndJoinRequestsAreAccepted()
+    {
+        Start("CGManipulateGuild -> GCRetGuildMember m_MemberNum=2 m_MemberInfos[0].m_Guid=21 m_MemberInfos[0].m_Name=Ann m_MemberInfos[0].m_Title=4 m_MemberInfos[0].m_Level=40 " +
+              "m_MemberInfos[1].m_Guid=22 m_MemberInfos[1].m_Name=Bob m_MemberInfos[1].m_Title=0 m_MemberInfos[1].m_LeaveTime=7200\n");
+        GuildMNGConManage roster = Make<GuildMNGConManage>();
+        roster.gameObject.SetActive(false);
+        roster.uiGrids = Enumerable.Range(0, 5).Select(i => new GameObject("grid" + i).AddComponent<UIGrid>()).ToArray();
+        roster.memberTitles = Enumerable.Range(0, 5).Select(i => Make<GuildMemberTitle>()).ToArray();
+        Singleton<GuildManager>.Instance.memberStateChanged = true;
+        roster.gameObject.SetActive(true);
+        Assert.True(WaitSent("CGManipulateGuild"));
+        Assert.Contains("MANIPULATEGUILD_MEMBER_LIST", Sent()[0]);
+        Assert.True(Pump(() => Singleton<GuildManager>.Instance.memberList.Count == 2));
+        GuildMemberOnlineItem captain = Rows<GuildMemberOnlineItem>(roster.uiGrids[4]).Single();
+        Assert.Equal("Member_5_60", captain.name);
+        Assert.Equal("GUILD_TITLE_POSITION_CAPTAIN", captain.labelTitle.text);
+        Assert.Equal("GUILD_ONLINE_TIME_FORMAT_HOUR_AGO", Rows<GuildMemberOnlineItem>(roster.uiGrids[0]).Single().labelTime.text);
+        Assert.Equal("1", roster.memberTitles[4].labelCount.text);
+    }
+
+    [Fact]
+    public void ProfileCardAsksTheBriefInfoAndOffersItsButtons()
+    {
+        Start("CGAskPlayerBriefInfo -> GCRetPlayerBriefInfo m_Ret=1 m_BriefInfo.m_GUID=123456789012 m_BriefInfo.m_CharName=Kim m_BriefInfo.m_Level=33 m_BriefInfo.m_Guild=5 " +
+              "m_BriefInfo.m_GuildName=Owls m_BriefInfo.m_BriefName=OWL\n");
+        UIPlayerSocialInfo card = Open<UIPlayerSocialInfo>(PopupTypes.ePT_PlayerSocialInfo, new PlayerSocialInfoParam(123456789012, "Kim", SocialType.ST_Normal));
+        Assert.Equal("56789012", card.lblPlayerID.text);
+        Assert.True(WaitSent("CGAskPlayerBriefInfo"));
+        Assert.Contains("m_Guid=123456789012", Sent()[0]);
+        Assert.True(Pump(() => card.lblLevel.text == "33"));
+        Assert.Equal("Owls(OWL)", card.lblPlayerGuild.text);
+        string[] buttons = card.objBtnParent.GetComponentsInChildren<UILabel>(true).Select(l => l.text).ToArray();
+        Assert.Contains("UI_BUTTON_ADD_FRIEND", buttons);
+        Assert.Contains("UI_BUTTON_SEND_MSG", buttons);
+    }
+
+    [Fact]
+    public void LookingUpAnUnknownNumberGivesItsPrompt()
+    {
+        Start("CGAskPlayerBriefInfo -> GCRetPlayerBriefInfo m_Ret=0\n");
+        WorldGetPlayerNamePopup popup = Open<WorldGetPlayerNamePopup>(PopupTypes.ePT_WorldGetPlayerName);
+        popup.inputName.value = "42";
+        popup.OnConfirm();
+        Assert.True(Pump(() => Prompt() == "UI_NO_MAN"));
+        Assert.Contains("m_Guid=42", Sent()[0]);
+    }
+
+    // ---- issue 8: world map, battle logs, throne, arena ----
+
+    [Fact]
+    public void BattleLogMailboxSortsTheLogsIntoTabsNewestFirst()
+    {
+        Start("CGAskWorldLog -> GCRetWorldLog m_WorldLogList.m_Count=3 " +
+              "m_WorldLogList.m_WorldLog[0].m_Type=1 m_WorldLogList.m_WorldLog[0].m_Time=100 m_WorldLogList.m_WorldLog[0].m_nPoolIndex=1 m_WorldLogList.m_WorldLog[0].m_TileIndex=1 " +
+              "m_WorldLogList.m_WorldLog[1].m_Type=2 m_WorldLogList.m_WorldLog[1].m_Time=300 m_WorldLogList.m_WorldLog[1].m_nPoolIndex=2 m_WorldLogList.m_WorldLog[1].m_TileIndex=2 " +
+              "m_WorldLogList.m_WorldLog[2].m_Type=5 m_WorldLogList.m_WorldLog[2].m_Time=200 m_WorldLogList.m_WorldLog[2].m_nPoolIndex=3 m_WorldLogList.m_WorldLog[2].m_TileIndex=3\n" +
+              "CGWorldlogOperate -> GCRetWorldlogOperate m_Return=0\n");
+        WorldBattleLogPopup popup = Open<WorldBattleLogPopup>(PopupTypes.ePT_WorldBattleLogs);
+        Assert.True(WaitSent("CGAskWorldLog"));
+        Assert.Contains("m_MainType=5", Sent()[0]);
+        Assert.True(Pump(() => CDataPool.GetMe().GetWorldLogPool().GetWorldLogCount() == 3));
+        List<WORLD_BATTLE_LOG> battles = (List<WORLD_BATTLE_LOG>)typeof(WorldBattleLogPopup).GetField("battleInfoList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(popup);
+        List<WORLD_BATTLE_LOG> monsters = (List<WORLD_BATTLE_LOG>)typeof(WorldBattleLogPopup).GetField("monsterInfoList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(popup);
+        Assert.True(Pump(() => battles.Count == 2));
+        Assert.Equal(new uint[] { 300, 100 }, battles.Select(b => b.m_BaseInfo[0].m_Time));
+        Assert.Equal(3, monsters.Single().m_BaseInfo[0].m_nPoolIndex);
+
+        popup.tabBattle.value = true;
+        popup.tabChanged();
+        Assert.True(WaitSent("CGWorldlogOperate"));
+        Assert.Contains("m_Flag=1 m_MainType=0", Sent().Last());
+        Assert.All(battles, b => Assert.Equal(1, b.m_BaseInfo[0].m_bRead));
+    }
+
+    [Fact]
+    public void MonsterReportLocksWithTheMonsterMainType()
+    {
+        Start("CGWorldlogOperate -> GCRetWorldlogOperate m_Return=0\n");
+        WorldBattleMonsterPopup popup = Open<WorldBattleMonsterPopup>(PopupTypes.ePT_WorldBattleMonsterPopup);
+        WORLDLOG_INFO log = new WORLDLOG_INFO { m_Type = 5, m_nPoolIndex = 9 };
+        typeof(WorldBattleMonsterPopup).GetField("m_LogInfo", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(popup, log);
+        popup.onLockClick();
+        Assert.True(WaitSent("CGWorldlogOperate"));
+        Assert.Contains("m_Flag=6 m_MainType=1", Sent()[0]);
+        Assert.True(Pump(() => log.m_bLocked == 1));
+    }
+
+    [Fact]
+    public void KingHistoryShowsTheKingsAndCountsTheStateDown()
+    {
+        Start("CGAskThroneHistory -> GCRetThroneHistory m_HistoryID=0 m_Num=2 m_Infos[0].m_CharName=Ann m_Infos[0].m_Level=50 m_Infos[1].m_CharName=Bo\n");
+        Singleton<KingManager>.Instance.UpdateThroneInfo(new GCThroneInfo { m_State = THRONEWAR_STATE_TYPE.THRONEWAR_STATE_MANAGE, m_StateRemain = 90061 });
+        WorldKingHistory popup = Open<WorldKingHistory>(PopupTypes.ePT_WorldKingHistory);
+        Assert.True(WaitSent("CGAskThroneHistory"));
+        Assert.True(Pump(() => Rows<KingHistoryItem>(popup.grid).Count == 2));
+        Assert.Equal(new[] { "Ann", "Bo" }, Rows<KingHistoryItem>(popup.grid).OrderBy(r => r.name).Select(r => r.labelName.text));
+        Assert.Equal("UI_THRONEWAR_STATE_5", popup.labelTitle.text);
+        Assert.Equal("UI_LEFT_DAYS", popup.labelTime.text);
+    }
+
+    [Fact]
+    public void PlunderPopupCountsTheBagItemsAndRules()
+    {
+        CDataPool.GetMe().UserBag_SetItem(0, new _BAG_ITEM { m_nndex = 0, m_ItemTableIndex = 2525, m_Count = 4 });
+        WorldPlunderPopup popup = Open<WorldPlunderPopup>(PopupTypes.ePT_WorldPlunder, new WorldPlunderParam(null, PlunderLineTypes.ePLT_Plunder));
+        Assert.Equal("0", popup.itemNum1.text);
+        Assert.Equal("4", popup.itemNum2.text);
+        Assert.True(popup.btnAdvanceUse.gameObject.activeSelf);
+        Assert.True(popup.btnNormalBuy.gameObject.activeSelf);
+        popup.OnBuyClicked(new GameObject("BtnPrimary"));
+        Assert.Equal(PopupTypes.ePT_WorldAovidBuy, Singleton<PopupManager>.Instance.getCurrentPopup().getType());
+
+        WorldRulePopup rules = Open<WorldRulePopup>(PopupTypes.ePT_WorldRules, new WorldRuleParam(WorldRuleTypes.eWRT_GuildMineRule, "mine rules"));
+        Assert.Equal("Word_107", rules.spriteTitle.spriteName);
+        Assert.Equal("mine rules", rules.contentLabel.text);
+    }
+
+    [Fact]
+    public void TopArenaRowOpensTheDetailWithThePlayersRank()
+    {
+        Start("CGAskDetailInfo -> GCRetDetailInfo m_Data.rank=12 m_Data.level=40\n");
+        TopArenaRankItem row = Make<TopArenaRankItem>();
+        row.ShowAs(3, new TOP_RANK_INFO { rank = 12, guid = 77, level = 40, name = new byte[] { 65 } });
+        Assert.Equal("4", row.lblRank.text);
+        row.OnClickAvatar();
+        Assert.True(WaitSent("CGAskDetailInfo"));
+        Assert.Contains("m_AskType=11 m_Guid=77", Sent()[0]);
+        Assert.True(Pump(() => Singleton<PopupManager>.Instance.getCurrentPopup() != null));
+        Assert.Equal(PopupTypes.ePT_TopArenaPlayerDetail, Singleton<PopupManager>.Instance.getCurrentPopup().getType());
+    }
+
+    // ---- rules ----
+
+    [Fact]
+    public void MapTilesFormDomainsAndPanelsBySide()
+    {
+        GameObject mapObj = new GameObject("TileContainer");
+        WorldMapHex map = mapObj.AddComponent<WorldMapHex>();
+        Assert.Equal(3 * 420 + 5, map.getTileIndex(5, 3));
+        int x = 500, y = -2;
+        map.clampTileCoordinate(ref x, ref y);
+        Assert.Equal(new[] { 419, 0 }, new[] { x, y });
+        Assert.Equal(1, WorldMapHex.hexDistance(4, 3, 5, 4));
+        Assert.Equal(2, WorldMapHex.hexDistance(4, 3, 6, 3));
+
+        int returned = -1;
+        Singleton<GMEventSystem>.Instance.RegisterEventHandle(GAME_EVENT_ID.GE_TILE_INFO, p => returned = ((RetrunTileEventParam)p).tileIndex);
+        map.setTileInfo(new WorldTileHex(5, 3) { playerID = VariableSystem.User_GUID, isCastle = true });
+        map.setTileInfo(new WorldTileHex(6, 3) { playerID = VariableSystem.User_GUID });
+        Assert.Equal(3 * 420 + 6, returned);
+        Assert.Equal(2, map.getPlayerDomain().getTileNum());
+        Assert.Same(map.getTile(5, 3), map.getPlayerDomain().getCastleTile());
+        Assert.True(map.getPlayerDomain().isTileNearBy(new WorldTileHex(7, 3)));
+        Assert.False(map.getPlayerDomain().isTileNearBy(new WorldTileHex(9, 3)));
+        Singleton<GMEventSystem>.Instance.UnregisterEventHandle(GAME_EVENT_ID.GE_TILE_INFO);
+    }
+
+    [Fact]
+    public void FriendMessagesAreUnreadUntilTheirCardIsOpened()
+    {
+        WorldMsgManager msgs = Singleton<WorldMsgManager>.Instance;
+        msgs.AddMessages(new[] { new WORLD_MSG_INFO { m_Guid = 5 }, new WORLD_MSG_INFO { m_Guid = 6, m_bRead = 1 } });
+        msgs.AddMessage(6, new WORLD_MSG_INFO { m_Guid = VariableSystem.User_GUID });
+        Assert.True(msgs.HasUnreadMsg(5));
+        Assert.False(msgs.HasUnreadMsg(6));
+        msgs.MarkRead(5);
+        Assert.False(msgs.HasUnreadMsg(5));
+        Assert.Equal(2, msgs.GetMsgByGuid(6).Count);
+        msgs.DeleteMessage(6);
+        Assert.Empty(msgs.GetMsgByGuid(6));
+    }
+}
