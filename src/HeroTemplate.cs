@@ -5,11 +5,15 @@ using System.Collections.Generic;
 /// Hero prefabs come without their art data (the engine stand-in gives blank placeholders), so the hero
 /// prefab of a category is assembled here once, as its prefab holds it: the body collider, health,
 /// motor, buffers and controllers, the AI (off until the battle turns it on), the model with its
-/// animation, the pickup tester, and the two active skill slots (each a universal skill item). The
+/// animation, the pickup tester, and the two active skill slots (each a universal skill item: 1 s long, its hit on frame 10, 8 s cooldown, no effect art). The
 /// template is kept inactive across scene loads and is what gets instantiated.
 /// </summary>
 public static class HeroTemplate
 {
+    public const float SkillDuration = 1.0f;
+    public const float SkillCooldown = 8.0f;
+    public const int SkillEffectFrame = 10;
+
     private static Dictionary<string, GameObject> templates = new Dictionary<string, GameObject>();
 
     public static GameObject Prepare(GameObject prefab)
@@ -44,6 +48,11 @@ public static class HeroTemplate
         {
             SkillInfo info = new SkillInfo();
             info.SkillItemTemplate = Resources.Load<GameObject>("Objects/Skills/Skill_Universal");
+            SkillItem item = info.SkillItemTemplate.GetComponent<SkillItem>();
+            item.SkillDuration = SkillDuration;
+            item.SkillCooldownTime = SkillCooldown;
+            item.SkillEffectFrame = SkillEffectFrame;
+            item.effectAutoPlay = false;
             info.ControlType = SkillControlType.SCT_Direction;
             hero.SkillInfos[i] = info;
         }
