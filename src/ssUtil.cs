@@ -4,6 +4,9 @@ using System.Net.Sockets;
 /// <summary>Small shared helpers.</summary>
 public static class ssUtil
 {
+	/// <summary>The origin, shared so callers need not build a new zero vector.</summary>
+	public static readonly UnityEngine.Vector3 ZeroVect = UnityEngine.Vector3.zero;
+
 	/// <summary>
 	/// The address family to connect with: a literal address gives its own family; a host name is
 	/// resolved and its first address is used (realIp empty when it cannot be resolved).
