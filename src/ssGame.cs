@@ -12,6 +12,8 @@ public class ssGame : MonoBehaviour
     /// <summary>The camera of the UI root.</summary>
     public static Camera UICamera;
 
+    private bool buttonSfxLoaded;
+
     /// <summary>The servers of the server-list table, by id.</summary>
     public Dictionary<uint, RESINFO.ServerStatusListData> m_ServerStatusList = new Dictionary<uint, RESINFO.ServerStatusListData>();
 
@@ -57,6 +59,13 @@ public class ssGame : MonoBehaviour
     void Update()
     {
         ResourceManager.Instance.Update();
+        ssAudioManager.Instance.Update();
+        // The button sounds load once the main menu is first reached.
+        if (!buttonSfxLoaded && Application.loadedLevelName == "MenuScene")
+        {
+            buttonSfxLoaded = true;
+            ssAudioManager.Instance.LoadSoundEffect();
+        }
     }
 
     /// <summary>The server-list row of a server id, null when there is none.</summary>

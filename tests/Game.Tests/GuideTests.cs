@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -54,5 +55,69 @@ public class GuideTests
         Assert.False(goals.goals[0].mark.gameObject.activeSelf);
         Assert.True(goals.goals[0].dot.gameObject.activeSelf);
         EngineLoop.Reset();
+    }
+
+    static void ResetAudio()
+    {
+        typeof(ssAudioManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        typeof(ssAudioManager).GetField("bgStatus", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, BGStatus.BGS_NONE);
+    }
+
+    static AudioSource Bgm()
+    {
+        return (AudioSource)typeof(ssAudioManager).GetField("BkSound", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ssAudioManager.Instance);
+    }
+
+    /// Audio job: the game ticks the manager; button sounds load from their list on reaching the menu,
+    /// BGM follows the state and the on/off flags live in PlayerPrefs.
+    [Fact]
+    public void AudioPlaysBgmByStateAndButtonSoundsAndKeepsItsFlags()
+    {
+        EngineLoop.Reset();
+        ResetAudio();
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        Application.LoadLevel("MenuScene");
+        EngineLoop.Frames(8);
+        AudioSource click = ssAudioManager.PlayButtonSfx(BtnEffectType.eBET_Click);
+        Assert.Equal("Button_Click", click.clip.name);
+        Assert.Null(ssAudioManager.PlayButtonSfx((BtnEffectType)5));
+
+        ssAudioManager.PlayBGM(BGStatus.BGS_MENU, true);
+        EngineLoop.Frames(4);
+        Assert.Equal("BGM_menu", Bgm().clip.name);
+        Assert.True(Bgm().isPlaying);
+
+        ssAudioManager.Instance.EnableBGM = false;
+        EngineLoop.Frames(1);
+        Assert.Equal(0, PlayerPrefs.GetInt("EnableBGM", 1));
+        Assert.True(Bgm() == null);
+        ssAudioManager.PlayBGM(BGStatus.BGS_GAME_LEVEL, true);
+        EngineLoop.Frames(4);
+        Assert.True(Bgm() == null);
+        ssAudioManager.Instance.EnableBGM = true;
+        EngineLoop.Frames(4);
+        Assert.Equal("BGM_level", Bgm().clip.name);
+
+        ssAudioManager.Instance.EnableSfx = false;
+        Assert.Null(ssAudioManager.PlayButtonSfx(BtnEffectType.eBET_Click));
+        Assert.Equal(0, PlayerPrefs.GetInt("EnableSFX", 1));
+        EngineLoop.Reset();
+        ResetAudio();
+    }
+
+    /// The SFX pool gives each sound a free slot and plays nothing once all 20 are busy.
+    [Fact]
+    public void SfxPoolHasTwentySlots()
+    {
+        EngineLoop.Reset();
+        ResetAudio();
+        AudioClip clip = new AudioClip { name = "long", length = 10f };
+        for (int i = 0; i < 20; i++)
+            Assert.NotNull(ssAudioManager.PlaySfx(clip));
+        Assert.Null(ssAudioManager.PlaySfx(clip));
+        ssAudioManager.StopAllSoundSfx();
+        Assert.NotNull(ssAudioManager.PlaySfx(clip));
+        EngineLoop.Reset();
+        ResetAudio();
     }
 }
