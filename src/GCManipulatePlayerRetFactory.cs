@@ -12,6 +12,6 @@ public class GCManipulatePlayerRetFactory : PacketFactory
 
 	public override uint GetPacketMaxSize ()
 	{
-		return (uint)(4 + 1);
+		return (uint)(4 + 1 + 1 + REWARD_ITEM.GetSize () * GCManipulatePlayerRet.MAX_REWARD_NUM);
 	}
 };

@@ -144,6 +144,7 @@ public class PacketDefine
         PACKET_GC_INVITE,
         PACKET_GC_RET_THRONE_HISTORY,
         PACKET_GC_RET_WORLD_TILE_LIST,
+        PACKET_GC_MISSION_SUBMIT_RET,
 
         PACKET_MAX = 600,
     }
