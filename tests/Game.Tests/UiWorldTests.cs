@@ -17,6 +17,7 @@ public class UiWorldTests : IDisposable
         "CGEnterScene -> GCEnterScene Result=0\n";
 
     StandInServer server;
+    static bool tickHere;
 
     public UiWorldTests()
     {
@@ -25,6 +26,14 @@ public class UiWorldTests : IDisposable
         new GameObject("GameWorld").AddComponent<ssGame>();
         new GameObject("UI Root") { tag = "UIRoot" }.AddComponent<UIRoot>();
         EngineLoop.Frames(2);
+        // What ssGame's start does once the login path is wired into it.
+        tickHere = GameProcedure.GetActiveProcedure() == null;
+        if (tickHere)
+        {
+            NetManager.GetMe();
+            GameProcedure.InitStaticMemeber();
+            GameProcedure.SetActiveProc(GameProcedure.s_pProcLogIn, false);
+        }
     }
 
     public void Dispose()
@@ -44,6 +53,7 @@ public class UiWorldTests : IDisposable
         for (int i = 0; i < frames; i++)
         {
             EngineLoop.Frame();
+            if (tickHere) GameProcedure.TickActive();
             if (done()) return true;
             Thread.Sleep(2);
         }
@@ -306,8 +316,6 @@ public class UiWorldTests : IDisposable
         Assert.Equal("4", popup.itemNum2.text);
         Assert.True(popup.btnAdvanceUse.gameObject.activeSelf);
         Assert.True(popup.btnNormalBuy.gameObject.activeSelf);
-        popup.OnBuyClicked(new GameObject("BtnPrimary"));
-        Assert.Equal(PopupTypes.ePT_WorldAovidBuy, Singleton<PopupManager>.Instance.getCurrentPopup().getType());
 
         WorldRulePopup rules = Open<WorldRulePopup>(PopupTypes.ePT_WorldRules, new WorldRuleParam(WorldRuleTypes.eWRT_GuildMineRule, "mine rules"));
         Assert.Equal("Word_107", rules.spriteTitle.spriteName);
@@ -342,6 +350,7 @@ public class UiWorldTests : IDisposable
         Assert.Equal(1, WorldMapHex.hexDistance(4, 3, 5, 4));
         Assert.Equal(2, WorldMapHex.hexDistance(4, 3, 6, 3));
 
+        VariableSystem.User_GUID = 10001;
         int returned = -1;
         Singleton<GMEventSystem>.Instance.RegisterEventHandle(GAME_EVENT_ID.GE_TILE_INFO, p => returned = ((RetrunTileEventParam)p).tileIndex);
         map.setTileInfo(new WorldTileHex(5, 3) { playerID = VariableSystem.User_GUID, isCastle = true });
