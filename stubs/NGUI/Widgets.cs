@@ -28,6 +28,8 @@ public class UILabel : UIWidget
 public class UISprite : UIWidget
 {
     public string spriteName = "";
+    /// <summary>How much of a filled sprite shows, 0..1.</summary>
+    public float fillAmount = 1f;
 
     public void Snap() { }
 }
