@@ -88,10 +88,13 @@ public class TablesTests
         byte[] got = null;
         string error = null;
         ResourceManager.Instance.RequestWWW(url, h => { got = h.RetainAsBytes(); h.Release(); }, null);
+        string text = null;
+        ResourceManager.Instance.RequestWWW(Application.streamingAssetsPath + "/src/ItemData.txt", h => { text = h.RetainAsText(); h.Release(); }, null);
         ResourceManager.Instance.RequestWWW(url + ".missing", null, h => error = h.error);
         Assert.Null(got);
 
-        EngineLoop.Frames(4);
+        EngineLoop.Frames(6);
+        Assert.Contains("szName=ITEM_NAME_1001", text);
         Assert.Equal(File.ReadAllBytes(url), got);
         Assert.Single(ResourceManager.GetTDRData<ServerStatusListData>(got));
         Assert.Contains("missing", error);
