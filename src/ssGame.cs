@@ -54,12 +54,18 @@ public class ssGame : MonoBehaviour
         ProfileHelper.Instance.LoadTables();
         foreach (RESINFO.ServerStatusListData server in ProfileHelper.Instance.getServerStatusList())
             m_ServerStatusList[(uint)server.iID] = server;
+        ssGuideMgr.Create();
     }
 
     void Update()
     {
         ResourceManager.Instance.Update();
         ssAudioManager.Instance.Update();
+        Singleton<EnergyManager>.Instance.Update();
+        Singleton<GuildManager>.Instance.Update();
+        // The guild boss reminders pop on the main menu only.
+        if (GameObject.Find("MainMenuArt") != null)
+            Singleton<GuildBossReminderManager>.Instance.Update();
         // The button sounds load once the main menu is first reached.
         if (!buttonSfxLoaded && Application.loadedLevelName == "MenuScene")
         {
