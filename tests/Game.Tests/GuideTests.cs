@@ -120,4 +120,72 @@ public class GuideTests
         EngineLoop.Reset();
         ResetAudio();
     }
+    static GuideStep AddStep(GuidePhase phase, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = phase.transform;
+        GuideStep step = go.AddComponent<GuideStep>();
+        step.stepTexts = new string[0];
+        step.stepAudios = new AudioClip[0];
+        return step;
+    }
+
+    /// Tutorial job: a phase plays its steps (callbacks by phase name and step, texts moved on by taps
+    /// on the mask, a hint tap forwarded to the real widget), then its checkpoint is saved as the guide
+    /// step and the phase it names next starts.
+    [Fact]
+    public void PhasePlaysItsStepsSavesItsCheckpointAndChainsTheNext()
+    {
+        EngineLoop.Reset();
+        Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(2);
+        ssGuideMgr mgr = ssGuideMgr.Instance;
+        GameObject button = new GameObject("Button");
+        int buttonClicks = 0;
+        UIEventListener.Get(button).onClick = go => buttonClicks++;
+        List<string> ran = new List<string>();
+        string phaseName = GuidePhasesTypes.eGPT_StartToAttack.ToString();
+        mgr.registerStepCallback(ssGuideMgr.DelegateType.eDT_SpecialEvent, phaseName, 0, () => ran.Add("special 0"));
+        mgr.registerStepCallback(ssGuideMgr.DelegateType.eDT_ShowHint, phaseName, 1, () => ran.Add("hint 1"));
+        mgr.registerStepCallback(ssGuideMgr.DelegateType.eDT_ClickHint, phaseName, 1, () => ran.Add("click 1"));
+        mgr.registerStepCallback(ssGuideMgr.DelegateType.eDT_SpecialEvent, "eGPT_StartToMovePlayer", 0, () => ran.Add("other phase"));
+        mgr.registerStepCallback(ssGuideMgr.DelegateType.eDT_SpecialEvent, phaseName, 2, () => ran.Add("unregistered"));
+        mgr.unregisterStepCallback(ssGuideMgr.DelegateType.eDT_SpecialEvent, phaseName, 2);
+
+        mgr.TriggerGuidePhase(GuidePhasesTypes.eGPT_StartToAttack);
+        GuidePhase phase = mgr.getCurrentPhase();
+        GuideStep s0 = AddStep(phase, "s0"), s1 = AddStep(phase, "s1"), s2 = AddStep(phase, "s2");
+        s0.isSpecialEvent = true;
+        s0.stepTexts = new[] { "first", "second" };
+        s0.clickObjPath = "/Button";
+        s2.isSpecialEvent = true;
+        phase.stepPrefabs = new[] { s0, s1, s2 };
+        phase.checkPoint = true;
+        phase.nextPhaseBranchStr = GuidePhaseBranchTypes.eGPBT_ComboAttack.ToString();
+
+        EngineLoop.Frames(2);
+        Assert.Equal(new[] { "special 0" }, ran);
+        Assert.Equal("first", mgr.labelText.text);
+        Assert.True(mgr.objTextMore.activeSelf);
+        mgr.spriteBgMask.gameObject.SendMessage("OnClick");
+        Assert.Equal("second", mgr.labelText.text);
+        mgr.spriteBgMask.gameObject.SendMessage("OnClick");
+        Assert.False(mgr.objTextBox.activeSelf);
+        Assert.True(mgr.objHintCircle.activeSelf);        // the hint sits over the target
+        Assert.Equal(0, buttonClicks);
+        mgr.objHintCircle.SendMessage("OnClick");
+        EngineLoop.Frames(2);
+        Assert.Equal(1, buttonClicks);                     // the tap reached the real widget
+        Assert.Equal(1, phase.StepIndex);
+        Assert.Equal(new[] { "special 0", "hint 1" }, ran);
+        mgr.objHintCircle.SendMessage("OnClick");
+        EngineLoop.Frames(4);
+        Assert.Equal(new[] { "special 0", "hint 1", "click 1" }, ran);
+        Assert.Equal(GuidePhaseBranchTypes.eGPBT_ComboAttack.ToString(), mgr.getCurrentPhase().name);
+        // the save went out as CGManipulatePlayer type 16; the reply mirrors it in the profile
+        mgr.saveCheckPointCallback(CSMsgResult.NoError, null);
+        Assert.Equal(GuidePhasesTypes.eGPT_StartToAttack, mgr.FinishedPhase);
+        EngineLoop.Reset();
+    }
 }
