@@ -28,6 +28,7 @@ static class Program
     static void RegisterScenes()
     {
         EngineLoop.RegisterScene("MenuScene", typeof(UIMainMenu));
+        EngineLoop.RegisterScene("WorldGen", typeof(WorldGenScene));
     }
 
     /// Paths may hold spaces ("UI Root/..."): tap takes the rest of the line, send all but the last word.
@@ -81,5 +82,25 @@ static class Program
         UISprite sprite = go.GetComponents<UISprite>().FirstOrDefault();
         if (sprite != null && sprite.spriteName != "") s += " [" + sprite.spriteName + "]";
         return s;
+    }
+}
+
+/// What the WorldGen (world map) scene file holds: the main camera with its blur effect, the tile map
+/// (tagged "TileContainer") and the scene's root WorldMenu with its HUD child "UIWorldHUD" (blank widgets).
+class WorldGenScene : MonoBehaviour
+{
+    void Awake()
+    {
+        GameObject cam = new GameObject("Main Camera");
+        cam.tag = "MainCamera";
+        cam.AddComponent<Camera>();
+        cam.AddComponent<BlurEffect>();
+        GameObject map = new GameObject("TileContainer");
+        map.tag = "TileContainer";
+        map.AddComponent<WorldMapHex>();
+        GameObject menu = Resources.Load<GameObject>("WorldMenu");
+        if (menu.transform.Find("UIWorldHUD") == null)
+            Resources.Load<GameObject>("UIWorldHUD").transform.parent = menu.transform;
+        UnityEngine.Object.Instantiate(menu).name = "WorldMenu";
     }
 }

@@ -73,7 +73,8 @@ public class UiWorldTests : IDisposable
         VariableSystem.str_account_name = "tester";
         VariableSystem.str_password = "secret";
         GameProcedure.s_pProcLogIn.ConnectToLoginServer();
-        Assert.True(Pump(() => GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld && Application.loadedLevelName == "MenuScene"));
+        bool ok = Pump(() => GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld && Application.loadedLevelName == "MenuScene");
+        Assert.True(ok, string.Join("|", server.Requests) + " proc=" + GameProcedure.GetActiveProcedure() + " lvl=" + Application.loadedLevelName + " st=" + GameProcedure.s_pProcLogIn.GetStatus());
     }
 
     /// The requests the server got after the login, as it printed them.
@@ -376,5 +377,58 @@ public class UiWorldTests : IDisposable
         Assert.Equal(2, msgs.GetMsgByGuid(6).Count);
         msgs.DeleteMessage(6);
         Assert.Empty(msgs.GetMsgByGuid(6));
+    }
+
+    /// The WorldGen scene as its scene file holds it (the host builds the same): the main camera with
+    /// its blur, the tile map, and the root WorldMenu with its HUD child.
+    static WorldMenu OpenWorldMap()
+    {
+        GameObject cam = new GameObject("Main Camera") { tag = "MainCamera" };
+        cam.AddComponent<Camera>();
+        cam.AddComponent<BlurEffect>();
+        new GameObject("TileContainer") { tag = "TileContainer" }.AddComponent<WorldMapHex>();
+        GameObject menu = Resources.Load<GameObject>("WorldMenu");
+        if (menu.transform.Find("UIWorldHUD") == null)
+            Resources.Load<GameObject>("UIWorldHUD").transform.parent = menu.transform;
+        GameObject go = (GameObject)UnityEngine.Object.Instantiate(menu);
+        go.name = "WorldMenu";
+        EngineLoop.Frame();
+        return go.GetComponent<WorldMenu>();
+    }
+
+    [Fact]
+    public void WorldMapShowsTileInfoOccupiesAndMapsExpeditionResults()
+    {
+        Start("CGAskWorldTileList -> GCRetWorldTileList m_Num=2 m_Infos[0].m_TileIndex=4210 m_Infos[0].m_PlayerID=10001 m_Infos[0].m_IsCastle=1 " +
+              "m_Infos[1].m_TileIndex=4212 m_Infos[1].m_HeroNum=1 m_Infos[1].m_Heroes[0].m_HeroID=30 m_Infos[1].m_Heroes[0].m_Level=5\n" +
+              "CGAskOccupyTile -> GCRetOccupyTile m_Result=3\n" +
+              "CGWorldExpedAct -> GCWorldExpedRet m_Result=4\n");
+        ssGuideMgr.Create();
+        WorldMenu menu = OpenWorldMap();
+        GameProcedure.s_pProcWorld.getTileInfos(4211, 2);
+        Assert.True(Pump(() => WorldMapHex.Instance.getPlayerDomain() != null && WorldMapHex.Instance.getTile(12, 10) != null));
+        Assert.Contains("m_tileIndex=4211 m_tileRadius=2", Sent()[0]);
+
+        menu.RevengeAtTile(12, 10);
+        Assert.True(Pump(() => menu.getCurrInfoPanel() != null));
+        Assert.IsType<WorldInfoPanelSmall>(menu.getCurrInfoPanel());
+        Assert.Equal("<12,10>", menu.getCurrInfoPanel().labelCoord.text);
+        Assert.Equal(WorldInfoPanelTypes.eWIPT_MineCastle, menu.getPanelTypeWithTile(WorldMapHex.Instance.getTile(10, 10)));
+
+        Singleton<PlayerProfile>.Instance.m_Heroes[9] = new HeroProfile(9, 1);
+        menu.showCharPop(WorldDefendType.eWDT_Occupy, 4212, null, 3, 1);
+        WorldChooseDefend choose = Assert.IsType<WorldChooseDefend>(Singleton<PopupManager>.Instance.getCurrentPopup());
+        choose.OnHeroClick(Rows<HeroItemNew>(choose.grid).Single());
+        choose.OnConfirm();
+        Assert.True(WaitSent("CGAskOccupyTile"));
+        Assert.True(Pump(() => Prompt() == "UI_WORLD_BATTLE_SUCCESS"));
+
+        menu.showCharPop(WorldDefendType.eWDT_Plunder, 4212, null, 5, 1);
+        choose = Assert.IsType<WorldChooseDefend>(Singleton<PopupManager>.Instance.getCurrentPopup());
+        choose.OnHeroClick(Rows<HeroItemNew>(choose.grid).Single());
+        choose.OnConfirm();
+        Assert.True(WaitSent("CGWorldExpedAct"));
+        Assert.Contains("m_TileIndex=4212", Sent().Last());
+        Assert.True(Pump(() => Prompt() == "POPUP_EXPED_NO_HERO"));
     }
 }
