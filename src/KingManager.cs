@@ -15,11 +15,6 @@ public class KingManager : Singleton<KingManager>
     private DateTime m_StateTime = DateTime.Now;
     private Dictionary<int, List<BRIEF_THRONE_MEMBER_INFO>> m_History = new Dictionary<int, List<BRIEF_THRONE_MEMBER_INFO>>();
 
-    public THRONEWAR_STATE_TYPE State
-    {
-        get { return m_State; }
-    }
-
     public void UpdateThroneInfo(GCThroneInfo info)
     {
         m_State = info.m_State;

@@ -11,13 +11,6 @@ public class LevelGuide : MonoBehaviour
     public float viewHalfWidth = 12f;
     public float viewHalfHeight = 7f;
 
-    private float angle;
-
-    public float Angle
-    {
-        get { return angle; }
-    }
-
     public bool CheckInArea(Vector3 target)
     {
         Vector3 cam = WorldMapHex.Instance.getCameraWorldPos();
@@ -31,7 +24,7 @@ public class LevelGuide : MonoBehaviour
 
     public void UpdateGuide(Vector3 cam, Vector3 target)
     {
-        angle = Mathf.Atan2(target.z - cam.z, target.x - cam.x) * Mathf.Rad2Deg;
+        float angle = Mathf.Atan2(target.z - cam.z, target.x - cam.x) * Mathf.Rad2Deg;
         arrow.transform.localRotation = Quaternion.Euler(0f, 0f, angle);
     }
 }

@@ -21,12 +21,6 @@ public class TileFunctions : MonoBehaviour
 
     private Transform relativeTrans;
     private FuncTypes funcType = FuncTypes.eFT_None;
-    private bool isNear;
-
-    public FuncTypes FuncType
-    {
-        get { return funcType; }
-    }
 
     public void setRelativeTrans(Transform trans)
     {
@@ -36,7 +30,6 @@ public class TileFunctions : MonoBehaviour
     public void showAs(FuncTypes type, string bottomText, bool near, bool isFav, bool isLimit)
     {
         funcType = type;
-        isNear = near;
         labelBottom.text = bottomText;
         objFavorite.SetActive(isFav);
         objLimit.SetActive(isLimit);

@@ -16,16 +16,6 @@ public class WorldInfoPanel : MonoBehaviour
     protected WorldTileHex tile;
     protected bool isNear;
 
-    public WorldInfoPanelTypes InfoType
-    {
-        get { return infoType; }
-    }
-
-    public WorldTileHex Tile
-    {
-        get { return tile; }
-    }
-
     public virtual void reset(WorldInfoPanelTypes type, WorldTileHex tile, WorldDomainHex domain, bool isNear, bool waiting)
     {
         infoType = type;
