@@ -487,7 +487,8 @@ public class UIDailyTask : PopupBase
                 continue;
 
             RESINFO.DailyTaskData tempData = Singleton<ProfileHelper>.Instance.GetDailyTask(i);
-            if (tempData == null)
+            // A type without a task has no row or a blank one (iID 0), as RefreshDailyTask reads it.
+            if (tempData == null || tempData.iID <= 0)
                 continue;
 
             if ((VIP_RIGHT_COND)tempData.iOpenConditionID == VIP_RIGHT_COND.VIP_RIGHT_COND_LEVEL)
