@@ -1,0 +1,464 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The summon, task, shop and server-list screens, run through PopupManager, NetManager and the
+/// the stand-in server's reply handling. Prefab children the screens are wired to are made the way the prefabs hold
+/// them: instances of their placeholder prefabs.
+/// </summary>
+public class UiSummonTests : IDisposable
+{
+    public UiSummonTests()
+    {
+        EngineLoop.Reset();
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(2);
+        PlayerProfile me = PlayerProfile.Instance;
+        me.m_Gold = 0;
+        me.m_Diamond = 0;
+        me.m_Level = 1;
+        me.m_Heroes.Clear();
+        me.m_GuideStep = (uint)GuidePhasesTypes.eGPT_GuideFinish;
+        SummonInfo.Instance.rewardItemList.Clear();
+        SummonInfo.Instance.SetSummonInfo(new GCSummonInfo());
+        ssGuideMgr.Create();
+    }
+
+    public void Dispose()
+    {
+        Singleton<PopupManager>.Instance.ClearAllPopups();
+        EngineLoop.Reset();
+    }
+
+    /// <summary>The last request the game handed to NetManager to send.</summary>
+    static Packet Sent()
+    {
+        FieldInfo queue = typeof(NetManager).GetField("mCSPacketQueue", BindingFlags.NonPublic | BindingFlags.Instance);
+        return ((Queue<Packet>)queue.GetValue(NetManager.GetMe())).Last();
+    }
+
+    /// <summary>
+    /// The server's answer to request: reply with its fields set as the stand-in server sets them,
+    /// under the request's sequence, handled as NetManager handles a packet it has read.
+    /// </summary>
+    static void Answer(Packet request, Packet reply, params string[] fields)
+    {
+        foreach (string f in fields)
+            StandInServer.SetField(reply, f.Substring(0, f.IndexOf('=')), f.Substring(f.IndexOf('=') + 1));
+        reply.SetPacketSequence(request.GetPacketSequence());
+        reply.Execute();
+        NetManager.GetMe().ProcessMsg(reply);
+    }
+
+    static T Current<T>() where T : PopupBase
+    {
+        return Singleton<PopupManager>.Instance.getCurrentPopup() as T;
+    }
+
+    /// <summary>An instance of a placeholder prefab under parent, as a prefab child or row.</summary>
+    static T Add<T>(GameObject parent, string prefab) where T : Component
+    {
+        return NGUITools.AddChild(parent, Resources.Load<GameObject>(prefab)).GetComponent<T>();
+    }
+
+    /// <summary>n children carrying T under a popup prefab, for one of its array fields.</summary>
+    static T[] Wire<T>(Component prefab, int n) where T : Component
+    {
+        T[] items = new T[n];
+        for (int i = 0; i < n; i++)
+            items[i] = Add<T>(prefab.gameObject, typeof(T).Name + i);
+        return items;
+    }
+
+    static T Prefab<T>(string popup) where T : Component
+    {
+        return Resources.Load<GameObject>("GUI/Popups/" + popup).GetComponent<T>();
+    }
+
+    /// <summary>A grid's rows: instances of the row prefab.</summary>
+    static List<Transform> Rows(UIGrid grid)
+    {
+        return grid.GetChildList().Where(t => t.name.Contains("(Clone)") && t.gameObject.activeSelf).ToList();
+    }
+
+    static SummonItem GoldSummonItem(PopupBase summon, int one = 101, int ten = 102, int free = 5)
+    {
+        SummonItem item = Add<SummonItem>(summon.gameObject, "SummonItem");
+        item.buyOneItemID = one;
+        item.buyTenItemID = ten;
+        item.freeCount = free;
+        item.ownerSummon = (UISummon)summon;
+        return item;
+    }
+
+    /// <summary>Job: the summon hub buys one with gold; the reply's reward is revealed.</summary>
+    [Fact]
+    public void BuyOneSendsTheSummonAndRevealsTheReward()
+    {
+        PlayerProfile.Instance.m_Gold = 15000;
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_Summon);
+        SummonItem item = GoldSummonItem(Current<UISummon>());
+        EngineLoop.Frames(2);
+        Assert.Equal("10000", item.constLabel1.text);
+        Assert.Equal("90000", item.constLabel10.text);
+
+        item.BuyOne();
+        CGManipulatePlayer ask = Assert.IsType<CGManipulatePlayer>(Sent());
+        Assert.Equal((int)ENUM_MANIPULATEPLAYER.MANIPULATEPLAYER_SUMMON, ask.GetType());
+        Assert.Equal(101, ask.GetItemId());
+        Assert.True(Current<UISummon>().isBuying);
+        Answer(ask, new GCManipulatePlayerRet(), "m_Type=13", "m_Ret=0", "m_RewardCount=1",
+            "m_Rewards[0].m_RewardType=3", "m_Rewards[0].m_RewardId=2001", "m_Rewards[0].m_RewardNum=1");
+        SummonItemShow show = Current<SummonItemShow>();
+        Assert.Equal("10000", show.lblCost.text);
+        EngineLoop.Frames(2);
+        Assert.Equal(Localization.Get("ITEM_NAME_2001"), show.oneName.text);
+        Assert.Equal(2001, show.oneThing.equipItem.itemId);
+        show.OnTake();
+        EngineLoop.Frames(1);
+        Assert.NotNull(Current<UISummon>());
+    }
+
+    /// <summary>The costs, free counts and timers the summon buttons show, and the guaranteed count.</summary>
+    [Fact]
+    public void FreeCountsTimersAndTheGuaranteedHero()
+    {
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_Summon);
+        UISummon summon = Current<UISummon>();
+        SummonItem gold = GoldSummonItem(summon);
+        SummonItem diamond = GoldSummonItem(summon, 201, 202, 1);
+        SummonInfo info = SummonInfo.Instance;
+        info.MoneySummonDayCount = 3;
+        info.MoneySummonHistoryCount = 23;
+        EngineLoop.Frames(2);
+        // A free gold summon is due: its price reads free.
+        Assert.Equal("3/5", gold.freeLabel.text);
+        Assert.Equal(Localization.Get("UI_SUMMON_FREE"), gold.constLabel1.text);
+        // Every 10th gold summon draws a hero: 23 done, 7 to go. Drop 201's period drop has none.
+        Assert.Equal(string.Format(Localization.Get("UI_SUMMON_FORESHOW_HERO"), 7), gold.lblForeshow.text);
+        Assert.True(gold.lblForeshow.gameObject.activeSelf);
+        Assert.False(diamond.lblForeshow.gameObject.activeSelf);
+        // The one daily diamond summon comes back once its cooldown is over.
+        Assert.Equal("1/1", diamond.freeLabel.text);
+        Assert.Equal(1, info.DiamondSummonDayCount);
+        Assert.Equal(Localization.Get("DiamondsDraw_01"), diamond.lblForeshowTen.text);
+
+        // A cooldown shows its time in red and the price again.
+        GCSummonInfo msg = new GCSummonInfo();
+        msg.setMoneySummonCount(3);
+        msg.setMoneySummonTime(65);
+        msg.setFirstSummonFlag(8);
+        info.SetSummonInfo(msg);
+        EngineLoop.Frames(1);
+        Assert.StartsWith("3/5(", gold.freeLabel.text);
+        Assert.Equal(Color.red, gold.freeLabel.color);
+        Assert.Equal("10000", gold.constLabel1.text);
+        Assert.Equal(Localization.Get("DiamondsDraw_02"), diamond.lblForeshowTen.text);
+        // Before the guided summons are done the count always reads 1.
+        PlayerProfile.Instance.m_GuideStep = (uint)GuidePhasesTypes.eGPT_SummonHeroWithMoney;
+        EngineLoop.Frames(1);
+        Assert.Equal(string.Format(Localization.Get("UI_SUMMON_FORESHOW_HERO"), 1), gold.lblForeshow.text);
+    }
+
+    /// <summary>Without the gold or a free summon nothing is sent and the player is told.</summary>
+    [Fact]
+    public void AnUnaffordableSummonSendsNothing()
+    {
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_Summon);
+        SummonItem gold = GoldSummonItem(Current<UISummon>());
+        EngineLoop.Frames(1);
+        SummonInfo.Instance.MoneySummonDayCount = 5;
+        gold.BuyTen();
+        Assert.False(Current<UISummon>().isBuying);
+        PromptBox box = GameObject.FindObjectOfType<PromptBox>();
+        Assert.NotNull(box);
+        Assert.Null(Current<SummonItemShow>());
+    }
+
+    /// <summary>Duplicates of a hero are revealed as its souls; a hero got earlier in the same summon counts too.</summary>
+    [Fact]
+    public void DuplicateHeroesTurnIntoSouls()
+    {
+        PlayerProfile.Instance.m_Heroes[1] = new HeroProfile(1, 1);
+        SummonInfo info = SummonInfo.Instance;
+        info.CacheCurrentHeroIds();
+        Assert.True(info.IsHeroExist(1));
+        Assert.False(info.IsHeroExist(2));
+        uint num = 1;
+        Assert.True(info.GetConvertSoulNumber(ref num, 11));
+        Assert.Equal(10u, num);
+        info.RefreshHeroId(21);
+        Assert.True(info.IsHeroExist(2));
+        num = 1;
+        Assert.False(info.GetConvertSoulNumber(ref num, 21));
+        Assert.Equal(10u, num);
+    }
+
+    /// <summary>Job: the pool preview lists the drop tables' heroes and items in five tabs.</summary>
+    [Fact]
+    public void PreviewWalksTheDropsIntoFiveTabs()
+    {
+        UISummonItemPreview prefab = Prefab<UISummonItemPreview>("UISummonItemPreview");
+        prefab.uiToggles = Wire<UIToggle>(prefab, 5);
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_Summon);
+        SummonItem gold = GoldSummonItem(Current<UISummon>());
+        gold.OnItemPreviewClick();
+        UISummonItemPreview preview = Current<UISummonItemPreview>();
+        Assert.NotNull(preview);
+        preview.OnTabClick();
+        List<string> shown = Shown(preview);
+        // Heroes by quality (hero 2 before hero 3), drop 101 walked into its nested drop 102.
+        Assert.Equal(new[] { "hero_000000021", "hero_000000031" }, shown);
+
+        preview.uiToggles[0].value = false;
+        preview.uiToggles[2].value = true;
+        preview.OnTabClick();
+        Assert.Equal(new[] { "item_000002001" }, Shown(preview));
+        preview.uiToggles[2].value = false;
+        preview.uiToggles[1].value = true;
+        preview.OnTabClick();
+        Assert.Equal(new[] { "item_000003002" }, Shown(preview));
+        preview.uiToggles[1].value = false;
+        preview.uiToggles[3].value = true;
+        preview.OnTabClick();
+        Assert.Equal(new[] { "item_000002101" }, Shown(preview));
+    }
+
+    static List<string> Shown(UISummonItemPreview preview)
+    {
+        List<string> names = new List<string>();
+        foreach (Transform t in preview.uiGrid.GetChildList())
+            if (t.gameObject.activeSelf) names.Add(t.name);
+        return names;
+    }
+
+    /// <summary>Job: the daily list with activity points and month cards; a claim goes out and its reward shows.</summary>
+    [Fact]
+    public void DailyTaskClaimGoesOutAndTheRowGoes()
+    {
+        TaskProfile tasks = PlayerProfile.Instance.getTaskProfile();
+        tasks.m_Data[0] = 1;
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_DailyTask, new PopupTaskParam(false));
+        UIDailyTask screen = Current<UIDailyTask>();
+        EngineLoop.Frames(1);
+        List<Transform> rows = Rows(screen.taskGrid);
+        // Activity points 10001, the two month cards (no card yet), daily task 1 (task 2 needs level 10).
+        Assert.Equal(4, rows.Count);
+        Assert.Contains(rows, r => r.name.EndsWith(")01"));
+        Assert.Contains(rows, r => r.name.EndsWith(")9000"));
+        Assert.Contains(rows, r => r.name.EndsWith(")9001"));
+
+        TaskItem daily = rows.First(r => r.name.EndsWith(")01") && !r.name.StartsWith("11")).GetComponent<TaskItem>();
+        Assert.Equal("1/1", daily.lblProgress.text);
+        daily.OnCollect();
+        CGMissionSubmit claim = Assert.IsType<CGMissionSubmit>(Sent());
+        Assert.Equal(1, claim.GetType());
+        Assert.Equal(1u, claim.GetID());
+        Answer(claim, new GCMissionSubmitRet(), "m_Type=1", "m_TaskID=1", "m_Result=0");
+        Assert.Equal(3, Rows(screen.taskGrid).Count);
+        Assert.True(tasks.IsDailyTaskReward(1));
+        Assert.Contains(Rows(screen.taskGrid), r => r.name.EndsWith(")9001"));
+    }
+
+    /// <summary>The main list orders rows by claimable first, then by id in three digits.</summary>
+    [Fact]
+    public void MainTaskRowsShowTheirProgress()
+    {
+        TaskProfile tasks = PlayerProfile.Instance.getTaskProfile();
+        tasks.mainTaskDict.Clear();
+        tasks.AddMainTask(new MAIN_TASK_DATA { m_TaskID = 2, m_FininshCount = 1 });
+        tasks.AddMainTask(new MAIN_TASK_DATA { m_TaskID = 1, m_FininshCount = 1 });
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_DailyTask, new PopupTaskParam(true));
+        UIDailyTask screen = Current<UIDailyTask>();
+        List<Transform> rows = Rows(screen.taskGrid);
+        Assert.Equal(2, rows.Count);
+        Transform done = rows.Single(r => r.name.EndsWith(")001"));
+        Transform open = rows.Single(r => r.name.EndsWith(")002"));
+        Assert.StartsWith("0", done.name);
+        Assert.StartsWith("1", open.name);
+        Assert.Equal("1/2", open.GetComponent<TaskItem>().lblProgress.text);
+        Assert.False(open.GetComponent<TaskItem>().btnCollect.activeSelf);
+        Assert.True(done.GetComponent<TaskItem>().btnCollect.activeSelf);
+        tasks.mainTaskDict.Clear();
+    }
+
+    /// <summary>Job: the first-purchase bonus goes to purchase before any purchase (nothing is bought), then claims.</summary>
+    [Fact]
+    public void FirstPurchaseGoesToPurchaseThenClaims()
+    {
+        UIFirstPurchaseReward prefab = Prefab<UIFirstPurchaseReward>("UIFirstPurchaseReward");
+        prefab.rewards = Wire<EquipItem>(prefab, 4);
+        CDataPool.GetMe().Activity_SetItem(2, 1, true, 0, 0, 0, 0, 0);
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_FirstPurchaseReward);
+        UIFirstPurchaseReward bonus = Current<UIFirstPurchaseReward>();
+        Assert.Equal(Localization.Get("UI_BUTTON_CHARGE"), bonus.label.text);
+        Assert.True(bonus.rewards[2].gameObject.activeSelf);
+        Assert.False(bonus.rewards[3].gameObject.activeSelf);
+        bonus.OnPurchaseClicked();
+        EngineLoop.Frames(1);
+        Assert.Null(Current<UIFirstPurchaseReward>());
+        Assert.Equal(0u, PlayerProfile.Instance.getDiamond());
+
+        CDataPool.GetMe().Activity_SetItem(2, 1, true, 0, 1, 0, 0, 0);
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_FirstPurchaseReward);
+        bonus = Current<UIFirstPurchaseReward>();
+        Assert.Equal(Localization.Get("UI_BUTTON_GET"), bonus.label.text);
+        bonus.OnPurchaseClicked();
+        CGMissionSubmit claim = Assert.IsType<CGMissionSubmit>(Sent());
+        Assert.Equal(new uint[] { 6, 2, 1, 0 }, new uint[] { claim.GetType(), claim.GetID(), claim.GetGroup(), claim.GetIndex() });
+        Answer(claim, new GCMissionSubmitRet(), "m_Type=6", "m_TaskID=2", "m_Result=0");
+        Assert.Equal(Localization.Get("UI_BUTTON_GOT"), bonus.label.text);
+    }
+
+    /// <summary>A carnival tab: its title, sub title and the parts the popup looks up by name.</summary>
+    static GameObject[] CarnivalTabs(GameObject prefab, string name, int n)
+    {
+        GameObject[] tabs = new GameObject[n];
+        for (int i = 0; i < n; i++)
+        {
+            GameObject tab = Child(prefab, name + i);
+            tab.AddComponent<UIToggle>();
+            Child(Child(tab, "SpriteSel"), "Label").AddComponent<UILabel>();
+            Child(tab, "RewardNotifier");
+            Child(tab, "Label").AddComponent<UILabel>();
+            Child(tab, "lock");
+            tabs[i] = tab;
+        }
+        return tabs;
+    }
+
+    static GameObject Child(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        return go;
+    }
+
+    /// <summary>Job: the carnival popup opens on day 1, switches sub tabs and claims a task.</summary>
+    [Fact]
+    public void CarnivalShowsItsTabsAndClaims()
+    {
+        Carnival prefab = Prefab<Carnival>("Carnival");
+        prefab.typeTabs = CarnivalTabs(prefab.gameObject, "Day", 2);
+        prefab.subTypeTabs = CarnivalTabs(prefab.gameObject, "Sub", 2);
+        TaskProfile tasks = PlayerProfile.Instance.getTaskProfile();
+        tasks.SetRegiestDays(1);
+        foreach (ushort id in new ushort[] { 111, 112, 121 })
+            tasks.AddFiestaTask(new FIESTA_TASK_DATA { m_TaskID = id, m_FininshCount = 1 });
+
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_Carnival);
+        Carnival carnival = Current<Carnival>();
+        EngineLoop.Frames(1);
+        List<Transform> rows = Rows(carnival.taskGrid);
+        Assert.Equal(new[] { "0_0_", "0_1_" }, rows.Select(r => r.name.Substring(0, 4)).OrderBy(n => n));
+        Assert.True(rows.Single(r => r.name.EndsWith("_111")).GetComponent<CarnivalItem>().btnCollect.activeSelf);
+        // Day 2 is locked at one registered day.
+        Assert.True(carnival.typeTabs[1].transform.Find("lock").gameObject.activeSelf);
+
+        rows.Single(r => r.name.EndsWith("_111")).GetComponent<CarnivalItem>().OnCollect();
+        CGMissionSubmit claim = Assert.IsType<CGMissionSubmit>(Sent());
+        Assert.Equal(11, claim.GetType());
+        Answer(claim, new GCMissionSubmitRet(), "m_Type=11", "m_TaskID=111", "m_Result=0");
+        Assert.True(tasks.GetFiestaTask(111).IsRewarded());
+
+        carnival.subTypeTabs[0].transform.Find("SpriteSel").gameObject.SetActive(false);
+        carnival.subTypeTabs[1].transform.Find("SpriteSel").gameObject.SetActive(true);
+        carnival.OnSubTypeTabClicked();
+        EngineLoop.Frames(1);
+        Assert.Single(Rows(carnival.taskGrid));
+        Assert.EndsWith("_121", Rows(carnival.taskGrid).Single().name);
+        tasks.fiestaTaskDict.Clear();
+    }
+
+    /// <summary>Job: the shop buy popup shows the item and price, buys, and the reply updates the shop list.</summary>
+    [Fact]
+    public void ShopBuyGoesOutAndTheShopListFollowsTheReply()
+    {
+        SHOP_ITEM slot = new SHOP_ITEM { m_ItemID = 2001, m_ItemNum = 1, m_Price = 250, m_PriceType = (byte)CURRENCY_TYPE.TYPE_CURRENCY_DIAMOND, m_Discount = 8, m_RemainTimes = 3 };
+        CDataPool.GetMe().ShopList_SetShopProfile(new ShopListProfile(1, 0, new[] { slot }));
+        StoreItem store = new GameObject("StoreItem").AddComponent<StoreItem>();
+        store.initWithShopItem(slot);
+        store.shopType = 1;
+        store.itemPos = 0;
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_ItemBuy, new ItemBuyParam(store));
+        UIItemBuy buy = Current<UIItemBuy>();
+        Assert.Equal("200", buy.lblPrice.text);
+        Assert.True(buy.sprDiamond.gameObject.activeSelf);
+        Assert.False(buy.sprGold.gameObject.activeSelf);
+        Assert.Equal("Equip_2001", buy.sprEquip.spriteName);
+        Assert.True(buy.propertyObj.activeSelf);
+
+        buy.OnBuyConfirm();
+        CGPlayerShopAction ask = Assert.IsType<CGPlayerShopAction>(Sent());
+        Assert.Equal(new uint[] { 2, 1, 0 }, new[] { ask.GetShopAction(), ask.GetShopType(), ask.GetItemPos() });
+        Answer(ask, new GCShopBuy(), "m_IsBuyOk=0", "m_ShopType=1", "m_ItemIndex=0", "m_ItemNum=1", "m_RemainTimes=2", "m_Price=120");
+        EngineLoop.Frames(1);
+        Assert.Null(Current<UIItemBuy>());
+        Assert.Equal(2, store.remainTimes);
+        Assert.Equal(120, store.itemPrice);
+    }
+
+    /// <summary>The icon each item type gets in the buy popup.</summary>
+    [Fact]
+    public void BuyIconFollowsTheItemType()
+    {
+        StoreItem store = new GameObject("StoreItem").AddComponent<StoreItem>();
+        store.itemID = 3002;
+        store.itemPrice = 100;
+        store.priceType = (int)CURRENCY_TYPE.TYPE_CURRENCY_MONEY;
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_ItemBuy, new ItemBuyParam(store));
+        UIItemBuy buy = Current<UIItemBuy>();
+        // A soul stone shows its hero's avatar and how many souls summon the hero.
+        Assert.False(buy.sprEquip.gameObject.activeSelf);
+        Assert.True(buy.sprGold.gameObject.activeSelf);
+        Assert.Equal(string.Format(Localization.Get("COMPOUND_REQUIREMENT"), 0, 10), buy.lblCompoundDesc.text);
+        Assert.Equal("100", buy.lblPrice.text);
+        buy.OnBack();
+
+        store.itemID = 2101;
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_ItemBuy, new ItemBuyParam(store));
+        buy = Current<UIItemBuy>();
+        Assert.Equal("Fragment_2101", buy.sprEquip.spriteName);
+        Assert.Equal("Goods_2", buy.equipFrame.spriteName);
+        Assert.False(buy.lblCompoundDesc.gameObject.activeSelf);
+    }
+
+    /// <summary>Job: the server list in tabs of ten; picking one sets the server and confirms.</summary>
+    [Fact]
+    public void ServerListTabsOfTenAndPicking()
+    {
+        for (uint id = 1; id <= 23; id++)
+        {
+            RESINFO.ServerStatusListData row = new RESINFO.ServerStatusListData();
+            row.iID = (int)id;
+            System.Text.Encoding.ASCII.GetBytes("S" + id).CopyTo(row.szServerName, 0);
+            ssGame.Instance.m_ServerStatusList[id] = row;
+        }
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_ServerList);
+        UIServerList list = Current<UIServerList>();
+        string format = Localization.Get("UI_SERVER_FORMAT_TEXT");
+        Assert.Equal(string.Format(format, 21, 23), list.lbl0.text);
+        Assert.Equal(string.Format(format, 11, 20), list.lbl1.text);
+        Assert.Equal(string.Format(format, 1, 10), list.lbl2.text);
+        Assert.False(list.tab3.transform.parent.gameObject.activeSelf);
+
+        list.tabMyServer.SetActive(false);
+        list.tab0.SetActive(false);
+        list.tab1.SetActive(true);
+        list.OnTabClicked();
+        ServerListItem[] shown = list.grid.GetComponentsInChildren<ServerListItem>();
+        Assert.Equal(Enumerable.Range(11, 10).Reverse(), shown.Select(s => s.ServerID));
+
+        bool confirmed = false;
+        list.addDelegate("onConfirm", p => confirmed = true);
+        shown[0].SendMessage("OnClick");
+        Assert.True(confirmed);
+        Assert.Equal(20u, VariableSystem.CurServerID);
+        EngineLoop.Frames(1);
+        Assert.Null(Current<UIServerList>());
+    }
+}
