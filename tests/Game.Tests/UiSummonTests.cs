@@ -6,9 +6,10 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The summon, task, shop and server-list screens, run through PopupManager, NetManager and the
-/// the stand-in server's reply handling. Prefab children the screens are wired to are made the way the prefabs hold
-/// them: instances of their placeholder prefabs.
+/// The summon, task, carnival, first-purchase, shop and server-list screens, opened through
+/// PopupManager; requests are taken from NetManager's send queue and answered as NetManager handles
+/// a packet it has read. The prefab children the screens are wired to are instances of their
+/// placeholder prefabs.
 /// </summary>
 public class UiSummonTests : IDisposable
 {
@@ -25,6 +26,14 @@ public class UiSummonTests : IDisposable
         me.m_GuideStep = (uint)GuidePhasesTypes.eGPT_GuideFinish;
         SummonInfo.Instance.rewardItemList.Clear();
         SummonInfo.Instance.SetSummonInfo(new GCSummonInfo());
+        TaskProfile tasks = me.getTaskProfile();
+        tasks.m_Data = new ushort[TaskProfile.MAX_DAILY_TASK];
+        tasks.m_Reward = 0;
+        tasks.mainTaskDict.Clear();
+        tasks.fiestaTaskDict.Clear();
+        tasks.SetRegiestDays(0);
+        CDataPool.GetMe().Activity_DestroyItems();
+        CDataPool.GetMe().ShopList_ClearShop(1);
         ssGuideMgr.Create();
     }
 
@@ -269,7 +278,6 @@ public class UiSummonTests : IDisposable
     public void MainTaskRowsShowTheirProgress()
     {
         TaskProfile tasks = PlayerProfile.Instance.getTaskProfile();
-        tasks.mainTaskDict.Clear();
         tasks.AddMainTask(new MAIN_TASK_DATA { m_TaskID = 2, m_FininshCount = 1 });
         tasks.AddMainTask(new MAIN_TASK_DATA { m_TaskID = 1, m_FininshCount = 1 });
         Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_DailyTask, new PopupTaskParam(true));
@@ -283,7 +291,6 @@ public class UiSummonTests : IDisposable
         Assert.Equal("1/2", open.GetComponent<TaskItem>().lblProgress.text);
         Assert.False(open.GetComponent<TaskItem>().btnCollect.activeSelf);
         Assert.True(done.GetComponent<TaskItem>().btnCollect.activeSelf);
-        tasks.mainTaskDict.Clear();
     }
 
     /// <summary>Job: the first-purchase bonus goes to purchase before any purchase (nothing is bought), then claims.</summary>
@@ -371,7 +378,6 @@ public class UiSummonTests : IDisposable
         EngineLoop.Frames(1);
         Assert.Single(Rows(carnival.taskGrid));
         Assert.EndsWith("_121", Rows(carnival.taskGrid).Single().name);
-        tasks.fiestaTaskDict.Clear();
     }
 
     /// <summary>Job: the shop buy popup shows the item and price, buys, and the reply updates the shop list.</summary>
