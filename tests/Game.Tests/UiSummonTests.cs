@@ -207,6 +207,57 @@ public class UiSummonTests : IDisposable
         Assert.Equal(10u, num);
     }
 
+    static void Bag(uint slot, int itemId, int count)
+    {
+        _BAG_ITEM item = new _BAG_ITEM { m_ItemTableIndex = (uint)itemId, m_Count = count };
+        item.m_ItemID.m_Serial = itemId;
+        CDataPool.GetMe().UserBag_SetItem(slot, item);
+    }
+
+    /// <summary>Job: the universal soul popup compounds fragments into souls, and exchanges souls into a hero's pieces.</summary>
+    [Fact]
+    public void SoulCompoundAndExchange()
+    {
+        Bag(0, 12599, 25);
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_UniversalSoulChange, new UniversalSoulParam(true, null));
+        UIUniversalSoulChange soul = Current<UIUniversalSoulChange>();
+        // 10 fragments make a soul: 25 make 2.
+        Assert.Equal(2599, soul.destItem.itemId);
+        soul.OnCompound();
+        CGExchangeAction ask = Assert.IsType<CGExchangeAction>(Sent());
+        Assert.Equal(new[] { 2599, 2, (int)ExchageType.EXCH_TYPE_EQUIP_COMPOUND }, new[] { ask.GetID(), ask.GetCount(), ask.GetType() });
+        Bag(0, 12599, 5);
+        Bag(1, 2599, 12);
+        Answer(ask, new GCExchangeItemInfo());
+        Assert.False(soul.btnChangeSoul.isEnabled);
+        Singleton<PopupManager>.Instance.CloseCurrentPopup();
+
+        GameObject ten = Prefab<UIUniversalSoulChange>("UIUniversalSoulChange").btnTen.gameObject;
+        if (ten.transform.Find("LabelEquip") == null) Child(ten, "LabelEquip").AddComponent<UILabel>();
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_UniversalSoulChange, new UniversalSoulParam(false, new HeroProfile(1, 1)));
+        soul = Current<UIUniversalSoulChange>();
+        Assert.Equal("0/10", soul.lblProgressTip.text);
+        soul.OnExchangeTen();
+        Assert.Equal(string.Format(Localization.Get("UI_TRANSFORM_TIMES"), 10), soul.btnTen.transform.Find("LabelEquip").GetComponent<UILabel>().text);
+        ask = Assert.IsType<CGExchangeAction>(Sent());
+        Assert.Equal(new[] { 3001, 10, (int)ExchageType.EXCH_TYPE_EQUIP_ESSENCE }, new[] { ask.GetID(), ask.GetCount(), ask.GetType() });
+        CDataPool.GetMe().UserBag_Clear();
+    }
+
+    /// <summary>The common tip runs its confirm, then closes.</summary>
+    [Fact]
+    public void CommonTipRunsItsConfirm()
+    {
+        bool confirmed = false;
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_CommonTip, new CommonTipParam { tip = "sure?", onConfirm = () => confirmed = true });
+        UICommonTip tip = Current<UICommonTip>();
+        Assert.Equal("sure?", tip.lblContent.text);
+        tip.OnClick();
+        EngineLoop.Frames(1);
+        Assert.True(confirmed);
+        Assert.Null(Current<UICommonTip>());
+    }
+
     /// <summary>Job: the pool preview lists the drop tables' heroes and items in five tabs.</summary>
     [Fact]
     public void PreviewWalksTheDropsIntoFiveTabs()
