@@ -63,6 +63,13 @@ public class UiSummonTests : IDisposable
         NetManager.GetMe().ProcessMsg(reply);
     }
 
+    static void Until(Func<bool> done)
+    {
+        for (int i = 0; i < 300 && !done(); i++)
+            EngineLoop.Frame();
+        Assert.True(done());
+    }
+
     static T Current<T>() where T : PopupBase
     {
         return Singleton<PopupManager>.Instance.getCurrentPopup() as T;
@@ -130,6 +137,45 @@ public class UiSummonTests : IDisposable
         show.OnTake();
         EngineLoop.Frames(1);
         Assert.NotNull(Current<UISummon>());
+    }
+
+    /// <summary>Job: ten summons are revealed one by one; a hero already owned shows its detail and becomes souls.</summary>
+    [Fact]
+    public void TenSummonRevealsOneByOne()
+    {
+        SummonItemShow prefab = Prefab<SummonItemShow>("SummonItemShow");
+        prefab.tenThing = Wire<SummonThing>(prefab, 3);
+        prefab.tenName = Wire<UILabel>(prefab, 3);
+        PlayerProfile.Instance.m_Gold = 100000;
+        PlayerProfile.Instance.m_Heroes[1] = new HeroProfile(1, 1);
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_Summon);
+        SummonItem item = GoldSummonItem(Current<UISummon>());
+        EngineLoop.Frames(1);
+        item.BuyTen();
+        CGManipulatePlayer ask = Assert.IsType<CGManipulatePlayer>(Sent());
+        Assert.Equal(102, ask.GetItemId());
+        Answer(ask, new GCManipulatePlayerRet(), "m_Type=13", "m_Ret=0", "m_RewardCount=3",
+            "m_Rewards[0].m_RewardType=3", "m_Rewards[0].m_RewardId=2001", "m_Rewards[0].m_RewardNum=1",
+            "m_Rewards[1].m_RewardType=5", "m_Rewards[1].m_RewardId=11", "m_Rewards[1].m_RewardNum=1",
+            "m_Rewards[2].m_RewardType=3", "m_Rewards[2].m_RewardId=2101", "m_Rewards[2].m_RewardNum=1");
+        // The reply waits for the summon animation, then the result opens and reveals each slot after
+        // the one before has played.
+        Until(() => Current<SummonItemShow>() != null);
+        SummonItemShow show = Current<SummonItemShow>();
+        Assert.Equal("90000", show.lblCost.text);
+        Until(() => show.tenName[0].text != "");
+        Assert.Equal(Localization.Get("ITEM_NAME_2001"), show.tenName[0].text);
+        Assert.Equal("", show.tenName[1].text);
+        // The owned hero 1 comes as its 10 soul stones, after its detail popup.
+        Until(() => Current<UISummonHeroDetail>() != null);
+        Assert.Equal(3001, show.tenThing[1].equipItem.itemId);
+        Assert.Equal(Localization.Get("ITEM_NAME_3001"), show.tenName[1].text);
+        EngineLoop.Frames(5);
+        Assert.Equal("", show.tenName[2].text);
+        Current<UISummonHeroDetail>().OnOk();
+        Until(() => show.tenName[2].text != "");
+        Assert.Equal(Localization.Get("ITEM_NAME_2101"), show.tenName[2].text);
+        Assert.False(item.ownerSummon.isBuying);
     }
 
     /// <summary>The costs, free counts and timers the summon buttons show, and the guaranteed count.</summary>
