@@ -6,7 +6,8 @@ using UnityEngine;
 /// </summary>
 public class AutoAddMenuTitle : MonoBehaviour
 {
-    [HideInInspector]
+    /// <summary>The title bar this adds; set here, never in a prefab.</summary>
+    [System.NonSerialized]
     public MainMenuTitle menuTitle;
 
     void Awake()
