@@ -8,6 +8,11 @@ using System.Collections.Generic;
 public class BossSpawnPoint : MonoBehaviour
 {
     public GameObject bossPrefab;
+    public int monsterID;
+
+    /// <summary>Zone × 10 + wave of the level's monster list; the zone sets it.</summary>
+    [HideInInspector]
+    public int seq;
 
     [HideInInspector]
     public bool hasDropThing;
@@ -28,10 +33,14 @@ public class BossSpawnPoint : MonoBehaviour
     {
         if (boss != null)
             return boss;
-        boss = bossPrefab != null ? (GameObject)Instantiate(bossPrefab, transform.position, transform.rotation) : gameObject;
+        boss = SpawnObject.Bring(bossPrefab, monsterID, seq, transform);
+        if (boss == null)
+        {
+            boss = gameObject;
+            SpawnObject.StartMonster(boss, 0);
+        }
         if (ssGameWorld.Instance != null)
             ssGameWorld.Instance.bloodBossList.Add(boss);
-        SpawnObject.StartMonster(boss, 0);
         return boss;
     }
 

@@ -38,24 +38,36 @@ public class SpawnObject : MonoBehaviour
     {
         if (spawned != null)
             return spawned;
-        // Without a set monster, the level's monster of this zone and wave (and its resource's prefab).
+        spawned = Bring(spawnPrefab, monsterID, seq, transform);
+        if (spawned == null)
+        {
+            spawned = gameObject;
+            StartMonster(spawned, 0);
+        }
+        return spawned;
+    }
+
+    /// <summary>
+    /// Brings out a monster at a place: the prefab given, or (without one) the prefab of the level's
+    /// monster of that zone and wave; null when there is neither. The monster is started.
+    /// </summary>
+    public static GameObject Bring(GameObject prefab, int monsterID, int seq, Transform at)
+    {
         BattleManager bm = Singleton<BattleManager>.Instance;
         int id = monsterID;
         if (id <= 0)
             bm.seq2resDict.TryGetValue(seq, out id);
-        GameObject prefab = spawnPrefab;
         if (prefab == null && id > 0)
         {
             int resId;
             bm.resPathDict.TryGetValue(id, out resId);
             prefab = MonsterTemplate.Prepare(resId);
         }
-        if (prefab != null)
-            spawned = (GameObject)Instantiate(prefab, transform.position, transform.rotation);
-        else
-            spawned = gameObject;
-        StartMonster(spawned, id);
-        return spawned;
+        if (prefab == null)
+            return null;
+        GameObject monster = (GameObject)Instantiate(prefab, at.position, at.rotation);
+        StartMonster(monster, id);
+        return monster;
     }
 
     /// <summary>

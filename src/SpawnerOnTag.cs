@@ -77,7 +77,10 @@ public class SpawnerOnTag : MonoBehaviour
                 go = spawnObj.Spawn();
             }
             else if (bossPoint != null)
+            {
+                bossPoint.seq = zoneIndex * 10 + wave;
                 go = bossPoint.Spawn();
+            }
             if (go != null)
                 spawned.Add(go);
         }
