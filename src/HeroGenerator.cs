@@ -19,9 +19,10 @@ public static class HeroGenerator
             sprite.spriteName = string.Format("Skill_{0:D3}", skillId);
     }
 
-    /// <summary>The prefab of the hero category, "Objects/Heros/Hero_" and the category in two digits.</summary>
+    /// <summary>The prefab of the hero category, "Objects/Heros/Hero_" and the category in two digits
+    /// (assembled by HeroTemplate, as the art-less stand-in has no prefab data).</summary>
     public static GameObject GetHeroPlayerPrefab(int category)
     {
-        return Resources.Load<GameObject>(string.Format("Objects/Heros/Hero_{0:D2}", category));
+        return HeroTemplate.Prepare(Resources.Load<GameObject>(string.Format("Objects/Heros/Hero_{0:D2}", category)));
     }
 }

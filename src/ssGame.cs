@@ -12,6 +12,9 @@ public class ssGame : MonoBehaviour
     /// <summary>The camera of the UI root.</summary>
     public static Camera UICamera;
 
+    /// <summary>The battle scene's world, while a battle scene is loaded (ssGameWorld sets it).</summary>
+    public ssGameWorld GameWorld;
+
     private bool buttonSfxLoaded;
 
     /// <summary>The servers of the server-list table, by id.</summary>
@@ -66,6 +69,7 @@ public class ssGame : MonoBehaviour
             buttonSfxLoaded = true;
             ssAudioManager.Instance.LoadSoundEffect();
         }
+        FrameUtil.Update();
     }
 
     /// <summary>The server-list row of a server id, null when there is none.</summary>
