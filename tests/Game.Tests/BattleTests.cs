@@ -2,6 +2,530 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
+public class BattleTests
+{
+    class Probe : SyncController
+    {
+        public List<string> log;
+        public override void SyncUpdate() { log.Add(name + ".Sync"); }
+        public override void SyncLateUpdate() { log.Add(name + ".Late"); }
+    }
+
+    static BattleManager Begin(BattleType type = BattleType.BATTLE_NORMAL)
+    {
+        EngineLoop.Reset();
+        FrameUtil.Clear();
+        Commands.Clear();
+        Singleton<SyncTriggerManager>.Instance.Clear();
+        Interface.GameRunning = true;
+        Interface.GamePaused = false;
+        BattleManager bm = Singleton<BattleManager>.Instance;
+        bm.EnterBattle(type, 1, 0, null, 0);
+        bm.isInGuide = false;
+        bm.HeroIds.Clear();
+        return bm;
+    }
+
+    // The battle scene's world with its camera rig (the camera gives the joystick its ground basis).
+    static ssGameWorld World(bool joystick = false)
+    {
+        new GameObject("CameraDistanceSet").AddComponent<cameraPreset>();
+        GameObject rig = new GameObject("CameraRig");
+        rig.AddComponent<ssMainCamera>();
+        GameObject cam = new GameObject("Camera");
+        cam.transform.parent = rig.transform;
+        cam.AddComponent<Camera>();
+        cam.tag = "MainCamera";
+        GameObject hud = new GameObject("BattleHUD");
+        hud.transform.parent = new GameObject("ViewInGame").transform;
+        hud.AddComponent<BattleHUD>();
+        GameObject go = new GameObject("GameWorld");
+        go.SetActive(false);
+        ssGameWorld world = go.AddComponent<ssGameWorld>();
+        world.MainCameraTemplate = rig;
+        if (joystick)
+            world.joystickPrefab = new GameObject("JoystickPrefab").AddComponent<Joystick>().gameObject;
+        go.SetActive(true);
+        EngineLoop.Frame();
+        return world;
+    }
+
+    static MonsterProfileData Stats(float hp, float atk, float def = 0f)
+    {
+        return new MonsterProfileData(new RESINFO.MonsterData { fHp = hp, fPhysicsAttack = atk, fPhysicsArmor = def, iLevel = 1 });
+    }
+
+    static Hero MakeHero(string name, string layer, float hp, float atk, Vector3 pos)
+    {
+        GameObject go = (GameObject)Object.Instantiate(HeroTemplate.Prepare(new GameObject("Hero_00")));
+        go.name = name;
+        go.layer = LayerMask.NameToLayer(layer);
+        go.transform.position = pos;
+        go.SetActive(true);
+        Hero hero = go.GetComponent<Hero>();
+        hero.SetBossProfile(Stats(hp, atk));
+        return hero;
+    }
+
+    static AI MakeMonster(string name, float hp, float atk, Vector3 pos)
+    {
+        GameObject root = MonsterBody(name);
+        root.transform.position = pos;
+        root.SetActive(true);
+        AI ai = root.GetComponentInChildren<AI>();
+        ai.MonsterProfileData = Stats(hp, atk);
+        SpawnObject.StartMonster(root, 0);
+        return ai;
+    }
+
+    static GameObject MonsterBody(string name)
+    {
+        GameObject root = new GameObject(name);
+        root.SetActive(false);
+        root.layer = LayerMask.NameToLayer("Enemies");
+        root.AddComponent<CapsuleCollider>();
+        root.AddComponent<Health>();
+        root.AddComponent<BufferContainer>();
+        FreeMovementMotor motor = root.AddComponent<FreeMovementMotor>();
+        GameObject brain = new GameObject("AI");
+        brain.transform.parent = root.transform;
+        AI ai = brain.AddComponent<AI>();
+        ai.motor = motor;
+        ai.attackMoveController = brain.AddComponent<MonsterAttackMoveController>();
+        ai.hurtMoveController = brain.AddComponent<MonsterHurtMoveController>();
+        ai.stunMoveController = brain.AddComponent<MonsterStunMoveController>();
+        ai.floatMoveController = brain.AddComponent<MonsterFloatMoveController>();
+        ai.controlledMoveController = brain.AddComponent<MonsterControlledMoveController>();
+        ai.dieMoveController = brain.AddComponent<MonsterDieMoveController>();
+        brain.AddComponent<MonsterAnimation>();
+        return root;
+    }
+
+    // Runs frames until the condition holds (at most n).
+    static bool RunUntil(System.Func<bool> done, int n = 600)
+    {
+        for (int i = 0; i < n && !done(); i++)
+            EngineLoop.Frame();
+        return done();
+    }
+
+    [Fact]
+    public void FrameDriverRunsSyncThenLateAndStopsWhenPaused()
+    {
+        Begin();
+        List<string> log = new List<string>();
+        Probe a = new GameObject("a").AddComponent<Probe>();
+        Probe b = new GameObject("b").AddComponent<Probe>();
+        a.log = b.log = log;
+        FrameUtil.registerSyncController(a);
+        FrameUtil.registerSyncController(b);
+        FrameUtil.registerSyncController(a);
+        FrameUtil.registerSyncLateController(a);
+        int cycle = Interface.GameCycle;
+        FrameUtil.Update();
+        Assert.Equal(new[] { "a.Sync", "b.Sync", "a.Late" }, log);
+        Assert.Equal(cycle + 1, Interface.GameCycle);
+
+        Singleton<GamePauseManager>.Instance.PauseLogic();
+        FrameUtil.Update();
+        Singleton<GamePauseManager>.Instance.Continue();
+        Object.Destroy(b.gameObject);
+        EngineLoop.Frame();
+        log.Clear();
+        FrameUtil.unregisterSyncLateController(a);
+        FrameUtil.Update();
+        Assert.Equal(new[] { "a.Sync" }, log);
+    }
+
+    [Fact]
+    public void JoystickMovesTheHeroThroughCommandsAndAttackCommandsReachTheWorld()
+    {
+        Begin();
+        ssGameWorld world = World(true);
+        Hero hero = MakeHero("Player001", "Player", 1000, 50, Vector3.zero);
+        world.SetPlayerHero(0, hero);
+        AI monster = MakeMonster("Monster", 100, 5, new Vector3(0, 0, 14));
+        Joystick stick = world.GetJoystick();
+        stick.position = new Vector2(0f, 1f);
+        EngineLoop.Frames(2);
+        MoveAxis axis = world.getMoveAxis(0);
+        Assert.True(axis.horAxis != 0 || axis.verAxis != 0);
+        Vector3 start = hero.transform.position;
+        EngineLoop.Frames(30);
+        Assert.True((hero.transform.position - start).magnitude > 1f);
+        stick.position = Vector2.zero;
+        EngineLoop.Frames(2);
+        Assert.Equal(0, world.getMoveAxis(0).verAxis);
+
+        // The attack button goes out as a command and comes back as the hero's attack.
+        Health health = monster.transform.parent.GetComponent<Health>();
+        Assert.True(RunUntil(() => { Commands.SendCommandPrepareSkill(0, -1); return health.dead; }, 900));
+        Assert.True(world.GetHeroDamage(hero.gameObject) >= 100);
+    }
+
+    static SkillData Skill(GameObject on, SkillEffectParamType type, params string[] values)
+    {
+        SkillSetting setting = on.AddComponent<SkillSetting>();
+        _SkillParam[] ps = System.Array.ConvertAll(values, v => new _SkillParam { paramValue = v, paramGrow = "0" });
+        setting.skillTypes = new[] { new _SkillType { skillAttributeType = type, skillParams = ps } };
+        SkillData data = new SkillData();
+        data.Init(1, null);
+        data.SetSetting(setting);
+        return data;
+    }
+
+    static HurtInfo Hit(GameObject hurter, float phy, float mag = 0f)
+    {
+        HurtInfo info = new HurtInfo();
+        info.hurter = hurter;
+        info.damageValueInfo.phyAtkValue = phy;
+        info.damageValueInfo.magAtkValue = mag;
+        return info;
+    }
+
+    [Fact]
+    public void DamageRunsTheDelegatesAndDefenceIsTalliedAndKills()
+    {
+        Begin();
+        ssGameWorld world = World();
+        Hero attacker = MakeHero("Player001", "Player", 1000, 50, Vector3.zero);
+        Hero target = MakeHero("Enemy", "Enemies", 100, 10, new Vector3(0, 0, 30));
+        target.SetBossProfile(Stats(100, 10, 30));
+        EngineLoop.Frame();
+        List<float> seen = new List<float>();
+        HurtInfo info = Hit(attacker.gameObject, 100);
+        info.hurtDelegateInfos.Add(HurtDelegateInfo.CreateInfo(p => p.hurtInfo.damageValueInfo.phyAtkValue += 50));
+        info.hurtDelegateInfos.Add(HurtDelegateInfo.CreateInfo(p => seen.Add(p.hurtInfo.damageValueInfo.phyAtkValue), HurtDelegateType.HDT_AfterDamage));
+        Health health = target.GetComponent<Health>();
+        health.defenseDelegateInfos.Add(DefenseDelegateInfo.CreateInfo(p => p.hurtInfo.damageValueInfo.phyAtkValue *= 0.5f));
+        // (100 + 50) halved, less 30 / (30 + 5 + 15) of it for the armour: 30.
+        Assert.True(target.OnHurt(info));
+        Assert.Equal(70f, health.health, 3);
+        Assert.Equal(new[] { 75f }, seen);
+        Assert.Equal(30, world.GetHeroDamage(attacker.gameObject));
+
+        health.isPhysicalImmune = true;
+        Assert.False(target.OnHurt(Hit(attacker.gameObject, 100)));
+        health.isPhysicalImmune = false;
+        Assert.True(target.OnHurt(Hit(attacker.gameObject, 1000)));
+        Assert.True(health.dead && health.realDead);
+        Assert.True(target.GetComponentInChildren<PlayerAnimation>().IsDying);
+        Assert.False(target.OnHurt(Hit(attacker.gameObject, 10)));
+        Assert.Equal(100, world.GetHeroDamage(attacker.gameObject));
+    }
+
+    [Fact]
+    public void BuffersStackRefreshBlockAndExpire()
+    {
+        Begin();
+        World();
+        Hero hero = MakeHero("Player001", "Player", 10000, 10, Vector3.zero);
+        EngineLoop.Frame();
+        Health health = hero.GetComponent<Health>();
+        // Poison: the first extra stack adds its attack in full, the next ones 30 %, up to 3.
+        SkillData poisonSkill = Skill(new GameObject("PoisonSkill"), SkillEffectParamType.SPECIAL, "0", "100", "10");
+        PoisonBuffer poison = (PoisonBuffer)ssBufferMgr.Instance.ActiveBuffer(EBufferType.EBT_POISON, hero.gameObject, null, Vector3.zero, poisonSkill, 0);
+        for (int i = 0; i < 4; i++)
+            ssBufferMgr.Instance.ActiveBuffer(EBufferType.EBT_POISON, hero.gameObject, null, Vector3.zero, poisonSkill, 0);
+        Assert.Equal(3, poison.additiveNumber);
+        Assert.Equal(160f, poison.additiveAtkValue, 3);
+        EngineLoop.Frames(80);
+        Assert.Equal(10000f - 260f, health.health, 1);
+
+        // Slow-down: a second hit refreshes the life, the speed is set once and restored at the end.
+        SlowDownBuffer slow = (SlowDownBuffer)ssBufferMgr.Instance.ActiveBuffer(EBufferType.EBT_SLOWDOWN, hero.gameObject);
+        FreeMovementMotor motor = hero.GetComponent<FreeMovementMotor>();
+        Assert.Equal(0.6f, motor.speedCoef, 3);
+        EngineLoop.Frames(60);
+        float left = slow.BufferLife;
+        Assert.Same(slow, ssBufferMgr.Instance.ActiveBuffer(EBufferType.EBT_SLOWDOWN, hero.gameObject));
+        Assert.True(slow.BufferLife > left);
+        Assert.True(RunUntil(() => !slow.BActive));
+        Assert.Equal(1f, motor.speedCoef, 3);
+
+        // Immunity: a magical-invincible unit takes only the physical part.
+        ssBufferMgr.Instance.ActiveBuffer(EBufferType.EBT_MAGICAL_INVINCIBLE, hero.gameObject);
+        float before = health.health;
+        Assert.False(hero.OnHurt(Hit(null, 0, 500)));
+        Assert.True(hero.OnHurt(Hit(null, 40, 500)));
+        Assert.Equal(before - 40f, health.health, 1);
+    }
+
+    [Fact]
+    public void AuraAppliesToUnitsEnteringAndRemovesFromUnitsLeaving()
+    {
+        Begin();
+        World();
+        Hero owner = MakeHero("Player001", "Player", 1000, 10, Vector3.zero);
+        Hero ally = MakeHero("Player002", "Player", 1000, 10, new Vector3(0, 0, 20));
+        GameObject aura = new GameObject("Aura");
+        aura.SetActive(false);
+        Passive_AuraAttribute passive = aura.AddComponent<Passive_AuraAttribute>();
+        Skill(aura, SkillEffectParamType.ATTR_ENHANCE, "50");
+        passive.attrType = HeroAttrType.eHAT_PATK;
+        passive.auraRangeRadius = 5f;
+        aura.SetActive(true);
+        Assert.True(passive.Init(owner, null));
+        owner.PassiveSkills.Add(passive);
+        EngineLoop.Frames(3);
+        Assert.Equal(60f, owner.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
+        Assert.Equal(10f, ally.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
+        ally.transform.position = new Vector3(0, 0, 2);
+        ally.ResetCollision();
+        EngineLoop.Frames(2);
+        Assert.Equal(60f, ally.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
+        ally.transform.position = new Vector3(0, 0, 9);
+        ally.ResetCollision();
+        EngineLoop.Frames(2);
+        Assert.Equal(10f, ally.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
+    }
+
+    static SpawnObject[] Zone(Transform triggers, int index, int count, BossSpawnPoint boss = null)
+    {
+        GameObject zone = new GameObject("Zone" + index);
+        zone.transform.parent = triggers;
+        SpawnerOnTag tag = zone.AddComponent<SpawnerOnTag>();
+        tag.zoneIndex = index;
+        SpawnerList list = zone.AddComponent<SpawnerList>();
+        List<GameObject> objs = new List<GameObject>();
+        SpawnObject[] spawns = new SpawnObject[count];
+        for (int i = 0; i < count; i++)
+        {
+            spawns[i] = new GameObject("Spawn" + i).AddComponent<SpawnObject>();
+            objs.Add(spawns[i].gameObject);
+        }
+        if (boss != null)
+            objs.Add(boss.gameObject);
+        list.objectsToSpawn = objs.ToArray();
+        tag.spawnerLists = new[] { list };
+        return spawns;
+    }
+
+    [Fact]
+    public void DropsAreSplitOverTheZonesWithTheRestAndFirstItemForTheBoss()
+    {
+        BattleManager bm = Begin();
+        World();
+        DROP_ITEM a = new DROP_ITEM { m_ItemIndex = 7, m_ItemCount = 2 }, b = new DROP_ITEM { m_ItemIndex = 9, m_ItemCount = 1 };
+        bm.EnterBattle(BattleType.BATTLE_NORMAL, 1, 900, new[] { a, b }, 2);
+        Transform triggers = new GameObject("SpawnTriggers").transform;
+        BossSpawnPoint boss = new GameObject("Boss").AddComponent<BossSpawnPoint>();
+        SpawnObject[] zone1 = Zone(triggers, 1, 4), zone2 = Zone(triggers, 2, 4, boss);
+        ssBattleMgr.Instance.gameObject.SetActive(true);
+        EngineLoop.Frame();
+        int gold = boss.dropGold, items = boss.dropItems.Count, carriers = 0;
+        foreach (SpawnObject o in zone1) { gold += o.dropGold; items += o.dropItems == null ? 0 : o.dropItems.Count; carriers += o.dropGold > 0 ? 1 : 0; }
+        foreach (SpawnObject o in zone2) { gold += o.dropGold; items += o.dropItems == null ? 0 : o.dropItems.Count; carriers += o.dropGold > 0 ? 1 : 0; }
+        // 900 in 3 shares: each zone gives 300 / (1 + 2) to half its 4 spawns, the boss keeps 500.
+        Assert.Equal(900, gold);
+        Assert.Equal(500, boss.dropGold);
+        Assert.Equal(4, carriers);
+        Assert.Equal(7u, boss.dropItems[0].m_ItemIndex);
+        Assert.Equal(3, items);
+
+        // Killing a carrier gives its gold to the battle.
+        SpawnObject carrier = System.Array.Find(zone1, o => o.dropGold > 0);
+        carrier.spawnPrefab = new GameObject("Body").AddComponent<Health>().gameObject;
+        carrier.Spawn().GetComponent<Health>().ForceDie();
+        EngineLoop.Frame();
+        Assert.Equal(100, bm.getGoldInBattle);
+    }
+
+    [Fact]
+    public void TheClockDependsOnTheBattleTypeAndTimeOutLoses()
+    {
+        foreach (var c in new[] { (BattleType.BATTLE_WORLD, 90), (BattleType.BATTLE_TOWER, 60), (BattleType.BATTLE_ARENA, 90) })
+        {
+            Begin(c.Item1);
+            Assert.Equal(c.Item2, ssBattleMgr.Instance.RemainTime);
+        }
+        BattleManager bm = Begin();
+        bm.isInGuide = true;
+        World();
+        ssBattleMgr mgr = ssBattleMgr.Instance;
+        EngineLoop.Frames(300);
+        Assert.InRange(mgr.RemainTime, 169, 170);
+        Assert.InRange(mgr.PlayedTime, 10, 11);
+        Assert.True(RunUntil(() => mgr.RemainTime <= 30, 6000));
+        EngineLoop.Frames(60);
+        Assert.Equal(30, mgr.RemainTime);
+        bm.isInGuide = false;
+        Assert.True(RunUntil(() => !bm.InBattle, 2000));
+        Assert.False(mgr.IsWin);
+    }
+
+    [Fact]
+    public void PoolsGrowRecycleAndIgnoreAStaleDelayedFree()
+    {
+        Begin();
+        GameObject template = new GameObject("Shot");
+        ssObjectPool templatePool = template.AddComponent<ssObjectPool>();
+        templatePool.PreAllocSize = 2;
+        ssObjectPool pool = templatePool.RuntimePool;
+        GameObject x = pool.Alloc(), y = pool.Alloc();
+        Assert.Null(pool.Alloc());
+        y.GetComponent<ssObjectPool>().Recycle();
+        Assert.Same(y, pool.Alloc());
+        pool.AutoIncreaseSize = true;
+        Assert.NotNull(pool.Alloc());
+        Assert.Equal(3, pool.AllocatedCount);
+
+        // A free after a delay goes through; one overtaken by a reuse of the object is ignored.
+        x.GetComponent<ssObjectPool>().Recycle(0.5f);
+        EngineLoop.Frames(20);
+        Assert.False(x.activeSelf);
+        Assert.Equal(2, pool.AllocatedCount);
+
+        GameObject t2 = new GameObject("Spark");
+        ssObjectPool p2 = t2.AddComponent<ssObjectPool>();
+        p2.PreAllocSize = 1;
+        p2.AutoRecycle = true;
+        ssObjectPool spark = p2.RuntimePool;
+        GameObject s1 = spark.Alloc();
+        s1.GetComponent<ssObjectPool>().Recycle(0.5f);
+        Assert.Same(s1, spark.Alloc());
+        EngineLoop.Frames(20);
+        Assert.True(s1.activeSelf);
+        Assert.Equal(1, spark.AllocatedCount);
+    }
+
+    [Fact]
+    public void TheLevelIsWonWhenTheBossDiesAndLostWhenEveryHeroDies()
+    {
+        BattleManager bm = Begin();
+        ssGameWorld world = World();
+        world.gameObject.AddComponent<ssEnemyManager>();
+        Hero hero = MakeHero("Player001", "Player", 1000, 10, Vector3.zero);
+        world.SetPlayerHero(0, hero);
+        BossSpawnPoint point = new GameObject("Boss").AddComponent<BossSpawnPoint>();
+        point.bossPrefab = MakeMonster("BossBody", 50, 1, new Vector3(0, 0, 50)).transform.parent.gameObject;
+        GameObject boss = point.Spawn();
+        EngineLoop.Frame();
+        Assert.True(bm.InBattle);
+        boss.GetComponent<Health>().ForceDie();
+        Assert.True(RunUntil(() => !bm.InBattle, 5));
+        Assert.True(bm.battleWin && ssBattleMgr.Instance.IsWin);
+
+        bm = Begin();
+        world = World();
+        world.gameObject.AddComponent<ssEnemyManager>();
+        hero = MakeHero("Player001", "Player", 1000, 10, Vector3.zero);
+        world.SetPlayerHero(0, hero);
+        EngineLoop.Frame();
+        hero.ForceDie();
+        Assert.True(RunUntil(() => !bm.InBattle, 5));
+        Assert.False(bm.battleWin);
+    }
+
+    static HeroProfile Profile(uint id, float hp, float atk)
+    {
+        HeroProfile p = new HeroProfile();
+        p.baseData = new RESINFO.CharBaseData();
+        p.m_GUID.SetLowSection(id);
+        p.baseData.iCategory = (int)id;
+        p.attrDict[HeroAttrType.eHAT_HP] = new AttrProperty(HeroAttrType.eHAT_HP, hp, 0);
+        p.attrDict[HeroAttrType.eHAT_PATK] = new AttrProperty(HeroAttrType.eHAT_PATK, atk, 0);
+        return p;
+    }
+
+    [Fact]
+    public void ArenaBuildsBothLineUpsFightsItOutAndSendsTheResult()
+    {
+        Begin(BattleType.BATTLE_ARENA);
+        GameProcedure.InitStaticMemeber();
+        ssGameWorld world = World();
+        world.gameplayType = GamePlayType.ARENA;
+        new GameObject("UIArenaBattle").transform.parent = GameObject.Find("ViewInGame").transform;
+        GameObject.Find("ViewInGame/UIArenaBattle").AddComponent<Arena_BattleUI>();
+        ArenaManager arena = Singleton<ArenaManager>.Instance;
+        arena.selfHeroProfileList = new List<HeroProfile> { Profile(1, 3000, 300), Profile(2, 3000, 300) };
+        arena.oppoHeroProfileList = new List<HeroProfile> { Profile(3, 200, 5) };
+        arena.arenaLineUp = new ARENA_LINEUP { memberType = 3, lineUpData = new uint[] { 1, 2, 1, 0, 0, 0, 0, 0, 0 } };
+        arena.OpponentLineUp = new ARENA_LINEUP { memberType = 1, lineUpData = new uint[] { 3, 1, 0, 0, 0, 0, 0, 0, 0 } };
+        arena.SetChallenge(77, 1);
+
+        GameObject go = new GameObject("ssArenaMgr");
+        go.SetActive(false);
+        ssArenaMgr mgr = go.AddComponent<ssArenaMgr>();
+        mgr.playerPathTrans = new Transform[9];
+        mgr.enemyPathTrans = new Transform[9];
+        for (int i = 0; i < 9; i++)
+        {
+            mgr.playerPathTrans[i] = new GameObject("P" + i).transform;
+            mgr.playerPathTrans[i].position = new Vector3(i * 1.5f, 0, 0);
+            mgr.enemyPathTrans[i] = new GameObject("E" + i).transform;
+            mgr.enemyPathTrans[i].position = new Vector3(i * 1.5f, 0, 6);
+        }
+        GameObject soldier = MonsterBody("Soldier");
+        soldier.AddComponent<ssEnemyPool>();
+        mgr.playerMonsterCfg.templates = new[] { soldier, soldier };
+        mgr.enemyMonsterCfg.templates = new[] { soldier, soldier };
+        go.SetActive(true);
+
+        Assert.True(RunUntil(() => !Interface.GameRunning, 3000));
+        Assert.True(GameProcedure.s_pProcWorld.BattleWin);
+    }
+
+    [Fact]
+    public void ComboThresholdsRaiseTheHeroesAttack()
+    {
+        Begin();
+        ssGameWorld world = World();
+        ssComboMgr combo = world.gameObject.AddComponent<ssComboMgr>();
+        Hero hero = MakeHero("Player001", "Player", 1000, 10, Vector3.zero);
+        Hero target = MakeHero("Enemy", "Enemies", 1000, 10, new Vector3(0, 0, 30));
+        world.SetPlayerHero(0, hero);
+        EngineLoop.Frame();
+        BattleComboReward reward = BattleComboReward.Instance;
+        reward.levelTable = new[] { new ComboLevelTable { standardLine = 10, attackIncreseFactor = 0.1f }, new ComboLevelTable { standardLine = 20, attackIncreseFactor = 0.2f } };
+        for (int i = 0; i < 9; i++)
+            combo.AddCombo(hero.gameObject);
+        EngineLoop.Frame();
+        Assert.Equal(0f, reward.AtkIncreaseFactor);
+        for (int i = 0; i < 16; i++)
+            combo.AddCombo(hero.gameObject);
+        EngineLoop.Frame();
+        Assert.Equal(0.2f, reward.AtkIncreaseFactor, 3);
+        HurtInfo info = Hit(hero.gameObject, 100);
+        info.hurtDelegateInfos.AddRange(hero.playerAttackController.hurtDelegateInfos);
+        target.OnHurt(info);
+        Assert.Equal(880f, target.GetComponent<Health>().health, 2);
+        EngineLoop.Frames(90);
+        Assert.Equal(0f, reward.AtkIncreaseFactor);
+    }
+
+    [Fact]
+    public void CameraShakesRunThroughTheWorldAndSumTheirUnits()
+    {
+        Begin();
+        ssGameWorld world = World();
+        Hero hero = MakeHero("Player001", "Player", 1000, 10, Vector3.zero);
+        world.SetPlayerHero(0, hero);
+        world.PlayerHero = hero;
+        Camera cam = world.CurCamera;
+        CameraShakeController controller = cam.gameObject.AddComponent<CameraShakeController>();
+        CameraShake_UpDown upDown = cam.gameObject.AddComponent<CameraShake_UpDown>();
+        upDown.ShakeMaxDistance = 1f;
+        EngineLoop.Frame();
+        world.ShakeCamera(hero.transform, CameraShakeType.eCST_UpDown, 2f);
+        EngineLoop.Frames(3);
+        Assert.True(cam.transform.localPosition.y != 0f);
+        Assert.True(Mathf.Abs(cam.transform.localPosition.y) <= 2f);
+
+        AnimationCurve flat = new AnimationCurve(new Keyframe(0, 1), new Keyframe(1, 1));
+        CameraShakeParam p = new CameraShakeParam();
+        p.shakeTime = 0.5f;
+        p.trParam = hero.transform;
+        p.shakeUnitArray = new[] { new CameraShakeUnit { shakeType = _CameraShakeType.eCST_UpDown, animCurve = flat, shakeDistance = 0.5f }, new CameraShakeUnit { shakeType = _CameraShakeType.eCST_ForBackward, animCurve = flat, shakeDistance = 0.25f } };
+        upDown.enabled = false;
+        world.ShakeCamera(p);
+        EngineLoop.Frames(2);
+        Assert.Equal(new Vector3(0, 0.5f, 0.25f), cam.transform.localPosition);
+        EngineLoop.Frames(30);
+        Assert.Equal(Vector3.zero, cam.transform.localPosition);
+    }
+}
+
 public class BattleDbvtTests
 {
     [Fact]
