@@ -524,6 +524,37 @@ public class BattleTests
         EngineLoop.Frames(30);
         Assert.Equal(Vector3.zero, cam.transform.localPosition);
     }
+
+    [Fact]
+    public void TheEnterAnswerSetsUpTheLevelAndLoadsItsSceneAndTheEndAnswerGoesBack()
+    {
+        BattleManager bm = Begin();
+        bm.InBattle = false;
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        ssGame.UICamera = new GameObject("UICamera").AddComponent<Camera>();
+        GCRetEnterBattle reply = new GCRetEnterBattle();
+        DROP_ITEM drop = new DROP_ITEM { m_ItemIndex = 1001, m_ItemCount = 2 };
+        foreach (var f in new[] { ("m_Result", (object)(byte)0), ("m_BattleLevel", (object)1u), ("m_DropItemCount", (object)(byte)1) })
+            typeof(GCRetEnterBattle).GetField(f.Item1, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(reply, f.Item2);
+        reply.getDropItem()[0] = drop;
+        GCHandler.GameResponseEnterBattle(CSMsgResult.NoError, reply);
+        Assert.True(bm.InBattle);
+        Assert.Equal(1, bm.levelID);
+        Assert.Equal(600, bm.dropGold);
+        Assert.Equal(1, bm.dropItemCount);
+        Assert.Equal(103, bm.seq2resDict[33]);
+        Assert.Equal("02_Level_grotto", bm.BattleScene);
+        EngineLoop.Frame();
+        Assert.Equal("Loading", Application.loadedLevelName);
+
+        // The end answer (after EndOfLevel) takes the game back to the menu.
+        ssGameWorld world = World();
+        EndOfLevel.AskEndBattle(false, BattleType.BATTLE_NORMAL, EndOfLevel.ReasonWin);
+        Assert.True(bm.endAsked && bm.battleWin && !bm.InBattle);
+        GCHandler.GameResponseEnterBattle(CSMsgResult.NoError, reply);
+        EngineLoop.Frame();
+        Assert.Equal("MenuScene", Application.loadedLevelName);
+    }
 }
 
 public class BattleDbvtTests
