@@ -2,8 +2,16 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-public class BattleTests
+public class BattleTests : System.IDisposable
 {
+    // A battle scene's root object queues its start-up downloads (sounds); they are let through so
+    // the next test starts with an idle resource queue.
+    public void Dispose()
+    {
+        for (int i = 0; i < 400 && ResourceManager.Instance.Progress < 1f; i++)
+            ResourceManager.Instance.Update();
+    }
+
     class Probe : SyncController
     {
         public List<string> log;
