@@ -563,6 +563,32 @@ public class BattleTests : System.IDisposable
         EngineLoop.Frame();
         Assert.Equal("MenuScene", Application.loadedLevelName);
     }
+
+    [Fact]
+    public void SkillUpgradeIsRefusedWithoutSkillPointsAndAskedWithThem()
+    {
+        Begin();
+        GameObject root = new GameObject("UI Root");
+        root.tag = "UIRoot";
+        root.AddComponent<UIRoot>();
+        PlayerProfile player = Singleton<PlayerProfile>.Instance;
+        player.m_Heroes[5] = Profile(5, 100, 10);
+        player.SelectedHeroId = 5;
+        player.m_SkillPoint = 0;
+        SkillContainer row = Resources.Load<GameObject>("SkillContainer").GetComponent<SkillContainer>();
+        row.setInfo(51, 1, 5, 1, 10, string.Empty);
+        System.Collections.Generic.Queue<Packet> queue = (System.Collections.Generic.Queue<Packet>)typeof(NetManager).GetField("mCSPacketQueue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(NetManager.GetMe());
+        int sent = queue.Count;
+        row.OnUpgrade();
+        PromptBox box = root.GetComponentInChildren<PromptBox>();
+        Assert.Equal("POPUP_SKILL_TEXT_NOT_ENOUGH_SKILLPOINTS", box.labelContain.text);
+        Assert.Equal(sent, queue.Count);
+        player.m_SkillPoint = 1;
+        row.OnUpgrade();
+        Assert.True(queue.Count == sent + 1 && queue.ToArray()[sent] is CGManipulateHero);
+        player.m_Heroes.Remove(5);
+        queue.Clear();
+    }
 }
 
 public class BattleDbvtTests
