@@ -545,8 +545,7 @@ public class UIDailyTask : PopupBase
 
         foreach (Transform tempObj in child)
         {
-            // The month-card ID 9000 and the account-bind row both end in "00", so mapping
-            // ACCOUNT_BIND_ID to 0 matches on that two-digit suffix.
+            // The account-bind row is named with ID 0, so ACCOUNT_BIND_ID is matched as 0.
             if (taskID == ACCOUNT_BIND_ID)
                 taskID = 0;
 
