@@ -589,6 +589,27 @@ public class BattleTests : System.IDisposable
         player.m_Heroes.Remove(5);
         queue.Clear();
     }
+
+    [Fact]
+    public void BloodCopyAndWorldBossRequestsAreSent()
+    {
+        Begin();
+        ssGameWorld world = World();
+        System.Collections.Generic.Queue<Packet> queue = (System.Collections.Generic.Queue<Packet>)typeof(NetManager).GetField("mCSPacketQueue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(NetManager.GetMe());
+        queue.Clear();
+        Singleton<PlayerProfile>.Instance.setBloodBattleHero(new[] { new HERO_GUID_t(), new HERO_GUID_t(), new HERO_GUID_t() }, ssGameWorld.ChoosedDifficult);
+        world.AskEnterBloodBattle();
+        world.AskEnterWorldBoss();
+        world.AskSetBloodBattleForm(new List<int> { 7, 0 });
+        world.AskEnterBlood();
+        Packet[] sent = queue.ToArray();
+        Assert.IsType<CGBloodCopyAction>(sent[0]);
+        Assert.IsType<CGAskBossInfo>(sent[1]);
+        Assert.IsType<CGSetBloodForm>(sent[2]);
+        Assert.Equal((byte)BattleType.BATTLE_BLOOD_COPY, ((CGAskEnterBattle)sent[3]).GetBattleType());
+        Assert.Equal(7u, Singleton<PlayerProfile>.Instance.getBloodBattleHero(ssGameWorld.ChoosedDifficult)[0].GetLowSection());
+        queue.Clear();
+    }
 }
 
 public class BattleDbvtTests
