@@ -188,4 +188,68 @@ public class GuideTests
         Assert.Equal(GuidePhasesTypes.eGPT_StartToAttack, mgr.FinishedPhase);
         EngineLoop.Reset();
     }
+
+    static bool Until(System.Func<bool> done, int frames)
+    {
+        for (int i = 0; i < frames; i++)
+        {
+            if (done()) return true;
+            EngineLoop.Frame();
+        }
+        return done();
+    }
+
+    /// Scene loading job: the load passes through the Loading scene (curtain up, minimum time), reaches
+    /// the scene its type maps to, then the curtain goes and the completion callback runs.
+    [Fact]
+    public void SceneLoadPassesThroughTheLoadingSceneToItsTarget()
+    {
+        EngineLoop.Reset();
+        EngineLoop.RegisterScene("Loading", typeof(LoadingSceneController));
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(2);
+        Singleton<BattleManager>.Instance.BattleScene = "Level_01";
+        bool completed = false;
+        ssSceneLoader.LoadGameScene(ESceneType.ST_WORLD_MAP, () => completed = true);
+        Assert.Equal("WorldGen", ssSceneLoader.SceneToLoad);
+        Assert.True(ssSceneLoader.IsLoading);
+        ssSceneLoader.LoadGameScene(ESceneType.ST_Tutorial);                   // ignored while loading
+        Assert.Equal("WorldGen", ssSceneLoader.SceneToLoad);
+        Assert.True(ssGame.UICamera.transform.childCount > 0);               // the curtain
+        EngineLoop.Frames(2);
+        Assert.Equal("Loading", Application.loadedLevelName);
+        Assert.True(Until(() => completed, 400));
+        Assert.Equal("WorldGen", Application.loadedLevelName);
+        Assert.False(ssSceneLoader.IsLoading);
+        Assert.Equal(0, ssGame.UICamera.transform.childCount);
+
+        ssSceneLoader.LoadGameScene(ESceneType.ST_Game);
+        Assert.Equal("Level_01", ssSceneLoader.SceneToLoad);
+        float start = Time.time;
+        Assert.True(Until(() => !ssSceneLoader.IsLoading, 600));
+        Assert.Equal("Level_01", Application.loadedLevelName);
+        Assert.True(Time.time - start >= 3f);                                 // the minimum transition time
+        EngineLoop.Reset();
+    }
+
+    /// Payment helper: a purchase stays unpaid until the store answers; only the CN build shows RMB prices.
+    [Fact]
+    public void PurchaseStaysUnpaidWithoutTheStoresAnswer()
+    {
+        EngineLoop.Reset();
+        PinotSDKHelper sdk = PinotSDKHelper.Instance;
+        Assert.Same(sdk, PinotSDKHelper.Instance);
+        sdk.InitSdk();
+        sdk.Purchase("order-1", 0.99f, "p1", "Gems");
+        Assert.Equal("order-1", sdk.GameOrderId);
+        Assert.False(sdk.PurchaseSuccess());
+        Assert.False(sdk.PurchaseFailed());
+        sdk.Purchase("order-2", 4.99f, true);                                  // no product id known for the month card
+        Assert.True(sdk.PurchaseFailed());
+        Assert.Equal(string.Empty, sdk.GetRegionPrice(0.99f, false));
+        EngineLoop.Reset();
+        PinotSDKHelper placed = new GameObject("PinotSDKHelper").AddComponent<PinotSDKHelper>();
+        Assert.Same(placed, PinotSDKHelper.Instance);                          // an object already carrying it gives it
+        EngineLoop.Reset();
+    }
 }
