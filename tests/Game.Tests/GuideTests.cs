@@ -252,4 +252,99 @@ public class GuideTests
         Assert.Same(placed, PinotSDKHelper.Instance);                          // an object already carrying it gives it
         EngineLoop.Reset();
     }
+
+    /// Energy job: ticked by the game, a hero regains one point per recover interval (shortened by the
+    /// super-VIP bonus) up to the cap of its star, then stops.
+    [Fact]
+    public void EnergyRecoversOnePointPerIntervalUpToTheStarCap()
+    {
+        EngineLoop.Reset();
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(1);
+        PlayerProfile player = Singleton<PlayerProfile>.Instance;
+        HeroProfile hero = new HeroProfile(7, 1) { energy = 98, energyRecoverSpeed = 2 };
+        player.m_Heroes[7] = hero;
+        EnergyManager energy = Singleton<EnergyManager>.Instance;
+        energy.UpdateHeroEnergy(hero);                   // first point after 2 + 1 seconds
+        EngineLoop.Frames(85);
+        Assert.Equal(98, hero.energy);
+        EngineLoop.Frames(10);
+        Assert.Equal(99, hero.energy);
+        EngineLoop.Frames(200);
+        Assert.Equal(100, hero.energy);                  // DurabilityData caps a 1-star hero at 100
+        energy.UpdateHeroEnergy(hero);                   // full: it leaves the ticking set
+
+        player.m_VIPLevel = 4;                           // super-VIP level 2: 10% faster
+        HeroProfile other = new HeroProfile(8, 1) { energy = 0, energyRecoverSpeed = 30, energyTime = 10 };
+        player.m_Heroes[8] = other;
+        energy.UpdateHeroEnergy(other);                  // first interval from energyTime: 10 * 0.9 + 1 = 10 s
+        EngineLoop.Frames(295);
+        Assert.Equal(0, other.energy);
+        EngineLoop.Frames(10);
+        Assert.Equal(1, other.energy);
+        player.m_Heroes.Clear();
+        player.m_VIPLevel = 0;
+        energy.UpdateHeroEnergy(other);
+        EngineLoop.Reset();
+    }
+
+    /// Rest rooms open by player level; the potion planner spends the add-potions first, rounds up,
+    /// falls back to one fill-potion and prices what is left in diamonds.
+    [Fact]
+    public void RestRoomsUnlockByLevelAndPotionsArePlanned()
+    {
+        EngineLoop.Reset();
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        PlayerProfile player = Singleton<PlayerProfile>.Instance;
+        EnergyManager energy = Singleton<EnergyManager>.Instance;
+        player.m_Level = 35;
+        Assert.Equal(4, energy.GetUnlockRoomCount());
+        Assert.False(energy.IsLockRestRoom(3));
+        Assert.True(energy.IsLockRestRoom(4));
+        Assert.Equal(50, energy.GetLockCondition(5));
+        Assert.Equal(100, energy.GetLockCondition(6));
+
+        HeroProfile hero = new HeroProfile(9, 1) { energy = 35, energyMax = 100 };
+        Dictionary<int, int> add = new Dictionary<int, int> { { 2530, 2 }, { 2531, 2 } };
+        Dictionary<int, int> full = new Dictionary<int, int> { { 2535, 1 } };
+        int left;
+        Dictionary<int, int> need = energy.GetNeedItemsFromLeftItems(hero, ref add, ref full, out left);
+        Assert.Equal(2, need[2530]);                     // 20, then 45 more at 30 each: 2 (rounded up)
+        Assert.Equal(2, need[2531]);
+        Assert.Equal(0, left);
+        Assert.Equal(0, add[2530] + add[2531]);
+        need = energy.GetNeedItemsFromLeftItems(hero, ref add, ref full, out left);
+        Assert.Equal(1, need[2535]);                     // only the fill potion is left
+        need = energy.GetNeedItemsFromLeftItems(hero, ref add, ref full, out left);
+        Assert.Empty(need);
+        Assert.Equal(65, left);
+        Assert.Equal(33, energy.GetDiamondBuyEnergy(left)); // 65 * 50 / 100 + 1
+        player.m_Level = 1;
+        EngineLoop.Reset();
+    }
+
+    /// Hundred tower: the VIP right opens auto-pass from a floor trailing yesterday's best.
+    [Fact]
+    public void TowerAutoPassFloorFollowsYesterdaysBest()
+    {
+        EngineLoop.Reset();
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        PlayerProfile player = Singleton<PlayerProfile>.Instance;
+        HundredTowerManager tower = Singleton<HundredTowerManager>.Instance;
+        FieldInfo last = typeof(GCTowerInfo).GetField("m_LastLevel", BindingFlags.NonPublic | BindingFlags.Instance);
+        int[,] cases = { { 60, 42 }, { 50, 33 }, { 30, 15 }, { 22, 11 }, { 14, 4 }, { 13, 0 }, { 0, 0 } };
+        for (int i = 0; i < cases.GetLength(0); i++)
+        {
+            last.SetValue(player.TowerInfo, (uint)cases[i, 0]);
+            Assert.Equal(cases[i, 1], tower.CalcAutoPassFloor());
+        }
+        last.SetValue(player.TowerInfo, 60u);
+        Assert.Equal(0, tower.GetAutoPassFloor());       // VIP 0 has no auto-pass
+        Assert.Equal(4, tower.GetAutoPassFloorVIPLevel());
+        player.m_VIPLevel = 4;
+        Assert.Equal(42, tower.GetAutoPassFloor());
+        player.m_VIPLevel = 0;
+        last.SetValue(player.TowerInfo, 0u);
+        EngineLoop.Reset();
+    }
 }
