@@ -28,6 +28,7 @@ static class Program
     static void RegisterScenes()
     {
         EngineLoop.RegisterScene("Loading", typeof(LoadingSceneController));
+        EngineLoop.RegisterScene("MenuScene", typeof(UIMainMenu));
     }
 
     /// Paths may hold spaces ("UI Root/..."): tap takes the rest of the line, send all but the last word.
