@@ -27,6 +27,7 @@ static class Program
     /// The scenes' root classes (what each scene file would hold), one line per scene.
     static void RegisterScenes()
     {
+        EngineLoop.RegisterScene("Loading", typeof(LoadingSceneController));
         EngineLoop.RegisterScene("MenuScene", typeof(UIMainMenu));
         BattleScenes.Register();
     }
