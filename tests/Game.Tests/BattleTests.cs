@@ -554,6 +554,8 @@ public class BattleTests : System.IDisposable
         Assert.Equal("02_Level_grotto", bm.BattleScene);
         EngineLoop.Frame();
         Assert.Equal("Loading", Application.loadedLevelName);
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        ssSceneLoader.OnLoadingComplete();
 
         // The end answer (after EndOfLevel) takes the game back to the menu.
         ssGameWorld world = World();
