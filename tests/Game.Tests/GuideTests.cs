@@ -347,4 +347,86 @@ public class GuideTests
         last.SetValue(player.TowerInfo, 0u);
         EngineLoop.Reset();
     }
+
+    /// World-map movie popup: right after entering the world map it auto-plays the first tab and keeps
+    /// the guide step; closing it starts the phase that chooses the first tile.
+    [Fact]
+    public void MapMoviePlaysItsFirstTabAndClosingStartsTheNextPhase()
+    {
+        EngineLoop.Reset();
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(2);
+        Singleton<PlayerProfile>.Instance.forceSetGuideStep((uint)GuidePhasesTypes.eGPT_EnterWorldMap);
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_MapGuideMovie);
+        UIMapGuideMovie movie = (UIMapGuideMovie)Singleton<PopupManager>.Instance.getCurrentPopup();
+        movie.animPrefabPaths = new[] { "Overview", "Occupy", "Gather", "Fight", "Move", "FinalBattle" };
+        movie.uiToggles = new UIToggle[6];
+        for (int i = 0; i < 6; i++)
+            movie.uiToggles[i] = new GameObject("Tab" + i).AddComponent<UIToggle>();
+        EngineLoop.Frames(2);
+        GameObject played = movie.objMovieContainer.transform.GetChild(0).gameObject;
+        Assert.StartsWith("Overview", played.name);
+        Assert.True(played.activeSelf);
+        Assert.Equal((uint)GuidePhasesTypes.eGPT_EnterWorldMap, Singleton<PlayerProfile>.Instance.getGuideStep());
+
+        movie.uiToggles[0].value = false;
+        movie.uiToggles[2].value = true;
+        movie.OnToggleChanged();
+        Assert.False(played.activeSelf);                         // switching tabs stops the movie
+        movie.OnPlayClick();
+        EngineLoop.Frames(2);
+        Assert.StartsWith("Gather", movie.objMovieContainer.transform.GetChild(movie.objMovieContainer.transform.childCount - 1).name);
+
+        movie.OnCLoseClick();
+        EngineLoop.Frames(1);
+        Assert.Null(Singleton<PopupManager>.Instance.getCurrentPopup());
+        Assert.Equal(GuidePhasesTypes.eGPT_ChooseTileFirstTime.ToString(), ssGuideMgr.Instance.getCurrentPhase().name);
+        Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
+        EngineLoop.Reset();
+    }
+
+    /// New-feature dot: it points at the first feature not yet opened, and the opened flags persist
+    /// in Config/FunctionGUide.bytes.
+    [Fact]
+    public void FeatureDotFlagsPersistAcrossSessions()
+    {
+        EngineLoop.Reset();
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        Singleton<PlayerProfile>.Instance.forceSetGuideStep(PlayerProfile.GUIDE_FINISHED_STEP);
+        string file = System.IO.Path.Combine(Application.persistentDataPath, "Config/FunctionGUide.bytes");
+        if (System.IO.File.Exists(file))
+            System.IO.File.Delete(file);
+        System.Func<FunctionGuide> make = () =>
+        {
+            GameObject go = new GameObject("FunctionGuide");
+            FunctionGuide guide = go.AddComponent<FunctionGuide>();
+            guide.hintObj = new GameObject("Hint");
+            guide.relateObj = new GameObject[10];
+            for (int i = 0; i < 10; i++)
+                guide.relateObj[i] = new GameObject("Feature" + i);
+            return guide;
+        };
+        FunctionGuide first = make();
+        EngineLoop.Frames(2);
+        Assert.True(first.hintObj.activeSelf);
+        FunctionGuide.SetClick(EFucGuideType.DUNGEON);
+        FunctionGuide.SetClick(EFucGuideType.ENHANCE);
+        first.relateObj[(int)EFucGuideType.HUNDREDTOWER].SetActive(false);
+        first.relateObj[(int)EFucGuideType.ARENA].SetActive(false);
+        first.relateObj[(int)EFucGuideType.PUTON_CLOTH].SetActive(false);
+        EngineLoop.Frames(1);
+        Assert.True(first.hintObj.activeSelf);                    // GODARM is next
+        FunctionGuide.SetClick(EFucGuideType.GODARM);
+        Object.Destroy(first.gameObject);
+        EngineLoop.Frames(1);
+        Assert.Equal("1|1|0|0|0|1|0|0|0|0", System.Text.Encoding.UTF8.GetString(Utility.ReadFile("Config", "FunctionGUide.bytes")));
+
+        FunctionGuide second = make();
+        for (int i = 0; i < 10; i++)
+            second.relateObj[i].SetActive(i == 0 || i == 1 || i == 5);
+        EngineLoop.Frames(2);
+        Assert.False(second.hintObj.activeSelf);                  // all the visible ones were opened
+        Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
+        EngineLoop.Reset();
+    }
 }
