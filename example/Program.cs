@@ -29,6 +29,7 @@ static class Program
     {
         EngineLoop.RegisterScene("Loading", typeof(LoadingSceneController));
         EngineLoop.RegisterScene("MenuScene", typeof(UIMainMenu));
+        BattleScenes.Register();
     }
 
     /// Paths may hold spaces ("UI Root/..."): tap takes the rest of the line, send all but the last word.
