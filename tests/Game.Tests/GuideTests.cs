@@ -206,6 +206,7 @@ public class GuideTests
     {
         EngineLoop.Reset();
         EngineLoop.RegisterScene("Loading", typeof(LoadingSceneController));
+        typeof(ssSceneLoader).GetField("bLoading", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         new GameObject("GameWorld").AddComponent<ssGame>();
         EngineLoop.Frames(2);
         Singleton<BattleManager>.Instance.BattleScene = "Level_01";
