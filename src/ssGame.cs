@@ -52,11 +52,16 @@ public class ssGame : MonoBehaviour
         ProfileHelper.Instance.LoadTables();
         foreach (RESINFO.ServerStatusListData server in ProfileHelper.Instance.getServerStatusList())
             m_ServerStatusList[(uint)server.iID] = server;
+        NetManager.GetMe();
+        GameProcedure.InitStaticMemeber();
+        GameProcedure.SetActiveProc(GameProcedure.s_pProcLogIn, false);
+        new GameObject("ViewSplash").AddComponent<ViewSplash>();
     }
 
     void Update()
     {
         ResourceManager.Instance.Update();
+        GameProcedure.TickActive();
     }
 
     /// <summary>The server-list row of a server id, null when there is none.</summary>
@@ -88,6 +93,17 @@ public class ssGame : MonoBehaviour
     public void returnToCastle()
     {
         Application.LoadLevel("MenuScene");
+    }
+
+    /// <summary>The login server refused the client's version: tell the player to update and drop the connection.</summary>
+    public void OnVersionChange()
+    {
+        if (ViewSplash.Instance != null)
+        {
+            ViewSplash.Instance.ShowMessageBox(Localization.Get("UI_CLIENT_VERSION_WRONG"), 2.0f, true);
+        }
+        NetManager.GetMe().Close();
+        GameProcedure.s_pProcLogIn.SetStatus(CGamePro_Login.PLAYER_LOGIN_STATUS.LOGIN_SELECT_SERVER);
     }
 
     void OnDestroy()
