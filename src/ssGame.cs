@@ -12,6 +12,8 @@ public class ssGame : MonoBehaviour
     /// <summary>The camera of the UI root.</summary>
     public static Camera UICamera;
 
+    private bool buttonSfxLoaded;
+
     /// <summary>The servers of the server-list table, by id.</summary>
     public Dictionary<uint, RESINFO.ServerStatusListData> m_ServerStatusList = new Dictionary<uint, RESINFO.ServerStatusListData>();
 
@@ -62,6 +64,13 @@ public class ssGame : MonoBehaviour
     {
         ResourceManager.Instance.Update();
         GameProcedure.TickActive();
+        ssAudioManager.Instance.Update();
+        // The button sounds load once the main menu is first reached.
+        if (!buttonSfxLoaded && Application.loadedLevelName == "MenuScene")
+        {
+            buttonSfxLoaded = true;
+            ssAudioManager.Instance.LoadSoundEffect();
+        }
     }
 
     /// <summary>The server-list row of a server id, null when there is none.</summary>

@@ -4,6 +4,9 @@ using System.Net.Sockets;
 /// <summary>Small shared helpers.</summary>
 public static class ssUtil
 {
+	/// <summary>The origin, shared so callers need not build a new zero vector.</summary>
+	public static readonly UnityEngine.Vector3 ZeroVect = UnityEngine.Vector3.zero;
+
 	/// <summary>The identity rotation (pooled objects are reset to it).</summary>
 	public static readonly UnityEngine.Quaternion IdentityQuat = UnityEngine.Quaternion.identity;
 
