@@ -41,17 +41,15 @@ public class NetTests : IDisposable
         return false;
     }
 
-    // Picks the server row the login connects to, as UIServerList does.
+    // Points server 1 of the list at the given port and picks it in the server list the start opened.
     static void ChooseServer(int port)
     {
-        RESINFO.ServerStatusListData row = new RESINFO.ServerStatusListData();
-        System.Text.Encoding.ASCII.GetBytes("127.0.0.1").CopyTo(row.szServerIp, 0);
-        row.iServerPort = port;
-        ssGame.Instance.m_ServerStatusList[1] = row;
-        VariableSystem.CurServerID = 1;
+        ssGame.Instance.m_ServerStatusList[1].iServerPort = port;
         VariableSystem.str_account_name = "tester";
         VariableSystem.str_password = "secret";
-        GameProcedure.s_pProcLogIn.ConnectToLoginServer();
+        UIServerList list = (UIServerList)Singleton<PopupManager>.Instance.getCurrentPopup();
+        list.serverListItemClicked(list.GetComponentsInChildren<ServerListItem>(true).First(i => i.ServerID == 1));
+        Assert.Equal(1u, VariableSystem.CurServerID);
     }
 
     StandInServer StartServer(string replies)
