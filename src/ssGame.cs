@@ -12,6 +12,9 @@ public class ssGame : MonoBehaviour
     /// <summary>The camera of the UI root.</summary>
     public static Camera UICamera;
 
+    /// <summary>The battle scene's world, while a battle scene is loaded (ssGameWorld sets it).</summary>
+    public ssGameWorld GameWorld;
+
     private bool buttonSfxLoaded;
 
     /// <summary>The servers of the server-list table, by id.</summary>
@@ -54,6 +57,7 @@ public class ssGame : MonoBehaviour
         ProfileHelper.Instance.LoadTables();
         foreach (RESINFO.ServerStatusListData server in ProfileHelper.Instance.getServerStatusList())
             m_ServerStatusList[(uint)server.iID] = server;
+        ssGuideMgr.Create();
         NetManager.GetMe();
         GameProcedure.InitStaticMemeber();
         GameProcedure.SetActiveProc(GameProcedure.s_pProcLogIn, false);
@@ -65,12 +69,18 @@ public class ssGame : MonoBehaviour
         ResourceManager.Instance.Update();
         GameProcedure.TickActive();
         ssAudioManager.Instance.Update();
+        Singleton<EnergyManager>.Instance.Update();
+        Singleton<GuildManager>.Instance.Update();
+        // The guild boss reminders pop on the main menu only.
+        if (GameObject.Find("MainMenuArt") != null)
+            Singleton<GuildBossReminderManager>.Instance.Update();
         // The button sounds load once the main menu is first reached.
         if (!buttonSfxLoaded && Application.loadedLevelName == "MenuScene")
         {
             buttonSfxLoaded = true;
             ssAudioManager.Instance.LoadSoundEffect();
         }
+        FrameUtil.Update();
     }
 
     /// <summary>The server-list row of a server id, null when there is none.</summary>

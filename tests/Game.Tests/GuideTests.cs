@@ -120,4 +120,231 @@ public class GuideTests
         EngineLoop.Reset();
         ResetAudio();
     }
+    static GuideStep AddStep(GuidePhase phase, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = phase.transform;
+        GuideStep step = go.AddComponent<GuideStep>();
+        step.stepTexts = new string[0];
+        step.stepAudios = new AudioClip[0];
+        return step;
+    }
+
+    /// Tutorial job: a phase plays its steps (callbacks by phase name and step, texts moved on by taps
+    /// on the mask, a hint tap forwarded to the real widget), then its checkpoint is saved as the guide
+    /// step and the phase it names next starts.
+    [Fact]
+    public void PhasePlaysItsStepsSavesItsCheckpointAndChainsTheNext()
+    {
+        EngineLoop.Reset();
+        Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(2);
+        ssGuideMgr mgr = ssGuideMgr.Instance;
+        GameObject button = new GameObject("Button");
+        int buttonClicks = 0;
+        UIEventListener.Get(button).onClick = go => buttonClicks++;
+        List<string> ran = new List<string>();
+        string phaseName = GuidePhasesTypes.eGPT_StartToAttack.ToString();
+        mgr.registerStepCallback(ssGuideMgr.DelegateType.eDT_SpecialEvent, phaseName, 0, () => ran.Add("special 0"));
+        mgr.registerStepCallback(ssGuideMgr.DelegateType.eDT_ShowHint, phaseName, 1, () => ran.Add("hint 1"));
+        mgr.registerStepCallback(ssGuideMgr.DelegateType.eDT_ClickHint, phaseName, 1, () => ran.Add("click 1"));
+        mgr.registerStepCallback(ssGuideMgr.DelegateType.eDT_SpecialEvent, "eGPT_StartToMovePlayer", 0, () => ran.Add("other phase"));
+        mgr.registerStepCallback(ssGuideMgr.DelegateType.eDT_SpecialEvent, phaseName, 2, () => ran.Add("unregistered"));
+        mgr.unregisterStepCallback(ssGuideMgr.DelegateType.eDT_SpecialEvent, phaseName, 2);
+
+        mgr.TriggerGuidePhase(GuidePhasesTypes.eGPT_StartToAttack);
+        GuidePhase phase = mgr.getCurrentPhase();
+        GuideStep s0 = AddStep(phase, "s0"), s1 = AddStep(phase, "s1"), s2 = AddStep(phase, "s2");
+        s0.isSpecialEvent = true;
+        s0.stepTexts = new[] { "first", "second" };
+        s0.clickObjPath = "/Button";
+        s2.isSpecialEvent = true;
+        phase.stepPrefabs = new[] { s0, s1, s2 };
+        phase.checkPoint = true;
+        phase.nextPhaseBranchStr = GuidePhaseBranchTypes.eGPBT_ComboAttack.ToString();
+
+        EngineLoop.Frames(2);
+        Assert.Equal(new[] { "special 0" }, ran);
+        Assert.Equal("first", mgr.labelText.text);
+        Assert.True(mgr.objTextMore.activeSelf);
+        mgr.spriteBgMask.gameObject.SendMessage("OnClick");
+        Assert.Equal("second", mgr.labelText.text);
+        mgr.spriteBgMask.gameObject.SendMessage("OnClick");
+        Assert.False(mgr.objTextBox.activeSelf);
+        Assert.True(mgr.objHintCircle.activeSelf);        // the hint sits over the target
+        Assert.Equal(0, buttonClicks);
+        mgr.objHintCircle.SendMessage("OnClick");
+        EngineLoop.Frames(2);
+        Assert.Equal(1, buttonClicks);                     // the tap reached the real widget
+        Assert.Equal(1, phase.StepIndex);
+        Assert.Equal(new[] { "special 0", "hint 1" }, ran);
+        mgr.objHintCircle.SendMessage("OnClick");
+        EngineLoop.Frames(4);
+        Assert.Equal(new[] { "special 0", "hint 1", "click 1" }, ran);
+        Assert.Equal(GuidePhaseBranchTypes.eGPBT_ComboAttack.ToString(), mgr.getCurrentPhase().name);
+        // the save went out as CGManipulatePlayer type 16; the reply mirrors it in the profile
+        mgr.saveCheckPointCallback(CSMsgResult.NoError, null);
+        Assert.Equal(GuidePhasesTypes.eGPT_StartToAttack, mgr.FinishedPhase);
+        EngineLoop.Reset();
+    }
+
+    static bool Until(System.Func<bool> done, int frames)
+    {
+        for (int i = 0; i < frames; i++)
+        {
+            if (done()) return true;
+            EngineLoop.Frame();
+        }
+        return done();
+    }
+
+    /// Scene loading job: the load passes through the Loading scene (curtain up, minimum time), reaches
+    /// the scene its type maps to, then the curtain goes and the completion callback runs.
+    [Fact]
+    public void SceneLoadPassesThroughTheLoadingSceneToItsTarget()
+    {
+        EngineLoop.Reset();
+        EngineLoop.RegisterScene("Loading", typeof(LoadingSceneController));
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(2);
+        Singleton<BattleManager>.Instance.BattleScene = "Level_01";
+        bool completed = false;
+        ssSceneLoader.LoadGameScene(ESceneType.ST_WORLD_MAP, () => completed = true);
+        Assert.Equal("WorldGen", ssSceneLoader.SceneToLoad);
+        Assert.True(ssSceneLoader.IsLoading);
+        ssSceneLoader.LoadGameScene(ESceneType.ST_Tutorial);                   // ignored while loading
+        Assert.Equal("WorldGen", ssSceneLoader.SceneToLoad);
+        Assert.True(ssGame.UICamera.transform.childCount > 0);               // the curtain
+        EngineLoop.Frames(2);
+        Assert.Equal("Loading", Application.loadedLevelName);
+        Assert.True(Until(() => completed, 400));
+        Assert.Equal("WorldGen", Application.loadedLevelName);
+        Assert.False(ssSceneLoader.IsLoading);
+        Assert.Equal(0, ssGame.UICamera.transform.childCount);
+
+        ssSceneLoader.LoadGameScene(ESceneType.ST_Game);
+        Assert.Equal("Level_01", ssSceneLoader.SceneToLoad);
+        float start = Time.time;
+        Assert.True(Until(() => !ssSceneLoader.IsLoading, 600));
+        Assert.Equal("Level_01", Application.loadedLevelName);
+        Assert.True(Time.time - start >= 3f);                                 // the minimum transition time
+        EngineLoop.Reset();
+    }
+
+    /// Payment helper: a purchase stays unpaid until the store answers; only the CN build shows RMB prices.
+    [Fact]
+    public void PurchaseStaysUnpaidWithoutTheStoresAnswer()
+    {
+        EngineLoop.Reset();
+        PinotSDKHelper sdk = PinotSDKHelper.Instance;
+        Assert.Same(sdk, PinotSDKHelper.Instance);
+        sdk.InitSdk();
+        sdk.Purchase("order-1", 0.99f, "p1", "Gems");
+        Assert.Equal("order-1", sdk.GameOrderId);
+        Assert.False(sdk.PurchaseSuccess());
+        Assert.False(sdk.PurchaseFailed());
+        sdk.Purchase("order-2", 4.99f, true);                                  // no product id known for the month card
+        Assert.True(sdk.PurchaseFailed());
+        Assert.Equal(string.Empty, sdk.GetRegionPrice(0.99f, false));
+        EngineLoop.Reset();
+        PinotSDKHelper placed = new GameObject("PinotSDKHelper").AddComponent<PinotSDKHelper>();
+        Assert.Same(placed, PinotSDKHelper.Instance);                          // an object already carrying it gives it
+        EngineLoop.Reset();
+    }
+
+    /// Energy job: ticked by the game, a hero regains one point per recover interval (shortened by the
+    /// super-VIP bonus) up to the cap of its star, then stops.
+    [Fact]
+    public void EnergyRecoversOnePointPerIntervalUpToTheStarCap()
+    {
+        EngineLoop.Reset();
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(1);
+        PlayerProfile player = Singleton<PlayerProfile>.Instance;
+        HeroProfile hero = new HeroProfile(7, 1) { energy = 98, energyRecoverSpeed = 2 };
+        player.m_Heroes[7] = hero;
+        EnergyManager energy = Singleton<EnergyManager>.Instance;
+        energy.UpdateHeroEnergy(hero);                   // first point after 2 + 1 seconds
+        EngineLoop.Frames(85);
+        Assert.Equal(98, hero.energy);
+        EngineLoop.Frames(10);
+        Assert.Equal(99, hero.energy);
+        EngineLoop.Frames(200);
+        Assert.Equal(100, hero.energy);                  // DurabilityData caps a 1-star hero at 100
+        energy.UpdateHeroEnergy(hero);                   // full: it leaves the ticking set
+
+        player.m_VIPLevel = 4;                           // super-VIP level 2: 10% faster
+        HeroProfile other = new HeroProfile(8, 1) { energy = 0, energyRecoverSpeed = 30, energyTime = 10 };
+        player.m_Heroes[8] = other;
+        energy.UpdateHeroEnergy(other);                  // first interval from energyTime: 10 * 0.9 + 1 = 10 s
+        EngineLoop.Frames(295);
+        Assert.Equal(0, other.energy);
+        EngineLoop.Frames(10);
+        Assert.Equal(1, other.energy);
+        player.m_Heroes.Clear();
+        player.m_VIPLevel = 0;
+        energy.UpdateHeroEnergy(other);
+        EngineLoop.Reset();
+    }
+
+    /// Rest rooms open by player level; the potion planner spends the add-potions first, rounds up,
+    /// falls back to one fill-potion and prices what is left in diamonds.
+    [Fact]
+    public void RestRoomsUnlockByLevelAndPotionsArePlanned()
+    {
+        EngineLoop.Reset();
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        PlayerProfile player = Singleton<PlayerProfile>.Instance;
+        EnergyManager energy = Singleton<EnergyManager>.Instance;
+        player.m_Level = 35;
+        Assert.Equal(4, energy.GetUnlockRoomCount());
+        Assert.False(energy.IsLockRestRoom(3));
+        Assert.True(energy.IsLockRestRoom(4));
+        Assert.Equal(50, energy.GetLockCondition(5));
+        Assert.Equal(100, energy.GetLockCondition(6));
+
+        HeroProfile hero = new HeroProfile(9, 1) { energy = 35, energyMax = 100 };
+        Dictionary<int, int> add = new Dictionary<int, int> { { 2530, 2 }, { 2531, 2 } };
+        Dictionary<int, int> full = new Dictionary<int, int> { { 2535, 1 } };
+        int left;
+        Dictionary<int, int> need = energy.GetNeedItemsFromLeftItems(hero, ref add, ref full, out left);
+        Assert.Equal(2, need[2530]);                     // 20, then 45 more at 30 each: 2 (rounded up)
+        Assert.Equal(2, need[2531]);
+        Assert.Equal(0, left);
+        Assert.Equal(0, add[2530] + add[2531]);
+        need = energy.GetNeedItemsFromLeftItems(hero, ref add, ref full, out left);
+        Assert.Equal(1, need[2535]);                     // only the fill potion is left
+        need = energy.GetNeedItemsFromLeftItems(hero, ref add, ref full, out left);
+        Assert.Empty(need);
+        Assert.Equal(65, left);
+        Assert.Equal(33, energy.GetDiamondBuyEnergy(left)); // 65 * 50 / 100 + 1
+        player.m_Level = 1;
+        EngineLoop.Reset();
+    }
+
+    /// Hundred tower: the VIP right opens auto-pass from a floor trailing yesterday's best.
+    [Fact]
+    public void TowerAutoPassFloorFollowsYesterdaysBest()
+    {
+        EngineLoop.Reset();
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        PlayerProfile player = Singleton<PlayerProfile>.Instance;
+        HundredTowerManager tower = Singleton<HundredTowerManager>.Instance;
+        FieldInfo last = typeof(GCTowerInfo).GetField("m_LastLevel", BindingFlags.NonPublic | BindingFlags.Instance);
+        int[,] cases = { { 60, 42 }, { 50, 33 }, { 30, 15 }, { 22, 11 }, { 14, 4 }, { 13, 0 }, { 0, 0 } };
+        for (int i = 0; i < cases.GetLength(0); i++)
+        {
+            last.SetValue(player.TowerInfo, (uint)cases[i, 0]);
+            Assert.Equal(cases[i, 1], tower.CalcAutoPassFloor());
+        }
+        last.SetValue(player.TowerInfo, 60u);
+        Assert.Equal(0, tower.GetAutoPassFloor());       // VIP 0 has no auto-pass
+        Assert.Equal(4, tower.GetAutoPassFloorVIPLevel());
+        player.m_VIPLevel = 4;
+        Assert.Equal(42, tower.GetAutoPassFloor());
+        player.m_VIPLevel = 0;
+        last.SetValue(player.TowerInfo, 0u);
+        EngineLoop.Reset();
+    }
 }

@@ -44,7 +44,11 @@ public class NetTests : IDisposable
     // Points server 1 of the list at the given port and picks it in the server list the start opened.
     static void ChooseServer(int port)
     {
-        ssGame.Instance.m_ServerStatusList[1].iServerPort = port;
+        RESINFO.ServerStatusListData row = new RESINFO.ServerStatusListData();
+        System.Text.Encoding.ASCII.GetBytes("127.0.0.1").CopyTo(row.szServerIp, 0);
+        row.iID = 1;
+        row.iServerPort = port;
+        ssGame.Instance.m_ServerStatusList[1] = row;
         VariableSystem.str_account_name = "tester";
         VariableSystem.str_password = "secret";
         UIServerList list = (UIServerList)Singleton<PopupManager>.Instance.getCurrentPopup();
