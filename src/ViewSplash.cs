@@ -38,6 +38,13 @@ public class ViewSplash : MonoBehaviour
 		{
 			Instance = null;
 		}
+		// The server list belongs to the login view: it goes when the view goes (the game's scene loads).
+		PopupManager popups = Singleton<PopupManager>.Instance;
+		if (popups.doesPopupExist (PopupTypes.ePT_ServerList))
+		{
+			popups.ClosePopupTo (PopupTypes.ePT_ServerList);
+			popups.CloseCurrentPopup ();
+		}
 	}
 
 	/// <summary>Shows a message for duration seconds; bKeep keeps it until the next message.</summary>

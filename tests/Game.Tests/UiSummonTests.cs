@@ -562,6 +562,7 @@ public class UiSummonTests : IDisposable
         Assert.True(confirmed);
         Assert.Equal(20u, VariableSystem.CurServerID);
         EngineLoop.Frames(1);
-        Assert.Null(Current<UIServerList>());
+        // The picked list is closed (the start's own list, opened by the login view, stays below it).
+        Assert.NotSame(list, Current<UIServerList>());
     }
 }
