@@ -27,8 +27,10 @@ static class Program
     /// The scenes' root classes (what each scene file would hold), one line per scene.
     static void RegisterScenes()
     {
+        EngineLoop.RegisterScene("Loading", typeof(LoadingSceneController));
         EngineLoop.RegisterScene("MenuScene", typeof(UIMainMenu));
         EngineLoop.RegisterScene("WorldGen", typeof(WorldGenScene));
+        BattleScenes.Register();
     }
 
     /// Paths may hold spaces ("UI Root/..."): tap takes the rest of the line, send all but the last word.

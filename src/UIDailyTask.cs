@@ -487,7 +487,8 @@ public class UIDailyTask : PopupBase
                 continue;
 
             RESINFO.DailyTaskData tempData = Singleton<ProfileHelper>.Instance.GetDailyTask(i);
-            if (tempData == null)
+            // A type without a task has no row or a blank one (iID 0), as RefreshDailyTask reads it.
+            if (tempData == null || tempData.iID <= 0)
                 continue;
 
             if ((VIP_RIGHT_COND)tempData.iOpenConditionID == VIP_RIGHT_COND.VIP_RIGHT_COND_LEVEL)
@@ -544,8 +545,7 @@ public class UIDailyTask : PopupBase
 
         foreach (Transform tempObj in child)
         {
-            // The month-card ID 9000 and the account-bind row both end in "00", so mapping
-            // ACCOUNT_BIND_ID to 0 matches on that two-digit suffix.
+            // The account-bind row is named with ID 0, so ACCOUNT_BIND_ID is matched as 0.
             if (taskID == ACCOUNT_BIND_ID)
                 taskID = 0;
 

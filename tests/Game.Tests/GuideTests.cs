@@ -188,4 +188,246 @@ public class GuideTests
         Assert.Equal(GuidePhasesTypes.eGPT_StartToAttack, mgr.FinishedPhase);
         EngineLoop.Reset();
     }
+
+    static bool Until(System.Func<bool> done, int frames)
+    {
+        for (int i = 0; i < frames; i++)
+        {
+            if (done()) return true;
+            EngineLoop.Frame();
+        }
+        return done();
+    }
+
+    /// Scene loading job: the load passes through the Loading scene (curtain up, minimum time), reaches
+    /// the scene its type maps to, then the curtain goes and the completion callback runs.
+    [Fact]
+    public void SceneLoadPassesThroughTheLoadingSceneToItsTarget()
+    {
+        EngineLoop.Reset();
+        EngineLoop.RegisterScene("Loading", typeof(LoadingSceneController));
+        typeof(ssSceneLoader).GetField("bLoading", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(2);
+        Singleton<BattleManager>.Instance.BattleScene = "Level_01";
+        bool completed = false;
+        ssSceneLoader.LoadGameScene(ESceneType.ST_WORLD_MAP, () => completed = true);
+        Assert.Equal("WorldGen", ssSceneLoader.SceneToLoad);
+        Assert.True(ssSceneLoader.IsLoading);
+        ssSceneLoader.LoadGameScene(ESceneType.ST_Tutorial);                   // ignored while loading
+        Assert.Equal("WorldGen", ssSceneLoader.SceneToLoad);
+        Assert.True(ssGame.UICamera.transform.childCount > 0);               // the curtain
+        EngineLoop.Frames(2);
+        Assert.Equal("Loading", Application.loadedLevelName);
+        Assert.True(Until(() => completed, 400));
+        Assert.Equal("WorldGen", Application.loadedLevelName);
+        Assert.False(ssSceneLoader.IsLoading);
+        Assert.Equal(0, ssGame.UICamera.transform.childCount);
+
+        ssSceneLoader.LoadGameScene(ESceneType.ST_Game);
+        Assert.Equal("Level_01", ssSceneLoader.SceneToLoad);
+        float start = Time.time;
+        Assert.True(Until(() => !ssSceneLoader.IsLoading, 600));
+        Assert.Equal("Level_01", Application.loadedLevelName);
+        Assert.True(Time.time - start >= 3f);                                 // the minimum transition time
+        EngineLoop.Reset();
+    }
+
+    /// Payment helper: a purchase stays unpaid until the store answers; only the CN build shows RMB prices.
+    [Fact]
+    public void PurchaseStaysUnpaidWithoutTheStoresAnswer()
+    {
+        EngineLoop.Reset();
+        PinotSDKHelper sdk = PinotSDKHelper.Instance;
+        Assert.Same(sdk, PinotSDKHelper.Instance);
+        sdk.InitSdk();
+        sdk.Purchase("order-1", 0.99f, "p1", "Gems");
+        Assert.Equal("order-1", sdk.GameOrderId);
+        Assert.False(sdk.PurchaseSuccess());
+        Assert.False(sdk.PurchaseFailed());
+        sdk.Purchase("order-2", 4.99f, true);                                  // no product id known for the month card
+        Assert.True(sdk.PurchaseFailed());
+        Assert.Equal(string.Empty, sdk.GetRegionPrice(0.99f, false));
+        EngineLoop.Reset();
+        PinotSDKHelper placed = new GameObject("PinotSDKHelper").AddComponent<PinotSDKHelper>();
+        Assert.Same(placed, PinotSDKHelper.Instance);                          // an object already carrying it gives it
+        EngineLoop.Reset();
+    }
+
+    /// Energy job: ticked by the game, a hero regains one point per recover interval (shortened by the
+    /// super-VIP bonus) up to the cap of its star, then stops.
+    [Fact]
+    public void EnergyRecoversOnePointPerIntervalUpToTheStarCap()
+    {
+        EngineLoop.Reset();
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(1);
+        PlayerProfile player = Singleton<PlayerProfile>.Instance;
+        HeroProfile hero = new HeroProfile(7, 1) { energy = 98, energyRecoverSpeed = 2 };
+        player.m_Heroes[7] = hero;
+        EnergyManager energy = Singleton<EnergyManager>.Instance;
+        energy.UpdateHeroEnergy(hero);                   // first point after 2 + 1 seconds
+        EngineLoop.Frames(85);
+        Assert.Equal(98, hero.energy);
+        EngineLoop.Frames(10);
+        Assert.Equal(99, hero.energy);
+        EngineLoop.Frames(200);
+        Assert.Equal(100, hero.energy);                  // DurabilityData caps a 1-star hero at 100
+        energy.UpdateHeroEnergy(hero);                   // full: it leaves the ticking set
+
+        player.m_VIPLevel = 4;                           // super-VIP level 2: 10% faster
+        HeroProfile other = new HeroProfile(8, 1) { energy = 0, energyRecoverSpeed = 30, energyTime = 10 };
+        player.m_Heroes[8] = other;
+        energy.UpdateHeroEnergy(other);                  // first interval from energyTime: 10 * 0.9 + 1 = 10 s
+        EngineLoop.Frames(295);
+        Assert.Equal(0, other.energy);
+        EngineLoop.Frames(10);
+        Assert.Equal(1, other.energy);
+        player.m_Heroes.Clear();
+        player.m_VIPLevel = 0;
+        energy.UpdateHeroEnergy(other);
+        EngineLoop.Reset();
+    }
+
+    /// Rest rooms open by player level; the potion planner spends the add-potions first, rounds up,
+    /// falls back to one fill-potion and prices what is left in diamonds.
+    [Fact]
+    public void RestRoomsUnlockByLevelAndPotionsArePlanned()
+    {
+        EngineLoop.Reset();
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        PlayerProfile player = Singleton<PlayerProfile>.Instance;
+        EnergyManager energy = Singleton<EnergyManager>.Instance;
+        player.m_Level = 35;
+        Assert.Equal(4, energy.GetUnlockRoomCount());
+        Assert.False(energy.IsLockRestRoom(3));
+        Assert.True(energy.IsLockRestRoom(4));
+        Assert.Equal(50, energy.GetLockCondition(5));
+        Assert.Equal(100, energy.GetLockCondition(6));
+
+        HeroProfile hero = new HeroProfile(9, 1) { energy = 35, energyMax = 100 };
+        Dictionary<int, int> add = new Dictionary<int, int> { { 2530, 2 }, { 2531, 2 } };
+        Dictionary<int, int> full = new Dictionary<int, int> { { 2535, 1 } };
+        int left;
+        Dictionary<int, int> need = energy.GetNeedItemsFromLeftItems(hero, ref add, ref full, out left);
+        Assert.Equal(2, need[2530]);                     // 20, then 45 more at 30 each: 2 (rounded up)
+        Assert.Equal(2, need[2531]);
+        Assert.Equal(0, left);
+        Assert.Equal(0, add[2530] + add[2531]);
+        need = energy.GetNeedItemsFromLeftItems(hero, ref add, ref full, out left);
+        Assert.Equal(1, need[2535]);                     // only the fill potion is left
+        need = energy.GetNeedItemsFromLeftItems(hero, ref add, ref full, out left);
+        Assert.Empty(need);
+        Assert.Equal(65, left);
+        Assert.Equal(33, energy.GetDiamondBuyEnergy(left)); // 65 * 50 / 100 + 1
+        player.m_Level = 1;
+        EngineLoop.Reset();
+    }
+
+    /// Hundred tower: the VIP right opens auto-pass from a floor trailing yesterday's best.
+    [Fact]
+    public void TowerAutoPassFloorFollowsYesterdaysBest()
+    {
+        EngineLoop.Reset();
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        PlayerProfile player = Singleton<PlayerProfile>.Instance;
+        HundredTowerManager tower = Singleton<HundredTowerManager>.Instance;
+        FieldInfo last = typeof(GCTowerInfo).GetField("m_LastLevel", BindingFlags.NonPublic | BindingFlags.Instance);
+        int[,] cases = { { 60, 42 }, { 50, 33 }, { 30, 15 }, { 22, 11 }, { 14, 4 }, { 13, 0 }, { 0, 0 } };
+        for (int i = 0; i < cases.GetLength(0); i++)
+        {
+            last.SetValue(player.TowerInfo, (uint)cases[i, 0]);
+            Assert.Equal(cases[i, 1], tower.CalcAutoPassFloor());
+        }
+        last.SetValue(player.TowerInfo, 60u);
+        Assert.Equal(0, tower.GetAutoPassFloor());       // VIP 0 has no auto-pass
+        Assert.Equal(4, tower.GetAutoPassFloorVIPLevel());
+        player.m_VIPLevel = 4;
+        Assert.Equal(42, tower.GetAutoPassFloor());
+        player.m_VIPLevel = 0;
+        last.SetValue(player.TowerInfo, 0u);
+        EngineLoop.Reset();
+    }
+
+    /// World-map movie popup: right after entering the world map it auto-plays the first tab and keeps
+    /// the guide step; closing it starts the phase that chooses the first tile.
+    [Fact]
+    public void MapMoviePlaysItsFirstTabAndClosingStartsTheNextPhase()
+    {
+        EngineLoop.Reset();
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(2);
+        Singleton<PlayerProfile>.Instance.forceSetGuideStep((uint)GuidePhasesTypes.eGPT_EnterWorldMap);
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_MapGuideMovie);
+        UIMapGuideMovie movie = (UIMapGuideMovie)Singleton<PopupManager>.Instance.getCurrentPopup();
+        movie.animPrefabPaths = new[] { "Overview", "Occupy", "Gather", "Fight", "Move", "FinalBattle" };
+        movie.uiToggles = new UIToggle[6];
+        for (int i = 0; i < 6; i++)
+            movie.uiToggles[i] = new GameObject("Tab" + i).AddComponent<UIToggle>();
+        EngineLoop.Frames(2);
+        GameObject played = movie.objMovieContainer.transform.GetChild(0).gameObject;
+        Assert.StartsWith("Overview", played.name);
+        Assert.True(played.activeSelf);
+        Assert.Equal((uint)GuidePhasesTypes.eGPT_EnterWorldMap, Singleton<PlayerProfile>.Instance.getGuideStep());
+
+        movie.uiToggles[0].value = false;
+        movie.uiToggles[2].value = true;
+        movie.OnToggleChanged();
+        Assert.False(played.activeSelf);                         // switching tabs stops the movie
+        movie.OnPlayClick();
+        EngineLoop.Frames(2);
+        Assert.StartsWith("Gather", movie.objMovieContainer.transform.GetChild(movie.objMovieContainer.transform.childCount - 1).name);
+
+        movie.OnCLoseClick();
+        EngineLoop.Frames(1);
+        Assert.Null(Singleton<PopupManager>.Instance.getCurrentPopup());
+        Assert.Equal(GuidePhasesTypes.eGPT_ChooseTileFirstTime.ToString(), ssGuideMgr.Instance.getCurrentPhase().name);
+        Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
+        EngineLoop.Reset();
+    }
+
+    /// New-feature dot: it points at the first feature not yet opened, and the opened flags persist
+    /// in Config/FunctionGUide.bytes.
+    [Fact]
+    public void FeatureDotFlagsPersistAcrossSessions()
+    {
+        EngineLoop.Reset();
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        Singleton<PlayerProfile>.Instance.forceSetGuideStep(PlayerProfile.GUIDE_FINISHED_STEP);
+        string file = System.IO.Path.Combine(Application.persistentDataPath, "Config/FunctionGUide.bytes");
+        if (System.IO.File.Exists(file))
+            System.IO.File.Delete(file);
+        System.Func<FunctionGuide> make = () =>
+        {
+            GameObject go = new GameObject("FunctionGuide");
+            FunctionGuide guide = go.AddComponent<FunctionGuide>();
+            guide.hintObj = new GameObject("Hint");
+            guide.relateObj = new GameObject[10];
+            for (int i = 0; i < 10; i++)
+                guide.relateObj[i] = new GameObject("Feature" + i);
+            return guide;
+        };
+        FunctionGuide first = make();
+        EngineLoop.Frames(2);
+        Assert.True(first.hintObj.activeSelf);
+        FunctionGuide.SetClick(EFucGuideType.DUNGEON);
+        FunctionGuide.SetClick(EFucGuideType.ENHANCE);
+        first.relateObj[(int)EFucGuideType.HUNDREDTOWER].SetActive(false);
+        first.relateObj[(int)EFucGuideType.ARENA].SetActive(false);
+        first.relateObj[(int)EFucGuideType.PUTON_CLOTH].SetActive(false);
+        EngineLoop.Frames(1);
+        Assert.True(first.hintObj.activeSelf);                    // GODARM is next
+        FunctionGuide.SetClick(EFucGuideType.GODARM);
+        Object.Destroy(first.gameObject);
+        EngineLoop.Frames(1);
+        Assert.Equal("1|1|0|0|0|1|0|0|0|0", System.Text.Encoding.UTF8.GetString(Utility.ReadFile("Config", "FunctionGUide.bytes")));
+
+        FunctionGuide second = make();
+        for (int i = 0; i < 10; i++)
+            second.relateObj[i].SetActive(i == 0 || i == 1 || i == 5);
+        EngineLoop.Frames(2);
+        Assert.False(second.hintObj.activeSelf);                  // all the visible ones were opened
+        Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
+        EngineLoop.Reset();
+    }
 }
