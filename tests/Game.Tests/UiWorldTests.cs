@@ -242,6 +242,33 @@ public class UiWorldTests : IDisposable
         Assert.True(Pump(() => Prompt() == "UI_NO_MAN"));
     }
 
+    [Fact]
+    public void GuildBattleReportsListTheBattlesWithTheirCheersAndTimeLeft()
+    {
+        Start("CGManipulateGuild -> GCRetGuildBattleInfo m_BattleInfoNum=1 m_BattleInfo[0].m_Guid=31 m_BattleInfo[0].m_CheerValue=4 m_BattleInfo[0].m_RemainTime=3661\n");
+        GuildBattleInfo popup = Open<GuildBattleInfo>(PopupTypes.ePT_GuildBattleInfo);
+        Assert.True(WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_BATTLEINFO_LIST"));
+        Assert.True(Pump(() => Rows<UIGuildBattleInfoItem>(popup.grid).Count == 1));
+        UIGuildBattleInfoItem row = Rows<UIGuildBattleInfoItem>(popup.grid).Single();
+        Assert.Equal(31, row.mGuildBattleInfo.m_Guid);
+        Assert.Equal("4", row.labelCheer.text);
+        Assert.Equal("01:01:01", row.labelRemain.text);
+        Assert.False(popup.labelNoWar.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void ArenaHighRankTipClaimsItsRewardAndResetsTheArenaState()
+    {
+        Start("CGArenaAction -> GCReturnArenaData m_AskType=4\n");
+        UIArenaHighRank tip = Open<UIArenaHighRank>(PopupTypes.ePT_ArenaHighRank, new ArenaHighRankParam(50));
+        Assert.Equal("50", tip.lblDiamondCount.text);
+        Singleton<ArenaManager>.Instance.RefreshArenaData = false;
+        tip.OnOk();
+        Assert.True(WaitSent("CGArenaAction m_AskType=4"));
+        Assert.True(Pump(() => Singleton<ArenaManager>.Instance.RefreshArenaData));
+        Assert.Equal(BattleEndFrom.eBEF_Arena, Singleton<BattleManager>.Instance.battleEndFrom);
+    }
+
     // ---- issue 8: world map, battle logs, throne, arena ----
 
     [Fact]
