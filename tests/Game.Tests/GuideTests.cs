@@ -183,7 +183,15 @@ public class GuideTests
         EngineLoop.Frames(4);
         Assert.Equal(new[] { "special 0", "hint 1", "click 1" }, ran);
         Assert.Equal(GuidePhaseBranchTypes.eGPBT_ComboAttack.ToString(), mgr.getCurrentPhase().name);
-        // the save went out as CGManipulatePlayer type 16; the reply mirrors it in the profile
+        // the save is queued for the server as CGManipulatePlayer type 16 with the phase's number;
+        // the reply mirrors it in the profile
+        var queue = (System.Collections.IEnumerable)typeof(NetManager).GetField("mCSPacketQueue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(NetManager.GetMe());
+        CGManipulatePlayer save = null;
+        foreach (object p in queue)
+            if (p is CGManipulatePlayer m) save = m;
+        Assert.Equal(16, save.GetType());
+        Assert.Equal((int)GuidePhasesTypes.eGPT_StartToAttack, save.GetCount());
+        Assert.Equal(GuidePhasesTypes.eGPT_None, mgr.FinishedPhase);
         mgr.saveCheckPointCallback(CSMsgResult.NoError, null);
         Assert.Equal(GuidePhasesTypes.eGPT_StartToAttack, mgr.FinishedPhase);
         EngineLoop.Reset();
