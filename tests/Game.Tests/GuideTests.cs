@@ -438,4 +438,45 @@ public class GuideTests
         Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
         EngineLoop.Reset();
     }
+
+    /// Tutorial scene: the new first battle saves guide step 3 for the server, then its closing
+    /// dialogue (run by the reply) leads through the Loading scene to the tutorial map scene.
+    [Fact]
+    public void NewFirstBattleSavesItsStepAndLoadsTheTutorialScene()
+    {
+        EngineLoop.Reset();
+        EngineLoop.RegisterScene("Loading", typeof(LoadingSceneController));
+        typeof(ssSceneLoader).GetField("bLoading", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+        Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(2);
+        GuideNewFirstBattle battle = new GameObject("GuideNewFirstBattle").AddComponent<GuideNewFirstBattle>();
+        battle.dialogueListBeforeAttack = battle.dialogueListBeforeReleaseSkill = battle.dialogueListBeforeBossComing =
+            battle.dialogueListBeforeBossFirstReleaseSkill = battle.dialogueListBeforeHurt = battle.dialogueListBeforeFriendComing =
+            battle.dialogueListFriendTalkBoss = new Dialogue[0];
+        battle.dialogueListEnd = new[] { new Dialogue { context = "GUIDE_END_1" }, new Dialogue { context = "GUIDE_END_2" } };
+        EngineLoop.Frames(2);
+        Assert.True(battle.gameObject.activeSelf);               // no phase finished yet: the battle tutorial runs
+
+        battle.BattleToMap();
+        Assert.Equal(3u, Singleton<PlayerProfile>.Instance.getGuideStep());
+        var queue = (System.Collections.IEnumerable)typeof(NetManager).GetField("mCSPacketQueue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(NetManager.GetMe());
+        CGManipulatePlayer save = null;
+        foreach (object p in queue)
+            if (p is CGManipulatePlayer m) save = m;
+        Assert.Equal(16, save.GetType());
+        Assert.Equal(3, save.GetCount());
+
+        battle.ShowDialogEndTalk();                              // what the save's reply runs
+        LevelDialogue dialogue = (LevelDialogue)Singleton<PopupManager>.Instance.getCurrentPopup();
+        Assert.Equal("GUIDE_END_1", dialogue.labelContext.text);
+        dialogue.gameObject.SendMessage("OnClick");
+        Assert.Equal("GUIDE_END_2", dialogue.labelContext.text);
+        dialogue.gameObject.SendMessage("OnClick");
+        Assert.Equal("NewFirstGuideScene", ssSceneLoader.SceneToLoad);
+        Assert.True(Until(() => !ssSceneLoader.IsLoading, 600));
+        Assert.Equal("NewFirstGuideScene", Application.loadedLevelName);
+        Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
+        EngineLoop.Reset();
+    }
 }
