@@ -388,7 +388,7 @@ public class GuideTests
 
         movie.OnCLoseClick();
         EngineLoop.Frames(1);
-        Assert.Null(Singleton<PopupManager>.Instance.getCurrentPopup());
+        Assert.True(movie == null);                               // closed
         Assert.Equal(GuidePhasesTypes.eGPT_ChooseTileFirstTime.ToString(), ssGuideMgr.Instance.getCurrentPhase().name);
         Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
         EngineLoop.Reset();
