@@ -57,6 +57,7 @@ public class ssGame : MonoBehaviour
         ProfileHelper.Instance.LoadTables();
         foreach (RESINFO.ServerStatusListData server in ProfileHelper.Instance.getServerStatusList())
             m_ServerStatusList[(uint)server.iID] = server;
+        Singleton<MonsterProfile>.Instance.init();
         ssGuideMgr.Create();
     }
 
