@@ -290,7 +290,7 @@ public class UiSummonTests : IDisposable
         CDataPool.GetMe().UserBag_Clear();
     }
 
-    /// <summary>The common tip runs its confirm, then closes.</summary>
+    /// <summary>The common tip runs its confirm, then closes; the tower auto-fight confirm closes, then runs its own.</summary>
     [Fact]
     public void CommonTipRunsItsConfirm()
     {
@@ -302,6 +302,13 @@ public class UiSummonTests : IDisposable
         EngineLoop.Frames(1);
         Assert.True(confirmed);
         Assert.Null(Current<UICommonTip>());
+
+        // The tower auto-fight confirm closes, then runs its callback.
+        confirmed = false;
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_HundredTowerConfirmAutoFight, new ConfirmAutoFightParam(12, () => confirmed = Current<UIConfirmAutoFight>() == null));
+        UIConfirmAutoFight fight = Current<UIConfirmAutoFight>();
+        fight.OnConfirm();
+        Assert.True(confirmed);
     }
 
     /// <summary>Job: the pool preview lists the drop tables' heroes and items in five tabs.</summary>
