@@ -380,7 +380,8 @@ public class GuideTests
 
         movie.OnCLoseClick();
         EngineLoop.Frames(1);
-        Assert.Null(Singleton<PopupManager>.Instance.getCurrentPopup());
+        // Only the start's login server list is left below the closed movie.
+        Assert.IsType<UIServerList>(Singleton<PopupManager>.Instance.getCurrentPopup());
         Assert.Equal(GuidePhasesTypes.eGPT_ChooseTileFirstTime.ToString(), ssGuideMgr.Instance.getCurrentPhase().name);
         Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
         EngineLoop.Reset();
