@@ -93,7 +93,9 @@ public class TablesTests
         ResourceManager.Instance.RequestWWW(url + ".missing", null, h => error = h.error);
         Assert.Null(got);
 
-        EngineLoop.Frames(6);
+        // Requests left queued by earlier tests go first: tick until ours are through.
+        for (int i = 0; i < 300 && (got == null || text == null || error == null); i++)
+            EngineLoop.Frame();
         Assert.Contains("szName=ITEM_NAME_1001", text);
         Assert.Equal(File.ReadAllBytes(url), got);
         Assert.Single(ResourceManager.GetTDRData<ServerStatusListData>(got));
