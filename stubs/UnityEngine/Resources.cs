@@ -103,7 +103,14 @@ namespace UnityEngine
                     else if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
                     {
                         GameObject child = new GameObject(f.Name, false) { placeholder = true };
-                        child.transform.SetParent(c.transform, false);
+                        // An object a script holds sits in its own slot, as in a prefab's hierarchy.
+                        Transform slot = c.transform;
+                        if (t == typeof(GameObject))
+                        {
+                            slot = new GameObject(f.Name + "Slot", false) { placeholder = true }.transform;
+                            slot.SetParent(c.transform, false);
+                        }
+                        child.transform.SetParent(slot, false);
                         f.SetValue(c, t == typeof(GameObject) ? child : (object)child.GetComponent(t));
                     }
                     else if (typeof(Object).IsAssignableFrom(t) && !t.IsAbstract && t != typeof(Object))
