@@ -198,6 +198,49 @@ public class UiWorldTests : IDisposable
     }
 
     [Fact]
+    public void SettingsGoAsTheChainOfDeclarationLogoAndJoinRuleRequests()
+    {
+        Start("CGManipulateGuild -> GCManipulateGuildRet m_Result=0\n");
+        Singleton<GuildManager>.Instance.GuildInfo.m_LevelLimit = 30;
+        GuildMNGConSetting setting = Make<GuildMNGConSetting>();
+        Assert.Equal("30", setting.labelLevel.text);
+        setting.iconToggles = Enumerable.Range(0, 3).Select(i => new GameObject("logo" + i).AddComponent<UIToggle>()).ToArray();
+        setting.iconToggles[1].value = true;
+        setting.input.value = "Hello";
+        setting.OnLevelLimitPlus();
+        setting.OnJoinConditionNext();
+        Assert.Equal("GUILD_JOINCONDITION_NEED_APPROVE", setting.labelJoinCondition.text);
+        setting.OnConfirm();
+        Assert.True(Pump(() => MessageBox() == "GUILD_CHANGE_SETTING_SUCCESS"));
+        string[] sent = Sent().Where(r => r.StartsWith("CGManipulateGuild")).ToArray();
+        Assert.Equal(3, sent.Length);
+        Assert.Contains("MANIPULATEGUILD_CHANGE_DECLARATION", sent[0]);
+        Assert.Contains("MANIPULATEGUILD_CHANGE_LOGO m_PlayerGUID=0 m_ParamUint=2 ", sent[1]);
+        Assert.Contains("MANIPULATEGUILD_LEVEL_LIMIT m_PlayerGUID=0 m_ParamUint=1 m_ParamGUID=31 ", sent[2]);
+        Assert.Equal("Hello", Singleton<GuildManager>.Instance.declaration);
+    }
+
+    [Fact]
+    public void DismissIsLockedByTheKingWarElseAsksAndSendsThePlayersGuid()
+    {
+        Start("CGManipulateGuild -> GCManipulateGuildRet m_Result=0\n");
+        GuildMNGConDismiss dismiss = Make<GuildMNGConDismiss>();
+        typeof(KingManager).GetField("m_State", BindingFlags.NonPublic | BindingFlags.Instance)
+            .SetValue(Singleton<KingManager>.Instance, THRONEWAR_STATE_TYPE.THRONEWAR_STATE_FIGHT_INER);
+        dismiss.OnDismiss();
+        Assert.Equal("UI_KING_WAR_GUILD_LOCKED", Prompt());
+        Assert.Null(MessageBox());
+        Fresh<KingManager>();
+        dismiss.OnDismiss();
+        MenuPopUp ask = EngineLoop.AllObjects.SelectMany(o => o.GetComponents<MenuPopUp>()).Last();
+        Assert.Equal("GUILD_DISMISS_MAKE_SURE", ask.Text);
+        UICamera.Tap(ask.btnOK);
+        Assert.True(WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_DISMISS"));
+        Assert.Contains("m_PlayerGUID=10001 ", Sent().Last() + " ");
+        Assert.True(Pump(() => MessageBox() == "GUILD_DISMISS_SUCCESS"));
+    }
+
+    [Fact]
     public void RosterComesGroupedByTitleAndJoinRequestsAreAccepted()
     {
         Start("CGManipulateGuild -> GCRetGuildMember m_MemberNum=2 m_MemberInfos[0].m_Guid=21 m_MemberInfos[0].m_Title=4 m_MemberInfos[0].m_Level=40 " +
