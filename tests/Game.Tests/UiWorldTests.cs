@@ -218,6 +218,18 @@ public class UiWorldTests : IDisposable
         Assert.Contains("MANIPULATEGUILD_CHANGE_LOGO m_PlayerGUID=0 m_ParamUint=2 ", sent[1]);
         Assert.Contains("MANIPULATEGUILD_LEVEL_LIMIT m_PlayerGUID=0 m_ParamUint=1 m_ParamGUID=31 ", sent[2]);
         Assert.Equal("Hello", Singleton<GuildManager>.Instance.declaration);
+
+        // A logo picked in the logo popup goes straight out, followed by the join rule.
+        setting.OnLogoModify();
+        EngineLoop.Frame();
+        GuildLogoPopup logos = Assert.IsType<GuildLogoPopup>(Singleton<PopupManager>.Instance.getPopupWithType(PopupTypes.ePT_GuildLogo));
+        List<GuildLogoItem> items = Rows<GuildLogoItem>(logos.grid);
+        Assert.Equal(2, items.Count);
+        UICamera.Tap(items[0].eventListener.gameObject);
+        logos.OnConfirm();
+        Assert.True(WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_LEVEL_LIMIT", 2));
+        Assert.Contains("MANIPULATEGUILD_CHANGE_LOGO m_PlayerGUID=0 m_ParamUint=1 ", Sent()[3]);
+        Assert.Equal(1, Singleton<GuildManager>.Instance.GuildInfo.m_LogoID);
     }
 
     [Fact]
