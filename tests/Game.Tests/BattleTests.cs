@@ -612,6 +612,48 @@ public class BattleTests : System.IDisposable
         Assert.Equal(7u, Singleton<PlayerProfile>.Instance.getBloodBattleHero(ssGameWorld.ChoosedDifficult)[0].GetLowSection());
         queue.Clear();
     }
+
+    // A tower on the player's side picks the nearest Batman in range, charges and shoots pooled
+    // TowerFire shots that fly to the target, hurt it and go back to the pool.
+    [Fact]
+    public void TowerPicksATargetAndItsShotsHurtItAndRecycle()
+    {
+        Begin();
+        ssGameWorld world = World();
+        world.PlayerHero = MakeHero("Player001", "Player", 1000, 10, new Vector3(0, 0, -60));
+        AI far = MakeMonster("Far", 500, 1, new Vector3(0, 0, 9));
+        AI near = MakeMonster("Near", 500, 1, new Vector3(0, 0, 5));
+        far.transform.parent.tag = near.transform.parent.tag = "Batman";
+
+        GameObject shot = new GameObject("TowerShot");
+        shot.SetActive(false);
+        shot.AddComponent<Effect>().Duration = 5f;
+        shot.AddComponent<TowerFire>().trails = new PigeonCoopToolkit.Effects.Trails.SmokeTrail[0];
+        shot.AddComponent<ssEffectPool>().PreAllocSize = 2;
+        GameObject go = new GameObject("Tower");
+        go.SetActive(false);
+        go.layer = LayerMask.NameToLayer("Player");
+        go.AddComponent<CapsuleCollider>();
+        go.AddComponent<Health>();
+        DefenseTower tower = go.AddComponent<DefenseTower>();
+        tower.canAttack = true;
+        tower.detectRange = tower.warningRange = 10f;
+        tower.attackDuration = 0.5f;
+        tower.aimLine = new GameObject("Aim").AddComponent<LineRenderer>();
+        tower.aimLine.SetVertexCount(2);
+        tower.vfxCharging = new GameObject("Charge").AddComponent<ParticleSystem>();
+        tower.detectRangePrefab = new GameObject("Detect");
+        tower.warningRangePrefab = new GameObject("Warn");
+        tower.firePrefab = new PrefabCfg { template = shot };
+        go.SetActive(true);
+        tower.initParams(1000, 40, 0);
+        EngineLoop.Frame();
+
+        Health hp = near.transform.parent.GetComponent<Health>();
+        Assert.True(RunUntil(() => hp.health < 500f, 300));
+        Assert.Equal(500f, far.transform.parent.GetComponent<Health>().health);
+        Assert.True(RunUntil(() => tower.firePrefab.pool.AllocatedCount == 0, 30));
+    }
 }
 
 public class BattleDbvtTests
