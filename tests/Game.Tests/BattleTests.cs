@@ -654,6 +654,63 @@ public class BattleTests : System.IDisposable
         Assert.Equal(500f, far.transform.parent.GetComponent<Health>().health);
         Assert.True(RunUntil(() => tower.firePrefab.pool.AllocatedCount == 0, 30));
     }
+
+    static T Shot<T>(string name) where T : RangedWeapon
+    {
+        GameObject go = new GameObject(name);
+        go.SetActive(false);
+        CapsuleCollider c = go.AddComponent<CapsuleCollider>();
+        c.direction = 2;
+        c.height = 1f;
+        c.radius = 0.2f;
+        go.AddComponent<T>().weaponEffect = new PrefabCfg();
+        go.AddComponent<ssArrowPool>().PreAllocSize = 1;
+        T w = go.GetComponent<ssObjectPool>().RuntimePool.Alloc().GetComponent<T>();
+        w.attackInfo = new AttackHitInfo { baseAttackRatio = 1f };
+        w.physicsAttack = 30f;
+        w.Speed = 20f;
+        w.transform.position = new Vector3(3, 1, 0);
+        return w;
+    }
+
+    // A homing arrow flies round to its target, hurts it once, adds the player's combo and goes
+    // back to its pool; a straight explosive arrow hurts everything within its blast.
+    [Fact]
+    public void ArrowsFlyHitThroughThePhysicsSendTheirHurtAndRecycle()
+    {
+        Begin();
+        ssGameWorld world = World();
+        ssComboMgr combo = world.gameObject.AddComponent<ssComboMgr>();
+        Hero hero = MakeHero("Player001", "Player", 1000, 10, Vector3.zero);
+        world.SetPlayerHero(0, hero);
+        AI a = MakeMonster("A", 500, 1, new Vector3(0, 0, 12));
+        AI b = MakeMonster("B", 500, 1, new Vector3(0.8f, 0, 12));
+        AI c = MakeMonster("C", 500, 1, new Vector3(-6, 0, 12));
+        EngineLoop.Frame();
+        Health ha = a.transform.parent.GetComponent<Health>(), hb = b.transform.parent.GetComponent<Health>(), hc = c.transform.parent.GetComponent<Health>();
+
+        Arrow arrow = Shot<Arrow>("Arrow");
+        arrow.releaser = hero.gameObject;
+        arrow.ReleasedByPlayer = true;
+        arrow.target = c.transform.parent;
+        arrow.SetForward(Vector3.forward);
+        Assert.True(RunUntil(() => hc.health < 500f, 60));
+        Assert.Equal(500f, ha.health);
+        Assert.Equal(1, combo.ComboNumber);
+        Assert.False(arrow.gameObject.activeSelf);
+
+        float left = hc.health;
+        ExplosionArrow bomb = Shot<ExplosionArrow>("Bomb");
+        bomb.explosionRange = 2f;
+        bomb.isTargeted = false;
+        bomb.releaser = hero.gameObject;
+        bomb.transform.position = new Vector3(0, 1, 0);
+        bomb.SetForward(Vector3.forward);
+        Assert.True(RunUntil(() => ha.health < 500f, 60));
+        Assert.True(hb.health < 500f);
+        Assert.Equal(left, hc.health);
+        Assert.False(bomb.gameObject.activeSelf);
+    }
 }
 
 public class BattleDbvtTests
