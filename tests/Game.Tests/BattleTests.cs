@@ -711,6 +711,49 @@ public class BattleTests : System.IDisposable
         Assert.Equal(left, hc.health);
         Assert.False(bomb.gameObject.activeSelf);
     }
+
+    // Dragging a skill button aims the hero's skill socket: half way to the ring's edge puts it half
+    // the control range ahead along the camera's ground axes; past the edge it stops at the range
+    // and the aim is no longer valid.
+    [Fact]
+    public void SkillControllerAimsTheSkillSocketByDrag()
+    {
+        Begin();
+        ssGameWorld world = World();
+        Camera saved = ssGame.UICamera;
+        ssGame.UICamera = new GameObject("UICamera").AddComponent<Camera>();
+        Hero hero = MakeHero("Player001", "Player", 1000, 10, new Vector3(2, 0, 2));
+        world.SetPlayerHero(0, hero);
+        new GameObject("Socket").AddComponent<SyncRelativeObject>().transform.parent = hero.transform;
+        hero.SkillInfos = new[] { new SkillInfo { SkillRangeParentName = "Socket", SkillControlRange = 6f } };
+        GameObject button = new GameObject("SkillButton");
+        button.SetActive(false);
+        button.AddComponent<UISprite>();
+        button.AddComponent<SphereCollider>().radius = 100f;
+        SkillController ctl = button.AddComponent<SkillController>();
+        ctl.analogTrans = new GameObject("Knob").transform;
+        ctl.analogTrans.parent = button.transform;
+        button.SetActive(true);
+        EngineLoop.Frame();
+        Assert.False(button.activeSelf);
+
+        Vector2 at = ssGame.UICamera.WorldToScreenPoint(button.transform.position);
+        Input.SetTouches(new Touch { fingerId = 3, position = at, phase = TouchPhase.Began });
+        ctl.Reset(button.transform, SkillControlType.SCT_Position, hero, 0);
+        button.SetActive(true);
+        Input.SetTouches(new Touch { fingerId = 3, position = at + new Vector2(0, 50), phase = TouchPhase.Moved });
+        EngineLoop.Frame();
+        Vector3 ahead = Quaternion.Euler(0f, Camera.main.transform.parent.eulerAngles.y, 0f) * Vector3.forward;
+        Assert.Equal(0f, (ctl.worldPos - (hero.transform.position + ahead * 3f)).magnitude, 3);
+        Assert.True(ctl.isValide);
+        Input.SetTouches(new Touch { fingerId = 3, position = at + new Vector2(0, 400), phase = TouchPhase.Moved });
+        EngineLoop.Frame();
+        Assert.Equal(0f, (ctl.worldPos - (hero.transform.position + ahead * 6f)).magnitude, 3);
+        Assert.False(ctl.isValide);
+        Input.SetTouches();
+        Object.Destroy(ssGame.UICamera.gameObject);
+        ssGame.UICamera = saved;
+    }
 }
 
 public class BattleDbvtTests
