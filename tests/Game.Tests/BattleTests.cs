@@ -754,6 +754,35 @@ public class BattleTests : System.IDisposable
         Object.Destroy(ssGame.UICamera.gameObject);
         ssGame.UICamera = saved;
     }
+
+    // A reflect shield cast from a skill slot takes its reflect rate from the SkillSetting: while it
+    // lasts the hero takes no damage and the attacker gets half back; afterwards hits land again.
+    [Fact]
+    public void ReflectShieldSkillBlocksAndReflectsWithItsSetting()
+    {
+        Begin();
+        ssGameWorld world = World();
+        Hero hero = MakeHero("Player001", "Player", 1000, 10, Vector3.zero);
+        world.SetPlayerHero(0, hero);
+        Hero enemy = MakeHero("Enemy", "Enemies", 1000, 10, new Vector3(0, 0, 30));
+        GameObject tmpl = new GameObject("Skill_Reflect");
+        tmpl.SetActive(false);
+        SkillReflect shield = tmpl.AddComponent<SkillReflect>();
+        shield.SkillDuration = 3f;
+        shield.startFrame = 1;
+        shield.effectAutoPlay = false;
+        hero.SkillInfos = new[] { new SkillInfo { SkillItemTemplate = tmpl } };
+        hero.skillDatas[2] = Skill(tmpl, SkillEffectParamType.BUFF_VALUE, "0.5");
+        EngineLoop.Frame();
+        Assert.True(hero.playerAttackController.StartSkill("0", Vector3.forward, true));
+        EngineLoop.Frames(5);
+        hero.OnHurt(Hit(enemy.gameObject, 100));
+        Assert.Equal(1000f, hero.GetComponent<Health>().health);
+        Assert.Equal(950f, enemy.GetComponent<Health>().health, 2);
+        EngineLoop.Frames(90);
+        hero.OnHurt(Hit(enemy.gameObject, 100));
+        Assert.True(hero.GetComponent<Health>().health < 1000f);
+    }
 }
 
 public class BattleDbvtTests
