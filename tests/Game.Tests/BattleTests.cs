@@ -783,6 +783,32 @@ public class BattleTests : System.IDisposable
         hero.OnHurt(Hit(enemy.gameObject, 100));
         Assert.True(hero.GetComponent<Health>().health < 1000f);
     }
+
+    // A jump skill carries its hero along its curve to where the aimed socket stood at the start.
+    [Fact]
+    public void JumpSkillCarriesTheHeroToTheAimedSpot()
+    {
+        Begin();
+        ssGameWorld world = World();
+        Hero hero = MakeHero("Player001", "Player", 1000, 10, Vector3.zero);
+        world.SetPlayerHero(0, hero);
+        Transform socket = new GameObject("JumpSocket").transform;
+        socket.parent = hero.transform;
+        socket.localPosition = new Vector3(0, 0, 6);
+        GameObject tmpl = new GameObject("Skill_Jump");
+        tmpl.SetActive(false);
+        SkillJumpTo jump = tmpl.AddComponent<SkillJumpTo>();
+        jump.SkillDuration = 1f;
+        jump.effectAutoPlay = false;
+        jump.EffectSocketName = "JumpSocket";
+        jump.moveAnmCurve = AnimationCurve.Linear(0f, 0f, 0.5f, 1f);
+        hero.SkillInfos = new[] { new SkillInfo { SkillItemTemplate = tmpl } };
+        EngineLoop.Frame();
+        Assert.True(hero.playerAttackController.StartSkill("0", Vector3.forward, true));
+        EngineLoop.Frames(40);
+        Assert.Equal(6f, hero.transform.position.z, 0);
+        Assert.Equal(0f, hero.transform.position.x, 2);
+    }
 }
 
 public class BattleDbvtTests
