@@ -4,7 +4,8 @@ using System.Collections.Generic;
 /// <summary>
 /// A skill item built from parts: when its effect frame comes it hits the hostile units within
 /// hurtRadius of the releaser (the releaser's attack × ATK_RATIO + ATK_VALUE of its setting, or the
-/// item's own PhysicsAttack/MagicAttack), and it runs its modules (Skill_Module) for the skill's duration.
+/// item's own PhysicsAttack/MagicAttack), and it runs its modules (Skill_Module) from then to the skill's end
+/// (begun at that frame, after the modules' Start has cleared them).
 /// </summary>
 public class Skill_Universal : SkillItem
 {
@@ -23,13 +24,6 @@ public class Skill_Universal : SkillItem
         hasHurt = false;
     }
 
-    public override void PlayEffect(GameObject ThePlayer, Vector3 eventPos)
-    {
-        base.PlayEffect(ThePlayer, eventPos);
-        foreach (Skill_Module module in modules)
-            module.BeginModule(SkillDuration);
-    }
-
     public override bool OnAnimFrame(int prevFrame, int curFrame)
     {
         bool played = base.OnAnimFrame(prevFrame, curFrame);
@@ -37,6 +31,8 @@ public class Skill_Universal : SkillItem
         {
             hasHurt = true;
             HurtTargets();
+            foreach (Skill_Module module in modules)
+                module.BeginModule(SkillLife);
         }
         return played;
     }

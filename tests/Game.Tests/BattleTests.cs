@@ -809,6 +809,36 @@ public class BattleTests : System.IDisposable
         Assert.Equal(6f, hero.transform.position.z, 0);
         Assert.Equal(0f, hero.transform.position.x, 2);
     }
+
+    // A charm skill pulls the aimed enemy toward its caster at the module's slowed speed for the
+    // skill's length, then gives it back its speed.
+    [Fact]
+    public void CharmSkillPullsTheTargetTowardTheCasterForItsLength()
+    {
+        Begin();
+        ssGameWorld world = World();
+        Hero hero = MakeHero("Player001", "Player", 1000, 10, Vector3.zero);
+        world.SetPlayerHero(0, hero);
+        Hero enemy = MakeHero("Enemy", "Enemies", 1000, 10, new Vector3(0, 0, 8));
+        enemy.GetComponent<PlayerMoveController>().enabled = false; // not joystick-driven, as Battle sets it
+        GameObject tmpl = new GameObject("Skill_Charm");
+        tmpl.SetActive(false);
+        Skill_Universal skill = tmpl.AddComponent<Skill_Universal>();
+        skill.SkillDuration = 1f;
+        skill.effectAutoPlay = false;
+        skill.hurtRadius = 0f;
+        tmpl.AddComponent<SkillModule_Charm>();
+        hero.SkillInfos = new[] { new SkillInfo { SkillItemTemplate = tmpl } };
+        hero.playerAttackController.SkillTarget[0] = enemy.transform;
+        EngineLoop.Frame();
+        Assert.True(hero.playerAttackController.StartSkill("0", Vector3.forward, true));
+        MovementMotor motor = enemy.GetComponent<MovementMotor>();
+        EngineLoop.Frames(15);
+        Assert.Equal(0.5f, motor.speedCoef);
+        Assert.True(enemy.transform.position.z < 7.5f);
+        EngineLoop.Frames(30);
+        Assert.Equal(1f, motor.speedCoef);
+    }
 }
 
 public class BattleDbvtTests
