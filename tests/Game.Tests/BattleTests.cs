@@ -755,6 +755,18 @@ public class BattleTests : System.IDisposable
         ssGame.UICamera = saved;
     }
 
+    // An inactive skill item template of type T put in the hero's only skill slot (1 s long, no art).
+    static T SkillSlot<T>(Hero hero, string name) where T : SkillItem
+    {
+        GameObject tmpl = new GameObject(name);
+        tmpl.SetActive(false);
+        T item = tmpl.AddComponent<T>();
+        item.SkillDuration = 1f;
+        item.effectAutoPlay = false;
+        hero.SkillInfos = new[] { new SkillInfo { SkillItemTemplate = tmpl } };
+        return item;
+    }
+
     // A reflect shield cast from a skill slot takes its reflect rate from the SkillSetting: while it
     // lasts the hero takes no damage and the attacker gets half back; afterwards hits land again.
     [Fact]
@@ -765,14 +777,10 @@ public class BattleTests : System.IDisposable
         Hero hero = MakeHero("Player001", "Player", 1000, 10, Vector3.zero);
         world.SetPlayerHero(0, hero);
         Hero enemy = MakeHero("Enemy", "Enemies", 1000, 10, new Vector3(0, 0, 30));
-        GameObject tmpl = new GameObject("Skill_Reflect");
-        tmpl.SetActive(false);
-        SkillReflect shield = tmpl.AddComponent<SkillReflect>();
+        SkillReflect shield = SkillSlot<SkillReflect>(hero, "Skill_Reflect");
         shield.SkillDuration = 3f;
         shield.startFrame = 1;
-        shield.effectAutoPlay = false;
-        hero.SkillInfos = new[] { new SkillInfo { SkillItemTemplate = tmpl } };
-        hero.skillDatas[2] = Skill(tmpl, SkillEffectParamType.BUFF_VALUE, "0.5");
+        hero.skillDatas[2] = Skill(shield.gameObject, SkillEffectParamType.BUFF_VALUE, "0.5");
         EngineLoop.Frame();
         Assert.True(hero.playerAttackController.StartSkill("0", Vector3.forward, true));
         EngineLoop.Frames(5);
@@ -795,14 +803,9 @@ public class BattleTests : System.IDisposable
         Transform socket = new GameObject("JumpSocket").transform;
         socket.parent = hero.transform;
         socket.localPosition = new Vector3(0, 0, 6);
-        GameObject tmpl = new GameObject("Skill_Jump");
-        tmpl.SetActive(false);
-        SkillJumpTo jump = tmpl.AddComponent<SkillJumpTo>();
-        jump.SkillDuration = 1f;
-        jump.effectAutoPlay = false;
+        SkillJumpTo jump = SkillSlot<SkillJumpTo>(hero, "Skill_Jump");
         jump.EffectSocketName = "JumpSocket";
         jump.moveAnmCurve = AnimationCurve.Linear(0f, 0f, 0.5f, 1f);
-        hero.SkillInfos = new[] { new SkillInfo { SkillItemTemplate = tmpl } };
         EngineLoop.Frame();
         Assert.True(hero.playerAttackController.StartSkill("0", Vector3.forward, true));
         EngineLoop.Frames(40);
@@ -821,14 +824,9 @@ public class BattleTests : System.IDisposable
         world.SetPlayerHero(0, hero);
         Hero enemy = MakeHero("Enemy", "Enemies", 1000, 10, new Vector3(0, 0, 8));
         enemy.GetComponent<PlayerMoveController>().enabled = false; // not joystick-driven, as Battle sets it
-        GameObject tmpl = new GameObject("Skill_Charm");
-        tmpl.SetActive(false);
-        Skill_Universal skill = tmpl.AddComponent<Skill_Universal>();
-        skill.SkillDuration = 1f;
-        skill.effectAutoPlay = false;
+        Skill_Universal skill = SkillSlot<Skill_Universal>(hero, "Skill_Charm");
         skill.hurtRadius = 0f;
-        tmpl.AddComponent<SkillModule_Charm>();
-        hero.SkillInfos = new[] { new SkillInfo { SkillItemTemplate = tmpl } };
+        skill.gameObject.AddComponent<SkillModule_Charm>();
         hero.playerAttackController.SkillTarget[0] = enemy.transform;
         EngineLoop.Frame();
         Assert.True(hero.playerAttackController.StartSkill("0", Vector3.forward, true));
