@@ -653,6 +653,21 @@ public class BattleTests : System.IDisposable
         Assert.True(RunUntil(() => hp.health < 500f, 300));
         Assert.Equal(500f, far.transform.parent.GetComponent<Health>().health);
         Assert.True(RunUntil(() => tower.firePrefab.pool.AllocatedCount == 0, 30));
+
+        // Destroyed, it swaps its whole model for the crushed one and stops shooting.
+        tower.canDestroy = true;
+        tower.wholeBuilding = new GameObject("Whole");
+        tower.crushBuilding = new GameObject("Crush");
+        tower.crushBuilding.SetActive(false);
+        tower.wbRenderer = tower.wholeBuilding.AddComponent<SkinnedMeshRenderer>();
+        tower.vfxBomb = tower.vfxDamage = tower.vfxShouji1 = tower.vfxShouji2 = tower.vfxCharging;
+        go.AddComponent<NavMeshObstacle>().carving = true;
+        go.SendMessage("OnHurt", Hit(world.PlayerHero.gameObject, 5000));
+        Assert.True(tower.IsDead);
+        Assert.True(!tower.wholeBuilding.activeSelf && tower.crushBuilding.activeSelf);
+        float left = hp.health;
+        EngineLoop.Frames(60);
+        Assert.Equal(left, hp.health);
     }
 
     static T Shot<T>(string name) where T : RangedWeapon
