@@ -612,6 +612,246 @@ public class BattleTests : System.IDisposable
         Assert.Equal(7u, Singleton<PlayerProfile>.Instance.getBloodBattleHero(ssGameWorld.ChoosedDifficult)[0].GetLowSection());
         queue.Clear();
     }
+
+    // A tower on the player's side picks the nearest Batman in range, charges and shoots pooled
+    // TowerFire shots that fly to the target, hurt it and go back to the pool.
+    [Fact]
+    public void TowerPicksATargetAndItsShotsHurtItAndRecycle()
+    {
+        Begin();
+        ssGameWorld world = World();
+        world.PlayerHero = MakeHero("Player001", "Player", 1000, 10, new Vector3(0, 0, -60));
+        AI far = MakeMonster("Far", 500, 1, new Vector3(0, 0, 9));
+        AI near = MakeMonster("Near", 500, 1, new Vector3(0, 0, 5));
+        far.transform.parent.tag = near.transform.parent.tag = "Batman";
+
+        GameObject shot = new GameObject("TowerShot");
+        shot.SetActive(false);
+        shot.AddComponent<Effect>().Duration = 5f;
+        shot.AddComponent<TowerFire>().trails = new PigeonCoopToolkit.Effects.Trails.SmokeTrail[0];
+        shot.AddComponent<ssEffectPool>().PreAllocSize = 2;
+        GameObject go = new GameObject("Tower");
+        go.SetActive(false);
+        go.layer = LayerMask.NameToLayer("Player");
+        go.AddComponent<CapsuleCollider>();
+        go.AddComponent<Health>();
+        DefenseTower tower = go.AddComponent<DefenseTower>();
+        tower.canAttack = true;
+        tower.detectRange = tower.warningRange = 10f;
+        tower.attackDuration = 0.5f;
+        tower.aimLine = new GameObject("Aim").AddComponent<LineRenderer>();
+        tower.aimLine.SetVertexCount(2);
+        tower.vfxCharging = new GameObject("Charge").AddComponent<ParticleSystem>();
+        tower.detectRangePrefab = new GameObject("Detect");
+        tower.warningRangePrefab = new GameObject("Warn");
+        tower.firePrefab = new PrefabCfg { template = shot };
+        go.SetActive(true);
+        tower.initParams(1000, 40, 0);
+        EngineLoop.Frame();
+
+        Health hp = near.transform.parent.GetComponent<Health>();
+        Assert.True(RunUntil(() => hp.health < 500f, 300));
+        Assert.Equal(500f, far.transform.parent.GetComponent<Health>().health);
+        Assert.True(RunUntil(() => tower.firePrefab.pool.AllocatedCount == 0, 30));
+
+        // Destroyed, it swaps its whole model for the crushed one and stops shooting.
+        tower.canDestroy = true;
+        tower.wholeBuilding = new GameObject("Whole");
+        tower.crushBuilding = new GameObject("Crush");
+        tower.crushBuilding.SetActive(false);
+        tower.wbRenderer = tower.wholeBuilding.AddComponent<SkinnedMeshRenderer>();
+        tower.vfxBomb = tower.vfxDamage = tower.vfxShouji1 = tower.vfxShouji2 = tower.vfxCharging;
+        go.AddComponent<NavMeshObstacle>().carving = true;
+        go.SendMessage("OnHurt", Hit(world.PlayerHero.gameObject, 5000));
+        Assert.True(tower.IsDead);
+        Assert.True(!tower.wholeBuilding.activeSelf && tower.crushBuilding.activeSelf);
+        float left = hp.health;
+        EngineLoop.Frames(60);
+        Assert.Equal(left, hp.health);
+    }
+
+    static T Shot<T>(string name) where T : RangedWeapon
+    {
+        GameObject go = new GameObject(name);
+        go.SetActive(false);
+        CapsuleCollider c = go.AddComponent<CapsuleCollider>();
+        c.direction = 2;
+        c.height = 1f;
+        c.radius = 0.2f;
+        go.AddComponent<T>().weaponEffect = new PrefabCfg();
+        go.AddComponent<ssArrowPool>().PreAllocSize = 1;
+        T w = go.GetComponent<ssObjectPool>().RuntimePool.Alloc().GetComponent<T>();
+        w.attackInfo = new AttackHitInfo { baseAttackRatio = 1f };
+        w.physicsAttack = 30f;
+        w.Speed = 20f;
+        w.transform.position = new Vector3(3, 1, 0);
+        return w;
+    }
+
+    // A homing arrow flies round to its target, hurts it once, adds the player's combo and goes
+    // back to its pool; a straight explosive arrow hurts everything within its blast.
+    [Fact]
+    public void ArrowsFlyHitThroughThePhysicsSendTheirHurtAndRecycle()
+    {
+        Begin();
+        ssGameWorld world = World();
+        ssComboMgr combo = world.gameObject.AddComponent<ssComboMgr>();
+        Hero hero = MakeHero("Player001", "Player", 1000, 10, Vector3.zero);
+        world.SetPlayerHero(0, hero);
+        AI a = MakeMonster("A", 500, 1, new Vector3(0, 0, 12));
+        AI b = MakeMonster("B", 500, 1, new Vector3(0.8f, 0, 12));
+        AI c = MakeMonster("C", 500, 1, new Vector3(-6, 0, 12));
+        EngineLoop.Frame();
+        Health ha = a.transform.parent.GetComponent<Health>(), hb = b.transform.parent.GetComponent<Health>(), hc = c.transform.parent.GetComponent<Health>();
+
+        Arrow arrow = Shot<Arrow>("Arrow");
+        arrow.releaser = hero.gameObject;
+        arrow.ReleasedByPlayer = true;
+        arrow.target = c.transform.parent;
+        arrow.SetForward(Vector3.forward);
+        Assert.True(RunUntil(() => hc.health < 500f, 60));
+        Assert.Equal(500f, ha.health);
+        Assert.Equal(1, combo.ComboNumber);
+        Assert.False(arrow.gameObject.activeSelf);
+
+        float left = hc.health;
+        ExplosionArrow bomb = Shot<ExplosionArrow>("Bomb");
+        bomb.explosionRange = 2f;
+        bomb.isTargeted = false;
+        bomb.releaser = hero.gameObject;
+        bomb.transform.position = new Vector3(0, 1, 0);
+        bomb.SetForward(Vector3.forward);
+        Assert.True(RunUntil(() => ha.health < 500f, 60));
+        Assert.True(hb.health < 500f);
+        Assert.Equal(left, hc.health);
+        Assert.False(bomb.gameObject.activeSelf);
+    }
+
+    // Dragging a skill button aims the hero's skill socket: half way to the ring's edge puts it half
+    // the control range ahead along the camera's ground axes; past the edge it stops at the range
+    // and the aim is no longer valid.
+    [Fact]
+    public void SkillControllerAimsTheSkillSocketByDrag()
+    {
+        Begin();
+        ssGameWorld world = World();
+        Camera saved = ssGame.UICamera;
+        ssGame.UICamera = new GameObject("UICamera").AddComponent<Camera>();
+        Hero hero = MakeHero("Player001", "Player", 1000, 10, new Vector3(2, 0, 2));
+        world.SetPlayerHero(0, hero);
+        new GameObject("Socket").AddComponent<SyncRelativeObject>().transform.parent = hero.transform;
+        hero.SkillInfos = new[] { new SkillInfo { SkillRangeParentName = "Socket", SkillControlRange = 6f } };
+        GameObject button = new GameObject("SkillButton");
+        button.SetActive(false);
+        button.AddComponent<UISprite>();
+        button.AddComponent<SphereCollider>().radius = 100f;
+        SkillController ctl = button.AddComponent<SkillController>();
+        ctl.analogTrans = new GameObject("Knob").transform;
+        ctl.analogTrans.parent = button.transform;
+        button.SetActive(true);
+        EngineLoop.Frame();
+        Assert.False(button.activeSelf);
+
+        Vector2 at = ssGame.UICamera.WorldToScreenPoint(button.transform.position);
+        Input.SetTouches(new Touch { fingerId = 3, position = at, phase = TouchPhase.Began });
+        ctl.Reset(button.transform, SkillControlType.SCT_Position, hero, 0);
+        button.SetActive(true);
+        Input.SetTouches(new Touch { fingerId = 3, position = at + new Vector2(0, 50), phase = TouchPhase.Moved });
+        EngineLoop.Frame();
+        Vector3 ahead = Quaternion.Euler(0f, Camera.main.transform.parent.eulerAngles.y, 0f) * Vector3.forward;
+        Assert.Equal(0f, (ctl.worldPos - (hero.transform.position + ahead * 3f)).magnitude, 3);
+        Assert.True(ctl.isValide);
+        Input.SetTouches(new Touch { fingerId = 3, position = at + new Vector2(0, 400), phase = TouchPhase.Moved });
+        EngineLoop.Frame();
+        Assert.Equal(0f, (ctl.worldPos - (hero.transform.position + ahead * 6f)).magnitude, 3);
+        Assert.False(ctl.isValide);
+        Input.SetTouches();
+        Object.Destroy(ssGame.UICamera.gameObject);
+        ssGame.UICamera = saved;
+    }
+
+    // An inactive skill item template of type T put in the hero's only skill slot (1 s long, no art).
+    static T SkillSlot<T>(Hero hero, string name) where T : SkillItem
+    {
+        GameObject tmpl = new GameObject(name);
+        tmpl.SetActive(false);
+        T item = tmpl.AddComponent<T>();
+        item.SkillDuration = 1f;
+        item.effectAutoPlay = false;
+        hero.SkillInfos = new[] { new SkillInfo { SkillItemTemplate = tmpl } };
+        return item;
+    }
+
+    // A reflect shield cast from a skill slot takes its reflect rate from the SkillSetting: while it
+    // lasts the hero takes no damage and the attacker gets half back; afterwards hits land again.
+    [Fact]
+    public void ReflectShieldSkillBlocksAndReflectsWithItsSetting()
+    {
+        Begin();
+        ssGameWorld world = World();
+        Hero hero = MakeHero("Player001", "Player", 1000, 10, Vector3.zero);
+        world.SetPlayerHero(0, hero);
+        Hero enemy = MakeHero("Enemy", "Enemies", 1000, 10, new Vector3(0, 0, 30));
+        SkillReflect shield = SkillSlot<SkillReflect>(hero, "Skill_Reflect");
+        shield.SkillDuration = 3f;
+        shield.startFrame = 1;
+        hero.skillDatas[2] = Skill(shield.gameObject, SkillEffectParamType.BUFF_VALUE, "0.5");
+        EngineLoop.Frame();
+        Assert.True(hero.playerAttackController.StartSkill("0", Vector3.forward, true));
+        EngineLoop.Frames(5);
+        hero.OnHurt(Hit(enemy.gameObject, 100));
+        Assert.Equal(1000f, hero.GetComponent<Health>().health);
+        Assert.Equal(950f, enemy.GetComponent<Health>().health, 2);
+        EngineLoop.Frames(90);
+        hero.OnHurt(Hit(enemy.gameObject, 100));
+        Assert.True(hero.GetComponent<Health>().health < 1000f);
+    }
+
+    // A jump skill carries its hero along its curve to where the aimed socket stood at the start.
+    [Fact]
+    public void JumpSkillCarriesTheHeroToTheAimedSpot()
+    {
+        Begin();
+        ssGameWorld world = World();
+        Hero hero = MakeHero("Player001", "Player", 1000, 10, Vector3.zero);
+        world.SetPlayerHero(0, hero);
+        Transform socket = new GameObject("JumpSocket").transform;
+        socket.parent = hero.transform;
+        socket.localPosition = new Vector3(0, 0, 6);
+        SkillJumpTo jump = SkillSlot<SkillJumpTo>(hero, "Skill_Jump");
+        jump.EffectSocketName = "JumpSocket";
+        jump.moveAnmCurve = AnimationCurve.Linear(0f, 0f, 0.5f, 1f);
+        EngineLoop.Frame();
+        Assert.True(hero.playerAttackController.StartSkill("0", Vector3.forward, true));
+        EngineLoop.Frames(40);
+        Assert.Equal(6f, hero.transform.position.z, 0);
+        Assert.Equal(0f, hero.transform.position.x, 2);
+    }
+
+    // A charm skill pulls the aimed enemy toward its caster at the module's slowed speed for the
+    // skill's length, then gives it back its speed.
+    [Fact]
+    public void CharmSkillPullsTheTargetTowardTheCasterForItsLength()
+    {
+        Begin();
+        ssGameWorld world = World();
+        Hero hero = MakeHero("Player001", "Player", 1000, 10, Vector3.zero);
+        world.SetPlayerHero(0, hero);
+        Hero enemy = MakeHero("Enemy", "Enemies", 1000, 10, new Vector3(0, 0, 8));
+        enemy.GetComponent<PlayerMoveController>().enabled = false; // not joystick-driven, as Battle sets it
+        Skill_Universal skill = SkillSlot<Skill_Universal>(hero, "Skill_Charm");
+        skill.hurtRadius = 0f;
+        skill.gameObject.AddComponent<SkillModule_Charm>();
+        hero.playerAttackController.SkillTarget[0] = enemy.transform;
+        EngineLoop.Frame();
+        Assert.True(hero.playerAttackController.StartSkill("0", Vector3.forward, true));
+        MovementMotor motor = enemy.GetComponent<MovementMotor>();
+        EngineLoop.Frames(15);
+        Assert.Equal(0.5f, motor.speedCoef);
+        Assert.True(enemy.transform.position.z < 7.5f);
+        EngineLoop.Frames(30);
+        Assert.Equal(1f, motor.speedCoef);
+    }
 }
 
 public class BattleDbvtTests
