@@ -294,18 +294,26 @@ public class CSocket
             ClearSocketErrorCode();
             // The connect gives up after 10 s (NetManager.MAX_CONNECT_TIME), so the connect
             // thread always ends by itself.
-            IAsyncResult ar = m_SocketID.BeginConnect(hostIp, (int)m_Port, null, null);
+            // The socket is held here: close() on the game's thread may drop it while this waits.
+            Socket socket = m_SocketID ?? throw new ObjectDisposedException("socket");
+            IAsyncResult ar = socket.BeginConnect(hostIp, (int)m_Port, null, null);
             if (!ar.AsyncWaitHandle.WaitOne(10 * 1000))
             {
                 throw new SocketException((int)SocketError.TimedOut);
             }
-            m_SocketID.EndConnect(ar);
+            socket.EndConnect(ar);
             mState = SocketState.StateConnected;
         }
         catch (SocketException ex)
         {
             mState = SocketState.StateSocketError;
             SetErrorState(ex.SocketErrorCode);
+            return false;
+        }
+        catch (ObjectDisposedException)
+        {
+            // Closed while connecting.
+            mState = SocketState.StateSocketError;
             return false;
         }
         return true;

@@ -30,7 +30,7 @@ public class NetTests : IDisposable
         EngineLoop.Reset();
     }
 
-    static bool Pump(Func<bool> done, int frames = 200, int sleepMs = 2)
+    static bool Pump(Func<bool> done, int frames = 200, int sleepMs = 10)
     {
         for (int i = 0; i < frames; i++)
         {

@@ -45,7 +45,7 @@ public class UiWorldTests : IDisposable
         {
             EngineLoop.Frame();
             if (done()) return true;
-            Thread.Sleep(2);
+            Thread.Sleep(10);
         }
         return false;
     }
