@@ -86,26 +86,11 @@ public class BattleTests : System.IDisposable
         return ai;
     }
 
+    // A live monster made from the game's own monster prefab (MonsterTemplate).
     static GameObject MonsterBody(string name)
     {
-        GameObject root = new GameObject(name);
-        root.SetActive(false);
-        root.layer = LayerMask.NameToLayer("Enemies");
-        root.AddComponent<CapsuleCollider>();
-        root.AddComponent<Health>();
-        root.AddComponent<BufferContainer>();
-        FreeMovementMotor motor = root.AddComponent<FreeMovementMotor>();
-        GameObject brain = new GameObject("AI");
-        brain.transform.parent = root.transform;
-        AI ai = brain.AddComponent<AI>();
-        ai.motor = motor;
-        ai.attackMoveController = brain.AddComponent<MonsterAttackMoveController>();
-        ai.hurtMoveController = brain.AddComponent<MonsterHurtMoveController>();
-        ai.stunMoveController = brain.AddComponent<MonsterStunMoveController>();
-        ai.floatMoveController = brain.AddComponent<MonsterFloatMoveController>();
-        ai.controlledMoveController = brain.AddComponent<MonsterControlledMoveController>();
-        ai.dieMoveController = brain.AddComponent<MonsterDieMoveController>();
-        brain.AddComponent<MonsterAnimation>();
+        GameObject root = (GameObject)Object.Instantiate(MonsterTemplate.Prepare(0));
+        root.name = name;
         return root;
     }
 
