@@ -8,7 +8,7 @@ using Xunit;
 
 // Guild, social, world-map, battle-log and arena-row screens (issues 7, 8): each job through its popup or
 // scene, its request reaching the stand-in server, and the reply shown; then the rules the jobs rest on.
-public class UiWorldTests : IDisposable
+public partial class UiWorldTests : IDisposable
 {
     const string Login =
         "CLCheckVersion -> LCRetLogin Result=0\n" +
