@@ -16,7 +16,7 @@ public static class BattleScenes
     }
 
     /// The world of a battle scene: camera, HUD and joystick, then the world object with its managers.
-    public static ssGameWorld BuildWorld(bool joystick)
+    public static ssGameWorld BuildWorld(bool joystick, bool anchoredHud = true)
     {
         new GameObject("CameraDistanceSet").AddComponent<cameraPreset>();
         GameObject rig = new GameObject("MainCameraRig");
@@ -28,9 +28,7 @@ public static class BattleScenes
         foreach (System.Type t in new[] { typeof(CameraShake_ForBackward), typeof(CameraShake_Horizontal), typeof(CameraShake_Quadrant), typeof(CameraShake_UpDown), typeof(CameraShake_UpDown_Global), typeof(CameraShakeController) })
             cam.AddComponent(t);
 
-        GameObject hud = new GameObject("BattleHUD");
-        hud.transform.parent = new GameObject("ViewInGame").transform;
-        hud.AddComponent<BattleHUD>();
+        GuideScenes.Hud(anchoredHud);
 
         GameObject go = new GameObject("GameWorld");
         go.SetActive(false);

@@ -31,6 +31,7 @@ static class Program
         EngineLoop.RegisterScene("MenuScene", typeof(UIMainMenu));
         EngineLoop.RegisterScene("WorldGen", typeof(WorldGenScene));
         BattleScenes.Register();
+        GuideScenes.Register();
     }
 
     /// Paths may hold spaces ("UI Root/..."): tap takes the rest of the line, send all but the last word.

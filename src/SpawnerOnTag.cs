@@ -11,7 +11,10 @@ public class SpawnerOnTag : MonoBehaviour
     public int zoneIndex;
     public float triggerRadius = 8f;
     public SpawnerList[] spawnerLists = new SpawnerList[0];
+    /// <summary>The lesson a tutorial level's zone gives once one of its enemies is hurt (none: a plain zone).</summary>
+    public GuidePhaseBranchTypes guidePhase;
 
+    /// <summary>What the zone brought out: a monster's spawn point (its SpawnObject gives the monster), or the boss.</summary>
     [HideInInspector]
     public List<GameObject> spawned = new List<GameObject>();
 
@@ -56,6 +59,8 @@ public class SpawnerOnTag : MonoBehaviour
         if (triggered)
             return;
         triggered = true;
+        if (guidePhase != GuidePhaseBranchTypes.eGPBT_None && !Singleton<PlayerProfile>.Instance.isGuideFinished())
+            gameObject.AddComponent<GuideInNormalBattleLevel>().Init(this, guidePhase);
         SpawnWave();
     }
 
@@ -82,7 +87,7 @@ public class SpawnerOnTag : MonoBehaviour
                 go = bossPoint.Spawn();
             }
             if (go != null)
-                spawned.Add(go);
+                spawned.Add(spawnObj != null ? obj : go);
         }
     }
 
@@ -92,7 +97,8 @@ public class SpawnerOnTag : MonoBehaviour
             return;
         foreach (GameObject go in spawned)
         {
-            Health health = go != null ? go.GetComponent<Health>() : null;
+            SpawnObject spawnObj = go != null ? go.GetComponent<SpawnObject>() : null;
+            Health health = spawnObj != null ? spawnObj.SpawnedHealth : go != null ? go.GetComponent<Health>() : null;
             if (health != null && !health.dead)
                 return;
         }

@@ -479,4 +479,180 @@ public class GuideTests
         Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
         EngineLoop.Reset();
     }
+
+    static Queue<Packet> Sent()
+    {
+        return (Queue<Packet>)typeof(NetManager).GetField("mCSPacketQueue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(NetManager.GetMe());
+    }
+
+    /// The server keeps the last guide step sent: its reply reaches the sender's callback.
+    static CGManipulatePlayer AnswerSave()
+    {
+        CGManipulatePlayer save = null;
+        foreach (Packet p in Sent())
+            if (p is CGManipulatePlayer m) save = m;
+        Sent().Clear();
+        GCManipulatePlayerRet reply = new GCManipulatePlayerRet();
+        reply.SetPacketSequence(save.GetPacketSequence());
+        NetManager.GetMe().ProcessMsg(reply);
+        return save;
+    }
+
+    /// A tutorial scene's save reaches the server as the guide step; on its answer the menu loads.
+    static void SavedStepLoadsTheMenu(int step)
+    {
+        CGManipulatePlayer save = AnswerSave();
+        Assert.Equal(16, save.GetType());
+        Assert.Equal(step, save.GetCount());
+        Assert.Equal((uint)step, Singleton<PlayerProfile>.Instance.getGuideStep());
+        Assert.False(Interface.GameRunning);
+        EngineLoop.Frame();
+        Assert.Equal("MenuScene", Application.loadedLevelName);
+        Interface.GameRunning = true;
+        Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
+        EngineLoop.Reset();
+    }
+
+    /// The started game with the host's tutorial scenes and phases, no guide step yet, in a scene.
+    static ssGuideMgr StartInTutorialScene(string scene)
+    {
+        EngineLoop.Reset();
+        GuideScenes.Register();
+        Sent().Clear();
+        Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(2);
+        Interface.GameRunning = true;
+        Singleton<BattleManager>.Instance.InBattle = true;
+        Application.LoadLevel(scene);
+        EngineLoop.Frames(3);
+        return ssGuideMgr.Instance;
+    }
+
+    static bool InPhase(ssGuideMgr mgr, object phase)
+    {
+        return mgr.getCurrentPhase() != null && mgr.getCurrentPhase().name == phase.ToString();
+    }
+
+    /// Opening cut-scene, from its scene: the intro sequence (letterbox, narration) hands over to the
+    /// walk to three waypoints, the next sequence starts the battle and its attack lesson (the hint
+    /// sits on the attack button, the tap wakes the partner's and boss' AI); the boss' death ends the
+    /// opening, whose last sequence saves guide step 3 and, on the server's answer, loads the menu.
+    [Fact]
+    public void OpeningSequencePlaysFromItsSceneToItsSavedStepAndTheMenu()
+    {
+        ssGuideMgr mgr = StartInTutorialScene("OpeningSequence");
+        GuideOpeningSequence opening = GuideOpeningSequence.Instance;
+        MovieLine line = GameObject.Find("ViewInGame").GetComponentInChildren<MovieLine>();
+        Assert.True(line.upLine.activeSelf);
+        Assert.True(Until(() => Voiceover.Instance != null && Voiceover.Instance.lblContext.text == "GUIDE_OPENING_1", 60));
+        Assert.True(Until(() => opening.movePoints[0].activeSelf, 120));
+        Assert.True(opening.mainHero.GetComponent<PlayerMoveController>().enabled);
+        Collider hero = opening.mainHero.GetComponent<Collider>();
+        for (int i = 0; i < 3; i++)
+        {
+            Assert.True(opening.movePoints[i].activeSelf);
+            opening.movePoints[i].SendMessage("OnTriggerEnter", hero);
+        }
+        Assert.False(opening.mainHero.GetComponent<PlayerMoveController>().enabled);   // held for the cut-scene
+        Assert.True(Until(() => InPhase(mgr, GuidePhasesTypes.eGPT_StartToAttack) && mgr.objHintCircle.activeSelf, 120));
+        Assert.Equal(GameObject.Find("/ViewInGame/HUDBattle/BottomRightAnchor/BottomRight/BtnAttack").transform.position, mgr.objHintCircle.transform.position);
+        Assert.False(opening.objBoss.GetComponent<MobaAI>().enabled);
+        mgr.objHintCircle.SendMessage("OnClick");
+        EngineLoop.Frames(2);
+        Assert.True(opening.objBoss.GetComponent<MobaAI>().enabled);
+        Assert.True(opening.partnerHeros[0].GetComponent<MobaAI>().enabled);
+
+        opening.objBoss.GetComponent<Health>().ForceDie();
+        Assert.True(Until(() => Singleton<PlayerProfile>.Instance.getGuideStep() == 3, 300));
+        SavedStepLoadsTheMenu(3);
+    }
+
+    /// Old first battle, from its scene: the staged run and camera preview hand over to the guided
+    /// walk, the boss shows, the attack lesson (hint on the old HUD's attack button) and the helpers
+    /// come, then the boss' death leads through the castle cut-scene to saving guide step 40 and, on
+    /// the server's answer, to the menu.
+    [Fact]
+    public void FirstBattlePlaysFromItsSceneToItsSavedStepAndTheMenu()
+    {
+        ssGuideMgr mgr = StartInTutorialScene("FirstBattle");
+        GuideFirstBattle battle = GuideFirstBattle.Instance;
+        Assert.False(ssMainCamera.Instance.actualCamera.enabled);               // the follow camera runs first
+        Assert.True(Until(() => battle.movePoints[0].activeSelf, 400));
+        Assert.True(ssMainCamera.Instance.actualCamera.enabled);
+        Assert.False(GameObject.Find("ViewInGame").transform.Find("HUDBattle/TopLeft").gameObject.activeSelf);
+        Collider hero = battle.playerHero1.GetComponent<Collider>();
+        battle.movePoints[0].SendMessage("OnTriggerEnter", hero);
+        battle.movePoints[1].SendMessage("OnTriggerEnter", hero);
+        Assert.True(battle.objBoss.activeSelf && battle.showBossCamera.activeSelf);
+        Assert.True(Until(() => InPhase(mgr, GuidePhasesTypes.eGPT_TeachAttack) && mgr.objHintCircle.activeSelf, 400));
+        Assert.Equal(GameObject.Find("/ViewInGame/HUDBattle/BottomRight/BtnAttack").transform.position, mgr.objHintCircle.transform.position);
+        mgr.objHintCircle.SendMessage("OnClick");
+        Assert.True(Until(() => battle.playerHero2.activeSelf && battle.playerHero3.activeSelf, 400));   // the helpers join
+        Assert.True(Until(() => battle.playerHero2.GetComponent<MobaAI>().enabled, 100));
+
+        battle.objBoss.GetComponent<Health>().ForceDie();
+        Assert.True(Until(() => battle.enterCastleCamera.activeSelf, 100));
+        Assert.False(battle.playerHero1.activeSelf);
+        Assert.True(Until(() => Sent().Count > 0, 300));
+        SavedStepLoadsTheMenu(40);
+    }
+
+    /// Tutorial in a normal level: the level's lesson zone, once the hero walks in, gives the lesson
+    /// its enemies; the first hurt enemy starts the combo-attack branch (its hints sit on the attack
+    /// button), the hero is kept above 5% health, and the fast-skill lesson closes once every enemy
+    /// of the zone is dead.
+    [Fact]
+    public void LevelLessonStartsWhenAnEnemyIsHurtAndClosesWhenAllAreDead()
+    {
+        Singleton<PlayerProfile>.Instance.m_Heroes[1] = new HeroProfile(1, 1);
+        BattleManager bm = Singleton<BattleManager>.Instance;
+        bm.EnterBattle(BattleType.BATTLE_NORMAL, 2, 0, null, 0);
+        bm.HeroIds = new List<int> { 1 };
+        bm.seq2resDict.Clear();
+        bm.resPathDict.Clear();
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        Singleton<ProfileHelper>.Instance.getLevelMonsterDictionary(2, ref bm.resPathDict, ref bm.seq2resDict);
+        Assert.Equal("03_Level_forest", bm.BattleScene);
+        ssGuideMgr mgr = StartInTutorialScene(bm.BattleScene);
+        Hero hero = ssGameWorld.Instance.GetPlayerHero(0);
+        SpawnerOnTag zone = GameObject.Find("SpawnTriggers/Zone1").GetComponent<SpawnerOnTag>();
+        hero.transform.position = zone.transform.position;
+        Assert.True(Until(() => zone.Triggered, 30));
+        Assert.NotNull(zone.GetComponent<GuideInNormalBattleLevel>());
+        Assert.Null(GameObject.Find("SpawnTriggers/Zone2").GetComponent<GuideInNormalBattleLevel>());
+        EngineLoop.Frames(2);
+        Assert.Null(mgr.getCurrentPhase());
+        Health enemy = zone.spawned[0].GetComponent<SpawnObject>().SpawnedHealth;
+        enemy.health = enemy.maxHealth - 5f;
+        Health heroHealth = hero.GetComponent<Health>();
+        heroHealth.health = 1f;
+        EngineLoop.Frame();
+        Assert.True(InPhase(mgr, GuidePhaseBranchTypes.eGPBT_ComboAttack));
+        Assert.Equal(heroHealth.maxHealth / 20f, heroHealth.health);
+        Assert.True(Until(() => mgr.objHintCircle.activeSelf, 60));
+        Assert.Equal(GameObject.Find("/ViewInGame/HUDBattle/BottomRightAnchor/BottomRight/BtnAttack").transform.position, mgr.objHintCircle.transform.position);
+        mgr.objHintCircle.SendMessage("OnClick");
+        Assert.True(Until(() => mgr.getCurrentPhase().StepIndex == 1 && mgr.objHintCircle.activeSelf, 60));
+        mgr.objHintCircle.SendMessage("OnClick");
+        Assert.True(Until(() => mgr.getCurrentPhase() == null, 60));
+
+        mgr.TriggerGuidePhase(GuidePhasesTypes.eGPT_TeachUseFastSkill);
+        EngineLoop.Frames(2);
+        Assert.True(Until(() => InPhase(mgr, GuidePhasesTypes.eGPT_TeachUseFastSkill) && mgr.getCurrentPhase().StepIndex == 3, 60));
+        EngineLoop.Frames(2);
+        Assert.False(InPhase(mgr, GuidePhaseBranchTypes.ePBT_CloseFastSkill));     // enemies still stand
+        bool closed = false;
+        for (int wave = 0; wave < 3 && !closed; wave++)
+        {
+            foreach (GameObject spawned in zone.spawned.ToArray())
+                spawned.GetComponent<SpawnObject>().SpawnedHealth.ForceDie();
+            closed = Until(() => InPhase(mgr, GuidePhaseBranchTypes.ePBT_CloseFastSkill), 2);
+        }
+        Assert.True(closed);
+        Assert.Equal(3, zone.Wave);                                                  // after the zone's last wave
+        Singleton<PlayerProfile>.Instance.m_Heroes.Clear();
+        Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
+        EngineLoop.Reset();
+    }
 }

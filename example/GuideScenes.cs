@@ -1,0 +1,202 @@
+// The tutorial scenes' contents (what their scene files hold, no art): the opening cut-scene and the
+// old first battle (a battle world, heroes, boss, waypoints, cut-scene objects), the lesson zone of a
+// tutorial level, and the tutorial phases these play (the guide prefabs: their steps).
+using UnityEngine;
+
+public static class GuideScenes
+{
+    public static void Register()
+    {
+        EngineLoop.RegisterScene("OpeningSequence", typeof(OpeningLayout));
+        EngineLoop.RegisterScene("FirstBattle", typeof(FirstBattleLayout));
+        EngineLoop.RegisterScene("03_Level_forest", typeof(LevelLayout), typeof(LessonZone));
+        // Phase prefabs: every step may carry a scene's event; the scene's callbacks pick theirs.
+        Phase(GuidePhasesTypes.eGPT_StartToMovePlayer.ToString(), 1);
+        Phase(GuidePhasesTypes.eGPT_StartToAttack.ToString(), 2);
+        Phase(GuidePhasesTypes.eGPT_OpeningSequenceEnd.ToString(), 2);
+        Phase(GuidePhasesTypes.eGPT_TeachAttack.ToString(), 2);
+        Phase(GuidePhasesTypes.eGPT_ShowHelperHero.ToString(), 4);
+        Phase(GuidePhasesTypes.eGPT_GuideLevelEnd.ToString(), 3);
+        Phase(GuidePhaseBranchTypes.eGPBT_ComboAttack.ToString(), 2);
+        Phase(GuidePhasesTypes.eGPT_TeachUseFastSkill.ToString(), 4);
+    }
+
+    static void Phase(string name, int steps)
+    {
+        GameObject prefab = Resources.Load<GameObject>(ssGuideMgr.PhasePrefabPath + name);
+        GuidePhase phase = prefab.GetComponent<GuidePhase>();
+        phase.stepPrefabs = new GuideStep[steps];
+        for (int i = 0; i < steps; i++)
+        {
+            GuideStep step = Resources.Load<GameObject>(ssGuideMgr.PhasePrefabPath + name + "/Step" + i).GetComponent<GuideStep>();
+            step.transform.parent = prefab.transform;
+            step.isSpecialEvent = true;
+            step.stepTexts = new string[0];
+            step.stepAudios = new AudioClip[0];
+            phase.stepPrefabs[i] = step;
+        }
+    }
+
+    static GameObject Child(Transform parent, string path)
+    {
+        foreach (string name in path.Split('/'))
+        {
+            Transform t = parent.Find(name);
+            if (t == null)
+            {
+                t = new GameObject(name).transform;
+                t.parent = parent;
+            }
+            parent = t;
+        }
+        return parent.gameObject;
+    }
+
+    /// The in-game HUD under ViewInGame, "HUDBattle": its top panels, hero and boss heads, and the
+    /// attack and skill buttons wired to its press handlers. The old HUD had its panels straight
+    /// under it, the later one under anchors.
+    public static BattleHUD Hud(bool anchored)
+    {
+        GameObject go = new GameObject("HUDBattle");
+        go.transform.parent = new GameObject("ViewInGame").transform;
+        BattleHUD hud = go.AddComponent<BattleHUD>();
+        hud.battleHeadMgr = go.AddComponent<BattleHeadMgr>();
+        GameObject right = Child(go.transform, anchored ? "TopRightAnchor/TopRight" : "TopRight");
+        hud.heroHead = new[] { Child(right.transform, "Head0").AddComponent<BattleHeroHead>(), Child(right.transform, "Head1").AddComponent<BattleHeroHead>() };
+        hud.bossHead = Child(go.transform, anchored ? "TopAnchor/TopCenter/BossHead" : "TopCenter/BossHead").AddComponent<BattleHeroHead>();
+        Child(go.transform, anchored ? "TopLeftAnchor/TopLeft" : "TopLeft");
+        Transform buttons = Child(go.transform, anchored ? "BottomRightAnchor/BottomRight" : "BottomRight").transform;
+        UIEventListener.Get(Child(buttons, "BtnAttack")).onPress = (b, down) => { if (down) hud.OnAttackPress(); else hud.OnAttackRelease(); };
+        hud.skill0Btn = Child(buttons, "BtnSkill0").AddComponent<ControlPanel>();
+        UIEventListener.Get(hud.skill0Btn.gameObject).onPress = (b, down) => { if (down) hud.OnSkill0Press(); else hud.OnSkill0Release(); };
+        hud.skill1Btn = Child(buttons, "BtnSkill1").AddComponent<ControlPanel>();
+        UIEventListener.Get(hud.skill1Btn.gameObject).onPress = (b, down) => { if (down) hud.OnSkill1Press(); else hud.OnSkill1Release(); };
+        return hud;
+    }
+
+    /// A hero of the scene (by hero category) with its stats, on the player's side or the enemies'.
+    public static GameObject Unit(int category, bool enemy, float hp, Vector3 pos, bool active)
+    {
+        GameObject go = (GameObject)Object.Instantiate(HeroGenerator.GetHeroPlayerPrefab(category), pos, Quaternion.identity);
+        go.name = (enemy ? "Enemy_" : "Hero_") + category;
+        go.layer = LayerMask.NameToLayer(enemy ? "Enemies" : "Player");
+        Hero hero = go.GetComponent<Hero>();
+        hero.playerID = category;
+        hero.SetBossProfile(new MonsterProfileData(new RESINFO.MonsterData { fHp = hp, fPhysicsAttack = 20f, iLevel = 1 }));
+        go.SetActive(active);
+        return go;
+    }
+
+    /// Waypoints the hero walks to (shown one by one).
+    public static GameObject[] Waypoints(int count, Vector3 from)
+    {
+        GameObject[] points = new GameObject[count];
+        for (int i = 0; i < count; i++)
+        {
+            points[i] = new GameObject("MovePoint" + i);
+            points[i].transform.position = from + new Vector3(0f, 0f, 4f * i);
+            points[i].AddComponent<SphereCollider>().isTrigger = true;
+            points[i].AddComponent<GuideStandZone>();
+            points[i].SetActive(false);
+        }
+        return points;
+    }
+
+    /// A cut-scene sequence: one tip per entry of (delay, message to the receiver[, object shown]).
+    public static SequenceTrigger Sequence(string name, GameObject receiver, params object[] tips)
+    {
+        GameObject go = new GameObject(name);
+        SequenceTrigger seq = go.AddComponent<SequenceTrigger>();
+        seq.nextSequenceTriggers = new SequenceTrigger[0];
+        seq.triggerTips = new TriggerTip[tips.Length / 3];
+        for (int i = 0; i < seq.triggerTips.Length; i++)
+        {
+            GameObject tipObj = new GameObject("Tip" + i);
+            tipObj.transform.parent = go.transform;
+            TriggerTip tip = tipObj.AddComponent<TriggerTip>();
+            tip.triggerDelayTime = (float)tips[3 * i];
+            tip.triggerUnits = new[] { new TriggerUnit { targetObject = (GameObject)tips[3 * i + 2], triggerFunctions = new[] { new TriggerFunction { targetObject = receiver, functionName = (string)tips[3 * i + 1] } } } };
+            seq.triggerTips[i] = tip;
+        }
+        return seq;
+    }
+}
+
+/// The opening cut-scene: the world, the main hero, a partner and the boss (a dark lord), three
+/// waypoints, the narration, and the three sequences (intro to the walk; the battle; the partner's
+/// walk and the end, which leaves as the skip button does).
+public class OpeningLayout : MonoBehaviour
+{
+    void Awake()
+    {
+        BattleScenes.BuildWorld(false);
+        GameObject go = new GameObject("GuideOpeningSequence");
+        go.SetActive(false);
+        GuideOpeningSequence opening = go.AddComponent<GuideOpeningSequence>();
+        opening.objMovieLinePrefab = Resources.Load<GameObject>("MovieLine");
+        opening.mainHero = GuideScenes.Unit(9, false, 1000f, Vector3.zero, true);
+        opening.partnerHeros = new[] { GuideScenes.Unit(20, false, 1000f, new Vector3(2f, 0f, 0f), true) };
+        opening.objBoss = GuideScenes.Unit(54, true, 3000f, new Vector3(0f, 0f, 16f), true);
+        opening.movePoints = GuideScenes.Waypoints(3, new Vector3(0f, 0f, 4f));
+
+        GameObject narration = new GameObject("Narration");
+        narration.SetActive(false);
+        narration.AddComponent<GuideVoiceover>().contextList.Add(new VoiceoverContext { context = "GUIDE_OPENING_1", beginTime = 0.5f, endTime = 2f });
+        opening.firstSequenceTriggers = new[] { GuideScenes.Sequence("Intro", go, 0f, "IntroLine", narration, 0.5f, "ShowHero1", null, 1f, "HideHero1", null, 1.5f, "StartMoveHero", null) };
+        opening.secondSequenceTriggers = new[] { GuideScenes.Sequence("BattleStart", go, 0f, "IntroBlack", null, 0.5f, "StartBattle", null) };
+        opening.thirdSequenceTriggers = new[] { GuideScenes.Sequence("PartnerWalk", go, 0f, "OutroLine", null, 1f, "OutroBlackSlowly", null, 1.5f, "Skip", null) };
+        go.SetActive(true);
+    }
+}
+
+/// The old first battle: the world with the old HUD, the main hero and two helpers, the boss, the run's
+/// follow camera, the preview and boss cameras, the castle cut-scene, and two waypoints.
+public class FirstBattleLayout : MonoBehaviour
+{
+    void Awake()
+    {
+        BattleScenes.BuildWorld(false, false);
+        GameObject go = new GameObject("GuideFirstBattle");
+        go.SetActive(false);
+        GuideFirstBattle battle = go.AddComponent<GuideFirstBattle>();
+        battle.objMovieLinePrefab = Resources.Load<GameObject>("MovieLine");
+        battle.playerHero1 = GuideScenes.Unit(9, false, 1000f, Vector3.zero, true);
+        battle.playerHero2 = GuideScenes.Unit(20, false, 1000f, new Vector3(2f, 0f, 0f), false);
+        battle.playerHero3 = GuideScenes.Unit(54, false, 1000f, new Vector3(-2f, 0f, 0f), false);
+        battle.objBoss = GuideScenes.Unit(101, true, 3000f, new Vector3(0f, 0f, 20f), false);
+        battle.followCameraPrefab = new GameObject("FollowCamera");
+        battle.followCameraPrefab.AddComponent<Animation>();
+        battle.followCameraPrefab.SetActive(false);
+        battle.showBossCamera = new GameObject("ShowBossCamera");
+        battle.enterCastleCamera = new GameObject("EnterCastleCamera");
+        battle.enterCastleHeroModel = new GameObject("EnterCastleHero");
+        battle.showBossCamera.SetActive(false);
+        battle.enterCastleCamera.SetActive(false);
+        battle.enterCastleHeroModel.SetActive(false);
+        battle.selfFootman = battle.enemyFootman = new GameObject[0];
+        battle.runFinishPoint = new GameObject("RunFinish").transform;
+        battle.runFinishPoint.position = new Vector3(0f, 0f, 3f);
+        battle.previewLookAtPoint = new GameObject("PreviewLookAt").transform;
+        battle.previewLookAtPoint.position = new Vector3(0f, 0f, 20f);
+        battle.finalMovePoint = battle.previewLookAtPoint;
+        battle.movePoints = GuideScenes.Waypoints(2, new Vector3(0f, 0f, 6f));
+        battle.runTimeLengh = 1f;
+        battle.cameraMoveDelay = 0.2f;
+        battle.cameraMoveToSpeed = battle.cameraMoveBackSpeed = 40f;
+        battle.stayLookTimeLength = 0.5f;
+        battle.waitBossShowTime = battle.footmanDieTime = battle.bossShowWaitFinishTime = 0.5f;
+        battle.signleFightWaitTime = 0.5f;
+        battle.singleFightBattleTime = 1f;
+        battle.waitWhiteScreenTime = battle.waitExitTime = 0.5f;
+        go.SetActive(true);
+    }
+}
+
+/// A tutorial level's lesson: its first zone teaches the combo attack once one of its enemies is hurt.
+public class LessonZone : MonoBehaviour
+{
+    void Awake()
+    {
+        GameObject.Find("SpawnTriggers/Zone1").GetComponent<SpawnerOnTag>().guidePhase = GuidePhaseBranchTypes.eGPBT_ComboAttack;
+    }
+}
