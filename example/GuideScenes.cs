@@ -10,6 +10,7 @@ public static class GuideScenes
         EngineLoop.RegisterScene("OpeningSequence", typeof(OpeningLayout));
         EngineLoop.RegisterScene("FirstBattle", typeof(FirstBattleLayout));
         EngineLoop.RegisterScene("03_Level_forest", typeof(LevelLayout), typeof(LessonZone));
+        EngineLoop.RegisterScene("NewFirstGuideScene", typeof(TutorialMapLayout));
         // Phase prefabs: every step may carry a scene's event; the scene's callbacks pick theirs.
         Phase(GuidePhasesTypes.eGPT_StartToMovePlayer.ToString(), 1);
         Phase(GuidePhasesTypes.eGPT_StartToAttack.ToString(), 2);
@@ -72,6 +73,21 @@ public static class GuideScenes
         hud.skill1Btn = Child(buttons, "BtnSkill1").AddComponent<ControlPanel>();
         UIEventListener.Get(hud.skill1Btn.gameObject).onPress = (b, down) => { if (down) hud.OnSkill1Press(); else hud.OnSkill1Release(); };
         return hud;
+    }
+
+    public static Dialogue[] Talk(params string[] keys)
+    {
+        return System.Array.ConvertAll(keys, k => new Dialogue { context = k });
+    }
+
+    /// A tween of the scene, off until started, calling back the scene's script when done.
+    public static T Tween<T>(GameObject on, float duration, EventDelegate.Callback done) where T : UITweener
+    {
+        T tween = on.AddComponent<T>();
+        tween.duration = duration;
+        tween.enabled = false;
+        tween.onFinished.Add(new EventDelegate(done));
+        return tween;
     }
 
     /// A hero of the scene (by hero category) with its stats, on the player's side or the enemies'.
@@ -198,5 +214,50 @@ public class LessonZone : MonoBehaviour
     void Awake()
     {
         GameObject.Find("SpawnTriggers/Zone1").GetComponent<SpawnerOnTag>().guidePhase = GuidePhaseBranchTypes.eGPBT_ComboAttack;
+    }
+}
+
+/// The tutorial map ("NewFirstGuideScene"): the cloud cover kept across scenes, the map picture with
+/// its two pans, the avatar walking the line to the battle, the castle to tap, the white and black
+/// fades, and the three talks (before the pans' ends, and back from the battle).
+public class TutorialMapLayout : MonoBehaviour
+{
+    void Awake()
+    {
+        GameObject clouds = new GameObject("Loading");
+        clouds.SetActive(false);
+        ssLoading loading = clouds.AddComponent<ssLoading>();
+        loading.animationComponent = clouds.AddComponent<Animation>();
+        loading.objClouds = new GameObject("Clouds");
+        loading.objClouds.transform.parent = clouds.transform;
+        clouds.SetActive(true);
+
+        GameObject go = new GameObject("GuildFirstSceneController");
+        go.SetActive(false);
+        GuildFirstSceneController map = go.AddComponent<GuildFirstSceneController>();
+        map.objTexture = new GameObject("MapTexture");
+        GuideScenes.Tween<TweenPosition>(map.objTexture, 1f, map.OnFinishTweenPos1).to = new Vector3(-300f, 0f, 0f);
+        TweenPosition pan2 = GuideScenes.Tween<TweenPosition>(map.objTexture, 1f, map.OnFinishTweenPos2);
+        pan2.from = new Vector3(-300f, 0f, 0f);
+        pan2.to = new Vector3(-600f, 0f, 0f);
+        map.dialogueListStep1 = GuideScenes.Talk("GUIDE_MAP_1");
+        map.dialogueListStep2 = GuideScenes.Talk("GUIDE_MAP_2");
+        map.dialogueListStep3 = GuideScenes.Talk("GUIDE_MAP_3");
+        map.objAvatar = new GameObject("Avatar");
+        GuideScenes.Tween<TweenPosition>(map.objAvatar, 2f, map.OnFinishAvatarTweenPos).to = new Vector3(200f, 0f, 0f);
+        map.objAvatar.SetActive(false);
+        map.widgetLine = new GameObject("Line").AddComponent<UIWidget>();
+        map.widgetLine.gameObject.SetActive(false);
+        map.lblLineTime = new GameObject("LineTime").AddComponent<UILabel>();
+        GameObject castle = new GameObject("Castle");
+        UIEventListener.Get(castle).onClick = b => map.OnClickCastle();
+        map.tweenScale = GuideScenes.Tween<TweenScale>(castle, 0.5f, map.OnTweenScaleFinish);
+        map.objTipHitCastle = new GameObject("TipHitCastle");
+        map.objTipHitCastle.SetActive(false);
+        map.whiteAnimComp = new GameObject("White").AddComponent<Animation>();
+        map.blackAnimComp = new GameObject("Black").AddComponent<Animation>();
+        map.whiteAnimComp.gameObject.SetActive(false);
+        map.blackAnimComp.gameObject.SetActive(false);
+        go.SetActive(true);
     }
 }

@@ -31,6 +31,7 @@ public class BattleManager : Singleton<BattleManager>
     public bool endAsked;
 
     private string battleScene = "";
+    private int battleSceneLevel = -1;
     private bool[] stars = new bool[3];
 
     /// <summary>
@@ -41,8 +42,11 @@ public class BattleManager : Singleton<BattleManager>
     {
         get
         {
-            if (string.IsNullOrEmpty(battleScene))
+            // Worked out again when the level changed (the tutorial sets levelID directly).
+            if (string.IsNullOrEmpty(battleScene) || battleSceneLevel != levelID)
             {
+                battleScene = "";
+                battleSceneLevel = levelID;
                 RESINFO.LevelConfigData data = Singleton<ProfileHelper>.Instance.getLevelConfig(levelID);
                 if (data != null && data.szMapName != null)
                     battleScene = StringUtility.UTF8BytesToString(ref data.szMapName);
@@ -51,7 +55,7 @@ public class BattleManager : Singleton<BattleManager>
             }
             return battleScene;
         }
-        set { battleScene = value; }
+        set { battleScene = value; battleSceneLevel = levelID; }
     }
 
     /// <summary>

@@ -26,7 +26,7 @@ namespace UnityEngine
         public float normalizedTime { get { return length > 0f ? time / length : 1f; } set { time = value * length; } }
         internal bool Playing
         {
-            get { return enabled && (wrapMode == WrapMode.Loop || wrapMode == WrapMode.PingPong || wrapMode == WrapMode.ClampForever || speed == 0f || time < length); }
+            get { return enabled && (wrapMode == WrapMode.Loop || wrapMode == WrapMode.PingPong || wrapMode == WrapMode.ClampForever || speed == 0f || (speed < 0f ? time > 0f : time < length)); }
         }
     }
 

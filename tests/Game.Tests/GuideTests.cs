@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -120,6 +121,31 @@ public class GuideTests
         EngineLoop.Reset();
         ResetAudio();
     }
+    /// Muting reaches every pooled sound; a delayed sound waits its time, then plays once.
+    [Fact]
+    public void MuteReachesThePoolAndDelayedSoundsWaitTheirTime()
+    {
+        EngineLoop.Reset();
+        ResetAudio();
+        AudioSource playing = ssAudioManager.PlaySfx(new AudioClip { name = "hit", length = 10f });
+        ssAudioManager.Mute = true;
+        Assert.True(playing.mute);
+        ssAudioManager.Mute = false;
+        Assert.False(playing.mute);
+        var delayed = (System.Collections.IList)typeof(ssAudioManager).GetField("DelayAudioList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ssAudioManager.Instance);
+        ssAudioManager.PlaySfxAtPointDelay(0.5f, new AudioClip { name = "boom" }, Vector3.zero);
+        ssAudioManager.PlaySfxAtPointDelay(0f, new AudioClip { name = "now" }, Vector3.zero);
+        Assert.Single(delayed);
+        for (int i = 0; i < 10; i++)
+            ssAudioManager.Instance.Update();
+        Assert.Single(delayed);
+        for (int i = 0; i < 30; i++)
+            ssAudioManager.Instance.Update();
+        Assert.Empty(delayed);
+        EngineLoop.Reset();
+        ResetAudio();
+    }
+
     static GuideStep AddStep(GuidePhase phase, string name)
     {
         GameObject go = new GameObject(name);
@@ -255,7 +281,14 @@ public class GuideTests
         Assert.False(sdk.PurchaseFailed());
         sdk.Purchase("order-2", 4.99f, true);                                  // no product id known for the month card
         Assert.True(sdk.PurchaseFailed());
-        Assert.Equal(string.Empty, sdk.GetRegionPrice(0.99f, false));
+        Assert.Equal(string.Empty, sdk.GetRegionPrice(0.99f, false));       // neither regional store in this build
+        sdk.Purchase("order-3", 0.99f, "p1", "Gems");
+        sdk.OnPurchaseFailed("p1");                                             // the store's own answers, as a test gives them
+        Assert.True(sdk.PurchaseFailed() && !sdk.PurchaseSuccess());
+        sdk.OnPurchaseComplete("receipt-3");
+        Assert.True(sdk.PurchaseSuccess());
+        sdk.Reset();
+        Assert.False(sdk.PurchaseSuccess() || sdk.PurchaseFailed());
         EngineLoop.Reset();
         PinotSDKHelper placed = new GameObject("PinotSDKHelper").AddComponent<PinotSDKHelper>();
         Assert.Same(placed, PinotSDKHelper.Instance);                          // an object already carrying it gives it
@@ -485,16 +518,27 @@ public class GuideTests
         return (Queue<Packet>)typeof(NetManager).GetField("mCSPacketQueue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(NetManager.GetMe());
     }
 
-    /// The server keeps the last guide step sent: its reply reaches the sender's callback.
+    /// The server's answer to a request: it reaches the request's callback.
+    static void Answer(Packet request, Packet reply)
+    {
+        reply.SetPacketSequence(request.GetPacketSequence());
+        NetManager.GetMe().ProcessMsg(reply);
+    }
+
+    static T Last<T>() where T : Packet
+    {
+        T last = null;
+        foreach (Packet p in Sent())
+            if (p is T m) last = m;
+        return last;
+    }
+
+    /// The server keeps the last guide step sent.
     static CGManipulatePlayer AnswerSave()
     {
-        CGManipulatePlayer save = null;
-        foreach (Packet p in Sent())
-            if (p is CGManipulatePlayer m) save = m;
+        CGManipulatePlayer save = Last<CGManipulatePlayer>();
         Sent().Clear();
-        GCManipulatePlayerRet reply = new GCManipulatePlayerRet();
-        reply.SetPacketSequence(save.GetPacketSequence());
-        NetManager.GetMe().ProcessMsg(reply);
+        Answer(save, new GCManipulatePlayerRet());
         return save;
     }
 
@@ -518,6 +562,8 @@ public class GuideTests
     {
         EngineLoop.Reset();
         GuideScenes.Register();
+        EngineLoop.RegisterScene("Loading", typeof(LoadingSceneController));
+        typeof(ssSceneLoader).GetField("bLoading", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         Sent().Clear();
         Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
         new GameObject("GameWorld").AddComponent<ssGame>();
@@ -653,6 +699,155 @@ public class GuideTests
         Assert.Equal(3, zone.Wave);                                                  // after the zone's last wave
         Singleton<PlayerProfile>.Instance.m_Heroes.Clear();
         Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
+        EngineLoop.Reset();
+    }
+
+    /// Energy requests: a hero enters (17) or leaves (18) a rest room only on the server's answer;
+    /// potions go as type 14 with their items (one request per hero for a whole team); a quick rest
+    /// (19) names every hero and, answered, raises the rest-all event.
+    [Fact]
+    public void RestRoomFollowsTheServerAndPotionsAndQuickRestAreSent()
+    {
+        EngineLoop.Reset();
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        Sent().Clear();
+        EnergyManager energy = Singleton<EnergyManager>.Instance;
+        HeroProfile hero = new HeroProfile(1, 1), other = new HeroProfile(2, 1);
+        foreach (bool push in new[] { true, false })
+        {
+            energy.PushOrPopHero(hero, push);
+            CGManipulateHero ask = Last<CGManipulateHero>();
+            Assert.Equal(push ? 17 : 18, ask.GetType());
+            Assert.Equal(1, ask.GetHeroID());
+            Assert.Equal(!push, energy.IsHeroInRestRoom(hero));
+            GCManipulateHeroRet ret = new GCManipulateHeroRet();
+            ret.SetGUID(hero.m_GUID);
+            ret.SetType(ask.GetType());
+            energy.GameResponsePushOrPopHero(CSMsgResult.MsgTimeOut, ret);
+            Assert.Equal(!push, energy.IsHeroInRestRoom(hero));
+            Answer(ask, ret);
+            Assert.Equal(push, energy.IsHeroInRestRoom(hero));
+        }
+
+        energy.HeroUseHealthItem(hero, new Dictionary<int, int> { { 2530, 2 }, { 2531, 1 } });
+        CGManipulateHero use = Last<CGManipulateHero>();
+        Assert.Equal(14, use.GetType());
+        Assert.Equal(2, use.GetItemCount());
+        Assert.Equal(new short[] { 2530, 2, 2531, 1 }, new[] { use.GetItem()[0].m_ItemID, use.GetItem()[0].m_ItemCount, use.GetItem()[1].m_ItemID, use.GetItem()[1].m_ItemCount });
+        Sent().Clear();
+        energy.RestHerosHealthByItemsOrDiamond(new Dictionary<int, Dictionary<int, int>> { { 1, new Dictionary<int, int> { { 2530, 1 } } }, { 2, new Dictionary<int, int> { { 2535, 1 } } } }, new Dictionary<int, int>());
+        Packet[] team = Sent().ToArray();
+        Assert.Equal(2, team.Length);
+        Assert.Equal(2, ((CGManipulateHero)team[1]).GetHeroID());
+        Assert.Equal(2535, ((CGManipulateHero)team[1]).GetItem()[0].m_ItemID);
+
+        bool rested = false;
+        Singleton<GMEventSystem>.Instance.RegisterEventHandle(GAME_EVENT_ID.GE_KING_FIGHT_REST_ALL_HEROS_HEALTH, p => rested = true);
+        energy.QuickRestHeros(new List<HeroProfile> { hero, other });
+        CGManipulateHero quick = Last<CGManipulateHero>();
+        Assert.Equal(19, quick.GetType());
+        Assert.Equal(new byte[] { 1, 2 }, quick.GetheroIds().Take(2));
+        Answer(quick, new GCManipulateHeroRet());
+        Assert.True(rested);
+        Singleton<GMEventSystem>.Instance.UnregisterEventHandle(GAME_EVENT_ID.GE_KING_FIGHT_REST_ALL_HEROS_HEALTH);
+        Sent().Clear();
+        EngineLoop.Reset();
+    }
+
+    /// Hundred tower: opening a chest floor asks to enter the abyss battle of that floor; the answer
+    /// raises the chest event with its rewards, the floor's crystals only on the first opening.
+    [Fact]
+    public void TowerChestAsksTheServerAndRaisesItsRewards()
+    {
+        EngineLoop.Reset();
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        Sent().Clear();
+        List<REWARD_ITEM> rewards = null;
+        Singleton<GMEventSystem>.Instance.RegisterEventHandle(GAME_EVENT_ID.GE_HUNDRED_TOWER_OPENCHEST, p => rewards = ((EventHundredTowerOpenChestParam)p).rewardItems);
+        HundredTowerManager tower = Singleton<HundredTowerManager>.Instance;
+        GCRetEnterBattle reply = new GCRetEnterBattle();
+        foreach (var f in new[] { ("m_BattleLevel", (object)5u), ("m_DropItemCount", (object)(byte)2) })
+            typeof(GCRetEnterBattle).GetField(f.Item1, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(reply, f.Item2);
+        reply.getDropItem()[0] = new DROP_ITEM { m_ItemIndex = 2530, m_ItemCount = 2 };
+        reply.getDropItem()[1] = new DROP_ITEM();
+        int opened = tower.GetFloorData(5).openedTime;
+        for (int i = 0; i < 2; i++)
+        {
+            tower.OpenChestAtFloor(5);
+            CGAskEnterBattle ask = Last<CGAskEnterBattle>();
+            Assert.Equal((byte)BATTLE_TYPE.BATTLE_TYPE_ABYSS, ask.GetBattleType());
+            Assert.Equal(5, ask.GetLevelID());
+            Answer(ask, reply);
+            var got = rewards.Select(r => (r.m_RewardType, r.m_RewardId, r.m_RewardNum)).ToList();
+            Assert.Equal((uint)REWARD_TYPE.REWARD_TYPE_ITEM, got[got.Count - 1].m_RewardType);
+            Assert.Equal((2530u, 2u), (got[got.Count - 1].m_RewardId, got[got.Count - 1].m_RewardNum));
+            Assert.Equal(opened + i == 0 ? 2 : 1, got.Count);                   // the 30 crystals of a first opening
+        }
+        Singleton<GMEventSystem>.Instance.UnregisterEventHandle(GAME_EVENT_ID.GE_HUNDRED_TOWER_OPENCHEST);
+        Sent().Clear();
+        EngineLoop.Reset();
+    }
+
+    /// A locked function's button shows its lock and greys; reaching the unlock level lifts both.
+    [Fact]
+    public void LockedFunctionButtonGreysUntilUnlocked()
+    {
+        EngineLoop.Reset();
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        PlayerProfile player = Singleton<PlayerProfile>.Instance;
+        player.m_Level = 1;
+        GameObject go = new GameObject("BtnArena");
+        go.SetActive(false);
+        UIButton button = go.AddComponent<UIButton>();
+        UISprite sprite = go.AddComponent<UISprite>();
+        FunctionUnlockUpdater updater = go.AddComponent<FunctionUnlockUpdater>();
+        updater.sprLock = new GameObject("Lock").AddComponent<UISprite>();
+        updater.checkFunction = GAME_FUNCTION_TYPE.FUNCTION_ARENA;
+        go.SetActive(true);
+        EngineLoop.Frames(2);
+        Assert.True(updater.sprLock.gameObject.activeSelf);
+        Assert.Equal(Color.gray, sprite.color);
+        player.m_Level = 10;
+        EngineLoop.Frames(1);
+        Assert.False(updater.sprLock.gameObject.activeSelf);
+        Assert.Equal(Color.white, button.defaultColor);
+        Assert.False(updater.enabled);
+        player.m_Level = 1;
+        EngineLoop.Reset();
+    }
+
+    static bool Talking(string text)
+    {
+        LevelDialogue dialogue = Singleton<PopupManager>.Instance.getCurrentPopup() as LevelDialogue;
+        if (dialogue == null || dialogue.labelContext.text != text)
+            return false;
+        dialogue.gameObject.SendMessage("OnClick");
+        return true;
+    }
+
+    /// Tutorial map, first visit: the clouds part, the map pans to its two talks, the avatar walks
+    /// the line and a white flash leads through the Loading scene into the first level, set up with
+    /// the tutorial hero and boss.
+    [Fact]
+    public void TutorialMapLeadsIntoTheFirstBattle()
+    {
+        StartInTutorialScene("NewFirstGuideScene");
+        Assert.True(ssLoading.Instance.objClouds.activeSelf);
+        Assert.True(ssGame.Instance.getMoveAnimPlaying(false));
+        Assert.True(Until(() => !ssGame.Instance.getMoveAnimPlaying(false), 60));
+        Transform map = GameObject.Find("MapTexture").transform;
+        Assert.True(Until(() => Talking("GUIDE_MAP_1"), 200));
+        Assert.Equal(-300f, map.localPosition.x);
+        Assert.True(Until(() => Talking("GUIDE_MAP_2"), 200));
+        Assert.Equal(-600f, map.localPosition.x);
+        Assert.True(GameObject.Find("Avatar").activeSelf);
+        Assert.True(Until(() => Application.loadedLevelName == "Loading", 400));
+        BattleManager bm = Singleton<BattleManager>.Instance;
+        Assert.Equal(new List<int> { 9 }, bm.HeroIds);
+        Assert.Equal(GuideNewFirstBattle.Guide_Boss_ID, bm.seq2resDict[34]);
+        Assert.False(bm.seq2resDict.ContainsKey(12));
+        Assert.True(Until(() => !ssSceneLoader.IsLoading, 600));
+        Assert.Equal("02_Level_grotto", Application.loadedLevelName);
         EngineLoop.Reset();
     }
 }
