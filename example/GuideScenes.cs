@@ -11,6 +11,17 @@ public static class GuideScenes
         EngineLoop.RegisterScene("FirstBattle", typeof(FirstBattleLayout));
         EngineLoop.RegisterScene("03_Level_forest", typeof(LevelLayout), typeof(LessonZone));
         EngineLoop.RegisterScene("NewFirstGuideScene", typeof(TutorialMapLayout));
+        EngineLoop.RegisterScene(BattleScenes.LevelScenes[0], typeof(LevelLayout), typeof(FirstLevelTutorial));
+        // The guide's goal panel has three slots.
+        GuideGoalContainer goals = Resources.Load<GameObject>("GUI/Prefabs/GuideMgr").GetComponent<ssGuideMgr>().goalContainer;
+        goals.goals = new GuideGoal[3];
+        for (int i = 0; i < goals.goals.Length; i++)
+        {
+            goals.goals[i] = Resources.Load<GameObject>("GUI/Prefabs/GuideMgr/Goal" + i).GetComponent<GuideGoal>();
+            goals.goals[i].transform.parent = goals.transform;
+        }
+        // The world boss, which the first battle's tutorial boss is made from.
+        Resources.RegisterPrefab("Objects/WorldBoss/WorldBoss001", HeroTemplate.Prepare(Resources.Load<GameObject>("Objects/WorldBoss/WorldBoss001")));
         // Phase prefabs: every step may carry a scene's event; the scene's callbacks pick theirs.
         Phase(GuidePhasesTypes.eGPT_StartToMovePlayer.ToString(), 1);
         Phase(GuidePhasesTypes.eGPT_StartToAttack.ToString(), 2);
@@ -20,6 +31,7 @@ public static class GuideScenes
         Phase(GuidePhasesTypes.eGPT_GuideLevelEnd.ToString(), 3);
         Phase(GuidePhaseBranchTypes.eGPBT_ComboAttack.ToString(), 2);
         Phase(GuidePhasesTypes.eGPT_TeachUseFastSkill.ToString(), 4);
+        Phase(GuidePhaseBranchTypes.eGPBT_TeachReleaseSkill.ToString(), 3);
     }
 
     static void Phase(string name, int steps)
@@ -258,6 +270,48 @@ public class TutorialMapLayout : MonoBehaviour
         map.blackAnimComp = new GameObject("Black").AddComponent<Animation>();
         map.whiteAnimComp.gameObject.SetActive(false);
         map.blackAnimComp.gameObject.SetActive(false);
+        go.SetActive(true);
+    }
+}
+
+/// The first level as the tutorial plays it: the tutorial's script with its talks, waypoints, the
+/// friends' ground, the boss effects, the friends' entrance models, and the last zone's fourth wave
+/// (the tutorial boss's place in the level's monster list).
+public class FirstLevelTutorial : MonoBehaviour
+{
+    void Awake()
+    {
+        GameObject go = new GameObject("GuideNewFirstBattle");
+        go.SetActive(false);
+        GuideNewFirstBattle guide = go.AddComponent<GuideNewFirstBattle>();
+        guide.objMovieLinePrefab = Resources.Load<GameObject>("MovieLine");
+        guide.movePoints = GuideScenes.Waypoints(2, new Vector3(0f, 0f, 3f));
+        guide.dialogueListBeforeAttack = GuideScenes.Talk("GUIDE_BEFORE_ATTACK");
+        guide.dialogueListBeforeReleaseSkill = GuideScenes.Talk("GUIDE_BEFORE_SKILL");
+        guide.dialogueListBeforeBossComing = GuideScenes.Talk("GUIDE_BOSS_COMING");
+        guide.dialogueListBeforeBossFirstReleaseSkill = GuideScenes.Talk("GUIDE_BOSS_SKILL");
+        guide.dialogueListBeforeHurt = GuideScenes.Talk("GUIDE_HURT");
+        guide.dialogueListBeforeFriendComing = GuideScenes.Talk("GUIDE_FRIENDS_COMING");
+        guide.dialogueListFriendTalkBoss = GuideScenes.Talk("GUIDE_FRIENDS_ATTACK");
+        guide.dialogueListEnd = GuideScenes.Talk("GUIDE_END_1", "GUIDE_END_2");
+        Transform zone = GameObject.Find("SpawnTriggers/Zone3").transform;
+        guide.objCheckFrienHeroPos = new GameObject("FriendGround");
+        guide.objCheckFrienHeroPos.transform.position = zone.position + new Vector3(0f, 0f, 4f);
+        guide.objCheckFrienHeroPos.transform.localScale = new Vector3(20f, 1f, 20f);
+        GameObject[] effects = { guide.objBossEffect = new GameObject("BossEffect"), guide.objBossLoopEffect = new GameObject("BossLoopEffect"), guide.objJSModel = new GameObject("FriendModel1"), guide.objDSModel = new GameObject("FriendModel2") };
+        foreach (GameObject effect in effects)
+            effect.SetActive(false);
+        guide.particleBossEffect = new GameObject("BossParticles").AddComponent<ParticleSystem>();
+
+        SpawnerOnTag tag = zone.GetComponent<SpawnerOnTag>();
+        SpawnerList wave = new GameObject("Wave4").AddComponent<SpawnerList>();
+        wave.transform.parent = zone;
+        GameObject spot = new GameObject("GuideBossPoint");
+        spot.transform.parent = wave.transform;
+        spot.transform.position = zone.position + new Vector3(0f, 0f, 6f);
+        spot.AddComponent<BossSpawnPoint>();
+        wave.objectsToSpawn = new[] { spot };
+        tag.spawnerLists = new[] { tag.spawnerLists[0], tag.spawnerLists[1], tag.spawnerLists[2], wave };
         go.SetActive(true);
     }
 }

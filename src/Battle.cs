@@ -44,13 +44,14 @@ public class Battle : MonoBehaviour
     }
 
     /// <summary>
-    /// A hero of the player's (by hero id) beside this point, on the player's side, with its profile;
-    /// inactive until shown. Null when the player has no such hero.
+    /// A hero (by hero id) beside this point, on the player's side, with its profile: the player's
+    /// own, or one star for a hero the player hasn't (the tutorial's friends); inactive until shown.
+    /// Null when there is no such hero.
     /// </summary>
     public GameObject createHeroById(int heroId, int index)
     {
-        HeroProfile profile = Singleton<PlayerProfile>.Instance.getHeroProfile(heroId);
-        if (profile == null)
+        HeroProfile profile = Singleton<PlayerProfile>.Instance.getHeroProfile(heroId) ?? new HeroProfile(heroId, 1);
+        if (profile.baseData == null)
             return null;
         GameObject prefab = HeroTemplate.Prepare(HeroGenerator.GetHeroPlayerPrefab(profile.baseData.iCategory));
         Vector3 pos = transform.position + transform.right * spacing * index;

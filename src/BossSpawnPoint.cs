@@ -33,6 +33,20 @@ public class BossSpawnPoint : MonoBehaviour
     {
         if (boss != null)
             return boss;
+        int id = monsterID;
+        if (id <= 0)
+            Singleton<BattleManager>.Instance.seq2resDict.TryGetValue(seq, out id);
+        // The first battle's tutorial boss is its own (GuideNewFirstBattle makes it).
+        GuideNewFirstBattle guide = GuideNewFirstBattle.Instance;
+        if (id == GuideNewFirstBattle.Guide_Boss_ID && guide != null && guide.guideFight)
+        {
+            boss = guide.CreateGuideBoss(transform);
+            boss.AddComponent<GuideBoss_Sepcial>();
+            boss.SetActive(true);
+            guide.BossComing();
+            finished = true;        // its death ends the tutorial (GuideBoss_Sepcial), not the level
+            return boss;
+        }
         boss = SpawnObject.Bring(bossPrefab, monsterID, seq, transform);
         if (boss == null)
         {

@@ -19,6 +19,12 @@ public class GuideBoss_Sepcial : MonoBehaviour
     void Start()
     {
         health = GetComponent<Health>();
+        // Without its own bar the boss uses the HUD's boss head.
+        if (objProgress == null && ssGameWorld.Instance.GameBattleHUD != null)
+        {
+            objProgress = ssGameWorld.Instance.GameBattleHUD.bossHead.gameObject;
+            ssGameWorld.Instance.GameBattleHUD.bossHead.Show(gameObject, -1);
+        }
     }
 
     void Update()

@@ -4,7 +4,8 @@ using UnityEngine;
 /// <summary>
 /// The level dialogue popup (ePT_LevelDialogue): shows the lines of its LevelDialogueParam one at a
 /// time (callers localize them first); each tap shows the next line, and after the last one the
-/// popup closes and runs the param's onEnd.
+/// popup closes and runs the param's onEnd. The battle waits while it shows and goes on (time too,
+/// which a tutorial's mask may have stopped) once it closes.
 /// </summary>
 public class LevelDialogue : PopupBase
 {
@@ -27,6 +28,7 @@ public class LevelDialogue : PopupBase
             onEnd = dialogueParam.onEnd;
         }
         currentIndex = 0;
+        Singleton<GamePauseManager>.Instance.PauseLogic();
         ShowCurrent();
     }
 
@@ -48,6 +50,7 @@ public class LevelDialogue : PopupBase
     private void Finish()
     {
         Singleton<PopupManager>.Instance.CloseCurrentPopup();
+        Singleton<GamePauseManager>.Instance.Continue();
         if (onEnd != null)
             onEnd();
     }

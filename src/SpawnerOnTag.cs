@@ -61,6 +61,13 @@ public class SpawnerOnTag : MonoBehaviour
         triggered = true;
         if (guidePhase != GuidePhaseBranchTypes.eGPBT_None && !Singleton<PlayerProfile>.Instance.isGuideFinished())
             gameObject.AddComponent<GuideInNormalBattleLevel>().Init(this, guidePhase);
+        // The first battle's tutorial teaches with the enemies of its zones in turn.
+        GuideNewFirstBattle firstBattle = GuideNewFirstBattle.Instance;
+        if (firstBattle != null && firstBattle.guideFight)
+        {
+            firstBattle.enemyWave = zoneIndex;
+            firstBattle.EnterMonsterZone(this);
+        }
         SpawnWave();
     }
 

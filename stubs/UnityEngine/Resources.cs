@@ -72,6 +72,9 @@ namespace UnityEngine
 
         internal static void Clear() { loaded.Clear(); }
 
+        /// Stand-in only: the host gives a prefab's contents (an object it built) for a path.
+        public static void RegisterPrefab(string path, GameObject prefab) { loaded["prefab:" + path] = prefab; }
+
         /// GetComponent on a placeholder: a blank component of the type asked (for a base class, the
         /// subclass named like the asset).
         internal static Component BlankComponent(GameObject go, Type type)

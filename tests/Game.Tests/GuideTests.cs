@@ -472,43 +472,93 @@ public class GuideTests
         EngineLoop.Reset();
     }
 
-    /// Tutorial scene: the new first battle saves guide step 3 for the server, then its closing
-    /// dialogue (run by the reply) leads through the Loading scene to the tutorial map scene.
-    [Fact]
-    public void NewFirstBattleSavesItsStepAndLoadsTheTutorialScene()
+    static SpawnerOnTag Zone(int index)
     {
-        EngineLoop.Reset();
-        EngineLoop.RegisterScene("Loading", typeof(LoadingSceneController));
-        typeof(ssSceneLoader).GetField("bLoading", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-        Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
-        new GameObject("GameWorld").AddComponent<ssGame>();
-        EngineLoop.Frames(2);
-        GuideNewFirstBattle battle = new GameObject("GuideNewFirstBattle").AddComponent<GuideNewFirstBattle>();
-        battle.dialogueListBeforeAttack = battle.dialogueListBeforeReleaseSkill = battle.dialogueListBeforeBossComing =
-            battle.dialogueListBeforeBossFirstReleaseSkill = battle.dialogueListBeforeHurt = battle.dialogueListBeforeFriendComing =
-            battle.dialogueListFriendTalkBoss = new Dialogue[0];
-        battle.dialogueListEnd = new[] { new Dialogue { context = "GUIDE_END_1" }, new Dialogue { context = "GUIDE_END_2" } };
-        EngineLoop.Frames(2);
-        Assert.True(battle.gameObject.activeSelf);               // no phase finished yet: the battle tutorial runs
+        return GameObject.Find("SpawnTriggers/Zone" + index).GetComponent<SpawnerOnTag>();
+    }
 
-        battle.BattleToMap();
-        Assert.Equal(3u, Singleton<PlayerProfile>.Instance.getGuideStep());
-        var queue = (System.Collections.IEnumerable)typeof(NetManager).GetField("mCSPacketQueue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(NetManager.GetMe());
-        CGManipulatePlayer save = null;
-        foreach (object p in queue)
-            if (p is CGManipulatePlayer m) save = m;
+    static void KillZone(SpawnerOnTag zone)
+    {
+        foreach (GameObject spawned in zone.spawned.ToArray())
+        {
+            SpawnObject spot = spawned.GetComponent<SpawnObject>();
+            Health health = spot != null ? spot.SpawnedHealth : spawned.GetComponent<Health>();
+            if (health != null)
+                health.ForceDie();
+        }
+    }
+
+    /// New first battle, from the tutorial map: the avatar's arrival leads into the first level,
+    /// where the walk, the attack lesson (zone 1, on coming close) and the skill lesson (zone 2, on
+    /// the first hit) run; the last zone brings the tutorial boss, whose falling health brings its
+    /// talks and the two friends; its death saves guide step 3, and the answer's closing talk leads
+    /// back to the map, whose last talk and the castle tap go to the castle.
+    [Fact]
+    public void NewFirstBattlePlaysFromTheMapThroughItsLessonsAndBack()
+    {
+        StartInTutorialScene("NewFirstGuideScene");
+        Singleton<PlayerProfile>.Instance.m_Heroes.Clear();
+        GameObject.Find("GuildFirstSceneController").SendMessage("OnFinishAvatarTweenPos");
+        Assert.True(Until(() => !ssSceneLoader.IsLoading && Application.loadedLevelName == "02_Level_grotto", 800));
+        ssGuideMgr mgr = ssGuideMgr.Instance;
+        GuideNewFirstBattle guide = GuideNewFirstBattle.Instance;
+        Hero hero = ssGameWorld.Instance.GetPlayerHero(0);
+        Assert.Equal(9, hero.playerID);
+        Assert.True(Until(() => guide.movePoints[0].activeSelf, 30));
+        foreach (GameObject point in guide.movePoints)
+            point.SendMessage("OnTriggerEnter", hero.GetComponent<Collider>());
+
+        hero.transform.position = Zone(1).transform.position;
+        Assert.True(Until(() => Talking("GUIDE_BEFORE_ATTACK"), 60));
+        for (int step = 0; step < 2; step++)
+        {
+            Assert.True(Until(() => InPhase(mgr, GuidePhasesTypes.eGPT_StartToAttack) && mgr.getCurrentPhase().StepIndex == step && mgr.objHintCircle.activeSelf, 60));
+            Assert.Equal(GameObject.Find("/ViewInGame/HUDBattle/BottomRightAnchor/BottomRight/BtnAttack").transform.position, mgr.objHintCircle.transform.position);
+            mgr.objHintCircle.SendMessage("OnClick");
+        }
+        Assert.True(Until(() => Singleton<PlayerProfile>.Instance.getGuideStep() == 2, 30));
+
+        hero.transform.position = Zone(2).transform.position;
+        Assert.True(Until(() => Talking("GUIDE_BEFORE_SKILL"), 60));
+        Health enemy = Zone(2).spawned[0].GetComponent<SpawnObject>().SpawnedHealth;
+        enemy.health = enemy.maxHealth - 5f;
+        foreach (string button in new[] { "BtnSkill0", "BtnSkill1" })
+        {
+            Assert.True(Until(() => InPhase(mgr, GuidePhaseBranchTypes.eGPBT_TeachReleaseSkill) && mgr.objHintCircle.activeSelf, 60));
+            Assert.Equal(GameObject.Find("/ViewInGame/HUDBattle/BottomRightAnchor/BottomRight/" + button).transform.position, mgr.objHintCircle.transform.position);
+            mgr.objHintCircle.SendMessage("OnClick");
+            EngineLoop.Frames(2);
+        }
+
+        hero.transform.position = Zone(3).transform.position;
+        GameObject boss = null;
+        Assert.True(Until(() => { KillZone(Zone(3)); return (boss = GameObject.Find("GuidedBoss")) != null; }, 60));
+        hero.transform.position += new Vector3(3f, 0f, 0f);
+        Assert.True(Until(() => Talking("GUIDE_BOSS_COMING"), 60));
+        Health bossHealth = boss.GetComponent<Health>();
+        Assert.Equal(3000f, bossHealth.maxHealth);
+        bossHealth.health = 2200f;
+        Assert.True(Until(() => Talking("GUIDE_BOSS_SKILL"), 100));
+        bossHealth.health = 1600f;
+        Assert.True(Until(() => Talking("GUIDE_HURT"), 100));
+        Assert.Equal(22500f, hero.GetComponent<Health>().health);               // the boss' blow: a quarter of 30000
+        bossHealth.health = 1000f;
+        Assert.True(Until(() => Talking("GUIDE_FRIENDS_COMING"), 100));
+        Assert.True(Until(() => Talking("GUIDE_FRIENDS_ATTACK"), 600));
+        Assert.Equal(new List<int> { 9, 20, 54 }, Singleton<BattleManager>.Instance.HeroIds);
+        Assert.False(Interface.GamePaused);
+
+        bossHealth.ForceDie();
+        Assert.True(Until(() => Sent().Count > 0, 60));
+        CGManipulatePlayer save = AnswerSave();
         Assert.Equal(16, save.GetType());
         Assert.Equal(3, save.GetCount());
-
-        battle.ShowDialogEndTalk();                              // what the save's reply runs
-        LevelDialogue dialogue = (LevelDialogue)Singleton<PopupManager>.Instance.getCurrentPopup();
-        Assert.Equal("GUIDE_END_1", dialogue.labelContext.text);
-        dialogue.gameObject.SendMessage("OnClick");
-        Assert.Equal("GUIDE_END_2", dialogue.labelContext.text);
-        dialogue.gameObject.SendMessage("OnClick");
-        Assert.Equal("NewFirstGuideScene", ssSceneLoader.SceneToLoad);
-        Assert.True(Until(() => !ssSceneLoader.IsLoading, 600));
-        Assert.Equal("NewFirstGuideScene", Application.loadedLevelName);
+        Assert.True(Until(() => Talking("GUIDE_END_1"), 10));
+        Assert.True(Talking("GUIDE_END_2"));
+        Assert.True(Until(() => !ssSceneLoader.IsLoading && Application.loadedLevelName == "NewFirstGuideScene", 800));
+        Assert.True(Until(() => Talking("GUIDE_MAP_3"), 60));
+        GameObject.Find("Castle").SendMessage("OnClick");
+        Assert.True(Until(() => Application.loadedLevelName == "MenuScene", 200));
         Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
         EngineLoop.Reset();
     }

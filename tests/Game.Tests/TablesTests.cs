@@ -40,7 +40,7 @@ public class TablesTests
         // A hero row is hero id * 10 + star; the summon list has each hero at its lowest star.
         Assert.Equal(21, tables.getCharBaseData(1, 2).iHeroQuanlity);
         Assert.Equal(1, tables.GetCanSummonHeroList()[1]);
-        Assert.Equal(new[] { 1, 2, 3 }, tables.GetCanSummonHeroIdList());
+        Assert.Equal(new[] { 1, 2, 3, 9, 20, 54 }, tables.GetCanSummonHeroIdList());
 
         // Every daily type 0..63 has a row (blank without one in the table), none past it.
         Assert.Equal(10, tables.GetDailyTask(2).iLvCondition);
