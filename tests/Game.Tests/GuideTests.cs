@@ -648,6 +648,7 @@ public class GuideTests
         for (int i = 0; i < 3; i++)
         {
             Assert.True(opening.movePoints[i].activeSelf);
+            Assert.Equal("UI_GUIDE_MOVE_TO_POINT " + i + "/3", mgr.goalContainer.goals[0].label.text);
             opening.movePoints[i].SendMessage("OnTriggerEnter", hero);
         }
         Assert.False(opening.mainHero.GetComponent<PlayerMoveController>().enabled);   // held for the cut-scene
@@ -804,13 +805,24 @@ public class GuideTests
         EngineLoop.Reset();
     }
 
-    /// Hundred tower: opening a chest floor asks to enter the abyss battle of that floor; the answer
+    /// Hundred tower: the next battle floor's three opponents are rolled once and committed (form
+    /// type 13); opening a chest floor asks to enter the abyss battle of that floor, and the answer
     /// raises the chest event with its rewards, the floor's crystals only on the first opening.
     [Fact]
-    public void TowerChestAsksTheServerAndRaisesItsRewards()
+    public void TowerCommitsItsOpponentsAndChestsRaiseTheirRewards()
     {
         EngineLoop.Reset();
         Singleton<ProfileHelper>.Instance.LoadTables();
+        Sent().Clear();
+        HundredTowerFloorData next = Singleton<HundredTowerManager>.Instance.GetFloorData(1);
+        List<int> opponents = next.HeroIDs;
+        Assert.Equal(3, opponents.Distinct().Count());
+        Assert.DoesNotContain(2, opponents);                                     // too strong below floor 60
+        CGSetBattleForm form = Last<CGSetBattleForm>();
+        Assert.Equal(13, form.GetBattleType());
+        Assert.Equal(opponents, form.GetHeroIds().Take(3).Select(g => (int)g.GetLowSection()));
+        Assert.Equal(opponents, next.HeroIDs);
+        Assert.Single(Sent());
         Sent().Clear();
         List<REWARD_ITEM> rewards = null;
         Singleton<GMEventSystem>.Instance.RegisterEventHandle(GAME_EVENT_ID.GE_HUNDRED_TOWER_OPENCHEST, p => rewards = ((EventHundredTowerOpenChestParam)p).rewardItems);
