@@ -50,6 +50,8 @@ public class UIMainMenu : MonoBehaviour
         UIRoot root = rootObj != null ? rootObj.GetComponent<UIRoot>() : null;
 
         GameObject town = Child(gameObject, "Buildings");
+        // The scene's art root: the guild-boss reminders and guild invites pop only while it is there.
+        Child(gameObject, "MainMenuArt");
         foreach (string name in BuildingNames)
         {
             GameObject buildingObj = Child(town, name);
