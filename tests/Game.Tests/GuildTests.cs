@@ -160,7 +160,8 @@ public partial class UiWorldTests
     {
         Friends(true);
         Start("CGEnterScene -> GCRelation m_Relation.m_Type=1 m_Relation.m_RelationList.m_uFriendCount=1 m_Relation.m_RelationList.m_FriendInfo[0].m_GUID=55\n" +
-              "CGAskPlayerBriefInfo -> GCRetPlayerBriefInfo m_Ret=1 m_BriefInfo.m_GUID=55 m_BriefInfo.m_Level=12 m_BriefInfo.m_Icon=7\n");
+              "CGAskPlayerBriefInfo -> GCRetPlayerBriefInfo m_Ret=1 m_BriefInfo.m_GUID=55 m_BriefInfo.m_Level=12 m_BriefInfo.m_Icon=7\n" +
+              "CGRelation -> GCRelation m_Relation.m_Type=5 m_Relation.m_RelationGUID.m_TargetGUID=55\n");
         Assert.True(Pump(() => IsFriend(55)));
         Singleton<WorldMsgManager>.Instance.AddMessage(55, new WORLD_MSG_INFO { m_Guid = 55, m_Msg = System.Text.Encoding.UTF8.GetBytes("Hello there, friend") });
         UIFriend screen = Open<UIFriend>(PopupTypes.ePT_Friend);
@@ -174,6 +175,19 @@ public partial class UiWorldTests
         EngineLoop.Frame();
         Assert.False(friend.sprNotify.gameObject.activeSelf);
         Assert.Contains("Hello there, friend", screen.lblMsgs.text);
+
+        // The friend's card, from his row, deletes him after asking.
+        friend.OnClickShowPlayerSocialInfo();
+        UIPlayerSocialInfo card = Assert.IsType<UIPlayerSocialInfo>(Singleton<PopupManager>.Instance.getCurrentPopup());
+        Assert.True(Pump(() => card.lblLevel.text == "12"));
+        UICamera.Tap(Button(card, "UI_BUTTON_DELETE_FRIEND"));
+        MenuPopUp ask = EngineLoop.AllObjects.SelectMany(o => o.GetComponents<MenuPopUp>()).Last();
+        Assert.Equal("Friend_DeleteFriend", ask.Text);
+        UICamera.Tap(ask.btnOK);
+        Assert.True(WaitSent("CGRelation"));
+        Assert.True(Pump(() => !IsFriend(55)));
+        Assert.Empty(Rows<FriendCardItem>(screen.gridFriend));
+        Assert.Same(screen, Singleton<PopupManager>.Instance.getCurrentPopup());
     }
 
     // ---- rules ----
