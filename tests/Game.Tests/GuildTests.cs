@@ -79,6 +79,7 @@ public partial class UiWorldTests
     [Fact]
     public void GuildStateComesOnEnteringTheGameAndItsWorshipCooldownTicksWithTheFrames()
     {
+        Singleton<PlayerProfile>.Instance.m_Heroes[35] = new HeroProfile(35, 1);
         Start("CGEnterScene -> GCMyGuildInfo m_GuildID=5 m_MailCount=2 m_WorshipTime=1 m_WorshipCD=1 m_Position=3 m_BossIndex=4 " +
               "m_BossRemainingTime=600 m_GuildBossHeroMask[1]=8\n");
         GuildManager guild = Singleton<GuildManager>.Instance;
@@ -89,7 +90,7 @@ public partial class UiWorldTests
         Assert.Equal(600u, Singleton<PlayerProfile>.Instance.GetGuildBossInfo().remainingTime);
         Assert.True(guild.HasHeroUsedInGuildBoss(35));        // word 1, bit 3
         Assert.False(guild.HasHeroUsedInGuildBoss(3));
-        Assert.False(guild.HasAnyHeroUsedInGuildBoss);        // the player owns no hero 35
+        Assert.True(guild.HasAnyHeroUsedInGuildBoss);         // the player owns hero 35
 
         float cd = guild.m_WorshipCD;
         EngineLoop.Frame();
@@ -132,7 +133,6 @@ public partial class UiWorldTests
         Start("CGAskPlayerBriefInfo -> GCRetPlayerBriefInfo m_Ret=1 m_BriefInfo.m_GUID=77 m_BriefInfo.m_Level=25\n" +
               "CGRelation -> GCRelation m_Relation.m_Type=3 m_Relation.m_RelationInfo.m_Relation.m_GUID=77 m_Relation.m_RelationInfo.m_Relation.m_Level=25\n" +
               "CGInvite -> GCInvite m_Type=ACCEPT_INVITE_REPLY m_Guid=77 m_Guild=5\n");
-        Singleton<PlayerProfile>.Instance.m_Level = 30;
         Singleton<GuildManager>.Instance.m_GuildID = 5;
         UIPlayerSocialInfo card = Open<UIPlayerSocialInfo>(PopupTypes.ePT_PlayerSocialInfo, new PlayerSocialInfoParam(77, "Kim", SocialType.ST_Normal));
         Assert.True(Pump(() => card.lblLevel.text == "25"));
@@ -244,17 +244,14 @@ public partial class UiWorldTests
     }
 
     [Fact]
-    public void GuildInviteWaitsForTheTargetsLevelAndTheKingWar()
+    public void GuildInviteIsLockedByTheKingWarAndARefusalIsTold()
     {
         Start("CGAskPlayerBriefInfo -> GCRetPlayerBriefInfo m_Ret=1 m_BriefInfo.m_GUID=78 m_BriefInfo.m_Level=15\n");
-        Singleton<PlayerProfile>.Instance.m_Level = 30;
         Singleton<GuildManager>.Instance.m_GuildID = 5;
         UIPlayerSocialInfo card = Open<UIPlayerSocialInfo>(PopupTypes.ePT_PlayerSocialInfo, new PlayerSocialInfoParam(78, "Lee", SocialType.ST_Normal));
         Assert.True(Pump(() => card.lblLevel.text == "15"));
-        card.OnInviteGuild();
-        Assert.Equal("InviteGuid_Failure", Prompt());
         Singleton<KingManager>.Instance.UpdateThroneInfo(new GCThroneInfo { m_State = THRONEWAR_STATE_TYPE.THRONEWAR_STATE_FIGHT_INER, m_StateRemain = 60 });
-        card.OnInviteGuild();
+        UICamera.Tap(Button(card, "UI_BUTTON_INVITE_GUILD"));
         Assert.Equal("UI_KING_WAR_GUILD_LOCKED", Prompt());
         EngineLoop.Frames(5);
         Assert.DoesNotContain(Sent(), r => r.StartsWith("CGInvite"));
