@@ -41,6 +41,7 @@ public class PopupManager : Singleton<PopupManager>
         { PopupTypes.ePT_ServerList, "UIServerList" },
         { PopupTypes.ePT_StoreInMoba, "UIStoreInMoba" },
         { PopupTypes.ePT_Summon, "UISummon" },
+        { PopupTypes.ePT_SummonHero, "UISummonHero" },
         { PopupTypes.ePT_SummonHeroDetail, "UISummonHeroDetail" },
         { PopupTypes.ePT_SummonItemPreview, "UISummonItemPreview" },
         { PopupTypes.ePT_SummonItems, "SummonItemShow" },

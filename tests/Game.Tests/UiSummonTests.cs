@@ -178,6 +178,41 @@ public class UiSummonTests : IDisposable
         Assert.False(item.ownerSummon.isBuying);
     }
 
+    /// <summary>A new hero shows its detail with its skills, then the hero popup; once that closes the reveal goes on.</summary>
+    [Fact]
+    public void NewHeroShowsItsDetailAndTheRevealGoesOn()
+    {
+        SummonItemShow prefab = Prefab<SummonItemShow>("SummonItemShow");
+        prefab.tenThing = Wire<SummonThing>(prefab, 2);
+        prefab.tenName = Wire<UILabel>(prefab, 2);
+        UISummonHeroDetail detailPrefab = Prefab<UISummonHeroDetail>("UISummonHeroDetail");
+        GameObject skill = Add<Transform>(detailPrefab.gameObject, "SkillSlot").gameObject;
+        Child(skill, "Name").AddComponent<UILabel>();
+        detailPrefab.SkillObj = new[] { skill };
+        PlayerProfile.Instance.m_Gold = 100000;
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_Summon);
+        SummonItem item = GoldSummonItem(Current<UISummon>());
+        EngineLoop.Frames(1);
+        item.BuyTen();
+        Answer(Sent(), new GCManipulatePlayerRet(), "m_Type=13", "m_Ret=0", "m_RewardCount=2",
+            "m_Rewards[0].m_RewardType=5", "m_Rewards[0].m_RewardId=21", "m_Rewards[0].m_RewardNum=1",
+            "m_Rewards[1].m_RewardType=3", "m_Rewards[1].m_RewardId=2001", "m_Rewards[1].m_RewardNum=1");
+        Until(() => Current<UISummonHeroDetail>() != null);
+        UISummonHeroDetail detail = Current<UISummonHeroDetail>();
+        EngineLoop.Frames(1);
+        Assert.Equal("icon_hero_new", detail.SprGetDesc.spriteName);
+        Assert.Equal("Hero_SX_M", detail.SprHeroType.spriteName);
+        Assert.Equal(Localization.Get("SkillName_21"), detail.SkillObj[0].transform.Find("Name").GetComponent<UILabel>().text);
+        SummonItemShow show = (SummonItemShow)Singleton<PopupManager>.Instance.getPopupWithType(PopupTypes.ePT_SummonItems);
+        Assert.Equal(Localization.Get("HeroName_ID_02"), show.tenName[0].text);
+        detail.OnOk();
+        EngineLoop.Frames(5);
+        Assert.Equal("", show.tenName[1].text);
+        Current<UISummonHero>().OnCancel();
+        Until(() => show.tenName[1].text != "");
+        Assert.Equal(Localization.Get("ITEM_NAME_2001"), show.tenName[1].text);
+    }
+
     /// <summary>The costs, free counts and timers the summon buttons show, and the guaranteed count.</summary>
     [Fact]
     public void FreeCountsTimersAndTheGuaranteedHero()
