@@ -145,7 +145,10 @@ public class PlayerProfile : Singleton<PlayerProfile>
             frame.spriteName = "Frame_" + data.iQuality;
     }
 
-    /// <summary>The gold a compound of the item costs (its money price); false when it has no recipe.</summary>
+    /// <summary>
+    /// The gold a compound of the item costs (its money price); false when it has no recipe, the
+    /// gold falls short or the materials cannot be had (CompoundMenu prompts on false).
+    /// </summary>
     public bool GetItemCompoundGold(int itemId, ref int gold)
     {
         ExchangeEquips recipe = new ExchangeEquips(itemId);
@@ -153,7 +156,7 @@ public class PlayerProfile : Singleton<PlayerProfile>
             return false;
         RESINFO.ItemData data = Singleton<ProfileHelper>.Instance.getItemData(itemId);
         gold = data != null ? data.iMoneyPrice : 0;
-        return true;
+        return getGold() >= (uint)gold && CanItemCompound(itemId);
     }
 
     /// <summary>True when the bag holds every material of the recipe in the needed count.</summary>

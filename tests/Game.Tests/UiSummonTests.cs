@@ -607,4 +607,197 @@ public class UiSummonTests : IDisposable
         // The picked list is closed (the start's own list, opened by the login view, stays below it).
         Assert.NotSame(list, Current<UIServerList>());
     }
+
+    /// <summary>The prompt shown last (one before it goes at frame end).</summary>
+    static string Prompt()
+    {
+        EngineLoop.Frame();
+        return GameObject.FindObjectOfType<PromptBox>().labelContain.text;
+    }
+
+    /// <summary>Hero 1 at level 10, grade 2, with 2001/2002 in its six slots, worn but in the slots listed.</summary>
+    static HeroProfile Hero(params int[] lacking)
+    {
+        HeroProfile hero = new HeroProfile(1, 1) { level = 10, grade = 2 };
+        for (int slot = 1; slot <= ProfileConst.MAX_EQUIP_SLOT_NUM; slot++)
+        {
+            EquipProfile equip = EquipProfile.createWithId(slot % 2 == 1 ? 2001 : 2002);
+            equip.owned = !lacking.Contains(slot);
+            hero.equipDict[slot] = equip;
+        }
+        return hero;
+    }
+
+    /// <summary>Job: the hero header wears what the bag holds in one go (CGManipulateHero), then grades up once all is worn.</summary>
+    [Fact]
+    public void HeroHeaderEquipsAllThenGradesUp()
+    {
+        HeroBaseInfo prefab = Prefab<UIHeroInfo>("UIHeroInfo").heroBaseInfo;
+        prefab.equipSlots = Wire<EquipSlot>(prefab, ProfileConst.MAX_EQUIP_SLOT_NUM);
+        prefab.sprStars = Wire<UISprite>(prefab, 5);
+        Bag(0, 2001, 1);
+        HeroProfile hero = Hero(1);
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_HeroInfo);
+        UIHeroInfo.Instance.RefreshHeroInfo(hero);
+        HeroBaseInfo header = UIHeroInfo.Instance.heroBaseInfo;
+        EngineLoop.Frames(1);
+        Assert.Equal("Lv.10", header.lblLevel.text);
+        Assert.Equal(Localization.Get("HeroName_ID_01"), header.lblHeroName.text);
+        Assert.False(header.lblPlus.gameObject.activeSelf);
+        Assert.Equal(EquipSlotState.eESS_CanEquip, header.equipSlots[0].State);
+        Assert.False(header.objHintForUpgradeGrade.activeSelf);
+
+        // A slot still lacking its piece stops the grade up with a prompt.
+        header.UpgradeGrade();
+        Assert.Equal(Localization.Get("POPUP_EQUIP_TEXT_NOT_EQUIP_ALL"), Prompt());
+        header.FastEquip();
+        CGManipulateHero ask = Assert.IsType<CGManipulateHero>(Sent());
+        Assert.Equal(new[] { 1, (int)HeroManipulateType.HMT_OneKeyEquip }, new[] { (int)ask.GetHeroID(), ask.GetType() });
+        foreach (EquipSlot slot in header.equipSlots)
+            slot.vfxEquip.SetActive(false);
+        hero.equipDict[1].owned = true;
+        Answer(ask, new GCManipulateHeroRet(), "m_Type=9");
+        EngineLoop.Frames(1);
+        // Only the slot just filled plays its effect; the grade-up hint shows once all is worn.
+        Assert.Equal(EquipSlotState.eESS_Equiped, header.equipSlots[0].State);
+        Assert.True(header.equipSlots[0].vfxEquip.activeSelf);
+        Assert.False(header.equipSlots[1].vfxEquip.activeSelf);
+        Assert.True(header.objHintForUpgradeGrade.activeSelf);
+        // With everything worn there is nothing to equip: nothing goes out.
+        header.FastEquip();
+        Assert.Same(ask, Sent());
+
+        header.UpgradeGrade();
+        ask = Assert.IsType<CGManipulateHero>(Sent());
+        Assert.Equal(new[] { (int)HeroManipulateType.HMT_GradeReform, (int)HeroTarget.HT_GradeForward }, new[] { ask.GetType(), ask.GetIndex() });
+        hero.grade = 3;
+        Answer(ask, new GCManipulateHeroRet(), "m_Type=8");
+        // The worn pieces are used up; the name gets its +1 and the hint is gone for good.
+        Assert.Equal("+1", header.lblPlus.text);
+        Assert.Equal(EquipSlotState.eESS_None, header.equipSlots[0].State);
+        Assert.False(header.objHintForUpgradeGrade.activeSelf);
+
+        hero.grade = HeroProfile.MAX_GRADE;
+        header.UpgradeGrade();
+        Assert.Equal(Localization.Get("POPUP_PREVIEW_MAX_GRADE"), Prompt());
+        CDataPool.GetMe().UserBag_Clear();
+    }
+
+    /// <summary>Job: the attribute rows show base and bonus, the bonus counting unlocked skills; rows without a base hide.</summary>
+    [Fact]
+    public void PropertyRowsShowBaseAndSkillBonus()
+    {
+        HeroProfile hero = new HeroProfile(1, 1);
+        hero.attrDict[HeroAttrType.eHAT_PATK] = new AttrProperty(HeroAttrType.eHAT_PATK, 12.4f, 3.6f);
+        hero.attrDict[HeroAttrType.eHAT_DODGE] = new AttrProperty(HeroAttrType.eHAT_DODGE, 0.12345f, 0f);
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_HeroProperty, new HeroPropertyParam(hero));
+        UIHeroProperty popup = Current<UIHeroProperty>();
+        PropertyItem row = Add<PropertyItem>(popup.parentGridAtk.gameObject, "PropertyItem");
+        Assert.True(row.SetContext(HeroAttrType.eHAT_PATK, hero));
+        Assert.Equal(Localization.Get("HERO_ATTRIB_PATK"), row.lblPropName.text);
+        Assert.Equal("[542B07]12+[-][238D00]4[-]", row.lblPropValue.text);
+        Assert.True(row.SetContext(HeroAttrType.eHAT_DODGE, hero));
+        Assert.Equal("[542B07]0.12[-]", row.lblPropValue.text);
+        Assert.False(row.SetContext(HeroAttrType.eHAT_MATK, hero));
+
+        // Skill 3 opens at grade 4: at level 5 it adds 10 + 4 * 2 physical attack.
+        hero.grade = 4;
+        hero.skillDict[3] = 5;
+        Assert.True(row.SetContext(HeroAttrType.eHAT_PATK, hero));
+        Assert.Equal("[542B07]12+[-][238D00]22[-]", row.lblPropValue.text);
+        popup.OnExitClick();
+        Assert.Null(Current<UIHeroProperty>());
+    }
+
+    /// <summary>The world ssGame reaches in a battle, its object inactive (no scene of it is loaded).</summary>
+    static ssGameWorld World()
+    {
+        GameObject go = new GameObject("World");
+        go.SetActive(false);
+        return ssGame.Instance.GameWorld = go.AddComponent<ssGameWorld>();
+    }
+
+    /// <summary>Job: the compound panel shows the recipe, prompts what falls short, and asks the compound (CGExchangeAction).</summary>
+    [Fact]
+    public void CompoundPanelShowsTheRecipeAndAsks()
+    {
+        CompoundMenu prefab = Prefab<CompoundPopup>("CompoundPopup").compoundMenu;
+        prefab.itemIcon = Wire<UISprite>(prefab, 1);
+        prefab.itemHaveNum = Wire<UILabel>(prefab, 1);
+        prefab.itemNeedNum = Wire<UILabel>(prefab, 1);
+        Bag(0, 12599, 5);
+        ssGameWorld world = World();
+        world.compoundNumber = 1;
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_PieceCompound);
+        CompoundMenu menu = Current<CompoundPopup>().compoundMenu;
+        ExchangeEquips recipe = new ExchangeEquips(2599);
+        Singleton<ProfileHelper>.Instance.GetCompoundInfo(ref recipe);
+        menu.refreshMenu(recipe);
+        Assert.Equal(new[] { "5", "10", "1000" }, new[] { menu.itemHaveNum[0].text, menu.itemNeedNum[0].text, menu.compoundCost.text });
+        Assert.Equal(Color.red, menu.itemHaveNum[0].color);
+        menu.buttonClick();
+        Assert.Equal(Localization.Get("PROMPT_INFO_GOLDNOTENOUGH"), Prompt());
+        PlayerProfile.Instance.m_Gold = 5000;
+        menu.buttonClick();
+        Assert.Equal(Localization.Get("PROMPT_INFO_CANNOTCOMPOUND"), Prompt());
+        Bag(0, 12599, 25);
+        world.compoundNumber = 0;
+        menu.buttonClick();
+        Assert.Equal(Localization.Get("POPUP_ERROR_COMPOUND_NUMBER"), Prompt());
+
+        world.compoundNumber = 2;
+        menu.buttonClick();
+        CGExchangeAction ask = Assert.IsType<CGExchangeAction>(Sent());
+        Assert.Equal(new[] { 2599, 2, (int)ExchageType.EXCH_TYPE_EQUIP_COMPOUND }, new[] { ask.GetID(), ask.GetCount(), ask.GetType() });
+        Answer(ask, new GCExchangeItemInfo());
+        CDataPool.GetMe().UserBag_Clear();
+    }
+
+    /// <summary>Job: skill toggles lock slots 3 and 4 below grades 4 and 7; held skill icons show their descriptions until let go.</summary>
+    [Fact]
+    public void SkillTogglesAndLongPressDescriptions()
+    {
+        HeroProfile hero = new HeroProfile(1, 1) { grade = 4 };
+        hero.skillDict[3] = 2;
+        GameObject panel = new GameObject("Skills");
+        SkillToggle third = Add<SkillToggle>(panel, "SkillToggle");
+        SkillToggle fourth = Add<SkillToggle>(panel, "SkillToggle");
+        third.SetInfo(hero, 13, 3);
+        fourth.SetInfo(hero, 14, 4);
+        Assert.Equal("2", third.lblLevel.text);
+        Assert.True(fourth.isLocked);
+        Assert.True(fourth.objLock.activeSelf);
+        Assert.Equal(Color.black, fourth.texSkill.color);
+        third.UpdateSkillLevel(1);
+        Assert.Equal("3", third.lblLevel.text);
+
+        // In battle, button 0 held for showTime shows the player hero's skill 2.
+        ssGameWorld world = World();
+        world.PlayerHero = world.gameObject.AddComponent<Hero>();
+        world.PlayerHero.playerID = 1;
+        IntroduceDetail detail = Add<IntroduceDetail>(panel, "IntroduceDetail");
+        detail.gameObject.SetActive(false);
+        GameObject button = Child(panel, "BtnSkill0");
+        button.AddComponent<SkillIntroduce>().introduceDetail = detail;
+        EngineLoop.Frame();
+        button.SendMessage("OnPress", true);
+        EngineLoop.Frame();
+        Assert.False(detail.gameObject.activeSelf);
+        Until(() => detail.gameObject.activeSelf);
+        Assert.Equal(Localization.Get("SkillName_12"), detail.lblName.text);
+        button.SendMessage("OnPress", false);
+        Assert.False(detail.gameObject.activeSelf);
+
+        // A skill row's icon tells its row, which shows the tip while it is held.
+        SkillContainer row = Add<SkillContainer>(panel, "SkillContainer");
+        GameObject tip = Child(row.gameObject, "Tip");
+        row.tipFrame.transform.parent = tip.transform;
+        tip.SetActive(false);
+        GameObject icon = Child(row.gameObject, "Icon");
+        icon.AddComponent<SkillIconPressed>();
+        icon.SendMessage("OnPress", true);
+        Until(() => tip.activeSelf);
+        icon.SendMessage("OnPress", false);
+        Assert.False(tip.activeSelf);
+    }
 }
