@@ -800,4 +800,81 @@ public class UiSummonTests : IDisposable
         icon.SendMessage("OnPress", false);
         Assert.False(tip.activeSelf);
     }
+
+    /// <summary>Job: the pause menu pauses the battle, toggles sound and music, resumes, exits and replays (CGAskEnterBattle).</summary>
+    [Fact]
+    public void PauseMenuPausesTogglesExitsAndReplays()
+    {
+        BattleManager battle = Singleton<BattleManager>.Instance;
+        battle.battleType = BattleType.BATTLE_NORMAL;
+        battle.levelID = 1;
+        PlayerProfile.Instance.m_Physical = 6;
+        World().gameplayType = GamePlayType.NORMAL;
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_BattlePause, new BattlePauseMenuParam(null, null));
+        BattlePauseMenu pause = Current<BattlePauseMenu>();
+        EngineLoop.Frame();
+        Assert.True(Interface.GamePaused);
+        Assert.Equal(0f, Time.timeScale);
+        Assert.True(pause.IsSfxOn.activeSelf);
+        pause.OnSfx();
+        pause.OnBgm();
+        Assert.False(ssAudioManager.Instance.EnableSfx || ssAudioManager.Instance.EnableBGM || pause.IsSfxOn.activeSelf || pause.IsBgmOn.activeSelf);
+        pause.OnSfx();
+        pause.OnBgm();
+        Assert.True(ssAudioManager.Instance.EnableSfx && ssAudioManager.Instance.EnableBGM);
+        pause.OnContinue();
+        EngineLoop.Frame();
+        Assert.False(Interface.GamePaused);
+        Assert.Equal(1f, Time.timeScale);
+
+        // Exit closes and runs the fail step; the battle's logic stays stopped.
+        bool failed = false;
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_BattlePause, new BattlePauseMenuParam(() => failed = true, null));
+        EngineLoop.Frame();
+        Current<BattlePauseMenu>().OnExit();
+        EngineLoop.Frame();
+        Assert.True(failed);
+        Assert.True(Interface.GamePaused);
+        Assert.Equal(1f, Time.timeScale);
+
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_BattlePause);
+        Current<BattlePauseMenu>().OnReplay();
+        CGAskEnterBattle ask = Assert.IsType<CGAskEnterBattle>(Sent());
+        Assert.Equal(new[] { 1, (int)BattleType.BATTLE_NORMAL }, new[] { (int)ask.GetLevelID(), (int)ask.GetBattleType() });
+        // Without the stamina for the level nothing goes out; a tower battle has no replay.
+        PlayerProfile.Instance.m_Physical = 5;
+        Current<BattlePauseMenu>().OnReplay();
+        Assert.Same(ask, Sent());
+        battle.battleType = BattleType.BATTLE_TOWER;
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_BattlePause);
+        Assert.False(Current<BattlePauseMenu>().btnReply.activeSelf);
+        Singleton<PopupManager>.Instance.ClearAllPopups();
+        EngineLoop.Frame();
+        battle.battleType = BattleType.BATTLE_NORMAL;
+        Interface.GamePaused = false;
+    }
+
+    /// <summary>Done when: the summon building opens the summon hub; the task icon's labels open the main, then the daily list.</summary>
+    [Fact]
+    public void MenuEntriesOpenSummonAndTasks()
+    {
+        PlayerProfile.Instance.m_Level = 41;
+        PlayerProfile.Instance.getTaskProfile().AddMainTask(new MAIN_TASK_DATA { m_TaskID = 1, m_FininshCount = 1 });
+        EngineLoop.RegisterScene("MenuScene", typeof(UIMainMenu));
+        Application.LoadLevel("MenuScene");
+        EngineLoop.Frames(3);
+        UICamera.Tap(EngineLoop.FindByPath("UIMainMenu/Buildings/Menu_yingxiongzhaohuan"));
+        Assert.NotNull(Current<UISummon>());
+        Singleton<PopupManager>.Instance.ClearAllPopups();
+
+        UICamera.Tap(EngineLoop.FindByPath("UIRoot/MainMenu/IconStrip/IconTask"));
+        EngineLoop.Frame();
+        UIDailyTask tasks = Current<UIDailyTask>();
+        Assert.Single(Rows(tasks.taskGrid), r => r.name.EndsWith(")001"));
+        UICamera.Tap(EngineLoop.FindByPath("UIRoot/MainMenu/IconStrip/IconTask/Selected/Lmeirirenwu"));
+        EngineLoop.Frame();
+        Assert.Same(tasks, Current<UIDailyTask>());
+        Assert.Contains(Rows(tasks.taskGrid), r => r.name.EndsWith(")9000"));
+        Assert.DoesNotContain(Rows(tasks.taskGrid), r => r.name.EndsWith(")001"));
+    }
 }
