@@ -14,10 +14,11 @@ public static class ExtensionMethods
         return path;
     }
 
-    /// <summary>The first descendant (depth first) with this name, or null.</summary>
+    /// <summary>The first descendant (depth first) with this name, or null; no name (an unset socket)
+    /// is the object itself, as Transform.Find("") is.</summary>
     public static Transform Search(this Transform trans, string name)
     {
-        if (trans.name == name)
+        if (string.IsNullOrEmpty(name) || trans.name == name)
             return trans;
         for (int i = 0; i < trans.childCount; i++)
         {

@@ -755,14 +755,14 @@ public class BattleTests : System.IDisposable
         ssGame.UICamera = saved;
     }
 
-    // An inactive skill item template of type T put in the hero's only skill slot (1 s long, no art).
+    // An inactive skill item template of type T put in the hero's only skill slot (1 s long, no art;
+    // its effect plays at its socket, or at the hero without one).
     static T SkillSlot<T>(Hero hero, string name) where T : SkillItem
     {
         GameObject tmpl = new GameObject(name);
         tmpl.SetActive(false);
         T item = tmpl.AddComponent<T>();
         item.SkillDuration = 1f;
-        item.effectAutoPlay = false;
         hero.SkillInfos = new[] { new SkillInfo { SkillItemTemplate = tmpl } };
         return item;
     }
@@ -780,14 +780,19 @@ public class BattleTests : System.IDisposable
         SkillReflect shield = SkillSlot<SkillReflect>(hero, "Skill_Reflect");
         shield.SkillDuration = 3f;
         shield.startFrame = 1;
+        shield.EffectExPool = new PrefabCfg { template = new GameObject("ShieldFx") };
+        ssObjectPool fx = shield.EffectExPool.template.AddComponent<ssObjectPool>().RuntimePool;
         hero.skillDatas[2] = Skill(shield.gameObject, SkillEffectParamType.BUFF_VALUE, "0.5");
         EngineLoop.Frame();
         Assert.True(hero.playerAttackController.StartSkill("0", Vector3.forward, true));
-        EngineLoop.Frames(5);
+        EngineLoop.Frames(15);
+        // No socket named: the effect plays at the hero.
+        Assert.Equal(1, fx.AllocatedCount);
         hero.OnHurt(Hit(enemy.gameObject, 100));
         Assert.Equal(1000f, hero.GetComponent<Health>().health);
         Assert.Equal(950f, enemy.GetComponent<Health>().health, 2);
         EngineLoop.Frames(90);
+        Assert.Equal(0, fx.AllocatedCount);
         hero.OnHurt(Hit(enemy.gameObject, 100));
         Assert.True(hero.GetComponent<Health>().health < 1000f);
     }
