@@ -842,6 +842,35 @@ public class BattleTests : System.IDisposable
         EngineLoop.Frames(30);
         Assert.Equal(1f, motor.speedCoef);
     }
+
+    // Heroes joining the battle with growth skills (CharAdvanceSkill rows 11 and 32): hero 1's own-side
+    // bonus (+10 % physical attack, +5 % a point past the first) reaches each ally as it joins and is
+    // never stacked by the replays; enemy hero 3's skill takes 20 % off the player's side.
+    [Fact]
+    public void AdvancedSkillsReplayAsHeroesJoinWithoutStacking()
+    {
+        Begin();
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        World();
+        System.Func<uint, float, string, int, Hero> join = (id, atk, layer, points) =>
+        {
+            Hero h = MakeHero("Hero" + id, layer, 1000, atk, Vector3.zero);
+            HeroProfile p = Profile(id, 1000, atk);
+            if (points > 0)
+                p.speDict[(int)id == 1 ? 1 : 2] = points;
+            h.SetHeroProfile(p);
+            return h;
+        };
+        Hero a = join(1, 100, "Player", 3);
+        Assert.Equal(120f, a.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
+        Hero b = join(2, 50, "Player", 0);
+        Assert.Equal(120f, a.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
+        Assert.Equal(60f, b.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
+        Hero c = join(3, 80, "Enemies", 1);
+        Assert.Equal(100f, a.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
+        Assert.Equal(50f, b.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
+        Assert.Equal(80f, c.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
+    }
 }
 
 public class BattleDbvtTests
