@@ -45,7 +45,9 @@ public class ChatManager : Singleton<ChatManager>
         chat.SetContex(ToContex(msg));
         chat.SetBroadcast((byte)(broadcast ? 1 : 0));
         NetManager.GetMe().SendCSPacket(chat);
-        lastSendTime[type] = Time.realtimeSinceStartup;
+        // A barrage line is a world line shown over the battle: it shares the normal channel's send
+        // timer, which the barrage's send button waits on.
+        lastSendTime[type == ENUM_CHAT_TYPE.CHAT_TYPE_BARRAG ? ENUM_CHAT_TYPE.CHAT_TYPE_NORMAL : type] = Time.realtimeSinceStartup;
         AddMessage(type, msg, true);
     }
 

@@ -871,6 +871,63 @@ public class BattleTests : System.IDisposable
         Assert.Equal(50f, b.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
         Assert.Equal(80f, c.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
     }
+
+    static Queue<Packet> Sent()
+    {
+        return (Queue<Packet>)typeof(NetManager).GetField("mCSPacketQueue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(NetManager.GetMe());
+    }
+
+    // The battle HUD's barrage (its prefabs as the HUD holds them): unshown chat lines go one per
+    // refresh into free lanes that scroll left and drop them past the edge; the send popup's line goes
+    // out as a CGChat barrage with banned words starred, comes back framed as the player's own, and
+    // locks the send button for TIME_SPAN_TO_SEND_BARRAGE.
+    [Fact]
+    public void BarrageScrollsChatLinesAndSendsALine()
+    {
+        Begin();
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        GameObject root = new GameObject("UI Root");
+        root.tag = "UIRoot";
+        root.AddComponent<UIRoot>();
+        ChatManager chat = Singleton<ChatManager>.Instance;
+        foreach (CHAT_MSG_INFO m in chat.GetUnBarragedList())
+            m.barrageCount++;
+        Barrage lanes = Resources.Load<Barrage>("Barrage");
+        lanes.slotHeight = 64;
+        lanes.moveSpeed = 300f;
+        lanes.prefab = Resources.Load<GameObject>("BarrageSlot");
+        Resources.Load<UIBarrage>("UIBarrage").prefab = lanes.gameObject;
+        UIBarrage hud = ((GameObject)Object.Instantiate(Resources.Load<GameObject>("UIBarrage"))).GetComponent<UIBarrage>();
+        CHAT_MSG_INFO first = chat.AddMessage(ENUM_CHAT_TYPE.CHAT_TYPE_BARRAG, "first", false);
+        CHAT_MSG_INFO second = chat.AddMessage(ENUM_CHAT_TYPE.CHAT_TYPE_BARRAG, "second", false);
+        EngineLoop.Frames(2);
+        UILabel label = System.Array.Find(hud.GetComponentsInChildren<UILabel>(), l => l.text == "first");
+        Assert.Equal(0, second.barrageCount);
+        float x = label.transform.position.x;
+        EngineLoop.Frames(15);
+        Assert.Equal(1, second.barrageCount);
+        Assert.True(label.transform.position.x < x - 100f);
+        Assert.True(hud.btnSend.isEnabled);
+        Assert.True(RunUntil(() => hud.GetComponentsInChildren<UILabel>().Length == 0, 300));
+        Assert.Equal(1, first.barrageCount);
+
+        Sent().Clear();
+        hud.OnSendBarrageClicked();
+        SendBarrage popup = (SendBarrage)Singleton<PopupManager>.Instance.getCurrentPopup();
+        popup.inputChat.value = "no cheat here";
+        popup.OnSubmitMessage();
+        CGChat packet = (CGChat)Sent().Dequeue();
+        Assert.Equal((byte)ENUM_CHAT_TYPE.CHAT_TYPE_BARRAG, packet.GetChatType());
+        byte[] text = packet.GetContex();
+        Assert.Equal("no ***** here", StringUtility.UTF8BytesToString(ref text));
+        Assert.False(Singleton<PopupManager>.Instance.hasAnyPopup());
+        EngineLoop.Frames(2);
+        Assert.False(hud.btnSend.isEnabled);
+        UILabel own = null;
+        Assert.True(RunUntil(() => (own = System.Array.Find(hud.GetComponentsInChildren<UILabel>(), l => l.text == "no ***** here")) != null, 20));
+        Assert.NotNull(own.GetComponentInChildren<UISprite>());
+        Assert.True(RunUntil(() => hud.btnSend.isEnabled, 200));
+    }
 }
 
 public class BattleDbvtTests
