@@ -5,8 +5,8 @@ using System.Collections.Generic;
 /// The brain of a computer-run unit (arena and MOBA heroes and soldiers, guide partners). Each sync
 /// frame in battle it picks the best-scoring enemy within detectRange (ssGameWorld.getHighestWeightEnemy),
 /// walks to it and attacks within attackRange: a hero attacks through its attack controller (and casts
-/// its ready skills), a soldier through its AI's attack state. It remembers who attacked it for
-/// fight-back scoring.
+/// its ready skills), a soldier through its AI's attack state; a hero with no enemy in range walks to
+/// the place it was sent to defend. It remembers who attacked it for fight-back scoring.
 /// </summary>
 public class MobaAI : MonoBehaviour
 {
@@ -24,6 +24,8 @@ public class MobaAI : MonoBehaviour
     private GameObject attackingObj;
     private GameObject lastAttacker;
     private int enemyMask;
+    private Vector3 defendPos;
+    private bool hasDefendPos;
     private List<GameObject> listTempCollide = new List<GameObject>();
 
     public MobaAIMainState.StateTypes MainState
@@ -68,6 +70,16 @@ public class MobaAI : MonoBehaviour
     public void setTargetEnemy(Transform target)
     {
         targetEnemy = target;
+    }
+
+    /// <summary>
+    /// Sends the unit to hold a place (a lane's front line): it walks there while no enemy is in range.
+    /// </summary>
+    public void moveToDefend(Vector3 pos)
+    {
+        defendPos = pos;
+        hasDefendPos = true;
+        changeMainStateTo(MobaAIMainState.StateTypes.eMAMS_PushLane);
     }
 
     public void startSubStateAttack()
@@ -153,13 +165,16 @@ public class MobaAI : MonoBehaviour
         FreeMovementMotor motor = root.GetComponent<FreeMovementMotor>();
         if (motor == null)
             return;
+        Vector3 dir = (target != null ? target.transform.position : defendPos) - root.position;
+        dir.y = 0f;
         if (target == null)
         {
-            motor.movementDirection = Vector3.zero;
+            hasDefendPos = hasDefendPos && dir.magnitude > attackRange;
+            motor.movementDirection = hasDefendPos ? dir.normalized : Vector3.zero;
+            if (hasDefendPos)
+                motor.facingDirection = dir.normalized;
             return;
         }
-        Vector3 dir = target.transform.position - root.position;
-        dir.y = 0f;
         if (dir.magnitude > attackRange)
         {
             motor.movementDirection = dir.normalized;

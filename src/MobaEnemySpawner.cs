@@ -1,12 +1,22 @@
 using UnityEngine;
 
 /// <summary>
-/// Sends the soldier waves of one barrack; once the barrack falls it sends the special (stronger)
-/// soldiers of the other side instead.
+/// Sends the soldier waves of one barrack: every waveInterval seconds (the first after firstWaveTime)
+/// one soldier of each kind steps out, in line behind the spawner, on its side, with the stats of the
+/// player's level (MOBADynamicData, melee or ranged columns), and walks the lane's path. Once the
+/// barrack falls it sends the special (stronger) soldiers instead.
 /// </summary>
-public class MobaEnemySpawner : MonoBehaviour
+public class MobaEnemySpawner : SyncController
 {
+    public MultiPrfabsCfg normalSoldiers = new MultiPrfabsCfg();
+    public MultiPrfabsCfg specialSoldiers = new MultiPrfabsCfg();
+    public Transform[] path;
+    public float firstWaveTime = 3f;
+    public float waveInterval = 30f;
+    public float soldierSpacing = 1.5f;
+
     private bool useSpecial;
+    private float waitTime;
 
     public bool IsUsingSpecial
     {
@@ -16,5 +26,57 @@ public class MobaEnemySpawner : MonoBehaviour
     public void UsingSpecial()
     {
         useSpecial = true;
+    }
+
+    void Start()
+    {
+        normalSoldiers.Init();
+        specialSoldiers.Init();
+        waitTime = firstWaveTime;
+        FrameUtil.registerSyncController(this);
+    }
+
+    void OnDestroy()
+    {
+        FrameUtil.unregisterSyncController(this);
+    }
+
+    public override void SyncUpdate()
+    {
+        waitTime -= GameUtil.getDeltaTime();
+        if (waitTime > 0f)
+            return;
+        waitTime = waveInterval;
+        MultiPrfabsCfg cfg = useSpecial ? specialSoldiers : normalSoldiers;
+        for (int i = 0; cfg.pools != null && i < cfg.pools.Length; i++)
+        {
+            if (cfg.pools[i] != null)
+                SpawnSoldier(cfg.pools[i].Alloc(), i);
+        }
+    }
+
+    void SpawnSoldier(GameObject soldier, int place)
+    {
+        if (soldier == null)
+            return;
+        soldier.transform.position = transform.position - transform.forward * soldierSpacing * place;
+        soldier.transform.rotation = transform.rotation;
+        soldier.layer = gameObject.layer;
+        AI ai = soldier.GetComponentInChildren<AI>();
+        int level = (int)Singleton<PlayerProfile>.Instance.getLevel();
+        RESINFO.MOBADynamicData d = new RESINFO.MOBADynamicData();
+        Singleton<ProfileHelper>.Instance.getMOBALevelData(level, ref d);
+        bool melee = ai.IsNearAttackEnemy();
+        ai.MonsterProfileData = new MonsterProfileData(new RESINFO.MonsterData
+        {
+            fHp = melee ? d.iSrHP : d.iLrHP,
+            fPhysicsAttack = melee ? d.iSrATK : d.iLrATK,
+            fMagicPower = melee ? d.iSrPOW : d.iLrPOW,
+            fPhysicsArmor = melee ? d.iSrARMOR : d.iLrARMOR,
+            fMagicResistance = melee ? d.iSrRESIS : d.iLrRESIS,
+            iLevel = level,
+        });
+        SpawnObject.StartMonster(soldier, 0);
+        ai.SetMobaPath(path);
     }
 }

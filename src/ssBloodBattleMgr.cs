@@ -86,9 +86,8 @@ public class ssBloodBattleMgr : MonoBehaviour
         foreach (GameObject heroObj in mGameObjectHeroList)
         {
             MobaAI ai = heroObj != null ? heroObj.GetComponent<MobaAI>() : null;
-            AI monster = heroObj != null ? heroObj.GetComponentInChildren<AI>() : null;
-            if (ai != null && ai.enabled && monster != null)
-                monster.SetExpectPosition(pos);
+            if (ai != null && ai.enabled)
+                ai.moveToDefend(pos);
         }
     }
 

@@ -21,8 +21,6 @@ public class ssMOBAMgr : MonoBehaviour
     public GameObject markedHero;
     [HideInInspector]
     public Vector3 defendPos;
-    [HideInInspector]
-    public bool isDefending;
 
     void Awake()
     {
@@ -92,9 +90,18 @@ public class ssMOBAMgr : MonoBehaviour
         markedHero = heroObj;
     }
 
+    /// <summary>
+    /// A tower under pressure calls its side's heroes on AI (the player's for a tower on the Player
+    /// layer) to its defend place.
+    /// </summary>
     public void NotifyHeroDefendDT(bool isOut, Vector3 pos)
     {
-        isDefending = !isOut;
         defendPos = pos;
+        foreach (GameObject heroObj in isOut ? PlayerHeroList : EnemyHeroList)
+        {
+            MobaAI ai = heroObj != null ? heroObj.GetComponent<MobaAI>() : null;
+            if (ai != null && ai.enabled)
+                ai.moveToDefend(pos);
+        }
     }
 }

@@ -928,6 +928,110 @@ public class BattleTests : System.IDisposable
         Assert.NotNull(own.GetComponentInChildren<UISprite>());
         Assert.True(RunUntil(() => hud.btnSend.isEnabled, 200));
     }
+
+    static T Building<T>(string name, string layer, Vector3 pos) where T : Component
+    {
+        GameObject go = new GameObject(name);
+        go.SetActive(false);
+        go.layer = LayerMask.NameToLayer(layer);
+        go.transform.position = pos;
+        go.AddComponent<CapsuleCollider>();
+        go.AddComponent<Health>();
+        go.AddComponent<NavMeshObstacle>().carving = true;
+        return go.AddComponent<T>();
+    }
+
+    static Transform[] Lane(MobaLane lane, float x)
+    {
+        lane.wayPoints = new[] { new GameObject("Start").transform, new GameObject("End").transform };
+        lane.wayPoints[0].position = new Vector3(x, 0, 0);
+        lane.wayPoints[1].position = new Vector3(x, 0, 40);
+        return lane.wayPoints;
+    }
+
+    // A blood battle's two lanes as the scene holds them: the player's barracks spawner sends its
+    // waves up lane B (stats from MOBADynamicData), special ones once the enemy barrack it is linked to
+    // falls; the player's HQ sees lane A fall behind a pushed lane B and sends its AI heroes to lane A's
+    // front line.
+    [Fact]
+    public void BarracksSendWavesAndTheHQSendsHeroesToDefendTheWeakLane()
+    {
+        Begin(BattleType.BATTLE_BLOOD_COPY);
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        World().gameplayType = GamePlayType.BlOOD;
+        ssBloodBattleMgr blood = new GameObject("ssBloodBattleMgr").AddComponent<ssBloodBattleMgr>();
+        blood.changeLaneCheckTime = 1f;
+        MobaLane laneA = new GameObject("LaneA").AddComponent<MobaLane>(), laneB = new GameObject("LaneB").AddComponent<MobaLane>();
+        Lane(laneA, -30f);
+
+        MobaEnemySpawner spawner = Building<MobaEnemySpawner>("Spawner", "Player", new Vector3(30, 0, 2));
+        spawner.path = Lane(laneB, 30f);
+        spawner.firstWaveTime = 0.5f;
+        spawner.waveInterval = 5f;
+        GameObject normal = MonsterTemplate.Prepare(1), special = MonsterTemplate.Prepare(2);
+        normal.AddComponent<ssEnemyPool>();
+        special.AddComponent<ssEnemyPool>();
+        spawner.normalSoldiers.templates = new[] { normal };
+        spawner.specialSoldiers.templates = new[] { special };
+        Barrack barrack = Building<Barrack>("Barrack", "Enemies", new Vector3(30, 0, 44));
+        barrack.relativeSpawner = spawner;
+        barrack.wholeBuilding = new GameObject("Whole");
+        barrack.crushBuilding = new GameObject("Crush");
+        barrack.wbRenderer = barrack.wholeBuilding.AddComponent<MeshRenderer>();
+        barrack.vfxDamage = barrack.vfxBomb = barrack.vfxShouji1 = barrack.vfxShouji2 = new GameObject("Fx").AddComponent<ParticleSystem>();
+        HQ_Blood hq = Building<HQ_Blood>("HQ", "Player", new Vector3(0, 0, -5));
+        hq.lanes = new[] { laneA, laneB };
+        hq.detectRangePrefab = hq.warningRangePrefab = new GameObject("Ring");
+        Hero hero = MakeHero("Player001", "Player", 1000, 10, Vector3.zero);
+        blood.mGameObjectHeroList.Add(hero.gameObject);
+        blood.ChangeHeroAIMode(hero.gameObject, true);
+        foreach (Component c in new Component[] { spawner, barrack, hq })
+            c.gameObject.SetActive(true);
+        barrack.initHP(2000);
+
+        ssObjectPool normals = normal.GetComponent<ssObjectPool>().RuntimePool, specials = special.GetComponent<ssObjectPool>().RuntimePool;
+        Assert.True(RunUntil(() => normals.AllocatedCount == 1, 30));
+        AI soldier = (AI)System.Array.Find(Object.FindObjectsOfType(typeof(AI)), o => ((AI)o).transform.parent.gameObject.layer == LayerMask.NameToLayer("Player"));
+        Assert.Equal(soldier.IsNearAttackEnemy() ? 400f : 300f, soldier.transform.parent.GetComponent<Health>().maxHealth);
+        float z = soldier.transform.position.z;
+        EngineLoop.Frames(30);
+        Assert.True(soldier.transform.position.z > z + 1f);
+
+        // Lane A's soldier has come a fifth of the way, lane B's nine tenths: lane A is defended.
+        AI a = MakeMonster("OnLaneA", 300, 1, new Vector3(-30, 0, 8)), b = MakeMonster("OnLaneB", 300, 1, new Vector3(30, 0, 36));
+        a.transform.parent.gameObject.layer = b.transform.parent.gameObject.layer = LayerMask.NameToLayer("Player");
+        Assert.True(RunUntil(() => blood.defendLane != null, 60));
+        Assert.Same(laneA, blood.defendLane);
+        Assert.True(RunUntil(() => (hero.transform.position - new Vector3(-30, 0, 8)).magnitude < 2.5f, 600));
+
+        barrack.gameObject.SendMessage("OnHurt", Hit(hero.gameObject, 5000));
+        Assert.True(spawner.IsUsingSpecial && barrack.crushBuilding.activeSelf && !barrack.wholeBuilding.activeSelf);
+        Assert.True(RunUntil(() => specials.AllocatedCount == 1, 200));
+        Assert.Equal(2, normals.AllocatedCount);
+    }
+
+    // A MOBA tower whose zone holds more enemy heroes than its own side's calls its side's AI heroes
+    // to the zone.
+    [Fact]
+    public void ATowerOutnumberedInItsZoneCallsItsHeroesToDefend()
+    {
+        Begin(BattleType.BATTLE_MOBA);
+        World().gameplayType = GamePlayType.MOBA;
+        ssMOBAMgr moba = new GameObject("ssMOBAMgr").AddComponent<ssMOBAMgr>();
+        Hero own = MakeHero("Player001", "Player", 1000, 10, new Vector3(0, 0, -20));
+        moba.PlayerHeroList.Add(own.gameObject);
+        moba.ChangeHeroAIMode(0, own.gameObject, true);
+        DefenseTower tower = Building<DefenseTower>("Tower", "Player", Vector3.zero);
+        tower.detectRangePrefab = tower.warningRangePrefab = new GameObject("Ring");
+        tower.zone = new GameObject("Zone").AddComponent<MobaBattleZone>();
+        tower.zone.transform.position = new Vector3(0, 0, 4);
+        tower.heroNumCheckTime = 0.5f;
+        tower.gameObject.SetActive(true);
+        EngineLoop.Frames(30);
+        Assert.Equal(-20f, own.transform.position.z, 1);
+        MakeHero("Enemy", "Enemies", 1000, 10, new Vector3(3, 0, 6)).GetComponent<PlayerMoveController>().enabled = false;
+        Assert.True(RunUntil(() => own.transform.position.z > -2f, 600));
+    }
 }
 
 public class BattleDbvtTests
