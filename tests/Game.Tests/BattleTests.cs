@@ -1032,6 +1032,141 @@ public class BattleTests : System.IDisposable
         MakeHero("Enemy", "Enemies", 1000, 10, new Vector3(3, 0, 6)).GetComponent<PlayerMoveController>().enabled = false;
         Assert.True(RunUntil(() => own.transform.position.z > -2f, 600));
     }
+
+    // The battle camera follows its target at its offset, zooms in along its curve (at most a quarter
+    // closer), keeps within a limit trigger while the hero is inside it, and a fallen tower shakes it by
+    // its prefab's setting: the camera animation it names, or a shake parameter.
+    [Fact]
+    public void CameraFollowsZoomsKeepsItsLimitAndAFallenTowerShakesIt()
+    {
+        Begin();
+        ssGameWorld world = World();
+        Hero hero = MakeHero("Player001", "Player", 1000, 10, Vector3.zero);
+        hero.gameObject.tag = "Hero";
+        GameObject lens = world.CurCamera.gameObject;
+        lens.AddComponent<CameraShakeController>();
+        ssMainCamera cam = ssMainCamera.Instance;
+        cam.InitOffsetToPlayer = new Vector3(0, 10, -10);
+        cam.setLookAtTarget(hero.gameObject);
+        hero.transform.position = new Vector3(5, 0, 5);
+        EngineLoop.Frames(3);
+        // A normal battle starts pulled back by the far-away scale (1.2).
+        Assert.Equal(0f, (cam.transform.position - new Vector3(5, 12, -7)).magnitude, 2);
+
+        cam.zoomInCurve = AnimationCurve.Linear(0f, 0f, 1f, 1f);
+        cam.zoomIn(1f);
+        EngineLoop.Frames(15);
+        Assert.Equal(8.75f * 1.2f, cam.transform.position.y, 1);
+        Assert.True(RunUntil(() => cam.State == CameraState.eCS_Normal, 30));
+        Assert.InRange(cam.InitOffsetToPlayer.y, 7.5f, 7.6f);
+
+        CameraLimitTrigger limit = new GameObject("Limit").AddComponent<CameraLimitTrigger>();
+        limit.isLockRight = true;
+        limit.lockRightRange = 2f;
+        limit.SendMessage("OnTriggerEnter", hero.collider);
+        EngineLoop.Frames(3);
+        Assert.Equal(2f, cam.transform.position.x, 2);
+        limit.SendMessage("OnTriggerExit", hero.collider);
+        EngineLoop.Frames(3);
+        Assert.Equal(5f, cam.transform.position.x, 2);
+
+        Animation anim = lens.AddComponent<Animation>();
+        anim.AddClip(new AnimationClip { name = "TowerCrash" }, "TowerCrash");
+        TowerDestroyedShake setting = Resources.Load<TowerDestroyedShake>("Objects/BattleObject/TowerDestroyedShake");
+        setting.animName = "TowerCrash";
+        TowerDestroyedShake.PlayDestoryedShake();
+        Assert.True(anim.IsPlaying("TowerCrash"));
+        setting.useSetting = true;
+        setting.cameraShakeParam = new CameraShakeParam { shakeTime = 0.5f, trParam = hero.transform };
+        setting.cameraShakeParam.shakeUnitArray = new[] { new CameraShakeUnit { shakeType = _CameraShakeType.eCST_UpDown, animCurve = AnimationCurve.Linear(0f, 1f, 1f, 1f), shakeDistance = 0.5f } };
+        TowerDestroyedShake.PlayDestoryedShake();
+        EngineLoop.Frames(2);
+        Assert.Equal(0.5f, lens.transform.localPosition.y, 3);
+    }
+
+    // Blood-mode HUD bits and hero signs: the wave banner shows the manager's wave (from 1) and the
+    // fallen banner the dead hero's name; the player's side carries rings, hidden on the hero the
+    // player controls and on a dead one, the other side none.
+    [Fact]
+    public void BloodHudShowsTheWaveAndTheFallenHeroAndAlliesCarryARing()
+    {
+        Begin(BattleType.BATTLE_BLOOD_COPY);
+        ssGameWorld world = World();
+        world.gameplayType = GamePlayType.BlOOD;
+        ssBloodBattleMgr blood = new GameObject("ssBloodBattleMgr").AddComponent<ssBloodBattleMgr>();
+        UILabel wave = new GameObject("WaveAnim").AddComponent<UILabel>(), fallen = new GameObject("DieAnim").AddComponent<UILabel>();
+        wave.gameObject.AddComponent<BloodBattleAnim>().mLabelWaveNum = wave;
+        fallen.gameObject.AddComponent<HeroDieAnim>().mLabelHero = fallen;
+        blood.mIntWaveNumber = 2;
+        blood.mHeroDeadName = "Ares";
+        Hero me = MakeHero("Player001", "Player", 1000, 10, Vector3.zero), ally = MakeHero("Player002", "Player", 1000, 10, Vector3.right);
+        Hero foe = MakeHero("Enemy", "Enemies", 1000, 10, Vector3.forward);
+        world.PlayerHero = me;
+        EngineLoop.Frames(2);
+        Assert.Equal("Wave 3", wave.text);
+        Assert.Equal("Ares: fallen", fallen.text);
+        System.Func<Hero, bool> ring = h =>
+        {
+            HeroSign sign = h.GetComponentInChildren<HeroSign>();
+            return sign.transform.Find(sign.effectPrefab.name + "(Clone)").gameObject.activeSelf;
+        };
+        Assert.False(ring(me));
+        Assert.True(ring(ally));
+        Assert.Null(foe.GetComponentInChildren<HeroSign>());
+        ally.ForceDie();
+        EngineLoop.Frame();
+        Assert.False(ring(ally));
+    }
+
+    // Menu and world-map visuals: a drag in the preview band turns the hero preview (two degrees a
+    // pixel; none outside the band; ResetRotate undoes it); a newly occupied tile lights up, shows its
+    // building at the peak and fades out; the birds cross their circle straight at their speed.
+    [Fact]
+    public void MenuAndWorldVisualsFollowTheirInput()
+    {
+        Begin();
+        PlayerProfile player = Singleton<PlayerProfile>.Instance;
+        player.IsNeedRotateCamera = true;
+        Transform pivot = new GameObject("Pivot0").transform;
+        new GameObject("CharacterCamera").AddComponent<Camera>().gameObject.AddComponent<MenuSceneCameraMove>();
+        EngineLoop.Frame();
+        FingerGestures.RaiseDragMove(new Vector2(Screen.width * 0.6f, 100f), new Vector2(5f, 0f));
+        EngineLoop.Frame();
+        Assert.Equal(350f, pivot.eulerAngles.y, 2);
+        FingerGestures.RaiseDragMove(new Vector2(20f, 100f), new Vector2(5f, 0f));
+        EngineLoop.Frame();
+        Assert.Equal(350f, pivot.eulerAngles.y, 2);
+        MenuSceneCameraMove.Instance.ResetRotate();
+        Assert.Equal(0f, pivot.eulerAngles.y, 2);
+        player.IsNeedRotateCamera = false;
+
+        HexTilePool tile = new GameObject("Tile").AddComponent<HexTilePool>().RuntimePool.Alloc().GetComponent<HexTilePool>();
+        tile.baseRenderer = tile.gameObject.AddComponent<MeshRenderer>();
+        tile.buildingRenderer = new GameObject("House").AddComponent<MeshRenderer>();
+        tile.houseAnimator = tile.buildingRenderer.gameObject.AddComponent<HouseAnimator>();
+        tile.ShowOccupying();
+        EngineLoop.Frames(10);
+        Assert.Equal(0.5f, tile.baseRenderer.material.GetFloat("_SelfIllumStrength"), 2);
+        Assert.False(tile.buildingRenderer.enabled);
+        EngineLoop.Frames(11);
+        Assert.True(tile.buildingRenderer.enabled && tile.houseAnimator.shownAsNew);
+        EngineLoop.Frames(25);
+        Assert.Equal(0f, tile.buildingRenderer.material.GetFloat("_SelfIllumStrength"), 3);
+
+        FlyingBird birds = new GameObject("Birds").AddComponent<FlyingBird>();
+        birds.birdsObj = new GameObject("Bird");
+        birds.birdsObj.transform.parent = birds.transform;
+        birds.flyingTime = 2f;
+        birds.flyingSpeed = 3f;
+        birds.setCenterPosition(new Vector3(0, 10, 0));
+        System.Func<float> fromCentre = () => (birds.birdsObj.transform.localPosition - new Vector3(0, 10, 0)).magnitude;
+        EngineLoop.Frame();
+        Assert.Equal(2.9f, fromCentre(), 3);
+        EngineLoop.Frames(29);
+        Assert.Equal(0f, fromCentre(), 2);
+        Assert.True(RunUntil(() => fromCentre() > 2.95f, 35));
+        Assert.Equal(10f, birds.birdsObj.transform.localPosition.y, 3);
+    }
 }
 
 public class BattleDbvtTests
