@@ -755,14 +755,14 @@ public class BattleTests : System.IDisposable
         ssGame.UICamera = saved;
     }
 
-    // An inactive skill item template of type T put in the hero's only skill slot (1 s long, no art).
+    // An inactive skill item template of type T put in the hero's only skill slot (1 s long, no art;
+    // its effect plays at its socket, or at the hero without one).
     static T SkillSlot<T>(Hero hero, string name) where T : SkillItem
     {
         GameObject tmpl = new GameObject(name);
         tmpl.SetActive(false);
         T item = tmpl.AddComponent<T>();
         item.SkillDuration = 1f;
-        item.effectAutoPlay = false;
         hero.SkillInfos = new[] { new SkillInfo { SkillItemTemplate = tmpl } };
         return item;
     }
@@ -780,14 +780,19 @@ public class BattleTests : System.IDisposable
         SkillReflect shield = SkillSlot<SkillReflect>(hero, "Skill_Reflect");
         shield.SkillDuration = 3f;
         shield.startFrame = 1;
+        shield.EffectExPool = new PrefabCfg { template = new GameObject("ShieldFx") };
+        ssObjectPool fx = shield.EffectExPool.template.AddComponent<ssObjectPool>().RuntimePool;
         hero.skillDatas[2] = Skill(shield.gameObject, SkillEffectParamType.BUFF_VALUE, "0.5");
         EngineLoop.Frame();
         Assert.True(hero.playerAttackController.StartSkill("0", Vector3.forward, true));
-        EngineLoop.Frames(5);
+        EngineLoop.Frames(15);
+        // No socket named: the effect plays at the hero.
+        Assert.Equal(1, fx.AllocatedCount);
         hero.OnHurt(Hit(enemy.gameObject, 100));
         Assert.Equal(1000f, hero.GetComponent<Health>().health);
         Assert.Equal(950f, enemy.GetComponent<Health>().health, 2);
         EngineLoop.Frames(90);
+        Assert.Equal(0, fx.AllocatedCount);
         hero.OnHurt(Hit(enemy.gameObject, 100));
         Assert.True(hero.GetComponent<Health>().health < 1000f);
     }
@@ -836,6 +841,331 @@ public class BattleTests : System.IDisposable
         Assert.True(enemy.transform.position.z < 7.5f);
         EngineLoop.Frames(30);
         Assert.Equal(1f, motor.speedCoef);
+    }
+
+    // Heroes joining the battle with growth skills (CharAdvanceSkill rows 11 and 32): hero 1's own-side
+    // bonus (+10 % physical attack, +5 % a point past the first) reaches each ally as it joins and is
+    // never stacked by the replays; enemy hero 3's skill takes 20 % off the player's side.
+    [Fact]
+    public void AdvancedSkillsReplayAsHeroesJoinWithoutStacking()
+    {
+        Begin();
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        World();
+        System.Func<uint, float, string, int, Hero> join = (id, atk, layer, points) =>
+        {
+            Hero h = MakeHero("Hero" + id, layer, 1000, atk, Vector3.zero);
+            HeroProfile p = Profile(id, 1000, atk);
+            if (points > 0)
+                p.speDict[(int)id == 1 ? 1 : 2] = points;
+            h.SetHeroProfile(p);
+            return h;
+        };
+        Hero a = join(1, 100, "Player", 3);
+        Assert.Equal(120f, a.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
+        Hero b = join(2, 50, "Player", 0);
+        Assert.Equal(120f, a.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
+        Assert.Equal(60f, b.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
+        Hero c = join(3, 80, "Enemies", 1);
+        Assert.Equal(100f, a.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
+        Assert.Equal(50f, b.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
+        Assert.Equal(80f, c.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
+    }
+
+    static Queue<Packet> Sent()
+    {
+        return (Queue<Packet>)typeof(NetManager).GetField("mCSPacketQueue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(NetManager.GetMe());
+    }
+
+    // The battle HUD's barrage (its prefabs as the HUD holds them): unshown chat lines go one per
+    // refresh into free lanes that scroll left and drop them past the edge; the send popup's line goes
+    // out as a CGChat barrage with banned words starred, comes back framed as the player's own, and
+    // locks the send button for TIME_SPAN_TO_SEND_BARRAGE.
+    [Fact]
+    public void BarrageScrollsChatLinesAndSendsALine()
+    {
+        Begin();
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        GameObject root = new GameObject("UI Root");
+        root.tag = "UIRoot";
+        root.AddComponent<UIRoot>();
+        ChatManager chat = Singleton<ChatManager>.Instance;
+        foreach (CHAT_MSG_INFO m in chat.GetUnBarragedList())
+            m.barrageCount++;
+        Barrage lanes = Resources.Load<Barrage>("Barrage");
+        lanes.slotHeight = 64;
+        lanes.moveSpeed = 300f;
+        lanes.prefab = Resources.Load<GameObject>("BarrageSlot");
+        Resources.Load<UIBarrage>("UIBarrage").prefab = lanes.gameObject;
+        UIBarrage hud = ((GameObject)Object.Instantiate(Resources.Load<GameObject>("UIBarrage"))).GetComponent<UIBarrage>();
+        CHAT_MSG_INFO first = chat.AddMessage(ENUM_CHAT_TYPE.CHAT_TYPE_BARRAG, "first", false);
+        CHAT_MSG_INFO second = chat.AddMessage(ENUM_CHAT_TYPE.CHAT_TYPE_BARRAG, "second", false);
+        EngineLoop.Frames(2);
+        UILabel label = System.Array.Find(hud.GetComponentsInChildren<UILabel>(), l => l.text == "first");
+        Assert.Equal(0, second.barrageCount);
+        float x = label.transform.position.x;
+        EngineLoop.Frames(15);
+        Assert.Equal(1, second.barrageCount);
+        Assert.True(label.transform.position.x < x - 100f);
+        Assert.True(hud.btnSend.isEnabled);
+        Assert.True(RunUntil(() => hud.GetComponentsInChildren<UILabel>().Length == 0, 300));
+        Assert.Equal(1, first.barrageCount);
+
+        Sent().Clear();
+        hud.OnSendBarrageClicked();
+        SendBarrage popup = (SendBarrage)Singleton<PopupManager>.Instance.getCurrentPopup();
+        popup.inputChat.value = "no cheat here";
+        popup.OnSubmitMessage();
+        CGChat packet = (CGChat)Sent().Dequeue();
+        Assert.Equal((byte)ENUM_CHAT_TYPE.CHAT_TYPE_BARRAG, packet.GetChatType());
+        byte[] text = packet.GetContex();
+        Assert.Equal("no ***** here", StringUtility.UTF8BytesToString(ref text));
+        Assert.False(Singleton<PopupManager>.Instance.hasAnyPopup());
+        EngineLoop.Frames(2);
+        Assert.False(hud.btnSend.isEnabled);
+        UILabel own = null;
+        Assert.True(RunUntil(() => (own = System.Array.Find(hud.GetComponentsInChildren<UILabel>(), l => l.text == "no ***** here")) != null, 20));
+        Assert.NotNull(own.GetComponentInChildren<UISprite>());
+        Assert.True(RunUntil(() => hud.btnSend.isEnabled, 200));
+    }
+
+    static T Building<T>(string name, string layer, Vector3 pos) where T : Component
+    {
+        GameObject go = new GameObject(name);
+        go.SetActive(false);
+        go.layer = LayerMask.NameToLayer(layer);
+        go.transform.position = pos;
+        go.AddComponent<CapsuleCollider>();
+        go.AddComponent<Health>();
+        go.AddComponent<NavMeshObstacle>().carving = true;
+        return go.AddComponent<T>();
+    }
+
+    static Transform[] Lane(MobaLane lane, float x)
+    {
+        lane.wayPoints = new[] { new GameObject("Start").transform, new GameObject("End").transform };
+        lane.wayPoints[0].position = new Vector3(x, 0, 0);
+        lane.wayPoints[1].position = new Vector3(x, 0, 40);
+        return lane.wayPoints;
+    }
+
+    // A blood battle's two lanes as the scene holds them: the player's barracks spawner sends its
+    // waves up lane B (stats from MOBADynamicData), special ones once the enemy barrack it is linked to
+    // falls; the player's HQ sees lane A fall behind a pushed lane B and sends its AI heroes to lane A's
+    // front line.
+    [Fact]
+    public void BarracksSendWavesAndTheHQSendsHeroesToDefendTheWeakLane()
+    {
+        Begin(BattleType.BATTLE_BLOOD_COPY);
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        World().gameplayType = GamePlayType.BlOOD;
+        ssBloodBattleMgr blood = new GameObject("ssBloodBattleMgr").AddComponent<ssBloodBattleMgr>();
+        blood.changeLaneCheckTime = 1f;
+        MobaLane laneA = new GameObject("LaneA").AddComponent<MobaLane>(), laneB = new GameObject("LaneB").AddComponent<MobaLane>();
+        Lane(laneA, -30f);
+
+        MobaEnemySpawner spawner = Building<MobaEnemySpawner>("Spawner", "Player", new Vector3(30, 0, 2));
+        spawner.path = Lane(laneB, 30f);
+        spawner.firstWaveTime = 0.5f;
+        spawner.waveInterval = 5f;
+        GameObject normal = MonsterTemplate.Prepare(1), special = MonsterTemplate.Prepare(2);
+        normal.AddComponent<ssEnemyPool>();
+        special.AddComponent<ssEnemyPool>();
+        spawner.normalSoldiers.templates = new[] { normal };
+        spawner.specialSoldiers.templates = new[] { special };
+        Barrack barrack = Building<Barrack>("Barrack", "Enemies", new Vector3(30, 0, 44));
+        barrack.relativeSpawner = spawner;
+        barrack.wholeBuilding = new GameObject("Whole");
+        barrack.crushBuilding = new GameObject("Crush");
+        barrack.wbRenderer = barrack.wholeBuilding.AddComponent<MeshRenderer>();
+        barrack.vfxDamage = barrack.vfxBomb = barrack.vfxShouji1 = barrack.vfxShouji2 = new GameObject("Fx").AddComponent<ParticleSystem>();
+        HQ_Blood hq = Building<HQ_Blood>("HQ", "Player", new Vector3(0, 0, -5));
+        hq.lanes = new[] { laneA, laneB };
+        hq.detectRangePrefab = hq.warningRangePrefab = new GameObject("Ring");
+        Hero hero = MakeHero("Player001", "Player", 1000, 10, Vector3.zero);
+        blood.mGameObjectHeroList.Add(hero.gameObject);
+        blood.ChangeHeroAIMode(hero.gameObject, true);
+        foreach (Component c in new Component[] { spawner, barrack, hq })
+            c.gameObject.SetActive(true);
+        barrack.initHP(2000);
+
+        ssObjectPool normals = normal.GetComponent<ssObjectPool>().RuntimePool, specials = special.GetComponent<ssObjectPool>().RuntimePool;
+        Assert.True(RunUntil(() => normals.AllocatedCount == 1, 30));
+        AI soldier = (AI)System.Array.Find(Object.FindObjectsOfType(typeof(AI)), o => ((AI)o).transform.parent.gameObject.layer == LayerMask.NameToLayer("Player"));
+        Assert.Equal(soldier.IsNearAttackEnemy() ? 400f : 300f, soldier.transform.parent.GetComponent<Health>().maxHealth);
+        float z = soldier.transform.position.z;
+        EngineLoop.Frames(30);
+        Assert.True(soldier.transform.position.z > z + 1f);
+
+        // Lane A's soldier has come a fifth of the way, lane B's nine tenths: lane A is defended.
+        AI a = MakeMonster("OnLaneA", 300, 1, new Vector3(-30, 0, 8)), b = MakeMonster("OnLaneB", 300, 1, new Vector3(30, 0, 36));
+        a.transform.parent.gameObject.layer = b.transform.parent.gameObject.layer = LayerMask.NameToLayer("Player");
+        Assert.True(RunUntil(() => blood.defendLane != null, 60));
+        Assert.Same(laneA, blood.defendLane);
+        Assert.True(RunUntil(() => (hero.transform.position - new Vector3(-30, 0, 8)).magnitude < 2.5f, 600));
+
+        barrack.gameObject.SendMessage("OnHurt", Hit(hero.gameObject, 5000));
+        Assert.True(spawner.IsUsingSpecial && barrack.crushBuilding.activeSelf && !barrack.wholeBuilding.activeSelf);
+        Assert.True(RunUntil(() => specials.AllocatedCount == 1, 200));
+        Assert.Equal(2, normals.AllocatedCount);
+    }
+
+    // A MOBA tower whose zone holds more enemy heroes than its own side's calls its side's AI heroes
+    // to the zone.
+    [Fact]
+    public void ATowerOutnumberedInItsZoneCallsItsHeroesToDefend()
+    {
+        Begin(BattleType.BATTLE_MOBA);
+        World().gameplayType = GamePlayType.MOBA;
+        ssMOBAMgr moba = new GameObject("ssMOBAMgr").AddComponent<ssMOBAMgr>();
+        Hero own = MakeHero("Player001", "Player", 1000, 10, new Vector3(0, 0, -20));
+        moba.PlayerHeroList.Add(own.gameObject);
+        moba.ChangeHeroAIMode(0, own.gameObject, true);
+        DefenseTower tower = Building<DefenseTower>("Tower", "Player", Vector3.zero);
+        tower.detectRangePrefab = tower.warningRangePrefab = new GameObject("Ring");
+        tower.zone = new GameObject("Zone").AddComponent<MobaBattleZone>();
+        tower.zone.transform.position = new Vector3(0, 0, 4);
+        tower.heroNumCheckTime = 0.5f;
+        tower.gameObject.SetActive(true);
+        EngineLoop.Frames(30);
+        Assert.Equal(-20f, own.transform.position.z, 1);
+        MakeHero("Enemy", "Enemies", 1000, 10, new Vector3(3, 0, 6)).GetComponent<PlayerMoveController>().enabled = false;
+        Assert.True(RunUntil(() => own.transform.position.z > -2f, 600));
+    }
+
+    // The battle camera follows its target at its offset, zooms in along its curve (at most a quarter
+    // closer), keeps within a limit trigger while the hero is inside it, and a fallen tower shakes it by
+    // its prefab's setting: the camera animation it names, or a shake parameter.
+    [Fact]
+    public void CameraFollowsZoomsKeepsItsLimitAndAFallenTowerShakesIt()
+    {
+        Begin();
+        ssGameWorld world = World();
+        Hero hero = MakeHero("Player001", "Player", 1000, 10, Vector3.zero);
+        hero.gameObject.tag = "Hero";
+        GameObject lens = world.CurCamera.gameObject;
+        lens.AddComponent<CameraShakeController>();
+        ssMainCamera cam = ssMainCamera.Instance;
+        cam.InitOffsetToPlayer = new Vector3(0, 10, -10);
+        cam.setLookAtTarget(hero.gameObject);
+        hero.transform.position = new Vector3(5, 0, 5);
+        EngineLoop.Frames(3);
+        // A normal battle starts pulled back by the far-away scale (1.2).
+        Assert.Equal(0f, (cam.transform.position - new Vector3(5, 12, -7)).magnitude, 2);
+
+        cam.zoomInCurve = AnimationCurve.Linear(0f, 0f, 1f, 1f);
+        cam.zoomIn(1f);
+        EngineLoop.Frames(15);
+        Assert.Equal(8.75f * 1.2f, cam.transform.position.y, 1);
+        Assert.True(RunUntil(() => cam.State == CameraState.eCS_Normal, 30));
+        Assert.InRange(cam.InitOffsetToPlayer.y, 7.5f, 7.6f);
+
+        CameraLimitTrigger limit = new GameObject("Limit").AddComponent<CameraLimitTrigger>();
+        limit.isLockRight = true;
+        limit.lockRightRange = 2f;
+        limit.SendMessage("OnTriggerEnter", hero.collider);
+        EngineLoop.Frames(3);
+        Assert.Equal(2f, cam.transform.position.x, 2);
+        limit.SendMessage("OnTriggerExit", hero.collider);
+        EngineLoop.Frames(3);
+        Assert.Equal(5f, cam.transform.position.x, 2);
+
+        Animation anim = lens.AddComponent<Animation>();
+        anim.AddClip(new AnimationClip { name = "TowerCrash" }, "TowerCrash");
+        TowerDestroyedShake setting = Resources.Load<TowerDestroyedShake>("Objects/BattleObject/TowerDestroyedShake");
+        setting.animName = "TowerCrash";
+        TowerDestroyedShake.PlayDestoryedShake();
+        Assert.True(anim.IsPlaying("TowerCrash"));
+        setting.useSetting = true;
+        setting.cameraShakeParam = new CameraShakeParam { shakeTime = 0.5f, trParam = hero.transform };
+        setting.cameraShakeParam.shakeUnitArray = new[] { new CameraShakeUnit { shakeType = _CameraShakeType.eCST_UpDown, animCurve = AnimationCurve.Linear(0f, 1f, 1f, 1f), shakeDistance = 0.5f } };
+        TowerDestroyedShake.PlayDestoryedShake();
+        EngineLoop.Frames(2);
+        Assert.Equal(0.5f, lens.transform.localPosition.y, 3);
+    }
+
+    // Blood-mode HUD bits and hero signs: the wave banner shows the manager's wave (from 1) and the
+    // fallen banner the dead hero's name; the player's side carries rings, hidden on the hero the
+    // player controls and on a dead one, the other side none.
+    [Fact]
+    public void BloodHudShowsTheWaveAndTheFallenHeroAndAlliesCarryARing()
+    {
+        Begin(BattleType.BATTLE_BLOOD_COPY);
+        ssGameWorld world = World();
+        world.gameplayType = GamePlayType.BlOOD;
+        ssBloodBattleMgr blood = new GameObject("ssBloodBattleMgr").AddComponent<ssBloodBattleMgr>();
+        UILabel wave = new GameObject("WaveAnim").AddComponent<UILabel>(), fallen = new GameObject("DieAnim").AddComponent<UILabel>();
+        wave.gameObject.AddComponent<BloodBattleAnim>().mLabelWaveNum = wave;
+        fallen.gameObject.AddComponent<HeroDieAnim>().mLabelHero = fallen;
+        blood.mIntWaveNumber = 2;
+        blood.mHeroDeadName = "Ares";
+        Hero me = MakeHero("Player001", "Player", 1000, 10, Vector3.zero), ally = MakeHero("Player002", "Player", 1000, 10, Vector3.right);
+        Hero foe = MakeHero("Enemy", "Enemies", 1000, 10, Vector3.forward);
+        world.PlayerHero = me;
+        EngineLoop.Frames(2);
+        Assert.Equal("Wave 3", wave.text);
+        Assert.Equal("Ares: fallen", fallen.text);
+        System.Func<Hero, bool> ring = h =>
+        {
+            HeroSign sign = h.GetComponentInChildren<HeroSign>();
+            return sign.transform.Find(sign.effectPrefab.name + "(Clone)").gameObject.activeSelf;
+        };
+        Assert.False(ring(me));
+        Assert.True(ring(ally));
+        Assert.Null(foe.GetComponentInChildren<HeroSign>());
+        ally.ForceDie();
+        EngineLoop.Frame();
+        Assert.False(ring(ally));
+    }
+
+    // Menu and world-map visuals: a drag in the preview band turns the hero preview (two degrees a
+    // pixel; none outside the band; ResetRotate undoes it); a newly occupied tile lights up, shows its
+    // building at the peak and fades out; the birds cross their circle straight at their speed.
+    [Fact]
+    public void MenuAndWorldVisualsFollowTheirInput()
+    {
+        Begin();
+        PlayerProfile player = Singleton<PlayerProfile>.Instance;
+        player.IsNeedRotateCamera = true;
+        Transform pivot = new GameObject("Pivot0").transform;
+        new GameObject("CharacterCamera").AddComponent<Camera>().gameObject.AddComponent<MenuSceneCameraMove>();
+        EngineLoop.Frame();
+        FingerGestures.RaiseDragMove(new Vector2(Screen.width * 0.6f, 100f), new Vector2(5f, 0f));
+        EngineLoop.Frame();
+        Assert.Equal(350f, pivot.eulerAngles.y, 2);
+        FingerGestures.RaiseDragMove(new Vector2(20f, 100f), new Vector2(5f, 0f));
+        EngineLoop.Frame();
+        Assert.Equal(350f, pivot.eulerAngles.y, 2);
+        MenuSceneCameraMove.Instance.ResetRotate();
+        Assert.Equal(0f, pivot.eulerAngles.y, 2);
+        player.IsNeedRotateCamera = false;
+
+        HexTilePool tile = new GameObject("Tile").AddComponent<HexTilePool>().RuntimePool.Alloc().GetComponent<HexTilePool>();
+        tile.baseRenderer = tile.gameObject.AddComponent<MeshRenderer>();
+        tile.buildingRenderer = new GameObject("House").AddComponent<MeshRenderer>();
+        tile.houseAnimator = tile.buildingRenderer.gameObject.AddComponent<HouseAnimator>();
+        tile.ShowOccupying();
+        EngineLoop.Frames(10);
+        Assert.Equal(0.5f, tile.baseRenderer.material.GetFloat("_SelfIllumStrength"), 2);
+        Assert.False(tile.buildingRenderer.enabled);
+        EngineLoop.Frames(11);
+        Assert.True(tile.buildingRenderer.enabled && tile.houseAnimator.shownAsNew);
+        EngineLoop.Frames(25);
+        Assert.Equal(0f, tile.buildingRenderer.material.GetFloat("_SelfIllumStrength"), 3);
+
+        FlyingBird birds = new GameObject("Birds").AddComponent<FlyingBird>();
+        birds.birdsObj = new GameObject("Bird");
+        birds.birdsObj.transform.parent = birds.transform;
+        birds.flyingTime = 2f;
+        birds.flyingSpeed = 3f;
+        birds.setCenterPosition(new Vector3(0, 10, 0));
+        System.Func<float> fromCentre = () => (birds.birdsObj.transform.localPosition - new Vector3(0, 10, 0)).magnitude;
+        EngineLoop.Frame();
+        Assert.Equal(2.9f, fromCentre(), 3);
+        EngineLoop.Frames(29);
+        Assert.Equal(0f, fromCentre(), 2);
+        Assert.True(RunUntil(() => fromCentre() > 2.95f, 35));
+        Assert.Equal(10f, birds.birdsObj.transform.localPosition.y, 3);
     }
 }
 
