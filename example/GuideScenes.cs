@@ -1,6 +1,8 @@
 // The tutorial scenes' contents (what their scene files hold, no art): the opening cut-scene and the
-// old first battle (a battle world, heroes, boss, waypoints, cut-scene objects), the lesson zone of a
-// tutorial level, and the tutorial phases these play (the guide prefabs: their steps).
+// old first battle (a battle world, heroes, boss, waypoints, cut-scene objects; the code names neither
+// scene, so the host does), the tutorial map and the first level's tutorial, the lesson zone of a
+// tutorial level, the in-game HUD the tutorials point at, and the prefab contents these read (the
+// guide's goal slots, the world boss, the phases' steps).
 using UnityEngine;
 
 public static class GuideScenes
