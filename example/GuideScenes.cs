@@ -117,6 +117,17 @@ public static class GuideScenes
         return go;
     }
 
+    /// A soldier of the run's skirmish (a level monster's body).
+    public static GameObject Footman(string name, string layer, Vector3 pos)
+    {
+        GameObject go = (GameObject)Object.Instantiate(MonsterTemplate.Prepare(1), pos, Quaternion.identity);
+        go.name = name;
+        go.layer = LayerMask.NameToLayer(layer);
+        go.SetActive(true);
+        SpawnObject.StartMonster(go, 101);
+        return go;
+    }
+
     /// Waypoints the hero walks to (shown one by one).
     public static GameObject[] Waypoints(int count, Vector3 from)
     {
@@ -203,7 +214,8 @@ public class FirstBattleLayout : MonoBehaviour
         battle.showBossCamera.SetActive(false);
         battle.enterCastleCamera.SetActive(false);
         battle.enterCastleHeroModel.SetActive(false);
-        battle.selfFootman = battle.enemyFootman = new GameObject[0];
+        battle.selfFootman = new[] { GuideScenes.Footman("Footman_Self", "Player", new Vector3(1f, 0f, 8f)) };
+        battle.enemyFootman = new[] { GuideScenes.Footman("Footman_Enemy", "Enemies", new Vector3(1f, 0f, 10f)) };
         battle.runFinishPoint = new GameObject("RunFinish").transform;
         battle.runFinishPoint.position = new Vector3(0f, 0f, 3f);
         battle.previewLookAtPoint = new GameObject("PreviewLookAt").transform;

@@ -678,10 +678,13 @@ public class GuideTests
         Assert.True(Until(() => battle.movePoints[0].activeSelf, 400));
         Assert.True(ssMainCamera.Instance.actualCamera.enabled);
         Assert.False(GameObject.Find("ViewInGame").transform.Find("HUDBattle/TopLeft").gameObject.activeSelf);
+        Assert.True(battle.enemyFootman[0].GetComponentInChildren<Health>().dead);              // the skirmish is won
+        Assert.False(battle.selfFootman[0].GetComponentInChildren<Health>().dead);
         Collider hero = battle.playerHero1.GetComponent<Collider>();
         battle.movePoints[0].SendMessage("OnTriggerEnter", hero);
         battle.movePoints[1].SendMessage("OnTriggerEnter", hero);
         Assert.True(battle.objBoss.activeSelf && battle.showBossCamera.activeSelf);
+        Assert.True(Until(() => battle.selfFootman[0].GetComponentInChildren<Health>().dead, 60)); // the boss' arrival
         Assert.True(Until(() => InPhase(mgr, GuidePhasesTypes.eGPT_TeachAttack) && mgr.objHintCircle.activeSelf, 400));
         Assert.Equal(GameObject.Find("/ViewInGame/HUDBattle/BottomRight/BtnAttack").transform.position, mgr.objHintCircle.transform.position);
         mgr.objHintCircle.SendMessage("OnClick");
