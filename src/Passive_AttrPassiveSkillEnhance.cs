@@ -161,7 +161,7 @@ public class Passive_AttrPassiveSkillEnhance : Passive_Aura
         if (ps_aa != null)
         {
             ps_aa.ClearList();
-            ps_aa.enhanceValue += 1.0f + enhanceRatio;
+            ps_aa.enhanceValue -= 1.0f + enhanceRatio;
             return;
         }
 

@@ -127,6 +127,7 @@ public class Passive_AuraLifeDrain : Passive_Aura
 				if (current.dlg == new HurtDelegate(this.LifeDrain))
 				{
 					playerAttackController.hurtDelegateInfos.Remove(current);
+					effectTransform = playerAttackController.transform;
 					break;
 				}
 			}
@@ -138,6 +139,7 @@ public class Passive_AuraLifeDrain : Passive_Aura
 				if (current2.dlg == new HurtDelegate(this.LifeDrain))
 				{
 					monsterAttackMoveController.hurtDelegateInfo.Remove(current2);
+					effectTransform = monsterAttackMoveController.transform;
 					break;
 				}
 			}
