@@ -4,6 +4,8 @@ using System;
 using System.Linq;
 using UnityEngine;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Game.Tests")]
+
 static class Program
 {
     static void Main(string[] args)
@@ -25,11 +27,12 @@ static class Program
     }
 
     /// The scenes' root classes (what each scene file would hold), one line per scene.
-    static void RegisterScenes()
+    internal static void RegisterScenes()
     {
         EngineLoop.RegisterScene("Loading", typeof(LoadingSceneController));
         EngineLoop.RegisterScene("MenuScene", typeof(UIMainMenu));
         EngineLoop.RegisterScene("WorldGen", typeof(WorldGenScene));
+        EngineLoop.RegisterScene("GuildFirstScene", typeof(GuildFirstScene));
         BattleScenes.Register();
     }
 
@@ -88,7 +91,8 @@ static class Program
 }
 
 /// What the WorldGen (world map) scene file holds: the main camera with its blur effect, the tile map
-/// (tagged "TileContainer") and the scene's root WorldMenu with its HUD child "UIWorldHUD" (blank widgets).
+/// (tagged "TileContainer") and the scene's root WorldMenu with its HUD child "UIWorldHUD" (blank widgets);
+/// its info panels' slide tweens report their end to the menu.
 class WorldGenScene : MonoBehaviour
 {
     void Awake()
@@ -103,6 +107,10 @@ class WorldGenScene : MonoBehaviour
         GameObject menu = Resources.Load<GameObject>("WorldMenu");
         if (menu.transform.Find("UIWorldHUD") == null)
             Resources.Load<GameObject>("UIWorldHUD").transform.parent = menu.transform;
-        UnityEngine.Object.Instantiate(menu).name = "WorldMenu";
+        GameObject go = (GameObject)UnityEngine.Object.Instantiate(menu);
+        go.name = "WorldMenu";
+        WorldMenu worldMenu = go.GetComponent<WorldMenu>();
+        foreach (WorldInfoPanel panel in new WorldInfoPanel[] { worldMenu.bigInfoPanel, worldMenu.smallInfoPanel })
+            panel.GetComponent<TweenPosition>().onFinished.Add(new EventDelegate(worldMenu.onTweenFinished));
     }
 }

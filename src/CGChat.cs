@@ -43,6 +43,7 @@ public class CGChat : Packet
 	{
 
 		iStream.ReadUInt8 (ref m_ChatType);
+		iStream.ReadUInt8 (ref m_ShareType);
 		iStream.ReadUInt8 (ref m_ContexSize);
 		if (m_ContexSize >= 256) {
 			m_ContexSize = 255;
@@ -78,6 +79,12 @@ public class CGChat : Packet
 		case ENUM_CHAT_TYPE.CHAT_TYPE_GUILD:
 			{
 				iStream.ReadInt16 (ref m_GuildID);
+			}
+			break;
+		case ENUM_CHAT_TYPE.CHAT_TYPE_SHARED:
+			if (m_ShareType > 0) {
+				iStream.ReadUInt8 (ref m_SubType);
+				iStream.ReadUInt32 (ref m_Index);
 			}
 			break;
 		default:

@@ -13,10 +13,18 @@ public class CWorldLogPool
 		m_Logs.Clear ();
 	}
 
-	/// <summary>Adds a record, replacing one with the same pool index.</summary>
+	/// <summary>Adds a record, replacing one with the same pool index in its group.</summary>
 	public void AddWorldLog (WORLDLOG_INFO info)
 	{
-		RemoveWorldLog (info.m_nPoolIndex);
+		foreach (List<WORLDLOG_INFO> old in m_Logs)
+		{
+			int i = old.FindIndex (l => l.m_nPoolIndex == info.m_nPoolIndex);
+			if (i >= 0)
+			{
+				old[i] = info;
+				return;
+			}
+		}
 		List<WORLDLOG_INFO> group = m_Logs.Find (g => g[0].m_TileIndex == info.m_TileIndex && g[0].m_Time == info.m_Time);
 		if (group == null)
 		{
@@ -36,18 +44,9 @@ public class CWorldLogPool
 		return index < m_Logs.Count ? m_Logs[(int)index] : null;
 	}
 
+	/// <summary>Removes the log (the whole group) that holds the record of this pool index.</summary>
 	public void RemoveWorldLog (int poolIndex)
 	{
-		foreach (List<WORLDLOG_INFO> group in m_Logs)
-		{
-			if (group.RemoveAll (l => l.m_nPoolIndex == poolIndex) > 0)
-			{
-				if (group.Count == 0)
-				{
-					m_Logs.Remove (group);
-				}
-				return;
-			}
-		}
+		m_Logs.RemoveAll (g => g.Exists (l => l.m_nPoolIndex == poolIndex));
 	}
 }

@@ -1,3 +1,5 @@
+extern alias host;
+
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -22,6 +24,7 @@ public partial class UiWorldTests : IDisposable
     {
         EngineLoop.Reset();
         Fresh<PopupManager>(); Fresh<GuildManager>(); Fresh<KingManager>(); Fresh<PlayerProfile>(); Fresh<WorldMsgManager>();
+        typeof(CDataPool).GetField("s_pMe", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         new GameObject("GameWorld").AddComponent<ssGame>();
         new GameObject("UI Root") { tag = "UIRoot" }.AddComponent<UIRoot>();
         EngineLoop.Frames(2);
@@ -31,6 +34,7 @@ public partial class UiWorldTests : IDisposable
     {
         NetManager.GetMe().Close();
         if (server != null) server.Stop();
+        typeof(ssSceneLoader).GetField("bLoading", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         EngineLoop.Reset();
     }
 
@@ -88,6 +92,14 @@ public partial class UiWorldTests : IDisposable
     {
         PromptBox box = EngineLoop.AllObjects.SelectMany(o => o.GetComponents<PromptBox>()).LastOrDefault();
         return box == null ? null : box.labelContain.text;
+    }
+
+    /// The message box asks this; the player taps OK.
+    static void Confirm(string text)
+    {
+        MenuPopUp ask = EngineLoop.AllObjects.SelectMany(o => o.GetComponents<MenuPopUp>()).Last();
+        Assert.Equal(text, ask.Text);
+        UICamera.Tap(ask.btnOK);
     }
 
     static string MessageBox()
@@ -406,6 +418,253 @@ public partial class UiWorldTests : IDisposable
         Assert.Equal(12, typeof(TopArenaRankItem).GetField("rank", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(row));
     }
 
+    [Fact]
+    public void TheMenusFortressButtonLoadsTheWorldMapScene()
+    {
+        host::Program.RegisterScenes();
+        Start("");
+        EngineLoop.FindByPath("UIMainMenu").SendMessage("OnYaoSaiClick");
+        Assert.True(Pump(() => Application.loadedLevelName == "WorldGen" && !ssSceneLoader.IsLoading, 600));
+        Assert.NotNull(EngineLoop.FindByPath("WorldMenu").GetComponent<WorldMenu>());
+        Assert.NotNull(WorldMapHex.Instance);
+    }
+
+    [Fact]
+    public void WorldMapSearchesGoesHomeChangesDefendersAndAsksTheClanCraftTopThree()
+    {
+        Start("CGAskWorldTileList -> GCRetWorldTileList m_Num=1 m_Infos[0].m_TileIndex=4210 m_Infos[0].m_PlayerID=10001 m_Infos[0].m_IsCastle=1\n" +
+              "CGClanCraft -> GCClanCraft m_OpType=1 m_Count=1 m_Guilds[0].m_ID=5\n");
+        ssGuideMgr.Create();
+        WorldMenu menu = OpenWorldMap();
+        GameProcedure.s_pProcWorld.getTileInfos(4210, 2);
+        Assert.True(Pump(() => WorldMapHex.Instance.getPlayerDomain() != null));
+
+        menu.OnBack2CastleClicked();
+        Assert.True(WaitSent("CGAskTileInfo"));
+        Assert.Contains("tileIndex=4210 tileRadius=0", Sent()[1]);
+        Assert.IsType<WorldInfoPanelBig>(menu.getCurrInfoPanel());
+        menu.hideInfoPanels();
+        Assert.True(Pump(() => menu.searchCanBeShowing()));
+
+        menu.showSearchPop();
+        WorldSearchPopup search = Assert.IsType<WorldSearchPopup>(Singleton<PopupManager>.Instance.getCurrentPopup());
+        search.inputX.value = "30";
+        search.inputY.value = "40";
+        search.OnSearch();
+        Assert.True(WaitSent("CGAskWorldTileList", 3));
+        Assert.Contains("tileIndex=16830 tileRadius=10", Sent().Last(r => r.StartsWith("CGAskWorldTileList")));
+        Assert.Null(Singleton<PopupManager>.Instance.getCurrentPopup());
+
+        menu.changeDefendHeroes(WorldDefendType.eWDT_Occupy, 4210, 3);
+        Assert.True(WaitSent("CGAskSettingTile"));
+        Assert.Contains("tileIndex=4210 isSetting=1", Sent().Last());
+        Assert.IsType<WorldChooseDefend>(Singleton<PopupManager>.Instance.getCurrentPopup());
+
+        menu.OnClanCraft();
+        Assert.True(MenuLoading.HasInstance());
+        Assert.True(WaitSent("CGClanCraft"));
+        Assert.Contains("m_OpType=1", Sent().Last());
+        // The reply opens the clan-craft popup (its screen is not in src: a blank placeholder).
+        Assert.True(Pump(() => !MenuLoading.HasInstance()));
+    }
+
+    [Fact]
+    public void GuildFirstScenePansTalksWalksIntoTheTutorialFightAndBackToTheCastle()
+    {
+        host::Program.RegisterScenes();
+        Singleton<BattleManager>.Instance.BattleScene = "02_Level_grotto";
+        Application.LoadLevel("GuildFirstScene");
+        Assert.True(Pump(() => Singleton<PopupManager>.Instance.getCurrentPopup() is LevelDialogue, 200));
+        GameObject scene = EngineLoop.FindByPath("GuildFirstScene");
+        Assert.Equal(-400f, scene.transform.Find("MapTexture").localPosition.x);
+        UICamera.Tap(Singleton<PopupManager>.Instance.getCurrentPopup().gameObject);
+        Assert.True(Pump(() => Singleton<PopupManager>.Instance.getCurrentPopup() is LevelDialogue, 200));
+        Assert.Equal("GUILD_FIRST_SCENE_TALK_2", ((LevelDialogue)Singleton<PopupManager>.Instance.getCurrentPopup()).labelContext.text);
+        UICamera.Tap(Singleton<PopupManager>.Instance.getCurrentPopup().gameObject);
+        Assert.True(scene.transform.Find("Avatar").gameObject.activeSelf);
+        Assert.True(Pump(() => scene.transform.Find("White").gameObject.activeSelf, 300));
+        Assert.True(scene.transform.Find("Line").GetComponent<UISprite>().width > 200);
+        Assert.True(Pump(() => ssSceneLoader.IsLoading, 300));
+        Assert.Equal(new List<int> { 9 }, Singleton<BattleManager>.Instance.HeroIds);
+        Assert.Equal(1, Singleton<BattleManager>.Instance.levelID);
+        Assert.Equal("02_Level_grotto", ssSceneLoader.SceneToLoad);
+
+        // Back from the fight (a guide phase is done): the last talk, then a tap on the castle goes home.
+        EngineLoop.Reset();
+        host::Program.RegisterScenes();
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        Singleton<PlayerProfile>.Instance.forceSetGuideStep(2);
+        Application.LoadLevel("GuildFirstScene");
+        Assert.True(Pump(() => Singleton<PopupManager>.Instance.getCurrentPopup() is LevelDialogue, 200));
+        scene = EngineLoop.FindByPath("GuildFirstScene");
+        Assert.Equal(-300f, scene.transform.Find("MapTexture").localPosition.y);
+        UICamera.Tap(Singleton<PopupManager>.Instance.getCurrentPopup().gameObject);
+        Assert.True(scene.transform.Find("TipHitCastle").gameObject.activeSelf);
+        UICamera.Tap(scene.transform.Find("Castle").gameObject);
+        Assert.False(scene.transform.Find("TipHitCastle").gameObject.activeSelf);
+        Assert.True(Pump(() => Application.loadedLevelName == "MenuScene", 300));
+        Assert.Equal(3u, Singleton<PlayerProfile>.Instance.getGuideStep());
+    }
+
+    /// The stand-in server's answer to the log request: one log record per string of its fields.
+    static string Logs(params string[] records)
+    {
+        string reply = "CGAskWorldLog -> GCRetWorldLog m_WorldLogList.m_Count=" + records.Length;
+        for (int i = 0; i < records.Length; i++)
+            foreach (string field in records[i].Split(' '))
+                reply += " m_WorldLogList.m_WorldLog[" + i + "]." + field;
+        return reply + "\nCGWorldlogOperate -> GCRetWorldlogOperate m_Return=0\n";
+    }
+
+    /// The mailbox with its rows (as many as its wrap holds), once the logs came.
+    static List<WorldBattleLogItem> Mailbox(out WorldBattleLogPopup popup, int rows)
+    {
+        popup = Open<WorldBattleLogPopup>(PopupTypes.ePT_WorldBattleLogs);
+        List<WorldBattleLogItem> items = new List<WorldBattleLogItem>();
+        for (int i = 0; i < rows; i++)
+        {
+            items.Add(Make<WorldBattleLogItem>());
+            items[i].transform.parent = popup.wrapBattle.transform;
+        }
+        Assert.True(Pump(() => items.All(r => r.LogInfo != null)));
+        return items;
+    }
+
+    [Fact]
+    public void ThroneReportLocksListsItsRoundsAndDeletesTheWholeGroup()
+    {
+        Start(Logs("m_Type=13 m_Result=0 m_Time=50 m_TileIndex=1265 m_nPoolIndex=11 m_OpptName=Rex",
+                   "m_Type=13 m_Result=1 m_Time=50 m_TileIndex=1265 m_nPoolIndex=12",
+                   "m_Type=13 m_Time=50 m_TileIndex=1265 m_nPoolIndex=13 m_MyTeamCount=1 m_OpTeamCount=2 m_MyHeroBrief[0].m_HeroID=9"));
+        WorldBattleLogPopup logs;
+        WorldBattleLogItem row = Mailbox(out logs, 1).Single();
+        Assert.Equal(3, row.LogInfo.Count);
+        row.OnClick();
+        WorldKingBattleTeamPopup king = Assert.IsType<WorldKingBattleTeamPopup>(Singleton<PopupManager>.Instance.getCurrentPopup());
+        Assert.Equal("icon_win", king.spriteFlag.spriteName);
+        Assert.Equal("[u]<5,3>[/u]", king.labelBattleTile.text);
+        Assert.Equal("Rex", king.labelEnemyName.text);
+        EngineLoop.Frame();
+        Assert.Equal(2, Rows<KingBattleTeamInfo>(king.gridSelf).Count);
+
+        king.onLock();
+        Assert.True(WaitSent("CGWorldlogOperate m_Flag=6"));
+        Assert.Contains("m_MainType=0 m_PoolIndex=[11]", Sent().Last());
+        Assert.True(Pump(() => king.btnLock.normalSprite == "button_59"));
+        Assert.True(row.spriteLock.gameObject.activeSelf);
+
+        king.onDetail();
+        WorldKingBattleDetailPopup detail = Assert.IsType<WorldKingBattleDetailPopup>(Singleton<PopupManager>.Instance.getCurrentPopup());
+        EngineLoop.Frame();
+        Assert.Equal(2, Rows<KingBattleRoundInfo>(detail.grid).Count);
+        detail.OnCancel();
+
+        king.onDelete();
+        Assert.True(WaitSent("CGWorldlogOperate m_Flag=3"));
+        Assert.Contains("m_PoolIndex=[13]", Sent().Last());
+        Assert.True(Pump(() => Singleton<PopupManager>.Instance.getCurrentPopup() == logs));
+        Assert.Equal(0, CDataPool.GetMe().GetWorldLogPool().GetWorldLogCount());
+    }
+
+    [Fact]
+    public void BattleReportSharesOnceAndAsksBeforeDeletingUnclaimedRewards()
+    {
+        Start(Logs("m_Type=3 m_Result=1 m_Time=70 m_TileIndex=4212 m_nPoolIndex=21 m_OpptName=Rex m_OpTeam.m_Guid=55 " +
+                   "m_Reward[0].m_RewardType=3 m_Reward[0].m_RewardId=2500 m_Reward[0].m_RewardNum=2"));
+        WorldBattleLogPopup logs;
+        WorldBattleLogItem row = Mailbox(out logs, 1).Single();
+        row.OnClick();
+        WorldBattleTeamPopup report = Assert.IsType<WorldBattleTeamPopup>(Singleton<PopupManager>.Instance.getCurrentPopup());
+        report.onShare();
+        Assert.True(WaitSent("CGChat"));
+        Assert.Contains("m_ShareType=1 m_ContexSize=4 ", Sent().Last());
+        Assert.Contains("m_SubType=3 m_Index=21 ", Sent().Last());
+        Assert.False(report.btnShare.isEnabled);
+
+        report.onDelete();
+        Confirm("UI_TEXT_WORLD_BATTLE_FORCE_DELETE");
+        Assert.True(WaitSent("CGWorldlogOperate m_Flag=3"));
+        Assert.Contains("m_PoolIndex=[21]", Sent().Last());
+        Assert.True(Pump(() => Singleton<PopupManager>.Instance.getCurrentPopup() == logs));
+        Assert.False(row.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void BattleLogMailboxPagesOnOverScrollClaimsRewardsAndDeletesTheMarked()
+    {
+        Start(Logs("m_Type=1 m_Result=1 m_Time=70 m_nPoolIndex=21 m_RewardGold=30",
+                   "m_Type=2 m_Result=0 m_Time=90 m_TileIndex=5 m_nPoolIndex=22"));
+        WorldBattleLogPopup popup = Open<WorldBattleLogPopup>(PopupTypes.ePT_WorldBattleLogs);
+        List<WorldBattleLogItem> rows = Enumerable.Range(0, 2).Select(i => Make<WorldBattleLogItem>()).ToList();
+        rows.ForEach(r => r.transform.parent = popup.wrapBattle.transform);
+        UIScrollBar bar = new GameObject("bar").AddComponent<UIScrollBar>();
+        popup.scrollViewBattle.verticalScrollBar = bar;
+        bar.value = 1f;
+        bar.barSize = 0.3f;
+        Assert.True(WaitSent("CGAskWorldLog", 2));
+        Assert.Contains("m_MainType=0 m_Index=2", Sent().Last(r => r.StartsWith("CGAskWorldLog")));
+        Assert.Equal("UI_LOG_GET_MORE", popup.labelGetMore.text);
+        bar.barSize = 1f;
+
+        popup.OnRecevieClick();
+        Assert.True(WaitSent("CGWorldlogOperate m_Flag=2"));
+        Assert.True(Pump(() => popup.btnReceived.normalSprite == "Button_15"));
+
+        popup.OnEdit();
+        Assert.True(rows[0].spriteMarkBg.gameObject.activeSelf);
+        rows[0].OnMarkClick();
+        popup.OnDeleteClick();
+        Confirm("UI_TEXT_WORLD_BATTLE_DELETE");
+        Assert.True(WaitSent("CGWorldlogOperate m_Flag=3"));
+        Assert.Contains("m_PoolIndex=[22]", Sent().Last());
+        Assert.True(Pump(() => CDataPool.GetMe().GetWorldLogPool().GetWorldLogCount() == 1));
+        Assert.Equal(21, rows[0].LogInfo[0].m_nPoolIndex);
+    }
+
+    [Fact]
+    public void ReportMessageShowsTheBodyOfTheActiveTab()
+    {
+        WorldReportMessage popup = Open<WorldReportMessage>(PopupTypes.ePT_WorldReportMessage);
+        EngineLoop.Frame();
+        popup.tabDefence.SetActive(false);
+        popup.OnTabClicked();
+        Assert.True(popup.content.GetComponentInChildren<WorldAttackReport>(true).gameObject.activeSelf);
+        Assert.False(popup.content.GetComponentInChildren<WorldDefenceReport>(true).gameObject.activeSelf);
+        popup.tabAttack.SetActive(false);
+        popup.Refresh();
+        Assert.True(popup.content.GetComponentInChildren<WorldMessage>(true).gameObject.activeSelf);
+        Assert.False(popup.content.GetComponentInChildren<WorldAttackReport>(true).gameObject.activeSelf);
+        popup.tabMessage.SetActive(false);
+        popup.OnTabClicked();
+        Assert.True(popup.content.GetComponentInChildren<WorldMessage>(true).gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void PlunderPopupSpeedsUpAMarchAndRecallsIt()
+    {
+        Start("");
+        CDataPool.GetMe().UserBag_SetItem(0, new _BAG_ITEM { m_nndex = 0, m_ItemTableIndex = 2525, m_Count = 4 });
+        CDataPool.GetMe().UserBag_SetItem(1, new _BAG_ITEM { m_nndex = 1, m_ItemTableIndex = 2526, m_Count = 1 });
+        PlunderLine line = new GameObject("line").AddComponent<PlunderLine>();
+        line.targetTileIndex = 4212;
+        WorldPlunderPopup popup = Open<WorldPlunderPopup>(PopupTypes.ePT_WorldPlunder, new WorldPlunderParam(line, PlunderLineTypes.ePLT_Plunder));
+        popup.OnUsingClicked(new GameObject("BtnPrimary"));
+        Assert.Equal("POPUP_NEED_TO_BUY_ITEM", Prompt());
+        popup.OnUsingClicked(new GameObject("BtnAdvance"));
+        Assert.True(WaitSent("CGWorldExpedAct"));
+        Assert.Contains("m_Type=" + (int)WORLD_EXPEDITION_ACT.WORLD_EXPEDITION_SPEEDUP_ADVANCE + " m_TileIndex=4212", Sent().Last());
+
+        popup.init(new WorldPlunderParam(line, PlunderLineTypes.ePLT_Back));
+        Assert.True(popup.retreatObj.activeSelf);
+        Assert.True(popup.btnRetreatUse.gameObject.activeSelf);
+        popup.OnUsingClicked(new GameObject("BtnRetreat"));
+        Assert.True(WaitSent("CGWorldExpedAct", 2));
+        Assert.Contains("m_Type=1 m_TileIndex=4212", Sent().Last());
+        line.LineType = PlunderLineTypes.ePLT_Back;
+        popup.OnUsingClicked(new GameObject("BtnRetreat"));
+        Assert.Equal("UI_TEAM_IS_BACKING", Prompt());
+    }
+
     // ---- rules ----
 
     [Fact]
@@ -448,21 +707,14 @@ public partial class UiWorldTests : IDisposable
         Assert.Empty(msgs.GetMsgByGuid(6));
     }
 
-    /// The WorldGen scene as its scene file holds it (the host builds the same): the main camera with
-    /// its blur, the tile map, and the root WorldMenu with its HUD child.
+    /// The WorldGen scene as the host registers it: the main camera with its blur, the tile map, and the
+    /// root WorldMenu with its HUD child.
     static WorldMenu OpenWorldMap()
     {
-        GameObject cam = new GameObject("Main Camera") { tag = "MainCamera" };
-        cam.AddComponent<Camera>();
-        cam.AddComponent<BlurEffect>();
-        new GameObject("TileContainer") { tag = "TileContainer" }.AddComponent<WorldMapHex>();
-        GameObject menu = Resources.Load<GameObject>("WorldMenu");
-        if (menu.transform.Find("UIWorldHUD") == null)
-            Resources.Load<GameObject>("UIWorldHUD").transform.parent = menu.transform;
-        GameObject go = (GameObject)UnityEngine.Object.Instantiate(menu);
-        go.name = "WorldMenu";
-        EngineLoop.Frame();
-        return go.GetComponent<WorldMenu>();
+        host::Program.RegisterScenes();
+        Application.LoadLevel("WorldGen");
+        EngineLoop.Frames(2);
+        return EngineLoop.FindByPath("WorldMenu").GetComponent<WorldMenu>();
     }
 
     [Fact]
