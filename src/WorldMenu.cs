@@ -243,6 +243,7 @@ public class WorldMenu : MonoBehaviour
 
         WorldChooseDefendParam param = new WorldChooseDefendParam(type, tileIndex, null, limit, 1, null);
         Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_WorldChooseDefend, param, false);
+        Singleton<PopupManager>.Instance.getCurrentPopup().addDelegate("onCancel", onCharPopBackClose);
     }
 
     /// <summary>

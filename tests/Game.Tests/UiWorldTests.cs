@@ -434,9 +434,7 @@ public partial class UiWorldTests : IDisposable
     {
         Start("CGAskWorldTileList -> GCRetWorldTileList m_Num=1 m_Infos[0].m_TileIndex=4210 m_Infos[0].m_PlayerID=10001 m_Infos[0].m_IsCastle=1\n" +
               "CGClanCraft -> GCClanCraft m_OpType=1 m_Count=1 m_Guilds[0].m_ID=5\n");
-        ssGuideMgr.Create();
-        WorldMenu menu = OpenWorldMap();
-        GameProcedure.s_pProcWorld.getTileInfos(4210, 2);
+        WorldMenu menu = WorldMapAround(4210);
         Assert.True(Pump(() => WorldMapHex.Instance.getPlayerDomain() != null));
 
         menu.OnBack2CastleClicked();
@@ -458,7 +456,10 @@ public partial class UiWorldTests : IDisposable
         menu.changeDefendHeroes(WorldDefendType.eWDT_Occupy, 4210, 3);
         Assert.True(WaitSent("CGAskSettingTile"));
         Assert.Contains("tileIndex=4210 isSetting=1", Sent().Last());
-        Assert.IsType<WorldChooseDefend>(Singleton<PopupManager>.Instance.getCurrentPopup());
+        Assert.IsType<WorldChooseDefend>(Singleton<PopupManager>.Instance.getCurrentPopup()).OnCancel();
+        Assert.True(WaitSent("CGAskSettingTile", 2));
+        Assert.Contains("tileIndex=4210 isSetting=0", Sent().Last());
+        Assert.Null(Singleton<PopupManager>.Instance.getCurrentPopup());
 
         menu.OnClanCraft();
         Assert.True(MenuLoading.HasInstance());
@@ -665,6 +666,40 @@ public partial class UiWorldTests : IDisposable
         Assert.Equal("UI_TEAM_IS_BACKING", Prompt());
     }
 
+    [Fact]
+    public void CollectGuildBossAndAssistanceMarchesGoOutAndResultCodesMapToPrompts()
+    {
+        Start("CGAskWorldTileList -> GCRetWorldTileList m_Num=2 m_Infos[0].m_TileIndex=4210 m_Infos[0].m_PlayerID=10001 m_Infos[0].m_IsCastle=1 m_Infos[1].m_TileIndex=4212\n" +
+              "CGWorldExpedAct -> GCWorldExpedRet m_Result=0\n");
+        WorldMenu menu = WorldMapAround(4211);
+        Assert.True(Pump(() => WorldMapHex.Instance.getTile(12, 10) != null));
+        menu.RevengeAtTile(12, 10);
+        Singleton<PlayerProfile>.Instance.m_Heroes[9] = new HeroProfile(9, 1);
+        WorldDefendType[] kinds = { WorldDefendType.eWDT_Collect, WorldDefendType.eWDT_GuildBoss, WorldDefendType.eWDT_Assistance };
+        for (int i = 0; i < kinds.Length; i++)
+        {
+            menu.showCharPop(kinds[i], 4212, null, 5, 1);
+            WorldChooseDefend choose = Assert.IsType<WorldChooseDefend>(Singleton<PopupManager>.Instance.getCurrentPopup());
+            choose.OnHeroClick(Rows<HeroItemNew>(choose.grid).Single());
+            choose.OnConfirm();
+            Assert.True(WaitSent("CGWorldExpedAct", i + 1));
+            Assert.Contains("m_Type=0 m_TileIndex=4212", Sent().Last());
+            Assert.True(Pump(() => Singleton<PopupManager>.Instance.getCurrentPopup() == null));
+        }
+
+        GCWorldExpedRet ret = new GCWorldExpedRet();
+        FieldInfo result = typeof(GCWorldExpedRet).GetField("m_Result", BindingFlags.NonPublic | BindingFlags.Instance);
+        foreach (var code in new[] { (GCWorldExpedRet.ExpedResult.RESULT_INVALID_TILE, "POPUP_EXPED_INVALID_TILE"),
+            (GCWorldExpedRet.ExpedResult.RESULT_HERO_DUP, "POPUP_EXPED_HERO_DUP"),
+            (GCWorldExpedRet.ExpedResult.RESULT_SELF_CASTLE_NOT_EXSIT, "POPUP_EXPED_CASTLE_NOT_EXIST"),
+            (GCWorldExpedRet.ExpedResult.RESULT_CANT_ASSISTANCE, "POPUP_EXPED_CANT_ASSISTANCE") })
+        {
+            result.SetValue(ret, (byte)code.Item1);
+            menu.plunderCallback(CSMsgResult.NoError, ret);
+            Assert.Equal(code.Item2, Prompt());
+        }
+    }
+
     // ---- rules ----
 
     [Fact]
@@ -717,6 +752,15 @@ public partial class UiWorldTests : IDisposable
         return EngineLoop.FindByPath("WorldMenu").GetComponent<WorldMenu>();
     }
 
+    /// The world map, its tiles asked around this one.
+    static WorldMenu WorldMapAround(int tileIndex)
+    {
+        ssGuideMgr.Create();
+        WorldMenu menu = OpenWorldMap();
+        GameProcedure.s_pProcWorld.getTileInfos(tileIndex, 2);
+        return menu;
+    }
+
     [Fact]
     public void WorldMapShowsTileInfoOccupiesAndMapsExpeditionResults()
     {
@@ -724,9 +768,7 @@ public partial class UiWorldTests : IDisposable
               "m_Infos[1].m_TileIndex=4212 m_Infos[1].m_HeroNum=1 m_Infos[1].m_Heroes[0].m_HeroID=30 m_Infos[1].m_Heroes[0].m_Level=5\n" +
               "CGAskOccupyTile -> GCRetOccupyTile m_Result=3\n" +
               "CGWorldExpedAct -> GCWorldExpedRet m_Result=4\n");
-        ssGuideMgr.Create();
-        WorldMenu menu = OpenWorldMap();
-        GameProcedure.s_pProcWorld.getTileInfos(4211, 2);
+        WorldMenu menu = WorldMapAround(4211);
         Assert.True(Pump(() => WorldMapHex.Instance.getPlayerDomain() != null && WorldMapHex.Instance.getTile(12, 10) != null));
         Assert.Contains("tileIndex=4211 tileRadius=2", Sent()[0]);
 
