@@ -52,8 +52,8 @@ public class CGChat : Packet
 		// follows.
 		iStream.Read (m_Contex, 1u * m_ContexSize);
 		m_Contex [255] = 0;
-		// Only normal, tell and guild chat read extra fields; barrage, system and unknown types
-		// end after the text.
+		// Only normal, tell, guild and shared chat read extra fields; barrage, system and unknown
+		// types end after the text.
 		switch ((ENUM_CHAT_TYPE)m_ChatType) {
 		case ENUM_CHAT_TYPE.CHAT_TYPE_NORMAL:
 			{
