@@ -687,12 +687,14 @@ public partial class UiWorldTests : IDisposable
             Assert.True(Pump(() => Singleton<PopupManager>.Instance.getCurrentPopup() == null));
         }
 
+        WorldMapHex.Instance.PlunderTeamNum = 1;   // all the teams the achievement gives: no VIP offer
         GCWorldExpedRet ret = new GCWorldExpedRet();
         FieldInfo result = typeof(GCWorldExpedRet).GetField("m_Result", BindingFlags.NonPublic | BindingFlags.Instance);
         foreach (var code in new[] { (GCWorldExpedRet.ExpedResult.RESULT_INVALID_TILE, "POPUP_EXPED_INVALID_TILE"),
             (GCWorldExpedRet.ExpedResult.RESULT_HERO_DUP, "POPUP_EXPED_HERO_DUP"),
             (GCWorldExpedRet.ExpedResult.RESULT_SELF_CASTLE_NOT_EXSIT, "POPUP_EXPED_CASTLE_NOT_EXIST"),
-            (GCWorldExpedRet.ExpedResult.RESULT_CANT_ASSISTANCE, "POPUP_EXPED_CANT_ASSISTANCE") })
+            (GCWorldExpedRet.ExpedResult.RESULT_CANT_ASSISTANCE, "POPUP_EXPED_CANT_ASSISTANCE"),
+            (GCWorldExpedRet.ExpedResult.RESULT_NUM_FULL, "UI_TEXT_WORLD_PUNDER_TEAM_MAX") })
         {
             result.SetValue(ret, (byte)code.Item1);
             menu.plunderCallback(CSMsgResult.NoError, ret);
