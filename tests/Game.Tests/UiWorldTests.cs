@@ -364,16 +364,20 @@ public partial class UiWorldTests : IDisposable
     }
 
     [Fact]
-    public void MonsterReportLocksWithTheMonsterMainType()
+    public void MonsterReportShowsItsMonsterAndLocksWithTheMonsterMainType()
     {
-        Start("CGWorldlogOperate -> GCRetWorldlogOperate m_Return=0\n");
-        WorldBattleMonsterPopup popup = Open<WorldBattleMonsterPopup>(PopupTypes.ePT_WorldBattleMonsterPopup);
-        WORLDLOG_INFO log = new WORLDLOG_INFO { m_Type = 5, m_nPoolIndex = 9 };
-        typeof(WorldBattleMonsterPopup).GetField("m_LogInfo", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(popup, log);
+        Start(Logs("m_Type=5 m_Time=10 m_TileIndex=845 m_nPoolIndex=9 m_FirstKill=1 m_OpTeam.m_HeroBrief[0].m_HeroID=22"));
+        WorldBattleLogPopup logs;
+        WorldBattleLogItem row = Mailbox(out logs, 1, true).Single();
+        row.OnClick();
+        WorldBattleMonsterPopup popup = Assert.IsType<WorldBattleMonsterPopup>(Singleton<PopupManager>.Instance.getCurrentPopup());
+        Assert.Equal("MonsterName_ID_103", popup.labelMonsterName.text);
+        Assert.Equal("[u]<5,2>[/u]", popup.labelTile.text);
+        Assert.True(popup.labelFirst.gameObject.activeSelf);
         popup.onLockClick();
-        Assert.True(WaitSent("CGWorldlogOperate"));
-        Assert.Contains("m_Flag=6 m_MainType=1", Sent()[0]);
-        Assert.True(Pump(() => log.m_bLocked == 1));
+        Assert.True(WaitSent("CGWorldlogOperate m_Flag=6"));
+        Assert.Contains("m_MainType=1 m_PoolIndex=[9]", Sent().Last());
+        Assert.True(Pump(() => row.spriteLock.gameObject.activeSelf));
     }
 
     [Fact]
@@ -518,14 +522,15 @@ public partial class UiWorldTests : IDisposable
     }
 
     /// The mailbox with its rows (as many as its wrap holds), once the logs came.
-    static List<WorldBattleLogItem> Mailbox(out WorldBattleLogPopup popup, int rows)
+    static List<WorldBattleLogItem> Mailbox(out WorldBattleLogPopup popup, int rows, bool monsterTab = false)
     {
         popup = Open<WorldBattleLogPopup>(PopupTypes.ePT_WorldBattleLogs);
+        UIWrapContent wrap = monsterTab ? popup.wrapMonster : popup.wrapBattle;
         List<WorldBattleLogItem> items = new List<WorldBattleLogItem>();
         for (int i = 0; i < rows; i++)
         {
             items.Add(Make<WorldBattleLogItem>());
-            items[i].transform.parent = popup.wrapBattle.transform;
+            items[i].transform.parent = wrap.transform;
         }
         Assert.True(Pump(() => items.All(r => r.LogInfo != null)));
         return items;
