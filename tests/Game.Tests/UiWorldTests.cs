@@ -550,6 +550,7 @@ public partial class UiWorldTests : IDisposable
         Assert.Equal("icon_win", king.spriteFlag.spriteName);
         Assert.Equal("[u]<5,3>[/u]", king.labelBattleTile.text);
         Assert.Equal("Rex", king.labelEnemyName.text);
+        Assert.False(king.btnShare.gameObject.activeSelf);   // throne reports are not shared
         EngineLoop.Frame();
         Assert.Equal(2, Rows<KingBattleTeamInfo>(king.gridSelf).Count);
 
