@@ -43,6 +43,7 @@ public class CGChat : Packet
 	{
 
 		iStream.ReadUInt8 (ref m_ChatType);
+		iStream.ReadUInt8 (ref m_ShareType);
 		iStream.ReadUInt8 (ref m_ContexSize);
 		if (m_ContexSize >= 256) {
 			m_ContexSize = 255;
@@ -51,8 +52,8 @@ public class CGChat : Packet
 		// follows.
 		iStream.Read (m_Contex, 1u * m_ContexSize);
 		m_Contex [255] = 0;
-		// Only normal, tell and guild chat read extra fields; barrage, system and unknown types
-		// end after the text.
+		// Only normal, tell, guild and shared chat read extra fields; barrage, system and unknown
+		// types end after the text.
 		switch ((ENUM_CHAT_TYPE)m_ChatType) {
 		case ENUM_CHAT_TYPE.CHAT_TYPE_NORMAL:
 			{
@@ -78,6 +79,12 @@ public class CGChat : Packet
 		case ENUM_CHAT_TYPE.CHAT_TYPE_GUILD:
 			{
 				iStream.ReadInt16 (ref m_GuildID);
+			}
+			break;
+		case ENUM_CHAT_TYPE.CHAT_TYPE_SHARED:
+			if (m_ShareType > 0) {
+				iStream.ReadUInt8 (ref m_SubType);
+				iStream.ReadUInt32 (ref m_Index);
 			}
 			break;
 		default:

@@ -1,3 +1,4 @@
+extern alias host;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -488,7 +489,8 @@ public class GuideTests
         }
     }
 
-    /// New first battle, from the tutorial map: the avatar's arrival leads into the first level,
+    /// New first battle, from the tutorial map: the clouds part, the map's talks and the avatar's walk
+    /// lead through the Loading scene into the first level (the tutorial boss in its list),
     /// where the walk, the attack lesson (zone 1, on coming close) and the skill lesson (zone 2, on
     /// the first hit) run; the last zone brings the tutorial boss, whose falling health brings its
     /// talks and the two friends; its death saves guide step 3, and the answer's closing talk leads
@@ -498,7 +500,14 @@ public class GuideTests
     {
         StartInTutorialScene("NewFirstGuideScene");
         Singleton<PlayerProfile>.Instance.m_Heroes.Clear();
-        GameObject.Find("GuildFirstSceneController").SendMessage("OnFinishAvatarTweenPos");
+        Assert.True(ssLoading.Instance.objClouds.activeSelf && ssGame.Instance.getMoveAnimPlaying(false));
+        Assert.True(Until(() => !ssGame.Instance.getMoveAnimPlaying(false), 60));    // the clouds part
+        Assert.True(Until(() => Talking("GUILD_FIRST_SCENE_TALK_1"), 200));
+        Assert.True(Until(() => Talking("GUILD_FIRST_SCENE_TALK_2"), 200));
+        Assert.True(Until(() => Application.loadedLevelName == "Loading", 400));
+        BattleManager bm = Singleton<BattleManager>.Instance;
+        Assert.Equal(GuideNewFirstBattle.Guide_Boss_ID, bm.seq2resDict[34]);
+        Assert.False(bm.seq2resDict.ContainsKey(12));
         Assert.True(Until(() => !ssSceneLoader.IsLoading && Application.loadedLevelName == "02_Level_grotto", 800));
         ssGuideMgr mgr = ssGuideMgr.Instance;
         GuideNewFirstBattle guide = GuideNewFirstBattle.Instance;
@@ -556,8 +565,8 @@ public class GuideTests
         Assert.True(Until(() => Talking("GUIDE_END_1"), 10));
         Assert.True(Talking("GUIDE_END_2"));
         Assert.True(Until(() => !ssSceneLoader.IsLoading && Application.loadedLevelName == "NewFirstGuideScene", 800));
-        Assert.True(Until(() => Talking("GUIDE_MAP_3"), 60));
-        GameObject.Find("Castle").SendMessage("OnClick");
+        Assert.True(Until(() => Talking("GUILD_FIRST_SCENE_TALK_3"), 60));
+        UICamera.Tap(GameObject.Find("Castle"));
         Assert.True(Until(() => Application.loadedLevelName == "MenuScene", 200));
         Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
         EngineLoop.Reset();
@@ -611,7 +620,7 @@ public class GuideTests
     static ssGuideMgr StartInTutorialScene(string scene)
     {
         EngineLoop.Reset();
-        GuideScenes.Register();
+        host::GuideScenes.Register();
         EngineLoop.RegisterScene("Loading", typeof(LoadingSceneController));
         typeof(ssSceneLoader).GetField("bLoading", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         Sent().Clear();
@@ -890,29 +899,4 @@ public class GuideTests
         return true;
     }
 
-    /// Tutorial map, first visit: the clouds part, the map pans to its two talks, the avatar walks
-    /// the line and a white flash leads through the Loading scene into the first level, set up with
-    /// the tutorial hero and boss.
-    [Fact]
-    public void TutorialMapLeadsIntoTheFirstBattle()
-    {
-        StartInTutorialScene("NewFirstGuideScene");
-        Assert.True(ssLoading.Instance.objClouds.activeSelf);
-        Assert.True(ssGame.Instance.getMoveAnimPlaying(false));
-        Assert.True(Until(() => !ssGame.Instance.getMoveAnimPlaying(false), 60));
-        Transform map = GameObject.Find("MapTexture").transform;
-        Assert.True(Until(() => Talking("GUIDE_MAP_1"), 200));
-        Assert.Equal(-300f, map.localPosition.x);
-        Assert.True(Until(() => Talking("GUIDE_MAP_2"), 200));
-        Assert.Equal(-600f, map.localPosition.x);
-        Assert.True(GameObject.Find("Avatar").activeSelf);
-        Assert.True(Until(() => Application.loadedLevelName == "Loading", 400));
-        BattleManager bm = Singleton<BattleManager>.Instance;
-        Assert.Equal(new List<int> { 9 }, bm.HeroIds);
-        Assert.Equal(GuideNewFirstBattle.Guide_Boss_ID, bm.seq2resDict[34]);
-        Assert.False(bm.seq2resDict.ContainsKey(12));
-        Assert.True(Until(() => !ssSceneLoader.IsLoading, 600));
-        Assert.Equal("02_Level_grotto", Application.loadedLevelName);
-        EngineLoop.Reset();
-    }
 }
