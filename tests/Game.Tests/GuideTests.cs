@@ -714,13 +714,15 @@ public class GuideTests
     [Fact]
     public void LevelLessonStartsWhenAnEnemyIsHurtAndClosesWhenAllAreDead()
     {
-        Singleton<PlayerProfile>.Instance.m_Heroes[1] = new HeroProfile(1, 1);
+        Singleton<ProfileHelper>.Instance.LoadTables();
+        HeroProfile profile = new HeroProfile(1, 1);
+        profile.AddBossHp(1000f);
+        Singleton<PlayerProfile>.Instance.m_Heroes[1] = profile;
         BattleManager bm = Singleton<BattleManager>.Instance;
         bm.EnterBattle(BattleType.BATTLE_NORMAL, 2, 0, null, 0);
         bm.HeroIds = new List<int> { 1 };
         bm.seq2resDict.Clear();
         bm.resPathDict.Clear();
-        Singleton<ProfileHelper>.Instance.LoadTables();
         Singleton<ProfileHelper>.Instance.getLevelMonsterDictionary(2, ref bm.resPathDict, ref bm.seq2resDict);
         Assert.Equal("03_Level_forest", bm.BattleScene);
         ssGuideMgr mgr = StartInTutorialScene(bm.BattleScene);
@@ -738,7 +740,7 @@ public class GuideTests
         heroHealth.health = 1f;
         EngineLoop.Frame();
         Assert.True(InPhase(mgr, GuidePhaseBranchTypes.eGPBT_ComboAttack));
-        Assert.Equal(heroHealth.maxHealth / 20f, heroHealth.health);
+        Assert.Equal(50f, heroHealth.health);                                     // 5% of 1000
         Assert.True(Until(() => mgr.objHintCircle.activeSelf, 60));
         Assert.Equal(GameObject.Find("/ViewInGame/HUDBattle/BottomRightAnchor/BottomRight/BtnAttack").transform.position, mgr.objHintCircle.transform.position);
         mgr.objHintCircle.SendMessage("OnClick");
