@@ -958,6 +958,7 @@ public class BattleTests : System.IDisposable
     {
         Begin(BattleType.BATTLE_BLOOD_COPY);
         Singleton<ProfileHelper>.Instance.LoadTables();
+        Singleton<PlayerProfile>.Instance.m_Level = 1;   // the soldiers' stats come from the level-1 row
         World().gameplayType = GamePlayType.BlOOD;
         ssBloodBattleMgr blood = new GameObject("ssBloodBattleMgr").AddComponent<ssBloodBattleMgr>();
         blood.changeLaneCheckTime = 1f;
