@@ -129,6 +129,8 @@ public class MenuSceneCameraMove : MonoBehaviour
 			{
 				return;
 			}
+
+			UpdateCamera();
 		}
 	}
 

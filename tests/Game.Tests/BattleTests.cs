@@ -1191,7 +1191,34 @@ public class BattleTests : System.IDisposable
         Assert.Equal(350f, pivot.eulerAngles.y, 2);
         MenuSceneCameraMove.Instance.ResetRotate();
         Assert.Equal(0f, pivot.eulerAngles.y, 2);
+        // The scene mode: a drag turns the camera a tenth as fast, within its limits; once the camera's
+        // intro animation ends, a pinch moves it along its offset, within 10 nearer and 20 farther.
         player.IsNeedRotateCamera = false;
+        MenuSceneCameraMove mover = MenuSceneCameraMove.Instance;
+        mover.minRotate = -3f;
+        mover.maxRotate = 3f;
+        FingerGestures.RaiseDragMove(new Vector2(20f, 100f), new Vector2(20f, 0f));
+        EngineLoop.Frame();
+        Assert.Equal(2f, mover.transform.eulerAngles.y, 2);
+        FingerGestures.RaiseDragMove(new Vector2(20f, 100f), new Vector2(20f, 0f));
+        EngineLoop.Frame();
+        Assert.Equal(3f, mover.transform.eulerAngles.y, 2);
+        mover.transform.localPosition = new Vector3(0f, 0f, -10f);
+        mover.cameraAnimEnd();
+        FingerGestures.RaiseFingerMoveBegin(0, Vector2.zero);
+        FingerGestures.RaiseFingerMoveBegin(1, new Vector2(100f, 0f));
+        FingerGestures.RaiseFingerMove(1, new Vector2(60f, 0f));
+        EngineLoop.Frame();
+        float z = mover.transform.localPosition.z;
+        Assert.True(z < -10f && z > -30f, "pinch " + z);
+        for (int i = 0; i < 40; i++)
+        {
+            FingerGestures.RaiseFingerMove(1, new Vector2(60f - i, 0f));
+            EngineLoop.Frame();
+        }
+        Assert.Equal(-30f, mover.transform.localPosition.z, 1);
+        FingerGestures.RaiseFingerMoveEnd(1, Vector2.zero);
+        FingerGestures.RaiseFingerMoveEnd(0, Vector2.zero);
 
         HexTilePool tile = new GameObject("Tile").AddComponent<HexTilePool>().RuntimePool.Alloc().GetComponent<HexTilePool>();
         tile.baseRenderer = tile.gameObject.AddComponent<MeshRenderer>();
