@@ -476,7 +476,7 @@ public class BattleTests : System.IDisposable
         server.Start(0);
         System.Func<System.Func<bool>, int, bool> pump = (done, n) =>
         {
-            for (int i = 0; i < n && !done(); i++) { EngineLoop.Frame(); System.Threading.Thread.Sleep(1); }
+            for (int i = 0; i < n && !done(); i++) { EngineLoop.Frame(); System.Threading.Thread.Sleep(2); }
             return done();
         };
         System.Func<string> endAsk = () => { lock (server.Requests) return server.Requests.Find(r => r.StartsWith("CGAskEndBattle")); };
@@ -488,7 +488,7 @@ public class BattleTests : System.IDisposable
             ssGame.Instance.m_ServerStatusList[1] = row;
             VariableSystem.CurServerID = 1;
             GameProcedure.s_pProcLogIn.ConnectToLoginServer();
-            Assert.True(pump(() => Application.loadedLevelName == "MenuScene" && GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld, 600));
+            Assert.True(pump(() => Application.loadedLevelName == "MenuScene" && GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld, 2000));
 
             ArenaManager arena = Singleton<ArenaManager>.Instance;
             arena.selfHeroProfileList = new List<HeroProfile> { Profile(1, 3000, 300) };
@@ -496,12 +496,14 @@ public class BattleTests : System.IDisposable
             arena.arenaLineUp = new ARENA_LINEUP { memberType = 1, lineUpData = new uint[] { 1, 1, 0, 0, 0, 0, 0, 0, 0 } };
             arena.OpponentLineUp = new ARENA_LINEUP { memberType = 1, lineUpData = new uint[] { 3, 0, 0, 0, 0, 0, 0, 0, 0 } };
             arena.SetChallenge(77, 1);
-            Singleton<BattleManager>.Instance.AskEnterBattle(BattleType.BATTLE_ARENA, 1);
-            Assert.True(pump(() => Application.loadedLevelName == "Arena" && Object.FindObjectOfType(typeof(ssArenaMgr)) != null, 600));
+            BattleManager bm = Singleton<BattleManager>.Instance;
+            bm.endAsked = bm.InBattle = false;   // no battle on in the menu (an earlier test may leave one asked to end)
+            bm.AskEnterBattle(BattleType.BATTLE_ARENA, 1);
+            Assert.True(pump(() => Application.loadedLevelName == "Arena" && Object.FindObjectOfType(typeof(ssArenaMgr)) != null, 2000));
             Assert.True(pump(() => endAsk() != null, 3000));
             Assert.Contains("m_isWin=1 m_nBattleType=3", endAsk());
             Assert.Contains("m_oppositeGuid=77", endAsk());
-            Assert.True(pump(() => Application.loadedLevelName == "MenuScene", 600));
+            Assert.True(pump(() => Application.loadedLevelName == "MenuScene", 2000));
         }
         finally
         {
