@@ -64,6 +64,7 @@ public class BattleManager : Singleton<BattleManager>
     public void EnterBattle(BattleType type, int level, int gold, DROP_ITEM[] items, int itemCount)
     {
         battleType = type;
+        isInGuide = type == BattleType.BATTLE_GUIDE;
         levelID = level;
         battleScene = "";
         dropGold = gold;

@@ -598,6 +598,7 @@ public class GuideNewFirstBattle : MonoBehaviour
         HeroProfile attrProfile = new HeroProfile(id, 5);
         AttrProperty attr = attrProfile.attrDict[HeroAttrType.eHAT_PATK];
         attr.plusNum = friendHeroAttack;
+        attrProfile.attrDict[HeroAttrType.eHAT_PATK] = attr;
         hero.SetHeroProfile(attrProfile);
 
         // 禁止释放技能

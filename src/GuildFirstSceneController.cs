@@ -248,6 +248,7 @@ public class GuildFirstSceneController : MonoBehaviour
 		BattleManager instance = Singleton<BattleManager>.Instance;
         instance.HeroIds = selectedHeros;
         instance.battleType = BattleType.BATTLE_NORMAL;
+        instance.isInGuide = GuideNewFirstBattle.IsGuidBattle();
         instance.resPathDict.Clear();
         instance.seq2resDict.Clear();
         instance.levelID = 1;

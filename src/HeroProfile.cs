@@ -45,13 +45,17 @@ public class HeroProfile
             skillDict[i] = 1;
     }
 
-    /// <summary>A hero of this id at this star, at level 1 (guide and preview heroes).</summary>
+    /// <summary>A hero of this id at this star, at level 1 (guide and preview heroes), with its row's base life and attack.</summary>
     public HeroProfile(int heroId, int star) : this()
     {
         this.heroId = heroId;
         this.star = star;
         m_GUID.Init(0, (uint)heroId);
         baseData = Singleton<ProfileHelper>.Instance.getCharBaseData(heroId, star);
+        if (baseData == null)
+            return;
+        attrDict[HeroAttrType.eHAT_HP] = new AttrProperty(HeroAttrType.eHAT_HP, baseData.fHp, 0);
+        attrDict[HeroAttrType.eHAT_PATK] = new AttrProperty(HeroAttrType.eHAT_PATK, baseData.fPhysicsAttack, 0);
     }
 
     public static HeroProfile createHeroProfile(_HEROES_DB_LOAD data)

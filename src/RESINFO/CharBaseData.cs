@@ -22,6 +22,8 @@ namespace RESINFO
         public int iGrade;
         public int iHeroQuanlity;
         public int iSoulID;
+        public float fHp;
+        public float fPhysicsAttack;
         public  byte[] szSkill3;
         public  byte[] szSkill4;
         public TdrError.ErrorType construct()
@@ -93,6 +95,18 @@ namespace RESINFO
             }
             
             ret = destBuf.writeInt32(this.iSoulID);
+            if((ret != TdrError.ErrorType.TDR_NO_ERROR))
+            {
+                return ret;
+            }
+            
+            ret = destBuf.writeFloat(this.fHp);
+            if((ret != TdrError.ErrorType.TDR_NO_ERROR))
+            {
+                return ret;
+            }
+            
+            ret = destBuf.writeFloat(this.fPhysicsAttack);
             if((ret != TdrError.ErrorType.TDR_NO_ERROR))
             {
                 return ret;
@@ -224,6 +238,18 @@ namespace RESINFO
             }
             
             ret = srcBuf.readInt32(ref this.iSoulID);
+            if((ret != TdrError.ErrorType.TDR_NO_ERROR))
+            {
+                return ret;
+            }
+            
+            ret = srcBuf.readFloat(ref this.fHp);
+            if((ret != TdrError.ErrorType.TDR_NO_ERROR))
+            {
+                return ret;
+            }
+            
+            ret = srcBuf.readFloat(ref this.fPhysicsAttack);
             if((ret != TdrError.ErrorType.TDR_NO_ERROR))
             {
                 return ret;
@@ -373,6 +399,18 @@ namespace RESINFO
                 return ret;
             }
             
+            ret = srcBuf.readFloat(ref this.fHp);
+            if((ret != TdrError.ErrorType.TDR_NO_ERROR))
+            {
+                return ret;
+            }
+            
+            ret = srcBuf.readFloat(ref this.fPhysicsAttack);
+            if((ret != TdrError.ErrorType.TDR_NO_ERROR))
+            {
+                return ret;
+            }
+            
             {
                 int iCount = 93;
                 ret =  srcBuf.readCString(ref this.szSkill3, iCount);
@@ -436,6 +474,18 @@ namespace RESINFO
             }
             
             ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSoulID]", "{0:d}", this.iSoulID);
+            if((ret != TdrError.ErrorType.TDR_NO_ERROR))
+            {
+                return ret;
+            }
+            
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[fHp]", "{0:g}", this.fHp);
+            if((ret != TdrError.ErrorType.TDR_NO_ERROR))
+            {
+                return ret;
+            }
+            
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[fPhysicsAttack]", "{0:g}", this.fPhysicsAttack);
             if((ret != TdrError.ErrorType.TDR_NO_ERROR))
             {
                 return ret;

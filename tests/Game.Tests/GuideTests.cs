@@ -513,6 +513,12 @@ public class GuideTests
         GuideNewFirstBattle guide = GuideNewFirstBattle.Instance;
         Hero hero = ssGameWorld.Instance.GetPlayerHero(0);
         Assert.Equal(9, hero.playerID);
+        Health heroHealth = hero.GetComponent<Health>();
+        Assert.True(bm.isInGuide);
+        heroHealth.health = 1f;                                   // a guide battle can't be lost:
+        EngineLoop.Frame();
+        Assert.Equal(400f, heroHealth.health);                    // 40% of its row's 1000 stays
+        Assert.True(bm.InBattle && !heroHealth.dead);
         Assert.True(Until(() => guide.movePoints[0].activeSelf, 30));
         foreach (GameObject point in guide.movePoints)
             point.SendMessage("OnTriggerEnter", hero.GetComponent<Collider>());
@@ -555,10 +561,12 @@ public class GuideTests
         Assert.True(Until(() => Talking("GUIDE_FRIENDS_COMING"), 100));
         Assert.True(Until(() => Talking("GUIDE_FRIENDS_ATTACK"), 600));
         Assert.Equal(new List<int> { 9, 20, 54 }, Singleton<BattleManager>.Instance.HeroIds);
+        Assert.Equal(520f, GameObject.Find("Player020_1").GetComponent<Hero>().charProperty.GetValue(HeroAttrType.eHAT_PATK));  // 120 + 400
         Assert.False(Interface.GamePaused);
 
         bossHealth.ForceDie();
         Assert.True(Until(() => Sent().Count > 0, 60));
+        Assert.DoesNotContain(Sent(), p => p is CGAskEndBattle);   // the guide battle ends here
         CGManipulatePlayer save = AnswerSave();
         Assert.Equal(16, save.GetType());
         Assert.Equal(3, save.GetCount());
