@@ -17,6 +17,8 @@ public class StandInServer
     {
         public string Packet;
         public List<KeyValuePair<string, string>> Fields = new List<KeyValuePair<string, string>>();
+        /// <summary>The request's fields this reply is for ("Request m_type=16 -> ..."); none: any request of the kind.</summary>
+        public List<KeyValuePair<string, string>> When = new List<KeyValuePair<string, string>>();
     }
 
     readonly Dictionary<string, List<Reply>> m_Replies = new Dictionary<string, List<Reply>>();
@@ -39,6 +41,7 @@ public class StandInServer
             if (t.IsSubclassOf(typeof(Packet)) && !t.IsAbstract) m_PacketTypes[t.Name] = t;
         }
         // One line per reply: "Request -> ReplyPacket Field=value Field=value"; a request may have several.
+        // "Request field=value -> ..." answers only the requests with those fields; the others get the plain lines.
         foreach (string raw in replyText.Split('\n'))
         {
             string line = raw.Trim();
@@ -51,7 +54,13 @@ public class StandInServer
                 int eq = parts[i].IndexOf('=');
                 reply.Fields.Add(new KeyValuePair<string, string>(parts[i].Substring(0, eq), parts[i].Substring(eq + 1)));
             }
-            string request = line.Substring(0, arrow).Trim();
+            string[] asked = line.Substring(0, arrow).Trim().Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+            string request = asked[0];
+            for (int i = 1; i < asked.Length; i++)
+            {
+                int eq = asked[i].IndexOf('=');
+                reply.When.Add(new KeyValuePair<string, string>(asked[i].Substring(0, eq), asked[i].Substring(eq + 1)));
+            }
             if (!m_Replies.ContainsKey(request)) m_Replies[request] = new List<Reply>();
             m_Replies[request].Add(reply);
         }
@@ -149,7 +158,9 @@ public class StandInServer
     {
         List<Reply> replies;
         if (!m_Replies.TryGetValue(request.GetType().Name, out replies)) return;
-        foreach (Reply r in replies)
+        List<Reply> matching = replies.FindAll(r => r.When.Count > 0 && r.When.TrueForAll(c => Show(request.GetType().GetField(c.Key, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(request)) == c.Value));
+        if (matching.Count == 0) matching = replies.FindAll(r => r.When.Count == 0);
+        foreach (Reply r in matching)
         {
             Packet reply = (Packet)Activator.CreateInstance(m_PacketTypes[r.Packet]);
             foreach (KeyValuePair<string, string> f in r.Fields)

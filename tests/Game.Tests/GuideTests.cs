@@ -682,6 +682,44 @@ public class GuideTests
         SavedStepLoadsTheMenu(3);
     }
 
+    /// Done from the started game: logged in through the stand-in server (its shipped replies), the
+    /// opening skipped saves its step over TCP as type 16, step 3; the server's answer loads the menu.
+    [Fact]
+    public void OpeningSavedStepReachesTheStandInServer()
+    {
+        StartInTutorialScene("MenuScene");
+        Singleton<SummonInfo>.Instance.rewardItemList.Clear();
+        StandInServer server = new StandInServer(System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "replies.txt"))) { Out = System.IO.TextWriter.Null };
+        server.Start(0);
+        try
+        {
+            RESINFO.ServerStatusListData row = new RESINFO.ServerStatusListData();
+            System.Text.Encoding.ASCII.GetBytes("127.0.0.1").CopyTo(row.szServerIp, 0);
+            row.iServerPort = server.Port;
+            ssGame.Instance.m_ServerStatusList[1] = row;
+            VariableSystem.CurServerID = 1;
+            VariableSystem.str_account_name = "tester";
+            GameProcedure.s_pProcLogIn.ConnectToLoginServer();
+            System.Func<System.Func<bool>, bool> pump = done => Until(() => { System.Threading.Thread.Sleep(5); return done(); }, 400);
+            Assert.True(pump(() => GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld && Application.loadedLevelName == "MenuScene"));
+            Application.LoadLevel("OpeningSequence");
+            Assert.True(Until(() => GameObject.Find("ViewInGame") != null && GameObject.Find("ViewInGame").GetComponentInChildren<MovieLine>() != null, 30));
+            UICamera.Tap(GameObject.Find("ViewInGame").GetComponentInChildren<MovieLine>().eventSkip.gameObject);
+            Assert.True(pump(() => Application.loadedLevelName == "MenuScene"));                  // on the server's answer
+            lock (server.Requests)
+                Assert.Contains(server.Requests, r => r.StartsWith("CGManipulatePlayer m_type=16 m_nCount=3 "));
+            Assert.Equal(GuidePhasesTypes.eGPT_OpeningSequenceEnd, ssGuideMgr.Instance.FinishedPhase);
+            Assert.Empty(Singleton<SummonInfo>.Instance.rewardItemList);                           // answered as a save, not a summon
+        }
+        finally
+        {
+            NetManager.GetMe().Close();
+            server.Stop();
+            Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
+            EngineLoop.Reset();
+        }
+    }
+
     /// Old first battle, from its scene: the staged run and camera preview hand over to the guided
     /// walk, the boss shows, the attack lesson (hint on the old HUD's attack button) and the helpers
     /// come, then the boss' death leads through the castle cut-scene to saving guide step 40 and, on
