@@ -574,10 +574,11 @@ public partial class UiWorldTests : IDisposable
     }
 
     [Fact]
-    public void BattleReportSharesOnceAndAsksBeforeDeletingUnclaimedRewards()
+    public void BattleReportSharesOnceAsksBeforeDeletingUnclaimedRewardsAndAGuildBossReportShowsItsBoss()
     {
         Start(Logs("m_Type=3 m_Result=1 m_Time=70 m_TileIndex=4212 m_nPoolIndex=21 m_OpptName=Rex m_OpTeam.m_Guid=55 " +
-                   "m_Reward[0].m_RewardType=3 m_Reward[0].m_RewardId=2500 m_Reward[0].m_RewardNum=2"));
+                   "m_Reward[0].m_RewardType=3 m_Reward[0].m_RewardId=2500 m_Reward[0].m_RewardNum=2",
+                   "m_Type=12 m_Time=60 m_nPoolIndex=22 m_MyTeam.m_HeroBrief[0].m_HeroID=9 m_MyTeam.m_HeroDamage[0]=300 m_OpTeam.m_HeroBrief[0].m_HeroID=2"));
         WorldBattleLogPopup logs;
         WorldBattleLogItem row = Mailbox(out logs, 1).Single();
         row.OnClick();
@@ -594,6 +595,15 @@ public partial class UiWorldTests : IDisposable
         Assert.Contains("m_PoolIndex=[21]", Sent().Last());
         Assert.True(Pump(() => Singleton<PopupManager>.Instance.getCurrentPopup() == logs));
         Assert.False(row.gameObject.activeSelf);
+
+        // The guild boss (the activity tab) is looked up by the first enemy hero's id: boss 2, level 20.
+        WorldBattleLogItem boss = Make<WorldBattleLogItem>();
+        boss.transform.parent = logs.wrapActivity.transform;
+        logs.wrapActivity.WrapContent();
+        boss.OnClick();
+        report = Assert.IsType<WorldBattleTeamPopup>(Singleton<PopupManager>.Instance.getCurrentPopup());
+        Assert.Equal(new[] { "UI_ACTIVITY_GUILD_BOSS", "20" }, new[] { report.labelEnemyName.text, report.labelEnemyLevel.text });
+        Assert.False(report.spriteVS.gameObject.activeSelf);
     }
 
     [Fact]
