@@ -12,6 +12,7 @@ public class BattleManager : Singleton<BattleManager>
     public int levelID;
     public byte levelProgress;
     public bool InBattle;
+    /// <summary>A guide battle (the tutorial's, entered from its map; or BATTLE_GUIDE): it can't be lost and its end stays local.</summary>
     public bool isInGuide;
     public bool BloodAutoMode;
     public bool MobaAutoMode;
