@@ -32,7 +32,6 @@ static class Program
         EngineLoop.RegisterScene("Loading", typeof(LoadingSceneController));
         EngineLoop.RegisterScene("MenuScene", typeof(UIMainMenu));
         EngineLoop.RegisterScene("WorldGen", typeof(WorldGenScene));
-        EngineLoop.RegisterScene("GuildFirstScene", typeof(GuildFirstScene));
         BattleScenes.Register();
         GuideScenes.Register();
     }

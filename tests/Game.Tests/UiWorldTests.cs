@@ -478,7 +478,7 @@ public partial class UiWorldTests : IDisposable
     {
         host::Program.RegisterScenes();
         Singleton<BattleManager>.Instance.BattleScene = "02_Level_grotto";
-        Application.LoadLevel("GuildFirstScene");
+        Application.LoadLevel("NewFirstGuideScene");
         Assert.True(Pump(() => Singleton<PopupManager>.Instance.getCurrentPopup() is LevelDialogue, 200));
         GameObject scene = EngineLoop.FindByPath("GuildFirstScene");
         Assert.Equal(-400f, scene.transform.Find("MapTexture").localPosition.x);
@@ -499,7 +499,7 @@ public partial class UiWorldTests : IDisposable
         host::Program.RegisterScenes();
         new GameObject("GameWorld").AddComponent<ssGame>();
         Singleton<PlayerProfile>.Instance.forceSetGuideStep(2);
-        Application.LoadLevel("GuildFirstScene");
+        Application.LoadLevel("NewFirstGuideScene");
         Assert.True(Pump(() => Singleton<PopupManager>.Instance.getCurrentPopup() is LevelDialogue, 200));
         scene = EngineLoop.FindByPath("GuildFirstScene");
         Assert.Equal(-300f, scene.transform.Find("MapTexture").localPosition.y);
