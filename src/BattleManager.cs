@@ -12,6 +12,7 @@ public class BattleManager : Singleton<BattleManager>
     public int levelID;
     public byte levelProgress;
     public bool InBattle;
+    /// <summary>A guide battle (the tutorial's, entered from its map; or BATTLE_GUIDE): it can't be lost and its end stays local.</summary>
     public bool isInGuide;
     public bool BloodAutoMode;
     public bool MobaAutoMode;
@@ -64,6 +65,7 @@ public class BattleManager : Singleton<BattleManager>
     public void EnterBattle(BattleType type, int level, int gold, DROP_ITEM[] items, int itemCount)
     {
         battleType = type;
+        isInGuide = type == BattleType.BATTLE_GUIDE;
         levelID = level;
         battleScene = "";
         dropGold = gold;

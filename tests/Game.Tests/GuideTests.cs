@@ -513,6 +513,12 @@ public class GuideTests
         GuideNewFirstBattle guide = GuideNewFirstBattle.Instance;
         Hero hero = ssGameWorld.Instance.GetPlayerHero(0);
         Assert.Equal(9, hero.playerID);
+        Health heroHealth = hero.GetComponent<Health>();
+        Assert.True(bm.isInGuide);
+        heroHealth.health = 1f;                                   // a guide battle can't be lost:
+        EngineLoop.Frame();
+        Assert.Equal(400f, heroHealth.health);                    // 40% of its row's 1000 stays
+        Assert.True(bm.InBattle && !heroHealth.dead);
         Assert.True(Until(() => guide.movePoints[0].activeSelf, 30));
         foreach (GameObject point in guide.movePoints)
             point.SendMessage("OnTriggerEnter", hero.GetComponent<Collider>());
@@ -555,10 +561,12 @@ public class GuideTests
         Assert.True(Until(() => Talking("GUIDE_FRIENDS_COMING"), 100));
         Assert.True(Until(() => Talking("GUIDE_FRIENDS_ATTACK"), 600));
         Assert.Equal(new List<int> { 9, 20, 54 }, Singleton<BattleManager>.Instance.HeroIds);
+        Assert.Equal(520f, GameObject.Find("Player020_1").GetComponent<Hero>().charProperty.GetValue(HeroAttrType.eHAT_PATK));  // 120 + 400
         Assert.False(Interface.GamePaused);
 
         bossHealth.ForceDie();
         Assert.True(Until(() => Sent().Count > 0, 60));
+        Assert.DoesNotContain(Sent(), p => p is CGAskEndBattle);   // the guide battle ends here
         CGManipulatePlayer save = AnswerSave();
         Assert.Equal(16, save.GetType());
         Assert.Equal(3, save.GetCount());
@@ -672,6 +680,44 @@ public class GuideTests
         opening.objBoss.GetComponent<Health>().ForceDie();
         Assert.True(Until(() => Singleton<PlayerProfile>.Instance.getGuideStep() == 3, 300));
         SavedStepLoadsTheMenu(3);
+    }
+
+    /// Done from the started game: logged in through the stand-in server (its shipped replies), the
+    /// opening skipped saves its step over TCP as type 16, step 3; the server's answer loads the menu.
+    [Fact]
+    public void OpeningSavedStepReachesTheStandInServer()
+    {
+        StartInTutorialScene("MenuScene");
+        Singleton<SummonInfo>.Instance.rewardItemList.Clear();
+        StandInServer server = new StandInServer(System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "replies.txt"))) { Out = System.IO.TextWriter.Null };
+        server.Start(0);
+        try
+        {
+            RESINFO.ServerStatusListData row = new RESINFO.ServerStatusListData();
+            System.Text.Encoding.ASCII.GetBytes("127.0.0.1").CopyTo(row.szServerIp, 0);
+            row.iServerPort = server.Port;
+            ssGame.Instance.m_ServerStatusList[1] = row;
+            VariableSystem.CurServerID = 1;
+            VariableSystem.str_account_name = "tester";
+            GameProcedure.s_pProcLogIn.ConnectToLoginServer();
+            System.Func<System.Func<bool>, bool> pump = done => Until(() => { System.Threading.Thread.Sleep(5); return done(); }, 400);
+            Assert.True(pump(() => GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld && Application.loadedLevelName == "MenuScene"));
+            Application.LoadLevel("OpeningSequence");
+            Assert.True(Until(() => GameObject.Find("ViewInGame") != null && GameObject.Find("ViewInGame").GetComponentInChildren<MovieLine>() != null, 30));
+            UICamera.Tap(GameObject.Find("ViewInGame").GetComponentInChildren<MovieLine>().eventSkip.gameObject);
+            Assert.True(pump(() => Application.loadedLevelName == "MenuScene"));                  // on the server's answer
+            lock (server.Requests)
+                Assert.Contains(server.Requests, r => r.StartsWith("CGManipulatePlayer m_type=16 m_nCount=3 "));
+            Assert.Equal(GuidePhasesTypes.eGPT_OpeningSequenceEnd, ssGuideMgr.Instance.FinishedPhase);
+            Assert.Empty(Singleton<SummonInfo>.Instance.rewardItemList);                           // answered as a save, not a summon
+        }
+        finally
+        {
+            NetManager.GetMe().Close();
+            server.Stop();
+            Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
+            EngineLoop.Reset();
+        }
     }
 
     /// Old first battle, from its scene: the staged run and camera preview hand over to the guided
