@@ -265,6 +265,7 @@ public class GuideTests
         Assert.True(Until(() => !ssSceneLoader.IsLoading, 600));
         Assert.Equal("Level_01", Application.loadedLevelName);
         Assert.True(Time.time - start >= 3f);                                 // the minimum transition time
+        Singleton<BattleManager>.Instance.BattleScene = null;                 // later tests get the level's own scene
         EngineLoop.Reset();
     }
 
