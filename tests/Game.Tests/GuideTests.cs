@@ -762,8 +762,7 @@ public class GuideTests
     public void LevelLessonStartsWhenAnEnemyIsHurtAndClosesWhenAllAreDead()
     {
         Singleton<ProfileHelper>.Instance.LoadTables();
-        HeroProfile profile = new HeroProfile(1, 1);
-        profile.AddBossHp(1000f);
+        HeroProfile profile = new HeroProfile(1, 1);                              // 1000 life from its row
         Singleton<PlayerProfile>.Instance.m_Heroes[1] = profile;
         BattleManager bm = Singleton<BattleManager>.Instance;
         bm.EnterBattle(BattleType.BATTLE_NORMAL, 2, 0, null, 0);
