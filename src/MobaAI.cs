@@ -82,6 +82,17 @@ public class MobaAI : MonoBehaviour
         changeMainStateTo(MobaAIMainState.StateTypes.eMAMS_PushLane);
     }
 
+    /// <summary>Sends each of these heroes that is on AI to hold the place.</summary>
+    public static void SendToDefend(List<GameObject> heroes, Vector3 pos)
+    {
+        foreach (GameObject heroObj in heroes)
+        {
+            MobaAI ai = heroObj != null ? heroObj.GetComponent<MobaAI>() : null;
+            if (ai != null && ai.enabled)
+                ai.moveToDefend(pos);
+        }
+    }
+
     public void startSubStateAttack()
     {
         changeMainStateTo(MobaAIMainState.StateTypes.eMAMS_BattleInZone);

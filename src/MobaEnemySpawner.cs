@@ -64,18 +64,7 @@ public class MobaEnemySpawner : SyncController
         soldier.layer = gameObject.layer;
         AI ai = soldier.GetComponentInChildren<AI>();
         int level = (int)Singleton<PlayerProfile>.Instance.getLevel();
-        RESINFO.MOBADynamicData d = new RESINFO.MOBADynamicData();
-        Singleton<ProfileHelper>.Instance.getMOBALevelData(level, ref d);
-        bool melee = ai.IsNearAttackEnemy();
-        ai.MonsterProfileData = new MonsterProfileData(new RESINFO.MonsterData
-        {
-            fHp = melee ? d.iSrHP : d.iLrHP,
-            fPhysicsAttack = melee ? d.iSrATK : d.iLrATK,
-            fMagicPower = melee ? d.iSrPOW : d.iLrPOW,
-            fPhysicsArmor = melee ? d.iSrARMOR : d.iLrARMOR,
-            fMagicResistance = melee ? d.iSrRESIS : d.iLrRESIS,
-            iLevel = level,
-        });
+        ai.MonsterProfileData = new MonsterProfileData(Singleton<ProfileHelper>.Instance.getMOBASoldierData(level, ai.IsNearAttackEnemy()));
         SpawnObject.StartMonster(soldier, 0);
         ai.SetMobaPath(path);
     }

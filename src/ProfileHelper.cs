@@ -208,6 +208,25 @@ public partial class ProfileHelper : Singleton<ProfileHelper>
         return Find(m_HeroTrialLevelConfigs, levelID * 10 + stage);
     }
 
+    /// <summary>
+    /// A MOBA soldier's stats at this level: melee soldiers take the iSr* columns, ranged ones the
+    /// iLr* columns (all 0 when the level has no row).
+    /// </summary>
+    public MonsterData getMOBASoldierData(int level, bool melee)
+    {
+        MOBADynamicData d = new MOBADynamicData();
+        getMOBALevelData(level, ref d);
+        return new MonsterData
+        {
+            fHp = melee ? d.iSrHP : d.iLrHP,
+            fPhysicsAttack = melee ? d.iSrATK : d.iLrATK,
+            fMagicPower = melee ? d.iSrPOW : d.iLrPOW,
+            fPhysicsArmor = melee ? d.iSrARMOR : d.iLrARMOR,
+            fMagicResistance = melee ? d.iSrRESIS : d.iLrRESIS,
+            iLevel = level,
+        };
+    }
+
     /// <summary>Fills data with the MOBA row of the given level; leaves it as it is when there is none.</summary>
     public void getMOBALevelData(int level, ref MOBADynamicData data)
     {

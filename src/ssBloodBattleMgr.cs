@@ -83,12 +83,7 @@ public class ssBloodBattleMgr : MonoBehaviour
             return;
         defendPos = pos;
         defendLane = lane;
-        foreach (GameObject heroObj in mGameObjectHeroList)
-        {
-            MobaAI ai = heroObj != null ? heroObj.GetComponent<MobaAI>() : null;
-            if (ai != null && ai.enabled)
-                ai.moveToDefend(pos);
-        }
+        MobaAI.SendToDefend(mGameObjectHeroList, pos);
     }
 
     /// <summary>

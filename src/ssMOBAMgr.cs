@@ -97,11 +97,6 @@ public class ssMOBAMgr : MonoBehaviour
     public void NotifyHeroDefendDT(bool isOut, Vector3 pos)
     {
         defendPos = pos;
-        foreach (GameObject heroObj in isOut ? PlayerHeroList : EnemyHeroList)
-        {
-            MobaAI ai = heroObj != null ? heroObj.GetComponent<MobaAI>() : null;
-            if (ai != null && ai.enabled)
-                ai.moveToDefend(pos);
-        }
+        MobaAI.SendToDefend(isOut ? PlayerHeroList : EnemyHeroList, pos);
     }
 }
