@@ -472,8 +472,7 @@ public class BattleTests : System.IDisposable
         host::Program.RegisterScenes();
         new GameObject("GameWorld").AddComponent<ssGame>();
         EngineLoop.Frames(2);
-        StandInServer server = new StandInServer(System.IO.File.ReadAllText(Application.streamingAssetsPath + "/../stubs/GameServer/replies.txt")) { Out = System.IO.TextWriter.Null };
-        server.Start(0);
+        StandInServer server = StandIn.Serve(StandIn.Sample);
         System.Func<System.Func<bool>, int, bool> pump = (done, n) =>
         {
             for (int i = 0; i < n && !done(); i++) { EngineLoop.Frame(); System.Threading.Thread.Sleep(2); }
@@ -482,10 +481,6 @@ public class BattleTests : System.IDisposable
         System.Func<string> endAsk = () => { lock (server.Requests) return server.Requests.Find(r => r.StartsWith("CGAskEndBattle")); };
         try
         {
-            RESINFO.ServerStatusListData row = new RESINFO.ServerStatusListData();
-            System.Text.Encoding.ASCII.GetBytes("127.0.0.1").CopyTo(row.szServerIp, 0);
-            row.iServerPort = server.Port;
-            ssGame.Instance.m_ServerStatusList[1] = row;
             VariableSystem.CurServerID = 1;
             GameProcedure.s_pProcLogIn.ConnectToLoginServer();
             Assert.True(pump(() => Application.loadedLevelName == "MenuScene" && GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld, 2000));

@@ -690,14 +690,9 @@ public class GuideTests
     {
         StartInTutorialScene("MenuScene");
         Singleton<SummonInfo>.Instance.rewardItemList.Clear();
-        StandInServer server = new StandInServer(System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "replies.txt"))) { Out = System.IO.TextWriter.Null };
-        server.Start(0);
+        StandInServer server = StandIn.Serve(StandIn.Sample);
         try
         {
-            RESINFO.ServerStatusListData row = new RESINFO.ServerStatusListData();
-            System.Text.Encoding.ASCII.GetBytes("127.0.0.1").CopyTo(row.szServerIp, 0);
-            row.iServerPort = server.Port;
-            ssGame.Instance.m_ServerStatusList[1] = row;
             VariableSystem.CurServerID = 1;
             VariableSystem.str_account_name = "tester";
             GameProcedure.s_pProcLogIn.ConnectToLoginServer();

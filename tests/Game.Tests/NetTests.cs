@@ -8,11 +8,7 @@ using Xunit;
 
 public class NetTests : IDisposable
 {
-    const string Login =
-        "CLCheckVersion -> LCRetLogin Result=0\n" +
-        "CLAskLogin -> LCRetCharLogin Result=ASKCHARLOGIN_SUCCESS ServerIP=127.0.0.1 ServerPort=$PORT UserKey=77 Account=tester PlayerGUID=10001\n" +
-        "CGConnect -> GCConnect Result=LOGINCR_SUCCESS\n" +
-        "CGEnterScene -> GCEnterScene Result=0\n";
+    const string Login = StandIn.Login;
 
     StandInServer server;
 
@@ -41,14 +37,9 @@ public class NetTests : IDisposable
         return false;
     }
 
-    // Points server 1 of the list at the given port and picks it in the server list the start opened.
-    static void ChooseServer(int port)
+    // Picks server 1 in the server list the start opened.
+    static void ChooseServer()
     {
-        RESINFO.ServerStatusListData row = new RESINFO.ServerStatusListData();
-        System.Text.Encoding.ASCII.GetBytes("127.0.0.1").CopyTo(row.szServerIp, 0);
-        row.iID = 1;
-        row.iServerPort = port;
-        ssGame.Instance.m_ServerStatusList[1] = row;
         VariableSystem.str_account_name = "tester";
         VariableSystem.str_password = "secret";
         UIServerList list = (UIServerList)Singleton<PopupManager>.Instance.getCurrentPopup();
@@ -58,9 +49,8 @@ public class NetTests : IDisposable
 
     StandInServer StartServer(string replies)
     {
-        server = new StandInServer(replies) { Out = System.IO.TextWriter.Null };
-        server.Start(0);
-        ChooseServer(server.Port);
+        server = StandIn.Serve(replies);
+        ChooseServer();
         return server;
     }
 
@@ -182,7 +172,8 @@ public class NetTests : IDisposable
     {
         TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
-        ChooseServer(((IPEndPoint)listener.LocalEndpoint).Port);
+        StandIn.PointAt(((IPEndPoint)listener.LocalEndpoint).Port);
+        ChooseServer();
         Socket peer = null;
         Assert.True(Pump(() => (peer = peer ?? (listener.Pending() ? listener.AcceptSocket() : null)) != null
             && GameProcedure.s_pProcLogIn.GetStatus() == CGamePro_Login.PLAYER_LOGIN_STATUS.LOGIN_ACCOUNT_REQUESTING));

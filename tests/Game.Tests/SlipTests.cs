@@ -34,18 +34,7 @@ public class SlipTests : System.IDisposable
         EngineLoop.Reset();
         new GameObject("GameWorld").AddComponent<ssGame>();
         EngineLoop.Frames(2);
-        server = new StandInServer(
-            "CLCheckVersion -> LCRetLogin Result=0\n" +
-            "CLAskLogin -> LCRetCharLogin Result=ASKCHARLOGIN_SUCCESS ServerIP=127.0.0.1 ServerPort=$PORT UserKey=77 Account=tester PlayerGUID=10001\n" +
-            "CGConnect -> GCConnect Result=LOGINCR_SUCCESS\n" +
-            "CGEnterScene -> GCEnterScene Result=0\n" +
-            "CGManipulateHero -> GCManipulateHeroRet m_GUID.m_uLowSection=3 m_Type=17\n") { Out = System.IO.TextWriter.Null };
-        server.Start(0);
-        RESINFO.ServerStatusListData row = new RESINFO.ServerStatusListData();
-        System.Text.Encoding.ASCII.GetBytes("127.0.0.1").CopyTo(row.szServerIp, 0);
-        row.iID = 1;
-        row.iServerPort = server.Port;
-        ssGame.Instance.m_ServerStatusList[1] = row;
+        server = StandIn.Serve(StandIn.Login + "CGManipulateHero -> GCManipulateHeroRet m_GUID.m_uLowSection=3 m_Type=17\n");
         UIServerList list = (UIServerList)Singleton<PopupManager>.Instance.getCurrentPopup();
         list.serverListItemClicked(System.Array.Find(list.GetComponentsInChildren<ServerListItem>(true), i => i.ServerID == 1));
         Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));

@@ -12,11 +12,7 @@ using Xunit;
 // scene, its request reaching the stand-in server, and the reply shown; then the rules the jobs rest on.
 public partial class UiWorldTests : IDisposable
 {
-    const string Login =
-        "CLCheckVersion -> LCRetLogin Result=0\n" +
-        "CLAskLogin -> LCRetCharLogin Result=ASKCHARLOGIN_SUCCESS ServerIP=127.0.0.1 ServerPort=$PORT UserKey=77 Account=tester PlayerGUID=10001\n" +
-        "CGConnect -> GCConnect Result=LOGINCR_SUCCESS\n" +
-        "CGEnterScene -> GCEnterScene Result=0\n";
+    const string Login = StandIn.Login;
 
     StandInServer server;
 
@@ -57,12 +53,7 @@ public partial class UiWorldTests : IDisposable
     /// Logs in through the stand-in server, which then also answers with the given replies.
     void Start(string replies)
     {
-        server = new StandInServer(Login + replies) { Out = System.IO.TextWriter.Null };
-        server.Start(0);
-        RESINFO.ServerStatusListData row = new RESINFO.ServerStatusListData();
-        System.Text.Encoding.ASCII.GetBytes("127.0.0.1").CopyTo(row.szServerIp, 0);
-        row.iServerPort = server.Port;
-        ssGame.Instance.m_ServerStatusList[1] = row;
+        server = StandIn.Serve(Login + replies);
         VariableSystem.CurServerID = 1;
         VariableSystem.str_account_name = "tester";
         VariableSystem.str_password = "secret";
