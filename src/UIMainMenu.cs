@@ -50,7 +50,7 @@ public class UIMainMenu : MonoBehaviour
         UIRoot root = rootObj != null ? rootObj.GetComponent<UIRoot>() : null;
 
         GameObject town = Child(gameObject, "Buildings");
-        // The scene's art root: the guild-boss reminders and guild invites pop only while it is there.
+        // The scene's art root: FriendManager opens a guild invite only while it (or the world UI) is there.
         Child(gameObject, "MainMenuArt");
         foreach (string name in BuildingNames)
         {

@@ -73,10 +73,11 @@ public class ssGame : MonoBehaviour
         Singleton<EnergyManager>.Instance.Update();
         Singleton<GuildManager>.Instance.Update();
         // The guild boss reminders pop on the main menu only.
-        if (GameObject.Find("MainMenuArt") != null)
+        bool inMenu = Application.loadedLevelName == "MenuScene";
+        if (inMenu)
             Singleton<GuildBossReminderManager>.Instance.Update();
         // The button sounds load once the main menu is first reached.
-        if (!buttonSfxLoaded && Application.loadedLevelName == "MenuScene")
+        if (!buttonSfxLoaded && inMenu)
         {
             buttonSfxLoaded = true;
             ssAudioManager.Instance.LoadSoundEffect();
