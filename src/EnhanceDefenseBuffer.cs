@@ -9,6 +9,9 @@ public class EnhanceDefenseBuffer : BufferItem
 	private int phyBufferKey;
 	private int magBufferKey;
     public float enhanceRatio = 0.5f;
+    // The two attributes raised (EnhanceAttackBuffer raises the attacks).
+    protected HeroAttrType phyAttr = HeroAttrType.eHAT_PDEF;
+    protected HeroAttrType magAttr = HeroAttrType.eHAT_MDEF;
 
     public EnhanceDefenseBuffer()
     {
@@ -42,12 +45,12 @@ public class EnhanceDefenseBuffer : BufferItem
             Hero hero = target.GetComponent<Hero>();
             if (hero != null)
             {
-                float pdv = hero.charProperty.GetBaseValue(HeroAttrType.eHAT_PDEF);
+                float pdv = hero.charProperty.GetBaseValue(phyAttr);
                 // The bonus is based on the base value, not the current total, e.g. base 200 at
                 // ratio 0.5 adds 100.
-                this.phyBufferKey = hero.charProperty.AddAdditionalValue(HeroAttrType.eHAT_PDEF, pdv * enhanceRatio);
-                float mdv = hero.charProperty.GetBaseValue(HeroAttrType.eHAT_MDEF);
-                this.magBufferKey = hero.charProperty.AddAdditionalValue(HeroAttrType.eHAT_MDEF, mdv * enhanceRatio);
+                this.phyBufferKey = hero.charProperty.AddAdditionalValue(phyAttr, pdv * enhanceRatio);
+                float mdv = hero.charProperty.GetBaseValue(magAttr);
+                this.magBufferKey = hero.charProperty.AddAdditionalValue(magAttr, mdv * enhanceRatio);
             }
         }
     }
@@ -60,8 +63,8 @@ public class EnhanceDefenseBuffer : BufferItem
             if (hero != null)
             {
                 // The keys returned when adding are what identify these bonuses for removal.
-                hero.charProperty.RemoveAdditionalValue(HeroAttrType.eHAT_PDEF, this.phyBufferKey);
-                hero.charProperty.RemoveAdditionalValue(HeroAttrType.eHAT_MDEF, this.magBufferKey);
+                hero.charProperty.RemoveAdditionalValue(phyAttr, this.phyBufferKey);
+                hero.charProperty.RemoveAdditionalValue(magAttr, this.magBufferKey);
             }
         }
         base.StopEffects();
