@@ -428,34 +428,13 @@ public class BattleTests : System.IDisposable
     {
         Begin(BattleType.BATTLE_ARENA);
         GameProcedure.InitStaticMemeber();
-        ssGameWorld world = World();
-        world.gameplayType = GamePlayType.ARENA;
-        new GameObject("UIArenaBattle").transform.parent = GameObject.Find("ViewInGame").transform;
-        GameObject.Find("ViewInGame/UIArenaBattle").AddComponent<Arena_BattleUI>();
         ArenaManager arena = Singleton<ArenaManager>.Instance;
         arena.selfHeroProfileList = new List<HeroProfile> { Profile(1, 3000, 300), Profile(2, 3000, 300) };
         arena.oppoHeroProfileList = new List<HeroProfile> { Profile(3, 200, 5) };
         arena.arenaLineUp = new ARENA_LINEUP { memberType = 3, lineUpData = new uint[] { 1, 2, 1, 0, 0, 0, 0, 0, 0 } };
         arena.OpponentLineUp = new ARENA_LINEUP { memberType = 1, lineUpData = new uint[] { 3, 1, 0, 0, 0, 0, 0, 0, 0 } };
         arena.SetChallenge(77, 1);
-
-        GameObject go = new GameObject("ssArenaMgr");
-        go.SetActive(false);
-        ssArenaMgr mgr = go.AddComponent<ssArenaMgr>();
-        mgr.playerPathTrans = new Transform[9];
-        mgr.enemyPathTrans = new Transform[9];
-        for (int i = 0; i < 9; i++)
-        {
-            mgr.playerPathTrans[i] = new GameObject("P" + i).transform;
-            mgr.playerPathTrans[i].position = new Vector3(i * 1.5f, 0, 0);
-            mgr.enemyPathTrans[i] = new GameObject("E" + i).transform;
-            mgr.enemyPathTrans[i].position = new Vector3(i * 1.5f, 0, 6);
-        }
-        GameObject soldier = MonsterBody("Soldier");
-        soldier.AddComponent<ssEnemyPool>();
-        mgr.playerMonsterCfg.templates = new[] { soldier, soldier };
-        mgr.enemyMonsterCfg.templates = new[] { soldier, soldier };
-        go.SetActive(true);
+        new GameObject("Arena").AddComponent<host::ArenaLayout>();      // the arena scene, as the host holds it
 
         Assert.True(RunUntil(() => !Interface.GameRunning, 3000));
         Assert.True(GameProcedure.s_pProcWorld.BattleWin);
