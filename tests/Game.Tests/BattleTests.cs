@@ -31,7 +31,6 @@ public class BattleTests : System.IDisposable
         Interface.GamePaused = false;
         BattleManager bm = Singleton<BattleManager>.Instance;
         bm.EnterBattle(type, 1, 0, null, 0);
-        bm.isInGuide = false;
         bm.HeroIds.Clear();
         return bm;
     }
