@@ -1,8 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// A team marching on the world map between two tiles. Speeding it up or recalling it is asked
-/// from the server as an expedition act on the line's target tile.
+/// A team marching on the world map between two tiles. A tap on it opens the plunder popup, where
+/// speeding it up or recalling it is asked from the server as an expedition act on the line's
+/// target tile.
 /// </summary>
 public class PlunderLine : MonoBehaviour
 {
@@ -10,6 +11,11 @@ public class PlunderLine : MonoBehaviour
     public uint startTime;
     public int sourceTileIndex;
     public int targetTileIndex;
+
+    void OnClick()
+    {
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_WorldPlunder, new WorldPlunderParam(this, LineType));
+    }
 
     public void excuteSpeedUp(WORLD_EXPEDITION_ACT act)
     {

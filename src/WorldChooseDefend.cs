@@ -4,7 +4,8 @@ using UnityEngine;
 /// <summary>
 /// Picks the heroes for a world-map action (ePT_WorldChooseDefend): the player's heroes, those in
 /// the param's list already picked, at most limitNum and at least atleastNum; confirm hands the
-/// popup to the param's delegate (occupy or expedition), which reads getSelectedHeroes.
+/// popup to the param's delegate (occupy or expedition), which reads getSelectedHeroes; without one
+/// (new defenders of an own tile) it asks the server to change the tile's heroes.
 /// </summary>
 public class WorldChooseDefend : PopupBase
 {
@@ -81,6 +82,16 @@ public class WorldChooseDefend : PopupBase
             return;
         }
         if (param.popupDelegate != null)
+        {
             param.popupDelegate(this);
+            return;
+        }
+        CGAskChangeTileHeroes packet = new CGAskChangeTileHeroes();
+        packet.setPlayerID(VariableSystem.User_GUID);
+        packet.setTileIndex(param.tileIndex);
+        foreach (HeroItemNew item in selected)
+            packet.addHeroID((short)item.heroId);
+        NetManager.GetMe().SendCSPacket(packet);
+        Singleton<PopupManager>.Instance.CloseCurrentPopup();
     }
 }

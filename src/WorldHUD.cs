@@ -3,8 +3,9 @@ using UnityEngine;
 
 /// <summary>
 /// The world map's HUD (child "UIWorldHUD" of WorldMenu): coordinates of the selected tile, the
-/// back-to-castle and search buttons, the rows of marching teams, and which group of buttons
-/// shows (normal, popup open, moving the castle).
+/// back-to-castle and search buttons, the buttons of the battle-log mailbox, the throne hall of
+/// fame, the reports and messages and the rules, the rows of marching teams, and which group of
+/// buttons shows (normal, popup open, moving the castle).
 /// </summary>
 public class WorldHUD : MonoBehaviour
 {
@@ -33,6 +34,26 @@ public class WorldHUD : MonoBehaviour
     public void OnSearchClicked()
     {
         Menu.showSearchPop();
+    }
+
+    public void OnBattleLogsClicked()
+    {
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_WorldBattleLogs);
+    }
+
+    public void OnKingHistoryClicked()
+    {
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_WorldKingHistory);
+    }
+
+    public void OnReportMessageClicked()
+    {
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_WorldReportMessage);
+    }
+
+    public void OnRulesClicked()
+    {
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_WorldRules, new WorldRuleParam(WorldRuleTypes.eWRT_BaseRule, Localization.Get("UI_WORLD_RULE")));
     }
 
     public void OnBuyWorldVigor()

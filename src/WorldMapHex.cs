@@ -5,7 +5,7 @@ using UnityEngine;
 /// The world map (on the object tagged "TileContainer"): 420 x 420 hex tiles in offset rows
 /// (index = y * 420 + x), the tiles the server has described, the domains they form, the
 /// selected tile and the camera focus. Tile infos arrive through setTileInfo, which announces
-/// them with GE_TILE_INFO.
+/// the selected (asked) tile with GE_TILE_INFO. A tap on a tile selects it and shows its info.
 /// </summary>
 public class WorldMapHex : MonoBehaviour
 {
@@ -78,6 +78,7 @@ public class WorldMapHex : MonoBehaviour
             tile.tileObj = new GameObject(string.Format("Tile_{0}_{1}", tile.x, tile.y));
             tile.tileObj.transform.parent = transform;
             tile.tileObj.transform.localPosition = getPositionWithCoord(tile.x, tile.y);
+            UIEventListener.Get(tile.tileObj).onClick = delegate { onTileClicked(getTile(index)); };
         }
         tiles[index] = tile;
         if (tile.playerID > 0)
@@ -95,7 +96,21 @@ public class WorldMapHex : MonoBehaviour
             }
             domain.addTile(tile);
         }
-        Singleton<GMEventSystem>.Instance.PushEvent(GAME_EVENT_ID.GE_TILE_INFO, new RetrunTileEventParam(index));
+        if (index == getSelectedIndex())
+            Singleton<GMEventSystem>.Instance.PushEvent(GAME_EVENT_ID.GE_TILE_INFO, new RetrunTileEventParam(index));
+    }
+
+    /// <summary>A tap on a tile's object: the tile is selected, asked for and shown in the info panel.</summary>
+    void onTileClicked(WorldTileHex tile)
+    {
+        selectedX = tile.x;
+        selectedY = tile.y;
+        GameProcedure.s_pProcWorld.getTileInfo(tile.x, tile.y);
+        WorldMenu menu = FindObjectOfType<WorldMenu>();
+        menu.showHUDCoord(tile.x, tile.y);
+        WorldDomainHex domain = getDomain(tile.playerID);
+        WorldDomainHex playerDomain = getPlayerDomain();
+        menu.showTileInfo(domain != null ? domain.type : DomainTypes.eDT_Enemies, playerDomain != null && playerDomain.isTileNearBy(tile), tile);
     }
 
     public WorldTileHex getSelectedTile()
@@ -228,6 +243,21 @@ public class WorldMapHex : MonoBehaviour
             tileFunctions.setRelativeTrans(null);
             tileFunctions.gameObject.SetActive(false);
         }
+    }
+
+    /// <summary>A team sent from the player's castle marches to a tile: its line on the map.</summary>
+    public PlunderLine addPlunderLine(int targetIndex)
+    {
+        WorldDomainHex domain = getPlayerDomain();
+        WorldTileHex castle = domain != null ? domain.getCastleTile() : null;
+        uint startTime = (uint)(System.DateTime.UtcNow - new System.DateTime(1970, 1, 1)).TotalSeconds;
+        PlunderLine line = new GameObject(string.Format("PlunderLine_{0}", startTime)).AddComponent<PlunderLine>();
+        line.transform.parent = transform;
+        line.LineType = PlunderLineTypes.ePLT_Plunder;
+        line.startTime = startTime;
+        line.sourceTileIndex = castle != null ? getTileIndex(castle.x, castle.y) : -1;
+        line.targetTileIndex = targetIndex;
+        return line;
     }
 
     public void dontLookPlayerPlunderLines()

@@ -78,11 +78,11 @@ public class WorldMenu : MonoBehaviour
             int X = ssGame.Instance.WorldJumpCoodX;
             int Y = ssGame.Instance.WorldJumpCoodY;
 
-            // The jump coordinate is clamped into map range before focusing. It is then reset to
-            // -1 so the jump happens only once, because the branch runs only when both values are
-            // zero or more.
+            // The jump coordinate is clamped into map range before the tiles around it are asked
+            // and focused. It is then reset to -1 so the jump happens only once, because the
+            // branch runs only when both values are zero or more.
             WorldMapHex.Instance.clampTileCoordinate(ref X, ref Y);
-            WorldMapHex.Instance.focusTile(X, Y, false);
+            SearchTile(X, Y);
 
             ssGame.Instance.WorldJumpCoodX = -1;
             ssGame.Instance.WorldJumpCoodY = -1;
@@ -432,6 +432,7 @@ public class WorldMenu : MonoBehaviour
                             worldMap.hideTileFunction();
                             Singleton<PopupManager>.Instance.CloseCurrentPopup();
                             hud.gameObject.SetActive(true);
+                            addPlunderItem(worldMap.addPlunderLine(worldMap.getTileIndex(tileX, tileY)));
                         }
                         break;
                     case GCWorldExpedRet.ExpedResult.RESULT_INVALID_TILE:
@@ -477,14 +478,17 @@ public class WorldMenu : MonoBehaviour
 
     /// <summary>
     /// The selection is set to the castle tile before the info requests, and the getTileInfo call
-    /// reads it from selectedX/selectedY.
+    /// reads it from selectedX/selectedY. While the map holds no castle of the player's yet, nothing
+    /// is asked.
     /// </summary>
     public void OnBack2CastleClicked()
     {
         worldMap.dontLookPlayerPlunderLines();
         hideInfoPanels();
         WorldDomainHex domain = worldMap.getPlayerDomain();
-        WorldTileHex tile = domain.getCastleTile();
+        WorldTileHex tile = domain != null ? domain.getCastleTile() : null;
+        if (tile == null)
+            return;
         worldMap.selectedX = tile.x;
         worldMap.selectedY = tile.y;
         int tileIndex = worldMap.getTileIndex(tile.x, tile.y);

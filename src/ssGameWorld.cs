@@ -717,7 +717,8 @@ public class ssGameWorld : MonoBehaviour
         // Any non-zero autoMode turns auto on.
         bool bAutoMode = (autoMode == 0) ? false : true;
         Singleton<BattleManager>.Instance.MobaAutoMode = bAutoMode;
-        ssMOBAMgr.Instance.ChangeHeroAIMode(playerIndex, heroObj, bAutoMode, true);
+        if (gameplayType == GamePlayType.MOBA)
+            ssMOBAMgr.Instance.ChangeHeroAIMode(playerIndex, heroObj, bAutoMode, true);
     }
 
 	/// <summary>

@@ -726,6 +726,7 @@ public partial class UiWorldTests : IDisposable
         VariableSystem.User_GUID = 10001;
         int returned = -1;
         Singleton<GMEventSystem>.Instance.RegisterEventHandle(GAME_EVENT_ID.GE_TILE_INFO, p => returned = ((RetrunTileEventParam)p).tileIndex);
+        map.selectedX = 6; map.selectedY = 3;
         map.setTileInfo(new WorldTileHex(5, 3) { playerID = VariableSystem.User_GUID, isCastle = true });
         map.setTileInfo(new WorldTileHex(6, 3) { playerID = VariableSystem.User_GUID });
         Assert.Equal(3 * 420 + 6, returned);
