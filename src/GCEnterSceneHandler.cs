@@ -1,8 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// The player is in the game: the world procedure takes over and the menu scene loads. After a
-/// reconnect, CGReConnect goes out first and its reply opens the gate for the waiting packets.
+/// The player is in the game: the reply's level, energy, guide step and heroes go into
+/// PlayerProfile, the world procedure takes over and the menu scene loads. After a reconnect,
+/// CGReConnect goes out first and its reply opens the gate for the waiting packets.
 /// </summary>
 public class GCEnterSceneHandler
 {
@@ -11,6 +12,18 @@ public class GCEnterSceneHandler
 		if (pPacket.GetResult () != 0)
 		{
 			return PACKET_EXE.PACKET_EXE_NOTREMOVE;
+		}
+
+		PlayerProfile player = Singleton<PlayerProfile>.Instance;
+		player.m_Level = pPacket.GetLevel ();
+		player.CacheLevel ();
+		player.m_Physical = pPacket.GetPhysical ();
+		player.forceSetGuideStep (pPacket.GetGuideStep ());
+		player.m_Heroes.Clear ();
+		for (int i = 0; i < pPacket.GetHeroCount (); i++)
+		{
+			HeroProfile hero = HeroProfile.createHeroProfile (pPacket.GetHeroes ()[i]);
+			player.m_Heroes[hero.heroId] = hero;
 		}
 
 		LoginInfo pLogin = LoginInfo.Instance;

@@ -698,6 +698,7 @@ public class GuideTests
             GameProcedure.s_pProcLogIn.ConnectToLoginServer();
             System.Func<System.Func<bool>, bool> pump = done => Until(() => { System.Threading.Thread.Sleep(5); return done(); }, 400);
             Assert.True(pump(() => GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld && Application.loadedLevelName == "MenuScene"));
+            Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);                                 // the sample's player has finished the guide
             Application.LoadLevel("OpeningSequence");
             Assert.True(Until(() => GameObject.Find("ViewInGame") != null && GameObject.Find("ViewInGame").GetComponentInChildren<MovieLine>() != null, 30));
             UICamera.Tap(GameObject.Find("ViewInGame").GetComponentInChildren<MovieLine>().eventSkip.gameObject);

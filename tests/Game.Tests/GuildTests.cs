@@ -79,8 +79,8 @@ public partial class UiWorldTests
     [Fact]
     public void GuildStateComesOnEnteringTheGameAndItsWorshipCooldownTicksWithTheFrames()
     {
-        Singleton<PlayerProfile>.Instance.m_Heroes[35] = new HeroProfile(35, 1);
-        Start("CGEnterScene -> GCMyGuildInfo m_GuildID=5 m_MailCount=2 m_WorshipTime=1 m_WorshipCD=1 m_Position=3 m_BossIndex=4 " +
+        Start("CGEnterScene m_byEnterType=0 -> GCEnterScene Result=0 m_GuideStep=40 m_HeroCount=1 m_Heroes[0].m_GUID.m_uLowSection=35\n" +
+              "CGEnterScene m_byEnterType=0 -> GCMyGuildInfo m_GuildID=5 m_MailCount=2 m_WorshipTime=1 m_WorshipCD=1 m_Position=3 m_BossIndex=4 " +
               "m_BossRemainingTime=600 m_GuildBossHeroMask[1]=8\n");
         GuildManager guild = Singleton<GuildManager>.Instance;
         Assert.True(Pump(() => guild.m_GuildID == 5));

@@ -4,12 +4,13 @@ using UnityEngine;
 /// the game's list (which the start fills) pointed at it.
 static class StandIn
 {
-    /// The login handshake: version, account, hand-off to the game server (this server again), the scene.
+    /// The login handshake: version, account, hand-off to the game server (this server again), the scene
+    /// (a level-1 player who has finished the guide).
     public const string Login =
         "CLCheckVersion -> LCRetLogin Result=0\n" +
         "CLAskLogin -> LCRetCharLogin Result=ASKCHARLOGIN_SUCCESS ServerIP=127.0.0.1 ServerPort=$PORT UserKey=77 Account=tester PlayerGUID=10001\n" +
         "CGConnect -> GCConnect Result=LOGINCR_SUCCESS\n" +
-        "CGEnterScene -> GCEnterScene Result=0\n";
+        "CGEnterScene -> GCEnterScene Result=0 m_Level=1 m_GuideStep=40\n";
 
     /// The sample reply file the host's session uses.
     public static string Sample
