@@ -60,4 +60,43 @@ public class LoginDataTests
             End(server);
         }
     }
+
+    /// A summon's hero reward gives the hero: one the player lacks is owned afterwards (at its row's star),
+    /// one owned already stays as it was (it comes as souls).
+    [Fact]
+    public void SummonedHeroIsOwnedAfterTheReply()
+    {
+        StandInServer server = null;
+        try
+        {
+            Assert.True(LogIn(StandIn.Sample + "CGManipulatePlayer m_type=13 -> GCManipulatePlayerRet m_Type=13 m_Ret=0 m_RewardCount=2 " +
+                "m_Rewards[0].m_RewardType=5 m_Rewards[0].m_RewardId=91 m_Rewards[0].m_RewardNum=1 " +
+                "m_Rewards[1].m_RewardType=5 m_Rewards[1].m_RewardId=12 m_Rewards[1].m_RewardNum=1\n", "MenuScene", out server));
+            PlayerProfile player = Singleton<PlayerProfile>.Instance;
+            player.m_Gold = 100000;                                    // the login carries no gold
+            UIMainMenu.Instance.OnSummon();                            // the tavern
+            EngineLoop.Frame();
+            UISummon summon = (UISummon)Singleton<PopupManager>.Instance.getPopupWithType(PopupTypes.ePT_Summon);
+            SummonItem item = NGUITools.AddChild(summon.gameObject, Resources.Load<GameObject>("SummonItem")).GetComponent<SummonItem>();
+            item.buyOneItemID = 101;
+            item.buyTenItemID = 102;
+            item.ownerSummon = summon;
+            EngineLoop.Frame();
+            item.BuyTen();
+            for (int i = 0; i < 1000 && player.getHeroProfile(9) == null; i++)
+            {
+                EngineLoop.Frame();
+                System.Threading.Thread.Sleep(2);
+            }
+            HeroProfile hero = player.getHeroProfile(9);
+            Assert.Equal(1, hero.star);
+            Assert.Equal(1000f, hero.GetLife());
+            Assert.Equal(1, player.getHeroProfile(1).star);             // owned at 1 star before: the 2-star reward is souls
+            Assert.Equal(12, player.getHeroProfile(1).level);
+        }
+        finally
+        {
+            End(server);
+        }
+    }
 }
