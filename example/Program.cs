@@ -92,7 +92,8 @@ static class Program
 
 /// What the WorldGen (world map) scene file holds: the main camera with its blur effect, the tile map
 /// (tagged "TileContainer") and the scene's root WorldMenu with its HUD child "UIWorldHUD" (blank widgets);
-/// its info panels' slide tweens report their end to the menu.
+/// its info panels' slide tweens report their end to the menu. The battle-log mailbox the HUD opens holds
+/// five row slots in each of its lists, as its prefab would.
 class WorldGenScene : MonoBehaviour
 {
     void Awake()
@@ -112,5 +113,9 @@ class WorldGenScene : MonoBehaviour
         WorldMenu worldMenu = go.GetComponent<WorldMenu>();
         foreach (WorldInfoPanel panel in new WorldInfoPanel[] { worldMenu.bigInfoPanel, worldMenu.smallInfoPanel })
             panel.GetComponent<TweenPosition>().onFinished.Add(new EventDelegate(worldMenu.onTweenFinished));
+        WorldBattleLogPopup logs = Resources.Load<GameObject>("GUI/Popups/WorldBattleLogPopup").GetComponent<WorldBattleLogPopup>();
+        foreach (UIWrapContent wrap in new UIWrapContent[] { logs.wrapBattle, logs.wrapMonster, logs.wrapCollect, logs.wrapActivity })
+            for (int i = wrap.transform.childCount; i < 5; i++)
+                NGUITools.AddChild(wrap.gameObject, Resources.Load<GameObject>("WorldBattleLogItem"));
     }
 }

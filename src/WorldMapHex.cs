@@ -251,7 +251,7 @@ public class WorldMapHex : MonoBehaviour
         WorldDomainHex domain = getPlayerDomain();
         WorldTileHex castle = domain != null ? domain.getCastleTile() : null;
         uint startTime = (uint)(System.DateTime.UtcNow - new System.DateTime(1970, 1, 1)).TotalSeconds;
-        PlunderLine line = new GameObject(string.Format("PlunderLine_{0}", startTime)).AddComponent<PlunderLine>();
+        PlunderLine line = new GameObject(string.Format("PlunderLine_{0}", targetIndex)).AddComponent<PlunderLine>();
         line.transform.parent = transform;
         line.LineType = PlunderLineTypes.ePLT_Plunder;
         line.startTime = startTime;
