@@ -63,6 +63,7 @@ public class CGamePro_ChangeScene : GameProcedureItem
 			case PLAYER_CHANGE_SERVER_STATUS.CHANGESCENE_CONNECT_FAILED:
 				// NetManager has shown the network error; the player picks a server again.
 				GameProcedure.SetActiveProc (GameProcedure.s_pProcLogIn, true);
+				GameProcedure.s_pProcLogIn.SetStatus (CGamePro_Login.PLAYER_LOGIN_STATUS.LOGIN_SELECT_SERVER);
 				break;
 			default:
 				break;

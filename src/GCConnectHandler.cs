@@ -16,6 +16,8 @@ public class GCConnectHandler
 		else if (ViewSplash.Instance != null)
 		{
 			ViewSplash.Instance.ShowMessageBox (Localization.Get (pPacket.GetResult () == LOGIN_CONNECT_RESULT.LOGINCR_FULL ? "UI_SERVER_FULL" : "UI_SERVER_IN_MAINTAIN"), 2.0f, true);
+			// Refused at the game server: the hand-off failed, and the login goes back to the server list.
+			GameProcedure.s_pProcChangeScene.SetStatus (CGamePro_ChangeScene.PLAYER_CHANGE_SERVER_STATUS.CHANGESCENE_CONNECT_FAILED);
 		}
 		return PACKET_EXE.PACKET_EXE_NOTREMOVE;
 	}

@@ -132,7 +132,12 @@ public class LCRetCharLoginHandler
                     }
                     break;
             }
-
+            // As after a refused account (LCRetLoginHandler), a refusal shown on the splash view sends
+            // the login back to the account request, so the player can pick a server again.
+            if (Splash != null && iResult != ASKCHARLOGIN_RESULT.ASKCHARLOGIN_SUCCESS && iResult != ASKCHARLOGIN_RESULT.ASKCHARLOGIN_CHANGE_SCENE)
+            {
+                GameProcedure.s_pProcLogIn.SetStatus(CGamePro_Login.PLAYER_LOGIN_STATUS.LOGIN_ACCOUNT_BEGIN_REQUESTING);
+            }
         }
 
         return PACKET_EXE.PACKET_EXE_NOTREMOVE;

@@ -10,14 +10,19 @@ public class ViewSplash : MonoBehaviour
 
 	public string m_MessageText = string.Empty;
 	float m_fMessageEnd;
+	UILabel m_Message;
 
 	void Awake ()
 	{
 		Instance = this;
+		GameObject message = new GameObject ("Message");
+		message.transform.parent = transform;
+		m_Message = message.AddComponent<UILabel> ();
+		message.SetActive (false);
 	}
 
 	/// <summary>The login screen opens the server list; picking a server connects to it.</summary>
-	void Start ()
+	void ShowServerList ()
 	{
 		Singleton<PopupManager>.Instance.showPopup (PopupTypes.ePT_ServerList);
 		PopupBase popup = Singleton<PopupManager>.Instance.getCurrentPopup ();
@@ -29,6 +34,7 @@ public class ViewSplash : MonoBehaviour
 
 	void OnServerChosen (PopupBase popup)
 	{
+		m_MessageText = string.Empty;
 		GameProcedure.s_pProcLogIn.ConnectToLoginServer ();
 	}
 
@@ -60,6 +66,18 @@ public class ViewSplash : MonoBehaviour
 		if (m_MessageText.Length > 0 && Time.time >= m_fMessageEnd)
 		{
 			m_MessageText = string.Empty;
+		}
+		m_Message.text = m_MessageText;
+		m_Message.gameObject.SetActive (m_MessageText.Length > 0);
+		// At the start, and when a refused login falls back to choosing a server (or to the account
+		// request), the server list is open for a try.
+		CGamePro_Login login = GameProcedure.s_pProcLogIn;
+		if (GameProcedure.GetActiveProcedure () == login
+			&& (login.GetStatus () == CGamePro_Login.PLAYER_LOGIN_STATUS.LOGIN_SELECT_SERVER
+				|| login.GetStatus () == CGamePro_Login.PLAYER_LOGIN_STATUS.LOGIN_ACCOUNT_BEGIN_REQUESTING)
+			&& !Singleton<PopupManager>.Instance.doesPopupExist (PopupTypes.ePT_ServerList))
+		{
+			ShowServerList ();
 		}
 	}
 }
