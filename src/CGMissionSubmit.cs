@@ -1,7 +1,7 @@
 using Network;
 
 /// <summary>
-/// Quest turn-in packet, sent only. The fixed layout is byte type, four uint32 fields and an int32
+/// Quest turn-in packet. The fixed layout is byte type, four uint32 fields and an int32
 /// guide step.
 /// </summary>
 public class CGMissionSubmit : Packet
@@ -27,7 +27,12 @@ public class CGMissionSubmit : Packet
 	
 	public override bool Read( SocketInputStream iStream ) 
 	{
-		// Reads nothing, so only Write defines the wire format.
+		iStream.ReadUInt8( ref m_type );
+		iStream.ReadUInt32( ref m_taskID );
+		iStream.ReadUInt32( ref m_groupID );
+		iStream.ReadUInt32( ref m_index );
+		iStream.ReadUInt32( ref m_extraParam );
+		iStream.ReadInt32( ref m_nGuidStep );
 		return true;
 	}
 	

@@ -28,7 +28,9 @@ public class FetchRewardManager : Singleton<FetchRewardManager>
         if (item.m_RewardType == (uint)ENUM_REWARD_TYPE.REWARD_TYPE_HERO)
             return Localization.Get(string.Format("HeroName_ID_{0:D2}", item.m_RewardId));
         if (item.m_RewardType == (uint)ENUM_REWARD_TYPE.REWARD_TYPE_CURRENCY)
-            return Localization.Get("Currency_" + item.m_RewardId);
+            return GameUtil.GetCurrencyNameByType((CURRENCY_TYPE)item.m_RewardId);
+        if (item.m_RewardType == (uint)ENUM_REWARD_TYPE.REWARD_TYPE_HEALTH)
+            return Localization.Get("UI_TEXT_PHYSICAL");
         return Localization.Get("ItemName_" + item.m_RewardId);
     }
 

@@ -282,7 +282,7 @@ public class StandInServer
         object next = f != null ? f.GetValue(cur) : cur.GetType().GetMethod("Get" + name, Type.EmptyTypes).Invoke(cur, null);
         if (index < 0)
         {
-            next = last ? Convert(value, f.FieldType) : SetPath(next, steps, i + 1, value);
+            next = last ? Convert(value, f.FieldType, next) : SetPath(next, steps, i + 1, value);
             if (f != null) f.SetValue(cur, next);
             return cur;
         }
@@ -300,9 +300,19 @@ public class StandInServer
         return cur;
     }
 
-    static object Convert(string value, Type t)
+    // A text into a fixed-size slot (a name's byte[ROLE_NAME_MAX_LEN + 1]) fills it, padded with NULs,
+    // since the packet writes the whole slot; an empty slot takes the text as it is.
+    static object Convert(string value, Type t, object slot = null)
     {
-        if (t == typeof(byte[])) return Encoding.UTF8.GetBytes(value);
+        if (t == typeof(byte[]))
+        {
+            byte[] text = Encoding.UTF8.GetBytes(value);
+            byte[] fixedSlot = slot as byte[];
+            if (fixedSlot == null || fixedSlot.Length < text.Length) return text;
+            byte[] padded = new byte[fixedSlot.Length];
+            text.CopyTo(padded, 0);
+            return padded;
+        }
         if (t.IsEnum) return Enum.Parse(t, value);
         return System.Convert.ChangeType(value, t);
     }

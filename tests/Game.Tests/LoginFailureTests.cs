@@ -1,3 +1,5 @@
+extern alias host;
+
 using System;
 using System.Linq;
 using System.Net;
@@ -13,6 +15,7 @@ public class LoginFailureTests : IDisposable
     public LoginFailureTests()
     {
         EngineLoop.Reset();
+        host::Program.RegisterScenes();
         new GameObject("GameWorld").AddComponent<ssGame>();
         EngineLoop.Frames(2);
     }
@@ -92,5 +95,44 @@ public class LoginFailureTests : IDisposable
         ChooseServer();
         Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));
         lock (good.Requests) Assert.Equal(new[] { "CLCheckVersion", "CLAskLogin", "CGConnect", "CGEnterScene" }, good.Requests.Select(r => r.Split(' ')[0]));
+    }
+
+    // Logs in through the sample reply file, as the host's session does.
+    void LogInWithTheSample()
+    {
+        good = StandIn.Serve(StandIn.Sample);
+        ChooseServer();
+        Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));
+        EngineLoop.Frames(3);
+    }
+
+    [Fact]
+    public void AStaminaClaimIsAnsweredForItsTaskAndItsRewardIsNamed()
+    {
+        LogInWithTheSample();
+        UICamera.Tap(EngineLoop.FindByPath("UIRoot/MainMenu/IconStrip/IconTask"));
+        EngineLoop.Frame();
+        UICamera.Tap(EngineLoop.FindByPath("UIRoot/MainMenu/IconStrip/IconTask/Selected/Lmeirirenwu"));
+        EngineLoop.Frame();
+        UIDailyTask tasks = (UIDailyTask)Singleton<PopupManager>.Instance.getCurrentPopup();
+        Func<string, bool> shown = id => tasks.taskGrid.GetComponentsInChildren<TaskItem>().Any(r => r.name.EndsWith(")" + id));
+        Assert.True(shown("10001") && shown("01"));
+
+        tasks.taskGrid.GetComponentsInChildren<TaskItem>().First(r => r.name.EndsWith(")10001")).gameObject.SendMessage("OnCollect");
+        Assert.True(Pump(() => !shown("10001")));
+        Assert.True(shown("01"));
+        lock (good.Requests) Assert.Contains(good.Requests, r => r.StartsWith("CGMissionSubmit m_type=7 m_taskID=1 "));
+        MenuPopUp reward = UnityEngine.Object.FindObjectOfType<MenuPopUp>();
+        Assert.Contains(Localization.Get("UI_TEXT_PHYSICAL") + " x50", reward.Text);
+    }
+
+    [Fact]
+    public void ANameInAReplyLineFillsItsSlotAndIsShown()
+    {
+        LogInWithTheSample();
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_WorldKingHistory);
+        WorldKingHistory history = (WorldKingHistory)Singleton<PopupManager>.Instance.getCurrentPopup();
+        Assert.True(Pump(() => history.grid.GetComponentsInChildren<KingHistoryItem>().Length == 1));
+        Assert.Equal("Kim", history.grid.GetComponentsInChildren<KingHistoryItem>()[0].labelName.text);
     }
 }
