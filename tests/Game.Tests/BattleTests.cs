@@ -595,7 +595,7 @@ public class BattleTests : System.IDisposable
         int sent = queue.Count;
         row.OnUpgrade();
         PromptBox box = root.GetComponentInChildren<PromptBox>();
-        Assert.Equal("POPUP_SKILL_TEXT_NOT_ENOUGH_SKILLPOINTS", box.labelContain.text);
+        Assert.Equal(Localization.Get("POPUP_SKILL_TEXT_NOT_ENOUGH_SKILLPOINTS"), box.labelContain.text);
         Assert.Equal(sent, queue.Count);
         player.m_SkillPoint = 1;
         row.OnUpgrade();

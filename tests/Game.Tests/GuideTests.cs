@@ -666,7 +666,7 @@ public class GuideTests
         for (int i = 0; i < 3; i++)
         {
             Assert.True(opening.movePoints[i].activeSelf);
-            Assert.Equal("UI_GUIDE_MOVE_TO_POINT " + i + "/3", mgr.goalContainer.goals[0].label.text);
+            Assert.Equal(Localization.Get("UI_GUIDE_MOVE_TO_POINT") + " " + i + "/3", mgr.goalContainer.goals[0].label.text);
             opening.movePoints[i].SendMessage("OnTriggerEnter", hero);
         }
         Assert.False(opening.mainHero.GetComponent<PlayerMoveController>().enabled);   // held for the cut-scene
@@ -936,7 +936,7 @@ public class GuideTests
     static bool Talking(string text)
     {
         LevelDialogue dialogue = Singleton<PopupManager>.Instance.getCurrentPopup() as LevelDialogue;
-        if (dialogue == null || dialogue.labelContext.text != text)
+        if (dialogue == null || dialogue.labelContext.text != Localization.Get(text))
             return false;
         dialogue.gameObject.SendMessage("OnClick");
         return true;

@@ -37,7 +37,7 @@ public partial class UiWorldTests
         Start("CGAskPlayerBriefInfo -> GCRetPlayerBriefInfo m_Ret=1 m_BriefInfo.m_GUID=21 m_BriefInfo.m_Level=40\n");
         GuildMemberItem row = Make<GuildMemberItem>();
         row.ShowAs(new GUILD_MEMBER_INFO { m_Guid = 21, m_Title = 4, m_Level = 40, m_MyPower = 900 });
-        Assert.Equal("GUILD_TITLE_POSITION_CAPTAIN", row.labelTitle.text);
+        Assert.Equal(Localization.Get("GUILD_TITLE_POSITION_CAPTAIN"), row.labelTitle.text);
         Assert.True(row.btnWorship.gameObject.activeSelf);
         row.OnWorshipClicked();
         Assert.Equal(21, Singleton<GuildManager>.Instance.worshipPlayerGUID);
@@ -111,12 +111,12 @@ public partial class UiWorldTests
         {
             CDataPool.GetMe().Activity_SetItem(ACT_SNAME.ACT_UNION_BOSS, 0, true, 3600, 0, 0, 0, 0);
             EngineLoop.Frame();
-            Assert.Equal("GuildBoss_Prompt_01", MessageBox());
+            Assert.Equal(Localization.Get("GuildBoss_Prompt_01"), MessageBox());
             EngineLoop.Frames(3);
             Assert.Equal(1, MessageBoxes());
             Singleton<GuildManager>.Instance.GuildInfo.m_BossIndex = 2;    // a boss is chosen
             EngineLoop.Frame();
-            Assert.Equal("GuildBoss_Prompt_02", MessageBox());
+            Assert.Equal(Localization.Get("GuildBoss_Prompt_02"), MessageBox());
             EngineLoop.Frames(3);
             Assert.Equal(2, MessageBoxes());
         }
@@ -144,14 +144,14 @@ public partial class UiWorldTests
         Assert.True(Pump(() => card.lblLevel.text == "25"));
         Assert.NotNull(Button(card, "UI_BUTTON_DELETE_FRIEND"));
         UICamera.Tap(Button(card, "UI_BUTTON_INVITE_GUILD"));
-        Assert.Equal("InviteGuid_SendMsg", Prompt());
+        Assert.Equal(Localization.Get("InviteGuid_SendMsg"), Prompt());
         Assert.True(WaitSent("CGInvite"));
-        Assert.True(Pump(() => Prompt() == "InviteGuid_AccpteMsg"));
+        Assert.True(Pump(() => Prompt() == string.Format(Localization.Get("InviteGuid_AccpteMsg"), "")));
     }
 
     static GameObject Button(UIPlayerSocialInfo card, string text)
     {
-        UILabel label = card.objBtnParent.GetComponentsInChildren<UILabel>(true).FirstOrDefault(l => l.text == text);
+        UILabel label = card.objBtnParent.GetComponentsInChildren<UILabel>(true).FirstOrDefault(l => l.text == Localization.Get(text));
         return label == null ? null : label.GetComponentInParent<UIButton>().gameObject;
     }
 
@@ -182,7 +182,7 @@ public partial class UiWorldTests
         Assert.True(Pump(() => card.lblLevel.text == "12"));
         UICamera.Tap(Button(card, "UI_BUTTON_DELETE_FRIEND"));
         MenuPopUp ask = EngineLoop.AllObjects.SelectMany(o => o.GetComponents<MenuPopUp>()).Last();
-        Assert.Equal("Friend_DeleteFriend", ask.Text);
+        Assert.Equal(Localization.Get("Friend_DeleteFriend"), ask.Text);
         UICamera.Tap(ask.btnOK);
         Assert.True(WaitSent("CGRelation"));
         Assert.True(Pump(() => !IsFriend(55)));
@@ -252,12 +252,12 @@ public partial class UiWorldTests
         Assert.True(Pump(() => card.lblLevel.text == "15"));
         Singleton<KingManager>.Instance.UpdateThroneInfo(new GCThroneInfo { m_State = THRONEWAR_STATE_TYPE.THRONEWAR_STATE_FIGHT_INER, m_StateRemain = 60 });
         UICamera.Tap(Button(card, "UI_BUTTON_INVITE_GUILD"));
-        Assert.Equal("UI_KING_WAR_GUILD_LOCKED", Prompt());
+        Assert.Equal(Localization.Get("UI_KING_WAR_GUILD_LOCKED"), Prompt());
         EngineLoop.Frames(5);
         Assert.DoesNotContain(Sent(), r => r.StartsWith("CGInvite"));
 
         // The invited player's answer comes as a prompt.
         new GCInvite { m_Type = ACTION_INVITE.REFUSE_INVITE_REPLY }.Execute();
-        Assert.Equal("Invite_RefuseMsg", Prompt());
+        Assert.Equal(string.Format(Localization.Get("Invite_RefuseMsg"), ""), Prompt());
     }
 }

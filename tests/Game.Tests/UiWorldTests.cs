@@ -89,7 +89,7 @@ public partial class UiWorldTests : IDisposable
     static void Confirm(string text)
     {
         MenuPopUp ask = EngineLoop.AllObjects.SelectMany(o => o.GetComponents<MenuPopUp>()).Last();
-        Assert.Equal(text, ask.Text);
+        Assert.Equal(Localization.Get(text), ask.Text);
         UICamera.Tap(ask.btnOK);
     }
 
@@ -126,7 +126,7 @@ public partial class UiWorldTests : IDisposable
 
         popup.m_InputFiled.value = "ABC";
         popup.OnSearchClick();
-        Assert.Equal("GUILD_BRIEF_NOT3", MessageBox());
+        Assert.Equal(Localization.Get("GUILD_BRIEF_NOT3"), MessageBox());
         popup.m_InputFiled.value = "ABCD";
         popup.OnSearchClick();
         Assert.True(WaitSent("CGAskGuildList", 2));
@@ -145,12 +145,12 @@ public partial class UiWorldTests : IDisposable
 
         Singleton<PlayerProfile>.Instance.m_Level = 10;
         row.OnButtonClick();
-        Assert.Equal("GUILD_LEVEL_LIMIT", MessageBox());
+        Assert.Equal(Localization.Get("GUILD_LEVEL_LIMIT"), MessageBox());
 
         Singleton<PlayerProfile>.Instance.m_Level = 30;
         Singleton<KingManager>.Instance.UpdateThroneInfo(new GCThroneInfo { m_State = THRONEWAR_STATE_TYPE.THRONEWAR_STATE_FIGHT_INER, m_StateRemain = 60 });
         row.OnButtonClick();
-        Assert.Equal("UI_KING_WAR_GUILD_LOCKED", Prompt());
+        Assert.Equal(Localization.Get("UI_KING_WAR_GUILD_LOCKED"), Prompt());
         Singleton<KingManager>.Instance.UpdateThroneInfo(new GCThroneInfo());
 
         row.OnButtonClick();
@@ -183,7 +183,7 @@ public partial class UiWorldTests : IDisposable
         mail.inputTitle.value = "News";
         mail.inputContent.value = "";
         mail.OnSend();
-        Assert.Equal("GUILD_MAIL_CONTENT_IS_EMPTY", MessageBox());
+        Assert.Equal(Localization.Get("GUILD_MAIL_CONTENT_IS_EMPTY"), MessageBox());
         mail.inputContent.value = "Gather at noon";
         mail.OnSend();
         Assert.True(WaitSent("CGManipulateGuild"));
@@ -195,7 +195,7 @@ public partial class UiWorldTests : IDisposable
         Singleton<GuildManager>.Instance.m_SendMailCount = 3;
         mail.inputContent.value = "again";
         mail.OnSend();
-        Assert.Equal("GUILD_MAIN_SEND_TIMES_LIMIT", MessageBox());
+        Assert.Equal(Localization.Get("GUILD_MAIN_SEND_TIMES_LIMIT"), MessageBox());
         EngineLoop.Frames(5);
         Assert.Equal(sent, Sent().Length);
     }
@@ -212,9 +212,9 @@ public partial class UiWorldTests : IDisposable
         setting.input.value = "Hello";
         setting.OnLevelLimitPlus();
         setting.OnJoinConditionNext();
-        Assert.Equal("GUILD_JOINCONDITION_NEED_APPROVE", setting.labelJoinCondition.text);
+        Assert.Equal(Localization.Get("GUILD_JOINCONDITION_NEED_APPROVE"), setting.labelJoinCondition.text);
         setting.OnConfirm();
-        Assert.True(Pump(() => MessageBox() == "GUILD_CHANGE_SETTING_SUCCESS"));
+        Assert.True(Pump(() => MessageBox() == Localization.Get("GUILD_CHANGE_SETTING_SUCCESS")));
         string[] sent = Sent().Where(r => r.StartsWith("CGManipulateGuild")).ToArray();
         Assert.Equal(3, sent.Length);
         Assert.Contains("MANIPULATEGUILD_CHANGE_DECLARATION", sent[0]);
@@ -243,16 +243,16 @@ public partial class UiWorldTests : IDisposable
         typeof(KingManager).GetField("m_State", BindingFlags.NonPublic | BindingFlags.Instance)
             .SetValue(Singleton<KingManager>.Instance, THRONEWAR_STATE_TYPE.THRONEWAR_STATE_FIGHT_INER);
         dismiss.OnDismiss();
-        Assert.Equal("UI_KING_WAR_GUILD_LOCKED", Prompt());
+        Assert.Equal(Localization.Get("UI_KING_WAR_GUILD_LOCKED"), Prompt());
         Assert.Null(MessageBox());
         Fresh<KingManager>();
         dismiss.OnDismiss();
         MenuPopUp ask = EngineLoop.AllObjects.SelectMany(o => o.GetComponents<MenuPopUp>()).Last();
-        Assert.Equal("GUILD_DISMISS_MAKE_SURE", ask.Text);
+        Assert.Equal(Localization.Get("GUILD_DISMISS_MAKE_SURE"), ask.Text);
         UICamera.Tap(ask.btnOK);
         Assert.True(WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_DISMISS"));
         Assert.Contains("m_PlayerGUID=10001 ", Sent().Last() + " ");
-        Assert.True(Pump(() => MessageBox() == "GUILD_DISMISS_SUCCESS"));
+        Assert.True(Pump(() => MessageBox() == Localization.Get("GUILD_DISMISS_SUCCESS")));
     }
 
     [Fact]
@@ -271,8 +271,8 @@ public partial class UiWorldTests : IDisposable
         Assert.True(Pump(() => Singleton<GuildManager>.Instance.memberList.Count == 2));
         GuildMemberOnlineItem captain = Rows<GuildMemberOnlineItem>(roster.uiGrids[4]).Single();
         Assert.Equal("Member_5_60", captain.name);
-        Assert.Equal("GUILD_TITLE_POSITION_CAPTAIN", captain.labelTitle.text);
-        Assert.Equal("GUILD_ONLINE_TIME_FORMAT_HOUR_AGO", Rows<GuildMemberOnlineItem>(roster.uiGrids[0]).Single().labelTime.text);
+        Assert.Equal(Localization.Get("GUILD_TITLE_POSITION_CAPTAIN"), captain.labelTitle.text);
+        Assert.Equal(string.Format(Localization.Get("GUILD_ONLINE_TIME_FORMAT_HOUR_AGO"), 2), Rows<GuildMemberOnlineItem>(roster.uiGrids[0]).Single().labelTime.text);
         Assert.Equal("1", roster.memberTitles[4].labelCount.text);
     }
 
@@ -284,10 +284,10 @@ public partial class UiWorldTests : IDisposable
         Assert.Equal("56789012", card.lblPlayerID.text);
         Assert.True(WaitSent("CGAskPlayerBriefInfo"));
         Assert.True(Pump(() => card.lblLevel.text == "33"));
-        Assert.Equal("UI_TEXT_NOT_AVAILABLE", card.lblPlayerGuild.text);
+        Assert.Equal(Localization.Get("UI_TEXT_NOT_AVAILABLE"), card.lblPlayerGuild.text);
         string[] buttons = card.objBtnParent.GetComponentsInChildren<UILabel>(true).Select(l => l.text).ToArray();
-        Assert.Contains("UI_BUTTON_ADD_FRIEND", buttons);
-        Assert.Contains("UI_BUTTON_SEND_MSG", buttons);
+        Assert.Contains(Localization.Get("UI_BUTTON_ADD_FRIEND"), buttons);
+        Assert.Contains(Localization.Get("UI_BUTTON_SEND_MSG"), buttons);
     }
 
     [Fact]
@@ -297,7 +297,7 @@ public partial class UiWorldTests : IDisposable
         WorldGetPlayerNamePopup popup = Open<WorldGetPlayerNamePopup>(PopupTypes.ePT_WorldGetPlayerName);
         popup.inputName.value = "42";
         popup.OnConfirm();
-        Assert.True(Pump(() => Prompt() == "UI_NO_MAN"));
+        Assert.True(Pump(() => Prompt() == Localization.Get("UI_NO_MAN")));
     }
 
     [Fact]
@@ -362,7 +362,7 @@ public partial class UiWorldTests : IDisposable
         WorldBattleLogItem row = Mailbox(out logs, 1, true).Single();
         row.OnClick();
         WorldBattleMonsterPopup popup = Assert.IsType<WorldBattleMonsterPopup>(Singleton<PopupManager>.Instance.getCurrentPopup());
-        Assert.Equal("MonsterName_ID_103", popup.labelMonsterName.text);
+        Assert.Equal(Localization.Get("MonsterName_ID_103"), popup.labelMonsterName.text);
         Assert.Equal("[u]<5,2>[/u]", popup.labelTile.text);
         Assert.True(popup.labelFirst.gameObject.activeSelf);
         popup.onLockClick();
@@ -380,8 +380,8 @@ public partial class UiWorldTests : IDisposable
         Assert.True(WaitSent("CGAskThroneHistory"));
         Assert.True(Pump(() => Rows<KingHistoryItem>(popup.grid).Count == 2));
         Assert.Equal(new[] { "50", "61" }, Rows<KingHistoryItem>(popup.grid).OrderBy(r => r.name).Select(r => r.labelLevel.text));
-        Assert.Equal("UI_THRONEWAR_STATE_5", popup.labelTitle.text);
-        Assert.Equal("UI_LEFT_DAYS", popup.labelTime.text);
+        Assert.Equal(Localization.Get("UI_THRONEWAR_STATE_5"), popup.labelTitle.text);
+        Assert.Equal(string.Format(Localization.Get("UI_LEFT_DAYS"), 1, 1, 1, 1), popup.labelTime.text);
     }
 
     [Fact]
@@ -475,7 +475,7 @@ public partial class UiWorldTests : IDisposable
         Assert.Equal(-400f, scene.transform.Find("MapTexture").localPosition.x);
         UICamera.Tap(Singleton<PopupManager>.Instance.getCurrentPopup().gameObject);
         Assert.True(Pump(() => Singleton<PopupManager>.Instance.getCurrentPopup() is LevelDialogue, 200));
-        Assert.Equal("GUILD_FIRST_SCENE_TALK_2", ((LevelDialogue)Singleton<PopupManager>.Instance.getCurrentPopup()).labelContext.text);
+        Assert.Equal(Localization.Get("GUILD_FIRST_SCENE_TALK_2"), ((LevelDialogue)Singleton<PopupManager>.Instance.getCurrentPopup()).labelContext.text);
         UICamera.Tap(Singleton<PopupManager>.Instance.getCurrentPopup().gameObject);
         Assert.True(scene.transform.Find("Avatar").gameObject.activeSelf);
         Assert.True(Pump(() => scene.transform.Find("White").gameObject.activeSelf, 300));
@@ -593,7 +593,7 @@ public partial class UiWorldTests : IDisposable
         logs.wrapActivity.WrapContent();
         boss.OnClick();
         report = Assert.IsType<WorldBattleTeamPopup>(Singleton<PopupManager>.Instance.getCurrentPopup());
-        Assert.Equal(new[] { "UI_ACTIVITY_GUILD_BOSS", "20" }, new[] { report.labelEnemyName.text, report.labelEnemyLevel.text });
+        Assert.Equal(new[] { Localization.Get("UI_ACTIVITY_GUILD_BOSS"), "20" }, new[] { report.labelEnemyName.text, report.labelEnemyLevel.text });
         Assert.False(report.spriteVS.gameObject.activeSelf);
     }
 
@@ -611,7 +611,7 @@ public partial class UiWorldTests : IDisposable
         bar.barSize = 0.3f;
         Assert.True(WaitSent("CGAskWorldLog", 2));
         Assert.Contains("m_MainType=0 m_Index=2", Sent().Last(r => r.StartsWith("CGAskWorldLog")));
-        Assert.Equal("UI_LOG_GET_MORE", popup.labelGetMore.text);
+        Assert.Equal(Localization.Get("UI_LOG_GET_MORE"), popup.labelGetMore.text);
         bar.barSize = 1f;
 
         popup.OnRecevieClick();
@@ -657,7 +657,7 @@ public partial class UiWorldTests : IDisposable
         line.targetTileIndex = 4212;
         WorldPlunderPopup popup = Open<WorldPlunderPopup>(PopupTypes.ePT_WorldPlunder, new WorldPlunderParam(line, PlunderLineTypes.ePLT_Plunder));
         popup.OnUsingClicked(new GameObject("BtnPrimary"));
-        Assert.Equal("POPUP_NEED_TO_BUY_ITEM", Prompt());
+        Assert.Equal(Localization.Get("POPUP_NEED_TO_BUY_ITEM"), Prompt());
         popup.OnUsingClicked(new GameObject("BtnAdvance"));
         Assert.True(WaitSent("CGWorldExpedAct"));
         Assert.Contains("m_Type=" + (int)WORLD_EXPEDITION_ACT.WORLD_EXPEDITION_SPEEDUP_ADVANCE + " m_TileIndex=4212", Sent().Last());
@@ -670,7 +670,7 @@ public partial class UiWorldTests : IDisposable
         Assert.Contains("m_Type=1 m_TileIndex=4212", Sent().Last());
         line.LineType = PlunderLineTypes.ePLT_Back;
         popup.OnUsingClicked(new GameObject("BtnRetreat"));
-        Assert.Equal("UI_TEAM_IS_BACKING", Prompt());
+        Assert.Equal(Localization.Get("UI_TEAM_IS_BACKING"), Prompt());
     }
 
     [Fact]
@@ -705,7 +705,7 @@ public partial class UiWorldTests : IDisposable
         {
             result.SetValue(ret, (byte)code.Item1);
             menu.plunderCallback(CSMsgResult.NoError, ret);
-            Assert.Equal(code.Item2, Prompt());
+            Assert.Equal(Localization.Get(code.Item2), Prompt());
         }
     }
 
@@ -793,7 +793,7 @@ public partial class UiWorldTests : IDisposable
         choose.OnHeroClick(Rows<HeroItemNew>(choose.grid).Single());
         choose.OnConfirm();
         Assert.True(WaitSent("CGAskOccupyTile"));
-        Assert.True(Pump(() => Prompt() == "UI_WORLD_BATTLE_SUCCESS"));
+        Assert.True(Pump(() => Prompt() == Localization.Get("UI_WORLD_BATTLE_SUCCESS")));
 
         menu.showCharPop(WorldDefendType.eWDT_Plunder, 4212, null, 5, 1);
         choose = Assert.IsType<WorldChooseDefend>(Singleton<PopupManager>.Instance.getCurrentPopup());
@@ -801,6 +801,6 @@ public partial class UiWorldTests : IDisposable
         choose.OnConfirm();
         Assert.True(WaitSent("CGWorldExpedAct"));
         Assert.Contains("m_TileIndex=4212", Sent().Last());
-        Assert.True(Pump(() => Prompt() == "POPUP_EXPED_NO_HERO"));
+        Assert.True(Pump(() => Prompt() == Localization.Get("POPUP_EXPED_NO_HERO")));
     }
 }
