@@ -1,0 +1,138 @@
+extern alias host;
+
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+public class LoginFailureTests : IDisposable
+{
+    StandInServer refusing, good;
+
+    public LoginFailureTests()
+    {
+        EngineLoop.Reset();
+        host::Program.RegisterScenes();
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(2);
+    }
+
+    public void Dispose()
+    {
+        NetManager.GetMe().Close();
+        if (refusing != null) refusing.Stop();
+        if (good != null) good.Stop();
+        EngineLoop.Reset();
+    }
+
+    static bool Pump(Func<bool> done)
+    {
+        for (int i = 0; i < 300; i++)
+        {
+            EngineLoop.Frame();
+            if (done()) return true;
+            Thread.Sleep(10);
+        }
+        return false;
+    }
+
+    static UIServerList List()
+    {
+        PopupBase current = Singleton<PopupManager>.Instance.getCurrentPopup();
+        return current as UIServerList;
+    }
+
+    // The message the login screen shows, null when none is.
+    static string Message()
+    {
+        GameObject message = EngineLoop.FindByPath("ViewSplash/Message");
+        return message != null && message.activeInHierarchy ? message.GetComponent<UILabel>().text : null;
+    }
+
+    // The player taps server 1 in the list the login screen shows.
+    static void ChooseServer()
+    {
+        UICamera.Tap(List().GetComponentsInChildren<ServerListItem>(true).First(i => i.ServerID == 1).gameObject);
+    }
+
+    static int ClosedPort()
+    {
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        return port;
+    }
+
+    [Theory]
+    [InlineData("CLCheckVersion -> LCRetLogin Result=2\n", "UI_CLIENT_VERSION_WRONG")]
+    [InlineData("CLCheckVersion -> LCRetLogin Result=1\n", "UI_CHECK_PWD_FAILED")]
+    [InlineData("CLCheckVersion -> LCRetLogin Result=4\n", "UI_SERVER_STOP")]
+    [InlineData("CLCheckVersion -> LCRetLogin Result=0\nCLAskLogin -> LCRetCharLogin Result=ASKCHARLIST_WORLD_FULL\n", "UI_SERVER_FULL")]
+    [InlineData("CLCheckVersion -> LCRetLogin Result=0\nCLAskLogin -> LCRetCharLogin Result=ASKCHARLOGIN_SUCCESS ServerIP=127.0.0.1 ServerPort=$PORT\nCGConnect -> GCConnect Result=LOGINCR_STOP_SERVICE\n", "UI_SERVER_IN_MAINTAIN")]
+    [InlineData("CLCheckVersion -> LCRetLogin Result=0\nCLAskLogin -> LCRetCharLogin Result=ASKCHARLOGIN_SUCCESS ServerIP=127.0.0.1 ServerPort=CLOSED\n", "UI_NETWORK_ERROR_RETRY")]
+    [InlineData(null, "UI_NETWORK_ERROR_RETRY")]
+    public void ARefusedLoginShowsItsMessageAndTheServerListForAnotherTry(string replies, string key)
+    {
+        int closed = ClosedPort();
+        if (replies != null)
+            refusing = StandIn.Serve(replies.Replace("CLOSED", closed.ToString()));
+        else
+            StandIn.PointAt(closed);
+        ChooseServer();
+        Assert.Null(List());
+
+        string text = Localization.Get(key);
+        Assert.NotEqual(key, text);
+        Assert.True(Pump(() => List() != null && Message() != null));
+        Assert.Equal(text, Message());
+        Assert.Same(GameProcedure.s_pProcLogIn, GameProcedure.GetActiveProcedure());
+
+        good = StandIn.Serve(StandIn.Login);
+        ChooseServer();
+        Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));
+        lock (good.Requests) Assert.Equal(new[] { "CLCheckVersion", "CLAskLogin", "CGConnect", "CGEnterScene" }, good.Requests.Select(r => r.Split(' ')[0]));
+    }
+
+    // Logs in through the sample reply file, as the host's session does.
+    void LogInWithTheSample()
+    {
+        good = StandIn.Serve(StandIn.Sample);
+        ChooseServer();
+        Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));
+        EngineLoop.Frames(3);
+    }
+
+    [Fact]
+    public void AStaminaClaimIsAnsweredForItsTaskAndItsRewardIsNamed()
+    {
+        LogInWithTheSample();
+        UICamera.Tap(EngineLoop.FindByPath("UIRoot/MainMenu/IconStrip/IconTask"));
+        EngineLoop.Frame();
+        UICamera.Tap(EngineLoop.FindByPath("UIRoot/MainMenu/IconStrip/IconTask/Selected/Lmeirirenwu"));
+        EngineLoop.Frame();
+        UIDailyTask tasks = (UIDailyTask)Singleton<PopupManager>.Instance.getCurrentPopup();
+        Func<string, bool> shown = id => tasks.taskGrid.GetComponentsInChildren<TaskItem>().Any(r => r.name.EndsWith(")" + id));
+        Assert.True(shown("10001") && shown("01"));
+
+        tasks.taskGrid.GetComponentsInChildren<TaskItem>().First(r => r.name.EndsWith(")10001")).gameObject.SendMessage("OnCollect");
+        Assert.True(Pump(() => !shown("10001")));
+        Assert.True(shown("01"));
+        lock (good.Requests) Assert.Contains(good.Requests, r => r.StartsWith("CGMissionSubmit m_type=7 m_taskID=1 "));
+        MenuPopUp reward = UnityEngine.Object.FindObjectOfType<MenuPopUp>();
+        Assert.Contains(Localization.Get("UI_TEXT_PHYSICAL") + " x50", reward.Text);
+    }
+
+    [Fact]
+    public void ANameInAReplyLineFillsItsSlotAndIsShown()
+    {
+        LogInWithTheSample();
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_WorldKingHistory);
+        WorldKingHistory history = (WorldKingHistory)Singleton<PopupManager>.Instance.getCurrentPopup();
+        Assert.True(Pump(() => history.grid.GetComponentsInChildren<KingHistoryItem>().Length == 1));
+        Assert.Equal("Kim", history.grid.GetComponentsInChildren<KingHistoryItem>()[0].labelName.text);
+    }
+}
