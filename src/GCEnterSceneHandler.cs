@@ -2,8 +2,9 @@ using UnityEngine;
 
 /// <summary>
 /// The player is in the game: the reply's level, energy, guide step and heroes go into
-/// PlayerProfile, the world procedure takes over and the menu scene loads. After a reconnect,
-/// CGReConnect goes out first and its reply opens the gate for the waiting packets.
+/// PlayerProfile, the world procedure takes over and the menu scene loads, or the tutorial's map
+/// while the guide is unfinished. After a reconnect, CGReConnect goes out first and its reply
+/// opens the gate for the waiting packets.
 /// </summary>
 public class GCEnterSceneHandler
 {
@@ -37,9 +38,13 @@ public class GCEnterSceneHandler
 				LoginInfo.Instance.SetReconnected (true);
 			});
 		}
-		else
+		else if (player.isGuideFinished ())
 		{
 			Application.LoadLevel ("MenuScene");
+		}
+		else
+		{
+			ssSceneLoader.LoadGameScene (ESceneType.ST_Tutorial, null, null);
 		}
 		return PACKET_EXE.PACKET_EXE_NOTREMOVE;
 	}

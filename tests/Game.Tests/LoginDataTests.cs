@@ -15,14 +15,30 @@ public class LoginDataTests
         server = StandIn.Serve(replies);
         VariableSystem.CurServerID = 1;
         GameProcedure.s_pProcLogIn.ConnectToLoginServer();
+        return Pump(() => GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld && Application.loadedLevelName == scene && !ssSceneLoader.IsLoading);
+    }
+
+    /// Frames, a little wall time each (the socket), until done.
+    static bool Pump(System.Func<bool> done)
+    {
         for (int i = 0; i < 2000; i++)
         {
-            EngineLoop.Frame();
-            if (GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld && Application.loadedLevelName == scene && !ssSceneLoader.IsLoading)
+            if (done())
                 return true;
+            EngineLoop.Frame();
             System.Threading.Thread.Sleep(2);
         }
         return false;
+    }
+
+    /// The dialogue shows this line; the player taps it on.
+    static bool Talking(string text)
+    {
+        LevelDialogue dialogue = Singleton<PopupManager>.Instance.getCurrentPopup() as LevelDialogue;
+        if (dialogue == null || dialogue.labelContext.text != text)
+            return false;
+        UICamera.Tap(dialogue.gameObject);
+        return true;
     }
 
     static void End(StandInServer server)
@@ -83,11 +99,7 @@ public class LoginDataTests
             item.ownerSummon = summon;
             EngineLoop.Frame();
             item.BuyTen();
-            for (int i = 0; i < 1000 && player.getHeroProfile(9) == null; i++)
-            {
-                EngineLoop.Frame();
-                System.Threading.Thread.Sleep(2);
-            }
+            Assert.True(Pump(() => player.getHeroProfile(9) != null));
             HeroProfile hero = player.getHeroProfile(9);
             Assert.Equal(1, hero.star);
             Assert.Equal(1000f, hero.GetLife());
@@ -96,6 +108,41 @@ public class LoginDataTests
         }
         finally
         {
+            End(server);
+        }
+    }
+
+    /// A new player (guide step 0) logs in to the tutorial's map, not the menu; its walk leads into the
+    /// tutorial battle with the player's hero 9. The battle's end (the guided boss' death, whose lessons
+    /// GuideTests plays) saves step 3 at the server, and from the map the castle leads to the menu.
+    [Fact]
+    public void NewPlayerGoesThroughTheTutorialToTheMenu()
+    {
+        StandInServer server = null;
+        try
+        {
+            string replies = System.IO.File.ReadAllText(Application.streamingAssetsPath + "/../stubs/GameServer/replies-new-player.txt");
+            Assert.True(LogIn(replies, "NewFirstGuideScene", out server));
+            Assert.False(Singleton<PlayerProfile>.Instance.isGuideFinished());
+            Assert.True(Pump(() => Talking("GUILD_FIRST_SCENE_TALK_1")));
+            Assert.True(Pump(() => Talking("GUILD_FIRST_SCENE_TALK_2")));
+            Assert.True(Pump(() => Application.loadedLevelName == "02_Level_grotto" && !ssSceneLoader.IsLoading));
+            Assert.True(Singleton<BattleManager>.Instance.isInGuide);
+            Assert.Same(Singleton<PlayerProfile>.Instance.getHeroProfile(9), ssGameWorld.Instance.GetPlayerHero(0).getProfile());
+
+            GuideNewFirstBattle.Instance.BattleToMap();
+            Assert.True(Pump(() => Talking("GUIDE_END_1")));
+            lock (server.Requests)
+                Assert.Contains(server.Requests, r => r.StartsWith("CGManipulatePlayer m_type=16 m_nCount=3 "));
+            Assert.True(Pump(() => Talking("GUIDE_END_2")));
+            Assert.True(Pump(() => Application.loadedLevelName == "NewFirstGuideScene" && !ssSceneLoader.IsLoading));
+            Assert.True(Pump(() => Talking("GUILD_FIRST_SCENE_TALK_3")));
+            UICamera.Tap(GameObject.Find("Castle"));
+            Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));
+        }
+        finally
+        {
+            Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
             End(server);
         }
     }
