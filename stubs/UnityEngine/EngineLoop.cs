@@ -45,7 +45,7 @@ namespace UnityEngine
 
         public static void Frames(int n) { for (int i = 0; i < n; i++) Frame(); }
 
-        /// One frame: Start of new scripts, Update, invokes and coroutines due, LateUpdate, end-of-frame
+        /// One frame: Start of new scripts, the physics step's trigger messages, Update, invokes and coroutines due, LateUpdate, end-of-frame
         /// coroutines, destroys due, a pending level load; then Time advances.
         public static void Frame()
         {
@@ -58,6 +58,7 @@ namespace UnityEngine
                         b.started = true;
                         if (Call(b, "Start", null, false, out _) is IEnumerator e) StartCoroutine((MonoBehaviour)b, e, "Start");
                     }
+                Physics.SendTriggers();
                 foreach (Behaviour b in Scripts())
                     if (b.started && b.isActiveAndEnabled && !b.destroyed) Call(b, "Update", null, false, out _);
                 foreach (Inv inv in invokes.ToList())

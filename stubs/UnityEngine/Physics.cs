@@ -1,5 +1,6 @@
 // Stand-in for Unity's colliders, layers and Physics queries: answers from the colliders that exist
-// (spheres, boxes as axis-aligned boxes, capsules as segments with a radius), with plain overlap tests.
+// (spheres, boxes as axis-aligned boxes, capsules as segments with a radius), with plain overlap tests,
+// and the trigger messages of each frame's physics step.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -130,6 +131,32 @@ namespace UnityEngine
         public static RaycastHit[] CapsuleCastAll(Vector3 point1, Vector3 point2, float radius, Vector3 direction, float maxDistance = Mathf.Infinity)
         {
             return CapsuleCastAll(point1, point2, radius, direction, maxDistance, DefaultRaycastLayers);
+        }
+
+        static HashSet<KeyValuePair<Collider, Collider>> touching = new HashSet<KeyValuePair<Collider, Collider>>();
+
+        /// The trigger messages of a physics step: a collider coming into a trigger's volume (or a trigger
+        /// onto it) sends OnTriggerEnter to both objects, one leaving sends OnTriggerExit.
+        internal static void SendTriggers()
+        {
+            List<Collider> all = Live(~0).ToList();
+            HashSet<KeyValuePair<Collider, Collider>> now = new HashSet<KeyValuePair<Collider, Collider>>();
+            foreach (Collider t in all.Where(c => c.isTrigger))
+                foreach (Collider c in all)
+                    if (!c.isTrigger && c.gameObject != t.gameObject && (t.Distance(c.WorldCenter) <= Collider.MaxAbs(c.Extents()) || c.Distance(t.WorldCenter) <= Collider.MaxAbs(t.Extents())))
+                        now.Add(new KeyValuePair<Collider, Collider>(t, c));
+            HashSet<KeyValuePair<Collider, Collider>> before = touching;
+            touching = now;
+            foreach (KeyValuePair<Collider, Collider> p in now.Where(p => !before.Contains(p)))
+                Send(p, "OnTriggerEnter");
+            foreach (KeyValuePair<Collider, Collider> p in before.Where(p => !now.Contains(p)))
+                Send(p, "OnTriggerExit");
+        }
+
+        static void Send(KeyValuePair<Collider, Collider> pair, string message)
+        {
+            if (pair.Key && pair.Key.gameObject.activeInHierarchy) pair.Key.gameObject.SendMessage(message, pair.Value, SendMessageOptions.DontRequireReceiver);
+            if (pair.Value && pair.Value.gameObject.activeInHierarchy) pair.Value.gameObject.SendMessage(message, pair.Key, SendMessageOptions.DontRequireReceiver);
         }
 
         internal static Vector3 ClosestOnSegment(Vector3 a, Vector3 b, Vector3 p)
