@@ -35,7 +35,7 @@ public class LoginDataTests
     static bool Talking(string text)
     {
         LevelDialogue dialogue = Singleton<PopupManager>.Instance.getCurrentPopup() as LevelDialogue;
-        if (dialogue == null || dialogue.labelContext.text != text)
+        if (dialogue == null || dialogue.labelContext.text != Localization.Get(text))
             return false;
         UICamera.Tap(dialogue.gameObject);
         return true;
