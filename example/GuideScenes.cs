@@ -86,6 +86,7 @@ public static class GuideScenes
         UIEventListener.Get(hud.skill0Btn.gameObject).onPress = (b, down) => { if (down) hud.OnSkill0Press(); else hud.OnSkill0Release(); };
         hud.skill1Btn = Child(buttons, "BtnSkill1").AddComponent<ControlPanel>();
         UIEventListener.Get(hud.skill1Btn.gameObject).onPress = (b, down) => { if (down) hud.OnSkill1Press(); else hud.OnSkill1Release(); };
+        UIEventListener.Get(Child(go.transform, anchored ? "TopLeftAnchor/TopLeft/BtnPause" : "TopLeft/BtnPause")).onClick = b => hud.OnPauseClick();
         return hud;
     }
 

@@ -85,6 +85,24 @@ public class BattleHUD : SkillButtonsUI
         Commands.SendCommandStartSkill(0, 2, 0, 0, 0);
     }
 
+    /// <summary>The pause button: the pause menu, whose exit gives the battle up as lost.</summary>
+    public void OnPauseClick()
+    {
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_BattlePause, new BattlePauseMenuParam(GiveUp, null));
+    }
+
+    static void GiveUp()
+    {
+        BattleManager bm = Singleton<BattleManager>.Instance;
+        if (ssArenaMgr.Instance != null)
+        {
+            GameProcedure.s_pProcWorld.BattleWin = false;
+            ssArenaMgr.Instance.enterEndingState(true);
+        }
+        else
+            EndOfLevel.AskEndBattle(bm.isInGuide, bm.battleType, EndOfLevel.ReasonHeroesDead);
+    }
+
     public void OnAutoToggle()
     {
         Commands.SendCommandChangeAutoMode(0, (sbyte)(Singleton<BattleManager>.Instance.MobaAutoMode ? 0 : 1));

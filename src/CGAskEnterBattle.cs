@@ -72,9 +72,11 @@ public class CGAskEnterBattle : Packet
         return m_nBattleType;
     }
 
+    /// <summary>The battle manager keeps the kind asked: the answer carries only the level.</summary>
     public void SetBattleType(byte nType)
     {
         m_nBattleType = nType;
+        Singleton<BattleManager>.Instance.battleType = (BattleType)nType;
     }
 
     public Int16 GetLevelID()

@@ -21,7 +21,7 @@ public class UIMainMenu : MonoBehaviour
     /// <summary>Second-menu pages: their tabs as "name:popup type:function that unlocks it".</summary>
     static readonly Dictionary<SecondPageIndex, string[]> PageTabs = new Dictionary<SecondPageIndex, string[]>
     {
-        { SecondPageIndex.ePI_Battle, new[] { "TabRenWu:ePT_DailyTask:FUNCTION_TASK", "TabMeiRiRenWu:ePT_DailyTask:FUNCTION_TASK",
+        { SecondPageIndex.ePI_Battle, new[] { "TabDungeon:ePT_DungeonSelectNew:FUNCTION_NONE", "TabRenWu:ePT_DailyTask:FUNCTION_TASK", "TabMeiRiRenWu:ePT_DailyTask:FUNCTION_TASK",
             "TabShop:ePT_Store:FUNCTION_SHOP", "TabRanking:ePT_Ranking:FUNCITON_RANKING" } },
         { SecondPageIndex.SPI_JunTuanGuanLi, new[] { "TabGuildInfo:ePT_GuildInfo:FUNCTION_GUILD", "TabGuildManage:ePT_GuildManage:FUNCTION_GUILD" } },
     };

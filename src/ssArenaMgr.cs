@@ -611,7 +611,7 @@ public class ssArenaMgr : MonoBehaviour
         }
     }
 
-    private void enterEndingState(bool endDirectly = false)
+    public void enterEndingState(bool endDirectly = false)
     {
         // Both sides are forced idle so nobody keeps fighting during the ending effect; every hero
         // is expected to have a MobaAI.

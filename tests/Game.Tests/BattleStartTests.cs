@@ -1,0 +1,98 @@
+extern alias host;
+
+using UnityEngine;
+using Xunit;
+
+// Each battle mode from its opener in the menu, as a player starts it: logged in through the stand-in
+// server with the sample reply file, then the building or the battle menu, the choice, the fight, its
+// end at the server and the way back to the menu.
+public class BattleStartTests : System.IDisposable
+{
+    StandInServer server;
+
+    static PopupManager Popups { get { return Singleton<PopupManager>.Instance; } }
+
+    static bool Pump(System.Func<bool> done, int n = 2500)
+    {
+        for (int i = 0; i < n && !done(); i++) { EngineLoop.Frame(); System.Threading.Thread.Sleep(2); }
+        return done();
+    }
+
+    string Asked(string request)
+    {
+        lock (server.Requests) return server.Requests.FindLast(r => r.StartsWith(request + " "));
+    }
+
+    /// Logged in to the menu, with a hero, the level and the energy given.
+    void LogIn(uint level, uint energy)
+    {
+        EngineLoop.Reset();
+        FrameUtil.Clear();
+        host::Program.RegisterScenes();
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(2);
+        server = StandIn.Serve(StandIn.Sample);
+        VariableSystem.CurServerID = 1;
+        GameProcedure.s_pProcLogIn.ConnectToLoginServer();
+        Assert.True(Pump(() => GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld && EngineLoop.FindByPath("UIRoot/MainMenu/BtnBattle") != null));
+        PlayerProfile player = Singleton<PlayerProfile>.Instance;
+        player.m_Level = level;
+        player.m_Physical = energy;
+        player.m_Heroes.Clear();
+        player.m_Heroes[1] = new HeroProfile(1, 1);
+        BattleManager bm = Singleton<BattleManager>.Instance;
+        bm.endAsked = bm.InBattle = false;
+    }
+
+    public void Dispose()
+    {
+        NetManager.GetMe().Close();
+        server.Stop();
+        EngineLoop.Reset();
+    }
+
+    static void Tap(string path)
+    {
+        GameObject go = EngineLoop.FindByPath(path);
+        Assert.True(go != null, path);
+        UICamera.Tap(go);
+    }
+
+    /// The battle scene is loaded, its curtain gone, the player's hero out.
+    static bool InBattleScene()
+    {
+        return !ssSceneLoader.IsLoading && ssGameWorld.Instance != null && ssGameWorld.Instance.GetPlayerHero(0) != null;
+    }
+
+    static BattlePauseMenu Pause()
+    {
+        Tap("ViewInGame/HUDBattle/TopLeftAnchor/TopLeft/BtnPause");
+        return (BattlePauseMenu)Popups.getCurrentPopup();
+    }
+
+    [Fact]
+    public void ALevelOfTheBattleMenuIsRefusedWithoutEnergyThenFoughtReplayedAndGivenUp()
+    {
+        LogIn(1, 0);
+        Tap("UIRoot/MainMenu/BtnBattle");
+        EngineLoop.Frames(40);
+        Tap("UIRoot/DungeonSelectNew(Clone)/Level2");
+        Assert.Equal("Not enough stamina", EngineLoop.FindByPath("UIRoot/UIPromptBox(Clone)/labelContain").GetComponent<UILabel>().text);
+        Assert.Null(Asked("CGAskEnterBattle"));
+
+        Singleton<PlayerProfile>.Instance.m_Physical = 60;
+        Tap("UIRoot/DungeonSelectNew(Clone)/Level2");
+        Assert.True(Pump(() => Application.loadedLevelName == "03_Level_forest" && InBattleScene()));
+        Assert.Contains("m_nBattleType=0 m_nLevelID=2", Asked("CGAskEnterBattle"));
+        Assert.Equal(2, Singleton<BattleManager>.Instance.levelID);
+
+        ssGameWorld first = ssGameWorld.Instance;
+        Pause().OnReplay();
+        Assert.True(Pump(() => ssGameWorld.Instance != null && ssGameWorld.Instance != first && InBattleScene()));
+        Assert.False(Interface.GamePaused);
+
+        Pause().OnExit();
+        Assert.True(Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene"));
+        Assert.Contains("m_isWin=0 m_nBattleType=0 m_nLevelID=2", Asked("CGAskEndBattle"));
+    }
+}
