@@ -81,16 +81,19 @@ public class BattleManager : Singleton<BattleManager>
     }
 
     /// <summary>
-    /// Asks the server for a battle of a kind and level (CGAskEnterBattle); its answer comes back
-    /// through GCHandler.GameResponseEnterBattle.
+    /// Asks the server for a battle of a kind, level and difficulty (CGAskEnterBattle), fought by
+    /// the player's heroes; its answer comes back through GCHandler.GameResponseEnterBattle.
     /// </summary>
-    public void AskEnterBattle(BattleType type, int level)
+    public void AskEnterBattle(BattleType type, int level, byte difficulty = 0)
     {
         battleType = type;
         levelID = level;
+        levelProgress = difficulty;
+        HeroIds = new List<int>(Singleton<PlayerProfile>.Instance.m_Heroes.Keys);
         CGAskEnterBattle req = new CGAskEnterBattle();
         req.SetBattleType((byte)type);
         req.SetLevelID((short)level);
+        req.SetDifficulty(difficulty);
         NetManager.GetMe().SendCSPacket(req, new CSMsgDelegate(GCHandler.GameResponseEnterBattle));
         MenuLoading.Create("", LoadingType.LoadingType_Network);
     }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -31,8 +30,6 @@ public class DungeonSelectNew : PopupBase
     {
         if (!Singleton<PlayerProfile>.Instance.CanFightMission(levelId))
             return;
-        BattleManager bm = Singleton<BattleManager>.Instance;
-        bm.HeroIds = new List<int>(Singleton<PlayerProfile>.Instance.m_Heroes.Keys);
-        bm.AskEnterBattle(BattleType.BATTLE_NORMAL, levelId);
+        Singleton<BattleManager>.Instance.AskEnterBattle(BattleType.BATTLE_NORMAL, levelId);
     }
 }

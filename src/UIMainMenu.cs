@@ -212,9 +212,11 @@ public class UIMainMenu : MonoBehaviour
         Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_Arena);
     }
 
+    /// <summary>The hero trial: its first level at the first difficulty, when the player may fight it.</summary>
     public void OnHeroTrialClick()
     {
-        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_HeroTrial);
+        if (Singleton<PlayerProfile>.Instance.CanFightHeroTrial(1, 1))
+            Singleton<BattleManager>.Instance.AskEnterBattle(BattleType.BATTLE_HERO_TRIAL, 1, 1);
     }
 
     public void OnWorldBossClick()

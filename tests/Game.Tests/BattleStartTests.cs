@@ -95,4 +95,22 @@ public class BattleStartTests : System.IDisposable
         Assert.True(Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene"));
         Assert.Contains("m_isWin=0 m_nBattleType=0 m_nLevelID=2", Asked("CGAskEndBattle"));
     }
+
+    [Fact]
+    public void TheHeroTrialBuildingAsksTheFirstTrialAndItsPauseMenuReplaysItAtItsDifficulty()
+    {
+        LogIn(1, 0);
+        Tap("UIMainMenu/Buildings/Menu_maoxian");
+        Assert.True(Pump(() => Application.loadedLevelName == "02_Level_grotto" && InBattleScene()));
+        Assert.Contains("m_nBattleType=1 m_nLevelID=1 m_bPromoted=0 m_OpptGuid=0 m_TileIndex=0 m_Difficulty=1", Asked("CGAskEnterBattle"));
+
+        ssGameWorld first = ssGameWorld.Instance;
+        Pause().OnReplay();
+        Assert.True(Pump(() => ssGameWorld.Instance != null && ssGameWorld.Instance != first && InBattleScene()));
+        lock (server.Requests) Assert.Equal(2, server.Requests.FindAll(r => r.Contains("m_nBattleType=1 m_nLevelID=1 m_bPromoted=0 m_OpptGuid=0 m_TileIndex=0 m_Difficulty=1")).Count);
+
+        Pause().OnExit();
+        Assert.True(Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene"));
+        Assert.Contains("m_isWin=0 m_nBattleType=1 m_nLevelID=1", Asked("CGAskEndBattle"));
+    }
 }
