@@ -23,8 +23,8 @@ public class BattleStartTests : System.IDisposable
         lock (server.Requests) return server.Requests.FindLast(r => r.StartsWith(request + " "));
     }
 
-    /// Logged in to the menu, with a hero, the level and the energy given.
-    void LogIn(uint level, uint energy)
+    /// Logged in to the menu as the sample's player (team level 12, 60 energy, heroes 1-3).
+    void LogIn()
     {
         EngineLoop.Reset();
         FrameUtil.Clear();
@@ -35,11 +35,6 @@ public class BattleStartTests : System.IDisposable
         VariableSystem.CurServerID = 1;
         GameProcedure.s_pProcLogIn.ConnectToLoginServer();
         Assert.True(Pump(() => GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld && EngineLoop.FindByPath("UIRoot/MainMenu/BtnBattle") != null));
-        PlayerProfile player = Singleton<PlayerProfile>.Instance;
-        player.m_Level = level;
-        player.m_Physical = energy;
-        player.m_Heroes.Clear();
-        player.m_Heroes[1] = new HeroProfile(1, 1);
         BattleManager bm = Singleton<BattleManager>.Instance;
         bm.endAsked = bm.InBattle = false;
     }
@@ -73,7 +68,8 @@ public class BattleStartTests : System.IDisposable
     [Fact]
     public void ALevelOfTheBattleMenuIsRefusedWithoutEnergyThenFoughtReplayedAndGivenUp()
     {
-        LogIn(1, 0);
+        LogIn();
+        Singleton<PlayerProfile>.Instance.m_Physical = 0;
         Tap("UIRoot/MainMenu/BtnBattle");
         EngineLoop.Frames(40);
         Tap("UIRoot/DungeonSelectNew(Clone)/Level2");
@@ -99,7 +95,7 @@ public class BattleStartTests : System.IDisposable
     [Fact]
     public void TheHeroTrialBuildingAsksTheFirstTrialAndItsPauseMenuReplaysItAtItsDifficulty()
     {
-        LogIn(1, 0);
+        LogIn();
         Tap("UIMainMenu/Buildings/Menu_maoxian");
         Assert.True(Pump(() => Application.loadedLevelName == "02_Level_grotto" && InBattleScene()));
         Assert.Contains("m_nBattleType=1 m_nLevelID=1 m_bPromoted=0 m_OpptGuid=0 m_TileIndex=0 m_Difficulty=1", Asked("CGAskEnterBattle"));
