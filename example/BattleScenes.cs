@@ -87,8 +87,8 @@ public class LevelLayout : MonoBehaviour
     }
 }
 
-/// The arena scene: world, the HUD the arena screen uses, and the arena battle's own manager with
-/// the nine slots of each side and its two soldier kinds (melee, ranged).
+/// The arena scene: world, the HUD the arena screen uses, the point its camera looks at, and the arena
+/// battle's own manager with the nine slots of each side and its two soldier kinds (melee, ranged).
 public class ArenaLayout : MonoBehaviour
 {
     void Awake()
@@ -97,6 +97,7 @@ public class ArenaLayout : MonoBehaviour
         GameObject ui = new GameObject("UIArenaBattle");
         ui.transform.parent = GameObject.Find("ViewInGame").transform;
         ui.AddComponent<Arena_BattleUI>();
+        new GameObject("cameraDest").transform.position = new Vector3(0f, 0f, 5f);
 
         GameObject go = new GameObject("ssArenaMgr");
         go.SetActive(false);

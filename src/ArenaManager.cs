@@ -56,4 +56,59 @@ public class ArenaManager : Singleton<ArenaManager>
     {
         get { return battleEnded; }
     }
+
+    /// <summary>
+    /// The arena building: asks the arena data (CGArenaAction, ARENA_ENTER); its answer sets up the
+    /// challenge and asks the battle.
+    /// </summary>
+    public void AskArenaData()
+    {
+        CGArenaAction req = new CGArenaAction();
+        req.SetAskType((byte)ARENA_ASK_TYPE.ARENA_ENTER);
+        NetManager.GetMe().SendCSPacket(req, GameResponseArenaData);
+        MenuLoading.Create("", LoadingType.LoadingType_Network);
+    }
+
+    /// <summary>
+    /// The arena data: the player's own row gives the rank, the first other row the opponent, who
+    /// fights with the hero of its icon; the player's heroes line up against it.
+    /// </summary>
+    void GameResponseArenaData(CSMsgResult result, Packet msg)
+    {
+        MenuLoading.ReleaseObject();
+        GCReturnArenaData data = msg as GCReturnArenaData;
+        if (result != CSMsgResult.NoError || data == null)
+            return;
+        RANK_INFO opponent = null;
+        for (int i = 0; i < data.GetAskCount(); i++)
+        {
+            RANK_INFO row = data.GetData()[i];
+            if (row.guid == VariableSystem.User_GUID)
+                SetRankCurrent(row.rank);
+            else if (opponent == null)
+                opponent = row;
+        }
+        if (opponent == null)
+            return;
+        SetChallenge(opponent.guid, opponent.level);
+        selfHeroProfileList = new List<HeroProfile>(Singleton<PlayerProfile>.Instance.m_Heroes.Values);
+        arenaLineUp = LineUpOf(selfHeroProfileList);
+        HeroProfile opponentHero = new HeroProfile((int)opponent.IconID, 1);
+        opponentHero.m_GUID.SetHighSection(opponent.guid);
+        oppoHeroProfileList = new List<HeroProfile> { opponentHero };
+        OpponentLineUp = LineUpOf(oppoHeroProfileList);
+        Singleton<BattleManager>.Instance.AskEnterBattle(BattleType.BATTLE_ARENA, 0);
+    }
+
+    /// <summary>The heroes in the first slots, as many as the battle world has hero slots (four).</summary>
+    static ARENA_LINEUP LineUpOf(List<HeroProfile> heroes)
+    {
+        ARENA_LINEUP lineUp = new ARENA_LINEUP();
+        for (int i = 0; i < heroes.Count && i < 4; i++)
+        {
+            lineUp.memberType |= 1u << i;
+            lineUp.lineUpData[i] = heroes[i].m_GUID.GetLowSection();
+        }
+        return lineUp;
+    }
 }

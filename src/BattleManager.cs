@@ -94,6 +94,8 @@ public class BattleManager : Singleton<BattleManager>
         req.SetBattleType((byte)type);
         req.SetLevelID((short)level);
         req.SetDifficulty(difficulty);
+        if (type == BattleType.BATTLE_ARENA)
+            req.SetOppID(Singleton<ArenaManager>.Instance.GetChallenge_Id());
         NetManager.GetMe().SendCSPacket(req, new CSMsgDelegate(GCHandler.GameResponseEnterBattle));
         MenuLoading.Create("", LoadingType.LoadingType_Network);
     }
@@ -101,7 +103,7 @@ public class BattleManager : Singleton<BattleManager>
     /// <summary>
     /// The server's answer to an enter- or end-battle request (the same reply). Ending (the end was
     /// asked, or the battle stopped running): the drops are the result and the game goes back to
-    /// the menu. Entering: the level and its drops are set up (the gold is the level's), the level's
+    /// the menu (from the arena, through its result tip). Entering: the level and its drops are set up (the gold is the level's), the level's
     /// monsters read, and the battle scene loaded.
     /// </summary>
     public void OnBattleReply(GCRetEnterBattle reply)
@@ -112,6 +114,12 @@ public class BattleManager : Singleton<BattleManager>
             dropItems = reply.getDropItem();
             dropItemCount = reply.getDropItemCount();
             InBattle = false;
+            // The arena's result tip takes the player back (UIArenaHighRank.OnOk).
+            if (battleType == BattleType.BATTLE_ARENA)
+            {
+                Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_ArenaHighRank, new ArenaHighRankParam(0));
+                return;
+            }
             Interface.GameRunning = true;
             Application.LoadLevel("MenuScene");
             return;

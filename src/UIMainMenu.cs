@@ -209,7 +209,7 @@ public class UIMainMenu : MonoBehaviour
 
     public void OnArenaBuildingClick()
     {
-        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_Arena);
+        Singleton<ArenaManager>.Instance.AskArenaData();
     }
 
     /// <summary>The hero trial: its first level at the first difficulty, when the player may fight it.</summary>

@@ -109,4 +109,24 @@ public class BattleStartTests : System.IDisposable
         Assert.True(Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene"));
         Assert.Contains("m_isWin=0 m_nBattleType=1 m_nLevelID=1", Asked("CGAskEndBattle"));
     }
+
+    [Fact]
+    public void TheArenaBuildingFightsTheOpponentOfTheArenaDataAndItsResultTipGoesBack()
+    {
+        LogIn();
+        Tap("UIMainMenu/Buildings/Menu_jingjichang");
+        Assert.True(Pump(() => Application.loadedLevelName == "Arena" && InBattleScene()));
+        Assert.Contains("m_AskType=3", Asked("CGArenaAction"));
+        Assert.Contains("m_nBattleType=3 m_nLevelID=0 m_bPromoted=0 m_OpptGuid=10002", Asked("CGAskEnterBattle"));
+        Assert.Equal(3, Singleton<ArenaManager>.Instance.selfHeroProfileList.Count);
+        Assert.Equal(50, Singleton<ArenaManager>.Instance.GetRankCurrent());
+
+        Pause().OnExit();
+        Assert.True(Pump(() => Popups.getCurrentPopup() is UIArenaHighRank));
+        Assert.Contains("m_isWin=0 m_nBattleType=3", Asked("CGAskEndBattle"));
+        Assert.Contains("m_oppositeGuid=10002", Asked("CGAskEndBattle"));
+        Popups.getCurrentPopup().SendMessage("OnOk");
+        Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));
+        Assert.Contains("m_AskType=4", Asked("CGArenaAction"));
+    }
 }

@@ -439,53 +439,6 @@ public class BattleTests : System.IDisposable
         Assert.True(GameProcedure.s_pProcWorld.BattleWin);
     }
 
-    // Done-when: from the started game (login through the stand-in server with its reply file) the
-    // arena battle asked for is granted, its scene fights the line-ups the arena screen left, and the
-    // result reaches the server, whose answer takes the game back to the menu.
-    [Fact]
-    public void FromTheStartedGameAnArenaBattleRunsToItsResultAtTheServer()
-    {
-        EngineLoop.Reset();
-        FrameUtil.Clear();
-        host::Program.RegisterScenes();
-        new GameObject("GameWorld").AddComponent<ssGame>();
-        EngineLoop.Frames(2);
-        StandInServer server = StandIn.Serve(StandIn.Sample);
-        System.Func<System.Func<bool>, int, bool> pump = (done, n) =>
-        {
-            for (int i = 0; i < n && !done(); i++) { EngineLoop.Frame(); System.Threading.Thread.Sleep(2); }
-            return done();
-        };
-        System.Func<string> endAsk = () => { lock (server.Requests) return server.Requests.Find(r => r.StartsWith("CGAskEndBattle")); };
-        try
-        {
-            VariableSystem.CurServerID = 1;
-            GameProcedure.s_pProcLogIn.ConnectToLoginServer();
-            Assert.True(pump(() => Application.loadedLevelName == "MenuScene" && GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld, 2000));
-
-            ArenaManager arena = Singleton<ArenaManager>.Instance;
-            arena.selfHeroProfileList = new List<HeroProfile> { Profile(1, 3000, 300) };
-            arena.oppoHeroProfileList = new List<HeroProfile> { Profile(3, 200, 5) };
-            arena.arenaLineUp = new ARENA_LINEUP { memberType = 1, lineUpData = new uint[] { 1, 1, 0, 0, 0, 0, 0, 0, 0 } };
-            arena.OpponentLineUp = new ARENA_LINEUP { memberType = 1, lineUpData = new uint[] { 3, 0, 0, 0, 0, 0, 0, 0, 0 } };
-            arena.SetChallenge(77, 1);
-            BattleManager bm = Singleton<BattleManager>.Instance;
-            bm.endAsked = bm.InBattle = false;   // no battle on in the menu (an earlier test may leave one asked to end)
-            bm.AskEnterBattle(BattleType.BATTLE_ARENA, 1);
-            Assert.True(pump(() => Application.loadedLevelName == "Arena" && Object.FindObjectOfType(typeof(ssArenaMgr)) != null, 2000));
-            Assert.True(pump(() => endAsk() != null, 3000));
-            Assert.Contains("m_isWin=1 m_nBattleType=3", endAsk());
-            Assert.Contains("m_oppositeGuid=77", endAsk());
-            Assert.True(pump(() => Application.loadedLevelName == "MenuScene", 2000));
-        }
-        finally
-        {
-            NetManager.GetMe().Close();
-            server.Stop();
-            EngineLoop.Reset();
-        }
-    }
-
     [Fact]
     public void ComboThresholdsRaiseTheHeroesAttack()
     {

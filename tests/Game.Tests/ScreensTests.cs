@@ -171,11 +171,13 @@ public class ScreensTests
     }
 
     [Fact]
-    public void UnlockedBuildingOpensItsScreenAndNoTipAbove40()
+    public void UnlockedBuildingIsNotRefusedAndNoTipAbove40()
     {
         EnterMenu(41);
         Assert.False(EngineLoop.FindByPath("UIRoot/MainMenu/BattleTip").activeSelf);
         UICamera.Tap(EngineLoop.FindByPath("UIMainMenu/Buildings/Menu_jingjichang"));
-        Assert.Equal(PopupTypes.ePT_Arena, Popups.getCurrentPopup().getType());
+        // The arena asks its data: the loading overlay waits for the answer, and no prompt refuses it.
+        Assert.True(MenuLoading.HasInstance());
+        Assert.Null(EngineLoop.FindByPath("UIRoot/UIPromptBox(Clone)"));
     }
 }
