@@ -21,7 +21,7 @@ public class UIMainMenu : MonoBehaviour
     /// <summary>Second-menu pages: their tabs as "name:popup type:function that unlocks it".</summary>
     static readonly Dictionary<SecondPageIndex, string[]> PageTabs = new Dictionary<SecondPageIndex, string[]>
     {
-        { SecondPageIndex.ePI_Battle, new[] { "TabRenWu:ePT_DailyTask:FUNCTION_TASK", "TabMeiRiRenWu:ePT_DailyTask:FUNCTION_TASK",
+        { SecondPageIndex.ePI_Battle, new[] { "TabDungeon:ePT_DungeonSelectNew:FUNCTION_NONE", "TabRenWu:ePT_DailyTask:FUNCTION_TASK", "TabMeiRiRenWu:ePT_DailyTask:FUNCTION_TASK",
             "TabShop:ePT_Store:FUNCTION_SHOP", "TabRanking:ePT_Ranking:FUNCITON_RANKING" } },
         { SecondPageIndex.SPI_JunTuanGuanLi, new[] { "TabGuildInfo:ePT_GuildInfo:FUNCTION_GUILD", "TabGuildManage:ePT_GuildManage:FUNCTION_GUILD" } },
     };
@@ -209,12 +209,14 @@ public class UIMainMenu : MonoBehaviour
 
     public void OnArenaBuildingClick()
     {
-        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_Arena);
+        Singleton<ArenaManager>.Instance.AskArenaData();
     }
 
+    /// <summary>The hero trial: its first level at the first difficulty, when the player may fight it.</summary>
     public void OnHeroTrialClick()
     {
-        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_HeroTrial);
+        if (Singleton<PlayerProfile>.Instance.CanFightHeroTrial(1, 1))
+            Singleton<BattleManager>.Instance.AskEnterBattle(BattleType.BATTLE_HERO_TRIAL, 1, 1);
     }
 
     public void OnWorldBossClick()
