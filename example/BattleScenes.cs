@@ -1,7 +1,8 @@
 // The battle scenes' contents (what the level and arena scene files hold, no art): the camera rig and
 // its presets, the in-game HUD, the joystick, the game world with its managers, the heroes' spawn
-// point, and for a level the spawn zones with the level's monsters (the level table's iEnemy1..5) and
-// the boss point in the last zone.
+// point, and for a level the spawn zones with the level's monsters (the level table's iEnemy1..5), the
+// boss point in the last zone (a boss of hero build), a blocker past the first zone, and the breakables
+// by the way in.
 using UnityEngine;
 
 public static class BattleScenes
@@ -76,14 +77,90 @@ public class LevelLayout : MonoBehaviour
                     spot.transform.parent = list.transform;
                     spot.transform.position = zone.transform.position + new Vector3(3f * i - 1.5f, 0f, 4f);
                     if (boss)
-                        spot.AddComponent<BossSpawnPoint>();
+                        spot.AddComponent<BossSpawnPoint>().bossPrefab = HeroTemplate.PrepareBoss(Resources.Load<GameObject>("Objects/Boss/LevelBoss"));
                     else
                         spot.AddComponent<SpawnObject>();
                     list.objectsToSpawn[i] = spot;
                 }
                 tag.spawnerLists[w] = list;
             }
+            // A blocker past the first zone holds the heroes in it from its entry until it is cleared.
+            if (z == 1)
+            {
+                Blocker blocker = Blocker(zone.transform.position + new Vector3(0f, 0f, 7f));
+                tag.enterSequences = new[] { Sequence("BlockSequence", blocker, "OnBlock") };
+                tag.clearSequences = new[] { Sequence("UnblockSequence", blocker, "OnUnblock") };
+            }
         }
+
+        // By the way in: a chest and a barrel (they break when hit), grass (it sways when hit) and a
+        // healing spring.
+        Chest chest = Prop("Chest", new Vector3(2f, 0f, 3f)).AddComponent<Chest>();
+        chest.normalObj = Part(chest, "Normal");
+        chest.destroyedObj = Part(chest, "Destroyed");
+        ItemDestroyable barrel = Prop("Barrel", new Vector3(-2f, 0f, 3f)).AddComponent<ItemDestroyable>();
+        barrel.normalObj = Part(barrel, "Normal");
+        barrel.destroyedObj = Part(barrel, "Destroyed");
+        GameObject grass = Prop("Grass", new Vector3(2f, 0f, -2f));
+        grass.AddComponent<Animator>();
+        grass.AddComponent<Plant>();
+        foreach (Component prop in new Component[] { chest, barrel, grass.transform })
+            prop.gameObject.SetActive(true);
+        Spring spring = new GameObject("HealingSpring").AddComponent<Spring>();
+        spring.transform.position = new Vector3(-3f, 0f, -2f);
+        spring.radius = 2f;
+        spring.recoverRate = 1f;
+        spring.recoverPercent = 0.1f;
+        spring.isAffectPlayer = true;
+    }
+
+    /// A blocker across the way, facing back (the heroes before it are held), with its box and effects.
+    static Blocker Blocker(Vector3 pos)
+    {
+        GameObject go = new GameObject("Blocker");
+        go.SetActive(false);
+        go.transform.position = pos;
+        go.transform.forward = Vector3.back;
+        go.AddComponent<BoxCollider>().size = new Vector3(12f, 3f, 1f);
+        Blocker blocker = go.AddComponent<Blocker>();
+        blocker.effectPrefab = Resources.Load<GameObject>("Effects/BlockerEffect");
+        blocker.touchEffectPrefab = Resources.Load<GameObject>("Effects/BlockerTouchEffect");
+        go.SetActive(true);
+        return blocker;
+    }
+
+    /// A one-step sequence of the level: sends a message to the blocker.
+    static SequenceTrigger Sequence(string name, Blocker blocker, string message)
+    {
+        GameObject go = new GameObject(name);
+        TriggerTip tip = go.AddComponent<TriggerTip>();
+        TriggerFunction call = new TriggerFunction { targetObject = blocker.gameObject, functionName = message };
+        tip.triggerUnits = new[] { new TriggerUnit { targetObject = blocker.gameObject, triggerFunctions = new[] { call } } };
+        SequenceTrigger sequence = go.AddComponent<SequenceTrigger>();
+        sequence.triggerTips = new[] { tip };
+        sequence.nextSequenceTriggers = new SequenceTrigger[0];
+        return sequence;
+    }
+
+    /// A prop the heroes can hit (a collider on the "Neutral" layer), inactive until its parts are set.
+    static GameObject Prop(string name, Vector3 pos)
+    {
+        GameObject go = new GameObject(name);
+        go.SetActive(false);
+        go.layer = LayerMask.NameToLayer("Neutral");
+        go.transform.position = pos;
+        go.AddComponent<SphereCollider>();
+        return go;
+    }
+
+    /// A model of a breakable (intact or broken), with its animation.
+    static GameObject Part(Component prop, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = prop.transform;
+        go.transform.localPosition = Vector3.zero;
+        go.AddComponent<Animation>();
+        return go;
     }
 }
 

@@ -1,5 +1,5 @@
 // The host: does what the Unity player does for this game. It creates the root object, registers the scenes'
-// root classes, runs frames, then reads typed commands (tap, send, show, frames, quit) from stdin.
+// root classes, runs frames, then reads typed commands (tap, drag, send, show, frames, quit) from stdin.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -52,9 +52,14 @@ static class Program
                 if (go == null || w.Length < 3) Console.WriteLine("usage: send <path> <handler>");
                 else go.SendMessage(w[w.Length - 1], SendMessageOptions.DontRequireReceiver);
                 break;
+            case "drag":
+                float[] v = w.Skip(1).Select(a => float.TryParse(a, out float f) ? f : float.NaN).ToArray();
+                if (v.Length != 5 || v.Any(float.IsNaN)) Console.WriteLine("usage: drag <x> <y> <dx> <dy> <frames>");
+                else UICamera.Drag(new Vector2(v[0], v[1]), new Vector2(v[2], v[3]), (int)v[4]);
+                break;
             case "show": Show(); break;
             case "frames": EngineLoop.Frames(w.Length > 1 && int.TryParse(w[1], out int n) ? n : 1); break;
-            default: Console.WriteLine("commands: tap <path> | tap <x> <y> | send <path> <handler> | show | frames <n> | quit"); break;
+            default: Console.WriteLine("commands: tap <path> | tap <x> <y> | drag <x> <y> <dx> <dy> <frames> | send <path> <handler> | show | frames <n> | quit"); break;
         }
     }
 

@@ -2,8 +2,9 @@ using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
-/// The brain of a boss hero: it walks to the nearest player unit within detectRange, attacks once in
-/// reach, staggers briefly when hurt, and plays its death when killed.
+/// The brain of a boss hero: it walks to the nearest player unit within detectRange and, in reach, starts
+/// an action (a ready skill, else an attack); the next one starts once the hero reports the end of its
+/// attack, skill or combo blow. It staggers briefly when hurt and plays its death when killed.
 /// </summary>
 public class BossAIController : MonoBehaviour
 {
@@ -15,6 +16,7 @@ public class BossAIController : MonoBehaviour
     private PlayerAttackController attackController;
     private float pauseLeft;
     private bool isDead;
+    private bool acting;
     private List<GameObject> listTempCollide = new List<GameObject>();
 
     void Awake()
@@ -74,9 +76,21 @@ public class BossAIController : MonoBehaviour
             motor.movementDirection = Vector3.zero;
             if (dir.sqrMagnitude > 0f)
                 motor.facingDirection = dir.normalized;
-            if (attackController != null)
-                gameObject.SendMessage("OnStartAttack", SendMessageOptions.DontRequireReceiver);
+            if (attackController != null && !acting)
+                StartAction(target);
         }
+    }
+
+    void StartAction(GameObject target)
+    {
+        acting = true;
+        for (int i = 0; i < hero.SkillInfos.Length; i++)
+        {
+            SkillInfo info = hero.GetSkillInfo(i);
+            if (info != null && info.SkillCooldownTime <= 0f && !hero.IsSkillLockedForAI(i) && attackController.StartSkill(i.ToString(), target.transform.position, false))
+                return;
+        }
+        gameObject.SendMessage("OnStartAttack", SendMessageOptions.DontRequireReceiver);
     }
 
     public void notifyHurt(HurtInfo hurtInfo)
@@ -98,10 +112,12 @@ public class BossAIController : MonoBehaviour
 
     public void notifyAttackEnd()
     {
+        acting = false;
     }
 
     public void notifySkillEnd()
     {
+        acting = false;
     }
 
     public void notifyHurtMoveFinished()
@@ -116,5 +132,6 @@ public class BossAIController : MonoBehaviour
 
     public void notifyComboSubAttackEnd()
     {
+        acting = false;
     }
 }

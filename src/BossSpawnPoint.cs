@@ -48,6 +48,10 @@ public class BossSpawnPoint : MonoBehaviour
             return boss;
         }
         boss = SpawnObject.Bring(bossPrefab, monsterID, seq, transform);
+        // A boss of hero build takes its stats from the level's monster row.
+        Hero bossHero = boss != null ? boss.GetComponent<Hero>() : null;
+        if (bossHero != null && id > 0)
+            bossHero.SetBossProfile(Singleton<MonsterProfile>.Instance.getMonsterProfileData(id));
         if (boss == null)
         {
             boss = gameObject;

@@ -4,7 +4,8 @@ using System.Collections.Generic;
 /// <summary>
 /// Moves a unit in the late sync pass: walking at walkingSpeed × speedCoef along movementDirection plus
 /// the fast move, stopped short of colliders on the layers in its mask, turned toward facingDirection.
-/// It keeps the unit's broadphase box with it.
+/// It keeps the unit's broadphase box with it. The unit is grounded at the height it started on (or lower);
+/// above it (thrown in the air) it is not.
 /// </summary>
 public class FreeMovementMotor : MovementMotor
 {
@@ -17,10 +18,16 @@ public class FreeMovementMotor : MovementMotor
     private Collider bodyCollider;
     private List<string> maskLayers = new List<string>();
     private int layerMask;
+    private float groundHeight;
 
     public bool Grounded
     {
-        get { return true; }
+        get { return transform.position.y <= groundHeight + 0.01f; }
+    }
+
+    void Start()
+    {
+        groundHeight = transform.position.y;
     }
 
     public void SetPhysicsParam(BroadphaseProxy _proxy, Collider _collider)

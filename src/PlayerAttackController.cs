@@ -3,7 +3,8 @@ using System.Collections.Generic;
 
 /// <summary>
 /// A hero's attacks. "OnStartAttack" starts plain attacks on the nearest hostile unit in reach, one
-/// every attackInterval seconds while the combo lasts; each hit carries the hero's physical attack and
+/// every attackInterval seconds while the combo lasts (the hero hears "OnComboSubAttackEnd" after each blow,
+/// OnAttackEnd when the combo runs out and OnSkillEnd when a skill item ends); each hit carries the hero's physical attack and
 /// its hurt delegates (passives, combo reward). StartSkill spawns the slot's skill item, aimed by
 /// direction, position or target, and starts the slot's cooldown.
 /// </summary>
@@ -57,6 +58,8 @@ public class PlayerAttackController : MonoBehaviour
 
     void OnComboStop()
     {
+        if (comboLeft > 0f && hero != null)
+            hero.OnAttackEnd();
         comboLeft = 0f;
     }
 
@@ -72,6 +75,8 @@ public class PlayerAttackController : MonoBehaviour
             if (item == null || !item.Active)
             {
                 runningSkills.RemoveAt(i);
+                if (hero != null)
+                    hero.OnSkillEnd();
                 continue;
             }
             int prevFrame = (int)((item.ActiveAccumTime - dt) * Interface.FrameTicks);
@@ -82,6 +87,8 @@ public class PlayerAttackController : MonoBehaviour
         if (comboLeft <= 0f)
             return;
         comboLeft -= dt;
+        if (comboLeft <= 0f && hero != null)
+            hero.OnAttackEnd();
         if (attackCooldown > 0f || IsDead() || (hero != null && hero.IsControlled))
             return;
         Attack();
@@ -111,8 +118,13 @@ public class PlayerAttackController : MonoBehaviour
                 best = obj;
             }
         }
+        bool broke = HitBreakables(reach);
         if (best == null)
+        {
+            if (broke)
+                attackCooldown = attackInterval;
             return;
+        }
 
         attackCooldown = attackInterval;
         targetObj = best.transform;
@@ -135,6 +147,26 @@ public class PlayerAttackController : MonoBehaviour
         GameObject receiver = ai != null ? ai.gameObject : best;
         receiver.SendMessage("OnHurt", info, SendMessageOptions.DontRequireReceiver);
         notifyAttackEnd();
+        SendMessage("OnComboSubAttackEnd", SendMessageOptions.DontRequireReceiver);
+    }
+
+    /// <summary>
+    /// A player's blow also strikes the level's breakables in reach (chests, destroyables, plants: the
+    /// colliders on the "Neutral" layer without health), which hear "OnAttack".
+    /// </summary>
+    bool HitBreakables(float reach)
+    {
+        if (gameObject.layer == LayerMask.NameToLayer("Enemies"))
+            return false;
+        bool hit = false;
+        foreach (Collider c in Physics.OverlapSphere(transform.position, reach, 1 << LayerMask.NameToLayer("Neutral")))
+        {
+            if (c.GetComponent<Health>() != null)
+                continue;
+            c.SendMessage("OnAttack", SendMessageOptions.DontRequireReceiver);
+            hit = true;
+        }
+        return hit;
     }
 
     public void OnPrepareSkill(short index)

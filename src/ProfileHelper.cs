@@ -433,6 +433,16 @@ public partial class ProfileHelper : Singleton<ProfileHelper>
         return type != 0;
     }
 
+    /// <summary>The buff a skill's hits give: its parameter row's skill type names it (EBT_NONE when none).</summary>
+    public EBufferType GetSkillBufferType(int skillId)
+    {
+        SkillUpData row = Find(m_SkillUpDatas, skillId);
+        EBufferType type;
+        if (row == null || !System.Enum.TryParse(StringUtility.UTF8BytesToString(ref row.szSkillType), out type))
+            return EBufferType.EBT_NONE;
+        return type;
+    }
+
     /// <summary>The name of a set parameter slot (its type number as text), empty when the slot is unused.</summary>
     public string GetSUD_ParamName(int skillId, int i)
     {

@@ -4,7 +4,8 @@ using System.Collections.Generic;
 /// <summary>
 /// A skill item built from parts: when its effect frame comes it hits the hostile units within
 /// hurtRadius of the releaser (the releaser's attack × ATK_RATIO + ATK_VALUE of its setting, or the
-/// item's own PhysicsAttack/MagicAttack), and it runs its modules (Skill_Module) from then to the skill's end
+/// item's own PhysicsAttack/MagicAttack), gives them its buff (its own, or the one its skill's row names)
+/// and, with a floating speed, throws them into the air; and it runs its modules (Skill_Module) from then to the skill's end
 /// (begun at that frame, after the modules' Start has cleared them).
 /// </summary>
 public class Skill_Universal : SkillItem
@@ -12,6 +13,8 @@ public class Skill_Universal : SkillItem
     public float hurtRadius = 3f;
     public bool isMagic;
     public EBufferType bufferType = EBufferType.EBT_NONE;
+    /// <summary>Above 0, the hits throw the units they strike into the air at this speed ("OnFloat").</summary>
+    public float floatingSpeed;
 
     private Skill_Module[] modules = new Skill_Module[0];
     private bool hasHurt;
@@ -22,6 +25,9 @@ public class Skill_Universal : SkillItem
         base.Init();
         modules = GetComponents<Skill_Module>();
         hasHurt = false;
+        // A skill whose parameter row names a buff gives it with its hits.
+        if (skillData != null && bufferType == EBufferType.EBT_NONE)
+            bufferType = Singleton<ProfileHelper>.Instance.GetSkillBufferType(skillData.skillId);
     }
 
     public override bool OnAnimFrame(int prevFrame, int curFrame)
@@ -90,10 +96,12 @@ public class Skill_Universal : SkillItem
                 info.damageValueInfo.phyAtkValue = atk;
             info.hurtSkillData = skillData;
             info.bufferType = bufferType;
+            info.floating = floatingSpeed > 0f;
+            info.floatingSpeed = floatingSpeed;
             info.hurtDetail.SetDetailType(HurtDetailType.HDT_SkillAttack);
             AI ai = obj.GetComponentInChildren<AI>();
             GameObject receiver = ai != null ? ai.gameObject : obj;
-            receiver.SendMessage("OnHurt", info, SendMessageOptions.DontRequireReceiver);
+            receiver.SendMessage(info.floating ? "OnFloat" : "OnHurt", info, SendMessageOptions.DontRequireReceiver);
         }
     }
 }

@@ -13,12 +13,16 @@ public class SpawnerOnTag : MonoBehaviour
     public SpawnerList[] spawnerLists = new SpawnerList[0];
     /// <summary>The lesson a tutorial level's zone gives once one of its enemies is hurt (none: a plain zone).</summary>
     public GuidePhaseBranchTypes guidePhase;
+    /// <summary>The level's sequences (a blocker closing, opening) run when the zone is entered and when its last wave is all dead.</summary>
+    public SequenceTrigger[] enterSequences = new SequenceTrigger[0];
+    public SequenceTrigger[] clearSequences = new SequenceTrigger[0];
 
     /// <summary>What the zone brought out: a monster's spawn point (its SpawnObject gives the monster), or the boss.</summary>
     [HideInInspector]
     public List<GameObject> spawned = new List<GameObject>();
 
     private bool triggered;
+    private bool cleared;
     private object trigger;
 
     public bool Triggered
@@ -69,6 +73,8 @@ public class SpawnerOnTag : MonoBehaviour
             firstBattle.EnterMonsterZone(this);
         }
         SpawnWave();
+        foreach (SequenceTrigger sequence in enterSequences)
+            sequence.SetActive();
     }
 
     void SpawnWave()
@@ -100,7 +106,7 @@ public class SpawnerOnTag : MonoBehaviour
 
     void Update()
     {
-        if (!triggered || wave >= spawnerLists.Length)
+        if (!triggered || cleared)
             return;
         foreach (GameObject go in spawned)
         {
@@ -109,6 +115,13 @@ public class SpawnerOnTag : MonoBehaviour
             if (health != null && !health.dead)
                 return;
         }
-        SpawnWave();
+        if (wave < spawnerLists.Length)
+        {
+            SpawnWave();
+            return;
+        }
+        cleared = true;
+        foreach (SequenceTrigger sequence in clearSequences)
+            sequence.SetActive();
     }
 }

@@ -56,6 +56,21 @@ public class UICamera : MonoBehaviour
         EngineLoop.Frame();
         Input.SetMouseButton(0, false);
     }
+
+    /// <summary>
+    /// The host's hold-and-drag: a finger goes down at a screen point for one frame, moves by the
+    /// drag and is held there for the frames given, then lifts (as scripts reading Input's touches see).
+    /// </summary>
+    public static void Drag(Vector2 from, Vector2 by, int frames)
+    {
+        Input.SetTouches(new Touch { fingerId = 0, position = from, phase = TouchPhase.Began });
+        EngineLoop.Frame();
+        Input.SetTouches(new Touch { fingerId = 0, position = from + by, deltaPosition = by, phase = TouchPhase.Moved });
+        EngineLoop.Frames(frames);
+        Input.SetTouches(new Touch { fingerId = 0, position = from + by, phase = TouchPhase.Ended });
+        EngineLoop.Frame();
+        Input.SetTouches();
+    }
 }
 
 public class UIEventListener : MonoBehaviour
