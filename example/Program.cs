@@ -1,5 +1,5 @@
 // The host: does what the Unity player does for this game. It creates the root object, registers the scenes'
-// root classes, runs frames, then reads typed commands (tap, drag, send, show, frames, quit) from stdin.
+// root classes, runs frames, then reads typed commands (tap, hold, drag, send, show, frames, quit) from stdin.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -36,10 +36,10 @@ static class Program
         GuideScenes.Register();
     }
 
-    /// Paths may hold spaces ("UI Root/..."): tap takes the rest of the line, send all but the last word.
+    /// Paths may hold spaces ("UI Root/..."): tap takes the rest of the line, send and hold all but the last word.
     static void Run(string[] w)
     {
-        string path = string.Join(" ", w.Skip(1).Take(w[0] == "send" ? w.Length - 2 : w.Length - 1));
+        string path = string.Join(" ", w.Skip(1).Take(w[0] == "send" || w[0] == "hold" ? w.Length - 2 : w.Length - 1));
         GameObject go = path.Length > 0 ? EngineLoop.FindByPath(path) : null;
         switch (w[0])
         {
@@ -52,6 +52,10 @@ static class Program
                 if (go == null || w.Length < 3) Console.WriteLine("usage: send <path> <handler>");
                 else go.SendMessage(w[w.Length - 1], SendMessageOptions.DontRequireReceiver);
                 break;
+            case "hold":
+                if (go == null || w.Length < 3 || !int.TryParse(w[w.Length - 1], out int held)) Console.WriteLine("usage: hold <path> <frames>");
+                else UICamera.Hold(go, held);
+                break;
             case "drag":
                 float[] v = w.Skip(1).Select(a => float.TryParse(a, out float f) ? f : float.NaN).ToArray();
                 if (v.Length != 5 || v.Any(float.IsNaN)) Console.WriteLine("usage: drag <x> <y> <dx> <dy> <frames>");
@@ -59,7 +63,7 @@ static class Program
                 break;
             case "show": Show(); break;
             case "frames": EngineLoop.Frames(w.Length > 1 && int.TryParse(w[1], out int n) ? n : 1); break;
-            default: Console.WriteLine("commands: tap <path> | tap <x> <y> | drag <x> <y> <dx> <dy> <frames> | send <path> <handler> | show | frames <n> | quit"); break;
+            default: Console.WriteLine("commands: tap <path> | tap <x> <y> | hold <path> <frames> | drag <x> <y> <dx> <dy> <frames> | send <path> <handler> | show | frames <n> | quit"); break;
         }
     }
 

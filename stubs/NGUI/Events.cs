@@ -43,6 +43,15 @@ public class UICamera : MonoBehaviour
         Notify(go, "OnClick", null);
     }
 
+    /// <summary>The host's hold on an object: pressed, held for the frames given, released, clicked.</summary>
+    public static void Hold(GameObject go, int frames)
+    {
+        Notify(go, "OnPress", true);
+        EngineLoop.Frames(frames);
+        Notify(go, "OnPress", false);
+        Notify(go, "OnClick", null);
+    }
+
     /// <summary>
     /// The host's tap on a screen point where no object takes it: the mouse goes down there for one
     /// frame and up the next, as scripts reading Input see a tap.

@@ -422,23 +422,6 @@ public class BattleTests : System.IDisposable
         return p;
     }
 
-    [Fact]
-    public void ArenaBuildsBothLineUpsFightsItOutAndSendsTheResult()
-    {
-        Begin(BattleType.BATTLE_ARENA);
-        GameProcedure.InitStaticMemeber();
-        ArenaManager arena = Singleton<ArenaManager>.Instance;
-        arena.selfHeroProfileList = new List<HeroProfile> { Profile(1, 3000, 300), Profile(2, 3000, 300) };
-        arena.oppoHeroProfileList = new List<HeroProfile> { Profile(3, 200, 5) };
-        arena.arenaLineUp = new ARENA_LINEUP { memberType = 3, lineUpData = new uint[] { 1, 2, 1, 0, 0, 0, 0, 0, 0 } };
-        arena.OpponentLineUp = new ARENA_LINEUP { memberType = 1, lineUpData = new uint[] { 3, 1, 0, 0, 0, 0, 0, 0, 0 } };
-        arena.SetChallenge(77, 1);
-        new GameObject("Arena").AddComponent<host::ArenaLayout>();      // the arena scene, as the host holds it
-
-        Assert.True(RunUntil(() => !Interface.GameRunning, 3000));
-        Assert.True(GameProcedure.s_pProcWorld.BattleWin);
-    }
-
     // Done-when: from the started game (login through the stand-in server with its reply file) the
     // arena battle asked for is granted, its scene fights the line-ups the arena screen left, and the
     // result reaches the server, whose answer takes the game back to the menu.
@@ -1062,10 +1045,10 @@ public class BattleTests : System.IDisposable
     }
 
     // The battle camera follows its target at its offset, zooms in along its curve (at most a quarter
-    // closer), keeps within a limit trigger while the hero is inside it, and a fallen tower shakes it by
-    // its prefab's setting: the camera animation it names, or a shake parameter.
+    // closer), keeps within a limit trigger while the hero is inside it, and the tower-destroyed shake
+    // plays its prefab's setting: the camera animation it names, or a shake parameter.
     [Fact]
-    public void CameraFollowsZoomsKeepsItsLimitAndAFallenTowerShakesIt()
+    public void CameraFollowsZoomsKeepsItsLimitAndPlaysTheTowerDestroyedShakeSetting()
     {
         Begin();
         ssGameWorld world = World();

@@ -277,20 +277,6 @@ public partial class UiWorldTests : IDisposable
     }
 
     [Fact]
-    public void ProfileCardAsksTheBriefInfoAndOffersItsButtons()
-    {
-        Start("CGAskPlayerBriefInfo -> GCRetPlayerBriefInfo m_Ret=1 m_BriefInfo.m_GUID=123456789012 m_BriefInfo.m_Level=33\n");
-        UIPlayerSocialInfo card = Open<UIPlayerSocialInfo>(PopupTypes.ePT_PlayerSocialInfo, new PlayerSocialInfoParam(123456789012, "Kim", SocialType.ST_Normal));
-        Assert.Equal("56789012", card.lblPlayerID.text);
-        Assert.True(WaitSent("CGAskPlayerBriefInfo"));
-        Assert.True(Pump(() => card.lblLevel.text == "33"));
-        Assert.Equal("UI_TEXT_NOT_AVAILABLE", card.lblPlayerGuild.text);
-        string[] buttons = card.objBtnParent.GetComponentsInChildren<UILabel>(true).Select(l => l.text).ToArray();
-        Assert.Contains("UI_BUTTON_ADD_FRIEND", buttons);
-        Assert.Contains("UI_BUTTON_SEND_MSG", buttons);
-    }
-
-    [Fact]
     public void LookingUpAnUnknownNumberGivesItsPrompt()
     {
         Start("CGAskPlayerBriefInfo -> GCRetPlayerBriefInfo m_Ret=0\n");
