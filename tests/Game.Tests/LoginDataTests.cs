@@ -1,0 +1,102 @@
+extern alias host;
+using UnityEngine;
+using Xunit;
+
+/// The player's data at login (issue 16): the enter-scene reply fills PlayerProfile, and the screens read it.
+public class LoginDataTests
+{
+    /// The started game logs in through the stand-in server with the given replies; true once in the world procedure and the scene.
+    static bool LogIn(string replies, string scene, out StandInServer server)
+    {
+        EngineLoop.Reset();
+        host::Program.RegisterScenes();
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(2);
+        server = StandIn.Serve(replies);
+        VariableSystem.CurServerID = 1;
+        GameProcedure.s_pProcLogIn.ConnectToLoginServer();
+        for (int i = 0; i < 2000; i++)
+        {
+            EngineLoop.Frame();
+            if (GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld && Application.loadedLevelName == scene && !ssSceneLoader.IsLoading)
+                return true;
+            System.Threading.Thread.Sleep(2);
+        }
+        return false;
+    }
+
+    static void End(StandInServer server)
+    {
+        NetManager.GetMe().Close();
+        server.Stop();
+        EngineLoop.Reset();
+    }
+
+    /// The sample's returning player reaches the menu with the reply's level (the arena building unlocked),
+    /// energy, finished guide and heroes, each with its level and its row's base life.
+    [Fact]
+    public void ReturningPlayerReachesTheMenuWithTheRepliesData()
+    {
+        StandInServer server = null;
+        try
+        {
+            Assert.True(LogIn(StandIn.Sample, "MenuScene", out server));
+            PlayerProfile player = Singleton<PlayerProfile>.Instance;
+            Assert.Equal(12u, player.getLevel());
+            Assert.Equal(12u, player.getCacheLevel());                 // no level-up to tell at the first battle's end
+            Assert.Equal(60u, player.m_Physical);
+            Assert.True(player.isGuideFinished());
+            Assert.Equal(new[] { 1, 2, 3 }, new System.Collections.Generic.List<int>(player.m_Heroes.Keys).ToArray());
+            HeroProfile hero = player.getHeroProfile(2);
+            Assert.Equal(12, hero.level);
+            Assert.Equal(900f, hero.GetLife());
+            Assert.Equal(1, hero.skillDict[1]);
+            EngineLoop.Frame();
+            BuildingItemObjs arena = UIMainMenu.Instance.Buildings.Find(b => b.itemName == "Menu_jingjichang");
+            Assert.False(arena.locked || arena.buildingNameUI.objLock.activeSelf);
+        }
+        finally
+        {
+            End(server);
+        }
+    }
+
+    /// A summon's hero reward gives the hero: one the player lacks is owned afterwards (at its row's star),
+    /// one owned already stays as it was (it comes as souls).
+    [Fact]
+    public void SummonedHeroIsOwnedAfterTheReply()
+    {
+        StandInServer server = null;
+        try
+        {
+            Assert.True(LogIn(StandIn.Sample + "CGManipulatePlayer m_type=13 -> GCManipulatePlayerRet m_Type=13 m_Ret=0 m_RewardCount=2 " +
+                "m_Rewards[0].m_RewardType=5 m_Rewards[0].m_RewardId=91 m_Rewards[0].m_RewardNum=1 " +
+                "m_Rewards[1].m_RewardType=5 m_Rewards[1].m_RewardId=12 m_Rewards[1].m_RewardNum=1\n", "MenuScene", out server));
+            PlayerProfile player = Singleton<PlayerProfile>.Instance;
+            player.m_Gold = 100000;                                    // the login carries no gold
+            UIMainMenu.Instance.OnSummon();                            // the tavern
+            EngineLoop.Frame();
+            UISummon summon = (UISummon)Singleton<PopupManager>.Instance.getPopupWithType(PopupTypes.ePT_Summon);
+            SummonItem item = NGUITools.AddChild(summon.gameObject, Resources.Load<GameObject>("SummonItem")).GetComponent<SummonItem>();
+            item.buyOneItemID = 101;
+            item.buyTenItemID = 102;
+            item.ownerSummon = summon;
+            EngineLoop.Frame();
+            item.BuyTen();
+            for (int i = 0; i < 1000 && player.getHeroProfile(9) == null; i++)
+            {
+                EngineLoop.Frame();
+                System.Threading.Thread.Sleep(2);
+            }
+            HeroProfile hero = player.getHeroProfile(9);
+            Assert.Equal(1, hero.star);
+            Assert.Equal(1000f, hero.GetLife());
+            Assert.Equal(1, player.getHeroProfile(1).star);             // owned at 1 star before: the 2-star reward is souls
+            Assert.Equal(12, player.getHeroProfile(1).level);
+        }
+        finally
+        {
+            End(server);
+        }
+    }
+}
