@@ -423,7 +423,7 @@ public class BattleTests : System.IDisposable
     }
 
     [Fact]
-    public void ArenaBuildsBothLineUpsFightsItOutAndSendsTheResult()
+    public void ArenaBuildsBothLineUpsAndFightsItOut()
     {
         Begin(BattleType.BATTLE_ARENA);
         GameProcedure.InitStaticMemeber();
@@ -1015,10 +1015,10 @@ public class BattleTests : System.IDisposable
     }
 
     // The battle camera follows its target at its offset, zooms in along its curve (at most a quarter
-    // closer), keeps within a limit trigger while the hero is inside it, and a fallen tower shakes it by
-    // its prefab's setting: the camera animation it names, or a shake parameter.
+    // closer), keeps within a limit trigger while the hero is inside it, and the tower-destroyed shake
+    // plays its prefab's setting: the camera animation it names, or a shake parameter.
     [Fact]
-    public void CameraFollowsZoomsKeepsItsLimitAndAFallenTowerShakesIt()
+    public void CameraFollowsZoomsKeepsItsLimitAndPlaysTheTowerDestroyedShakeSetting()
     {
         Begin();
         ssGameWorld world = World();
