@@ -12,11 +12,11 @@ public class CGInvite : Packet
 
 	}
 
-	/// <summary>
-	/// Consumes no bytes and leaves the fields as they were.
-	/// </summary>
 	public override bool Read (SocketInputStream iStream)
 	{
+		iStream.ReadUInt8 (ref m_Type);
+		iStream.ReadInt64 (ref m_Guid);
+		iStream.ReadInt32 (ref m_Guild);
 		return true;
 	}
 

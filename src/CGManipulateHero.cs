@@ -26,8 +26,36 @@ public class CGManipulateHero :Packet
     }
     
 
+    /// <summary>Mirrors Write, branch for branch (the server's side reads it).</summary>
     public override bool Read(SocketInputStream iStream)
     {
+        iStream.ReadInt16(ref m_HeroID);
+        iStream.ReadInt32(ref m_type);
+        iStream.ReadInt32(ref m_index);
+		if(m_type == (int)HERO_MANIPULATE_TYPE.MANTYPE_MIX
+			|| m_type == (int)HERO_MANIPULATE_TYPE.MANTYPE_QUICKMIX)
+		{
+			iStream.ReadUInt8(ref m_bParam);
+			iStream.ReadInt32(ref m_nItemCount);
+		}
+		else if(m_type == (int)HERO_MANIPULATE_TYPE.MANTYPE_CREATENEIGHBOUR)
+		{
+			iStream.ReadUInt8(ref m_heroCount);
+			for (int i = 0; i < m_heroCount; i++)
+				iStream.ReadUInt8(ref m_heroIds[i]);
+		}
+		else if(m_type != (int)HERO_MANIPULATE_TYPE.MANTYPE_SKIN
+			&& m_type != (int)HERO_MANIPULATE_TYPE.MANTYPE_RECOVER)
+		{
+			if(m_type != (int)HERO_MANIPULATE_TYPE.MANTYPE_FINALEQUIP)
+				iStream.ReadInt32(ref m_itemID);
+			iStream.ReadInt32(ref m_nItemCount);
+			for(int i=0;i<m_nItemCount;i++)
+			{
+				m_Item[i] = new ITEM_BRIEF_INFO();
+				m_Item[i].Read(iStream);
+			}
+		}
         return true;
     }
 	

@@ -1,8 +1,12 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 /// <summary>
-/// The rest-room panel of the hero screen: one label per rest room with the resting hero's energy.
-/// EnergyManager refreshes it when a quick rest restores the heroes.
+/// The rest-room panel of the hero screen: one row per rest room with the resting hero's energy (or
+/// the level that unlocks the room). A tap on a room takes its hero out, or puts the hero the
+/// screen shows into an open room; the buttons heal the shown hero with health items, heal every
+/// resting hero by items, and quick-rest the resting heroes. Opening it starts the energy count of
+/// the player's heroes. EnergyManager refreshes it when a quick rest restores the heroes.
 /// </summary>
 public class HeroInfo_Health : MonoBehaviour
 {
@@ -13,6 +17,29 @@ public class HeroInfo_Health : MonoBehaviour
     void Awake()
     {
         Instance = this;
+        // No prefab holds the rows and buttons: they are made here.
+        labelRoomEnergy = new UILabel[Singleton<EnergyManager>.Instance.GetRestRoomCount()];
+        for (int i = 0; i < labelRoomEnergy.Length; i++)
+        {
+            int room = i;
+            GameObject row = UIMainMenu.Child(gameObject, "Room" + i);
+            labelRoomEnergy[i] = row.AddComponent<UILabel>();
+            UIEventListener.Get(row).onClick = delegate { OnRoomClick(room); };
+        }
+        UIEventListener.Get(UIMainMenu.Child(gameObject, "BtnUseItem")).onClick = delegate { OnUseItemClick(); };
+        UIEventListener.Get(UIMainMenu.Child(gameObject, "BtnRestAll")).onClick = delegate { OnRestAllClick(); };
+        UIEventListener.Get(UIMainMenu.Child(gameObject, "BtnQuickRest")).onClick = delegate { OnQuickRestClick(); };
+    }
+
+    void Start()
+    {
+        foreach (HeroProfile hero in Singleton<PlayerProfile>.Instance.m_Heroes.Values)
+            Singleton<EnergyManager>.Instance.UpdateHeroEnergy(hero);
+    }
+
+    void Update()
+    {
+        RefreshUI();
     }
 
     void OnDestroy()
@@ -27,7 +54,60 @@ public class HeroInfo_Health : MonoBehaviour
         for (int i = 0; i < labelRoomEnergy.Length; i++)
         {
             HeroProfile hero = Singleton<PlayerProfile>.Instance.getHeroProfile(energyManager.GetHeroIDInRoom(i));
-            labelRoomEnergy[i].text = hero == null ? string.Empty : hero.energy + "/" + energyManager.GetHeroEneryMax(hero);
+            if (energyManager.IsLockRestRoom(i))
+                labelRoomEnergy[i].text = string.Format(Localization.Get("UI_FUNCTION_LOCKED"), energyManager.GetLockCondition(i));
+            else
+                labelRoomEnergy[i].text = hero == null ? string.Empty : hero.energy + "/" + energyManager.GetHeroEneryMax(hero);
         }
+    }
+
+    /// <summary>The hero the hero screen shows, or null.</summary>
+    static HeroProfile ShownHero()
+    {
+        return HeroBaseInfo.Instance != null ? HeroBaseInfo.Instance.heroProfile : null;
+    }
+
+    void OnRoomClick(int room)
+    {
+        EnergyManager energyManager = Singleton<EnergyManager>.Instance;
+        HeroProfile resting = Singleton<PlayerProfile>.Instance.getHeroProfile(energyManager.GetHeroIDInRoom(room));
+        if (resting != null)
+            energyManager.PushOrPopHero(resting, false);
+        else if (!energyManager.IsLockRestRoom(room) && ShownHero() != null)
+            energyManager.PushOrPopHero(ShownHero(), true);
+    }
+
+    void OnUseItemClick()
+    {
+        HeroProfile hero = ShownHero();
+        if (hero == null)
+            return;
+        Dictionary<int, Dictionary<int, int>> needItems;
+        Dictionary<int, int> leftHealth;
+        Singleton<EnergyManager>.Instance.CalcHerosNeedItems(new List<HeroProfile> { hero }, out needItems, out leftHealth);
+        Dictionary<int, int> items;
+        if (needItems.TryGetValue((int)hero.m_GUID.GetLowSection(), out items) && items.Count > 0)
+            Singleton<EnergyManager>.Instance.HeroUseHealthItem(hero, items);
+    }
+
+    void OnRestAllClick()
+    {
+        Dictionary<int, Dictionary<int, int>> needItems;
+        Dictionary<int, int> leftHealth;
+        Singleton<EnergyManager>.Instance.CalcAllHeroInRoomNeedItems(out needItems, out leftHealth);
+        if (needItems.Count > 0)
+            Singleton<EnergyManager>.Instance.RestHerosHealthByItemsOrDiamond(needItems, leftHealth);
+    }
+
+    void OnQuickRestClick()
+    {
+        List<HeroProfile> resting = new List<HeroProfile>();
+        foreach (int heroId in Singleton<EnergyManager>.Instance.heroIdsInRestRoom)
+        {
+            HeroProfile hero = Singleton<PlayerProfile>.Instance.getHeroProfile(heroId);
+            if (hero != null)
+                resting.Add(hero);
+        }
+        Singleton<EnergyManager>.Instance.QuickRestHeros(resting);
     }
 }

@@ -26,6 +26,7 @@ public class PopupManager : Singleton<PopupManager>
         { PopupTypes.ePT_Friend, "UIFriend" },
         { PopupTypes.ePT_GuildActivity, "GuildActivityPopup" },
         { PopupTypes.ePT_GuildBattleInfo, "GuildBattleInfo" },
+        { PopupTypes.ePT_GuildBossInfo, "GuildBossInfoPopup" },
         { PopupTypes.ePT_GuildBriefInfo, "GuildBriefInfoPopup" },
         { PopupTypes.ePT_GuildInfo, "GuildInfoPopup" },
         { PopupTypes.ePT_GuildLogo, "GuildLogoPopup" },
@@ -39,6 +40,7 @@ public class PopupManager : Singleton<PopupManager>
         { PopupTypes.ePT_PlayerSocialInfo, "UIPlayerSocialInfo" },
         { PopupTypes.ePT_SendBarrage, "SendBarrage" },
         { PopupTypes.ePT_ServerList, "UIServerList" },
+        { PopupTypes.ePT_Store, "UIStore" },
         { PopupTypes.ePT_StoreInMoba, "UIStoreInMoba" },
         { PopupTypes.ePT_Summon, "UISummon" },
         { PopupTypes.ePT_SummonHero, "UISummonHero" },
@@ -55,6 +57,17 @@ public class PopupManager : Singleton<PopupManager>
         { PopupTypes.ePT_WorldRules, "WorldRulePopup" },
         { PopupTypes.ePT_WorldSearch, "WorldSearchPopup" },
     };
+
+    /// <summary>The popup of a type that has no class: blank, of the type it was opened as.</summary>
+    class BlankPopup : PopupBase
+    {
+        public static PopupTypes nextType;
+
+        public BlankPopup()
+            : base(nextType)
+        {
+        }
+    }
 
     /// <summary>Open popups, the current one last.</summary>
     List<PopupBase> popupList = new List<PopupBase>();
@@ -102,9 +115,9 @@ public class PopupManager : Singleton<PopupManager>
         PopupBase popup = popups.Length > 0 ? popups[0] : null;
         if (popup == null)
         {
-            Logger.LogError("The popup prefab has no popup: " + prefabName);
-            GameObject.Destroy(go);
-            return;
+            // A type with no class of its own: its screen is a blank placeholder.
+            BlankPopup.nextType = type;
+            popup = go.AddComponent<BlankPopup>();
         }
 
         PopupBase lower = getCurrentPopup();

@@ -9,8 +9,18 @@ public class UIBossInfo : PopupBase
     public UILabel hpLabel;
     public UILabel timeLabel;
 
-    public UIBossInfo() : base(PopupTypes.ePT_BossInfo)
+    public UIBossInfo() : this(PopupTypes.ePT_BossInfo)
     {
+    }
+
+    protected UIBossInfo(PopupTypes type) : base(type)
+    {
+    }
+
+    /// <summary>The boss answer this popup shows.</summary>
+    protected virtual GCWorldBossInfo Info
+    {
+        get { return bossInfo; }
     }
 
     public override void init(PopupParam param)
@@ -21,11 +31,12 @@ public class UIBossInfo : PopupBase
 
     public void Refresh()
     {
-        if (bossInfo == null)
+        GCWorldBossInfo info = Info;
+        if (info == null)
             return;
         if (hpLabel != null)
-            hpLabel.text = bossInfo.GetCurHp() + "/" + bossInfo.GetMaxHp();
+            hpLabel.text = info.GetCurHp() + "/" + info.GetMaxHp();
         if (timeLabel != null)
-            timeLabel.text = StringUtility.ConvertSecToTime((int)bossInfo.GetRemainTime());
+            timeLabel.text = StringUtility.ConvertSecToTime((int)info.GetRemainTime());
     }
 }

@@ -11,6 +11,7 @@ public class UIHeroInfo : PopupBase
     public HeroBaseInfo heroBaseInfo;
     public GameObject gradeUpEffect;
     public GameObject jewelPage;
+    public HeroInfo_Health healthPart;
 
     public UIHeroInfo() : base(PopupTypes.ePT_HeroInfo)
     {

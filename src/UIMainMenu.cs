@@ -91,7 +91,7 @@ public class UIMainMenu : MonoBehaviour
             NGUITools.Destroy(menuUI);
     }
 
-    static GameObject Child(GameObject parent, string name)
+    public static GameObject Child(GameObject parent, string name)
     {
         GameObject go = new GameObject(name);
         if (parent != null)

@@ -41,8 +41,7 @@ public partial class UiWorldTests
         Assert.True(row.btnWorship.gameObject.activeSelf);
         row.OnWorshipClicked();
         Assert.Equal(21, Singleton<GuildManager>.Instance.worshipPlayerGUID);
-        // The worship screen (which would send the worship) is not in src: a blank placeholder, nothing opens.
-        Assert.Null(Singleton<PopupManager>.Instance.getCurrentPopup());
+        Singleton<PopupManager>.Instance.CloseCurrentPopup();    // the worship popup (StoreEventsTests)
 
         row.OnHeadClicked();
         UIPlayerSocialInfo card = Assert.IsType<UIPlayerSocialInfo>(Singleton<PopupManager>.Instance.getCurrentPopup());
@@ -72,7 +71,7 @@ public partial class UiWorldTests
         Assert.True(Pump(() => boss.bossInfo != null));
         Assert.Equal(3u, boss.bossInfo.GetBossID());
         Assert.Equal(500u, boss.bossInfo.GetCurHp());
-        // The second menu plays its outro, which clears the popups; the boss screen is not in src (a placeholder).
+        // The second menu plays its outro, which clears the popups; then the boss popup opens (StoreEventsTests).
         Assert.Null(Singleton<PopupManager>.Instance.getPopupWithType(PopupTypes.ePT_GuildActivity));
     }
 

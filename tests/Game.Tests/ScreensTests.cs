@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Popups of the tests: each is found as the prefab of its popup type ("Bag", "Ranking", "Arena").
+// Popups of the tests: each is found as the prefab of its popup type ("Bag", "Arena").
 public class Bag : PopupBase
 {
     public PopupParam initParam;
@@ -10,10 +10,10 @@ public class Bag : PopupBase
     public override void init(PopupParam param) { initParam = param; initCount++; }
 }
 
-public class Ranking : PopupBase
+/// Beside the ranking popup: the refresh its opener sends.
+public class RefreshSpy : MonoBehaviour
 {
     public string refreshedBy;
-    public Ranking() : base(PopupTypes.ePT_Ranking) { }
     void RefreshPopup(string tabName) { refreshedBy = tabName; }
 }
 
@@ -67,8 +67,10 @@ public class ScreensTests
         Popups.ClosePopupTo(PopupTypes.ePT_Bag);
         Assert.Same(bag, Popups.getCurrentPopup());
 
-        // A popup type without a popup class opens nothing.
-        Popups.showPopup(PopupTypes.ePT_Store);
+        // A popup type without a popup class opens a blank placeholder of its type.
+        Popups.showPopup(PopupTypes.ePT_Recharge);
+        Assert.Equal(PopupTypes.ePT_Recharge, Popups.getCurrentPopup().getType());
+        Popups.CloseCurrentPopup();
         Assert.Same(bag, Popups.getCurrentPopup());
 
         // Confirm runs the popup's "onConfirm" delegate; cancel without an "onCancel" one closes it.
@@ -124,10 +126,11 @@ public class ScreensTests
         GameObject tab = EngineLoop.FindByPath("UIRoot/MainMenu/SecondMenu/ScrollView/Page_ePI_Battle/TabRanking");
         Assert.True(tab.activeInHierarchy);
 
+        Resources.Load<GameObject>("GUI/Popups/Ranking").AddComponent<RefreshSpy>();
         UICamera.Tap(tab);
         Ranking ranking = Popups.getCurrentPopup() as Ranking;
         Assert.NotNull(ranking);
-        Assert.Equal("TabRanking", ranking.refreshedBy);
+        Assert.Equal("TabRanking", ranking.GetComponent<RefreshSpy>().refreshedBy);
         Assert.True(tab.transform.Find("SpriteActive").gameObject.activeSelf);
 
         // Another tab of the page closes the ranking popup.
@@ -140,11 +143,12 @@ public class ScreensTests
     public void IconStripLabelOpensItsPopup()
     {
         EnterMenu(30);
+        Resources.Load<GameObject>("GUI/Popups/Ranking").AddComponent<RefreshSpy>();
         UICamera.Tap(EngineLoop.FindByPath("UIRoot/MainMenu/IconStrip/IconRank"));
         EngineLoop.Frame();
         // Opening the icon's labels selects the first, which opens its popup.
         Ranking ranking = Popups.getCurrentPopup() as Ranking;
-        Assert.Equal("Lpaihang", ranking.refreshedBy);
+        Assert.Equal("Lpaihang", ranking.GetComponent<RefreshSpy>().refreshedBy);
         Assert.Same(ranking, MainMenu.Instance().lastShownPopup);
 
         // Tapping the icon again folds its labels away.

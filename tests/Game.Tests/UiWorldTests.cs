@@ -460,7 +460,7 @@ public partial class UiWorldTests : IDisposable
         Assert.True(MenuLoading.HasInstance());
         Assert.True(WaitSent("CGClanCraft"));
         Assert.Contains("m_OpType=1", Sent().Last());
-        // The reply opens the clan-craft popup (its screen is not in src: a blank placeholder).
+        // The reply opens the clan-craft popup (StoreEventsTests).
         Assert.True(Pump(() => !MenuLoading.HasInstance()));
     }
 

@@ -1,0 +1,225 @@
+extern alias host;
+
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+// Store, events, rest room, ranking, clan craft and the guild's popups (issue 19): each job from its opener,
+// logged in through the stand-in server on the sample reply file, its requests reaching the server.
+public class StoreEventsTests : IDisposable
+{
+    StandInServer server;
+
+    static PopupManager Popups { get { return Singleton<PopupManager>.Instance; } }
+
+    public StoreEventsTests()
+    {
+        EngineLoop.Reset();
+        foreach (Type t in new[] { typeof(PopupManager), typeof(PlayerProfile), typeof(EnergyManager), typeof(GuildManager) })
+            typeof(Singleton<>).MakeGenericType(t).GetField("s_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        typeof(CDataPool).GetField("s_pMe", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        new GameObject("UI Root") { tag = "UIRoot" }.AddComponent<UIRoot>();
+        EngineLoop.Frames(2);
+        host::Program.RegisterScenes();
+        server = StandIn.Serve(StandIn.Sample);
+        VariableSystem.CurServerID = 1;
+        GameProcedure.s_pProcLogIn.ConnectToLoginServer();
+        Assert.True(Pump(() => Application.loadedLevelName == "MenuScene" && EngineLoop.FindByPath("UIRoot/MainMenu") != null));
+    }
+
+    public void Dispose()
+    {
+        Popups.ClearAllPopups();
+        NetManager.GetMe().Close();
+        server.Stop();
+        typeof(ssSceneLoader).GetField("bLoading", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+        EngineLoop.Reset();
+    }
+
+    static bool Pump(Func<bool> done)
+    {
+        for (int i = 0; i < 300; i++)
+        {
+            EngineLoop.Frame();
+            if (done()) return true;
+            Thread.Sleep(10);
+        }
+        return false;
+    }
+
+    /// The server got a request that starts with the first part and holds the others.
+    bool WaitSent(params string[] parts)
+    {
+        return Pump(() => { lock (server.Requests) return server.Requests.Any(r => r.StartsWith(parts[0]) && parts.All(r.Contains)); });
+    }
+
+    static GameObject Find(string path)
+    {
+        return EngineLoop.FindByPath(path);
+    }
+
+    static string Label(string path)
+    {
+        GameObject go = Find(path);
+        return go == null ? null : go.GetComponent<UILabel>().text;
+    }
+
+    static PopupTypes Current()
+    {
+        return Popups.getCurrentPopup().getType();
+    }
+
+    [Fact]
+    public void StoreListsTheShopItsRowBuysAndDiamondsStayUnpaid()
+    {
+        UICamera.Tap(Find("UIRoot/MainMenu/IconStrip/IconShop"));
+        UIStore store = Assert.IsType<UIStore>(Popups.getCurrentPopup());
+        Assert.True(WaitSent("CGPlayerShopAction m_ShopAction=0 m_ShopType=1"));
+        Assert.True(Pump(() => Find("UIRoot/UIStore(Clone)/grid/Item1") != null));
+        Assert.Equal("ItemName_2001 x1  250  (3)", Label("UIRoot/UIStore(Clone)/grid/Item0"));
+
+        UICamera.Tap(Find("UIRoot/UIStore(Clone)/grid/Item0"));
+        UIItemBuy buy = Assert.IsType<UIItemBuy>(Popups.getCurrentPopup());
+        Assert.Equal("200", buy.lblPrice.text);
+        buy.OnBuyConfirm();
+        Assert.True(WaitSent("CGPlayerShopAction m_ShopAction=2 m_ShopType=1 m_ItemPos=0"));
+        Assert.True(Pump(() => Popups.getCurrentPopup() == store));
+        // Back on the store, the row shows what the purchase's answer left.
+        Assert.Equal("ItemName_2001 x1  100  (0)", Label("UIRoot/UIStore(Clone)/grid/Item0"));
+
+        // Diamonds: the charge goes to the purchase screen (a blank placeholder); nothing is paid.
+        store.OnChargeClick();
+        Assert.Equal(PopupTypes.ePT_Recharge, Current());
+        Assert.Equal(0u, Singleton<PlayerProfile>.Instance.getDiamond());
+    }
+
+    [Fact]
+    public void RankingShowsTheTopArenaRowsAndARowAsksThePlayersDetail()
+    {
+        UICamera.Tap(Find("UIRoot/MainMenu/IconStrip/IconRank"));
+        Assert.IsType<Ranking>(Popups.getCurrentPopup());
+        Assert.True(WaitSent("CGAskTopRank m_AskType=11"));
+        Assert.True(Pump(() => Find("UIRoot/Ranking(Clone)/grid/Rank1") != null));
+        TopArenaRankItem first = Find("UIRoot/Ranking(Clone)/grid/Rank0").GetComponent<TopArenaRankItem>();
+        Assert.Equal("Rank_first", first.sprTopThree.spriteName);
+        Assert.Equal("900", first.lblPower.text);
+        // The second row is the player's own.
+        Assert.True(Find("UIRoot/Ranking(Clone)/grid/Rank1").GetComponent<TopArenaRankItem>().sprSelfHigh.gameObject.activeSelf);
+
+        first.OnClickAvatar();
+        Assert.True(WaitSent("CGAskDetailInfo m_AskType=11 m_Guid=10002"));
+        Assert.True(Pump(() => Current() == PopupTypes.ePT_TopArenaPlayerDetail));
+    }
+
+    [Fact]
+    public void EventsBuildingOpensTheCarnivalWithItsTabsAndTheFirstPurchaseBonus()
+    {
+        // What the login would give: one registered day, a finished carnival task.
+        TaskProfile tasks = Singleton<PlayerProfile>.Instance.getTaskProfile();
+        tasks.SetRegiestDays(1);
+        tasks.AddFiestaTask(new FIESTA_TASK_DATA { m_TaskID = 111, m_FininshCount = 1 });
+
+        UICamera.Tap(Find("UIMainMenu/Buildings/Menu_Huodong"));
+        Assert.IsType<Activity>(Popups.getCurrentPopup());
+        UICamera.Tap(Find("UIRoot/Activity(Clone)/BtnCarnival"));
+        Carnival carnival = Assert.IsType<Carnival>(Popups.getCurrentPopup());
+        EngineLoop.Frame();
+        Assert.Equal(2, carnival.typeTabs.Length);
+        Assert.Equal("CARNIVAL_SUB_2", Label("UIRoot/Carnival(Clone)/Sub2/Label"));
+        Assert.True(Find("UIRoot/Carnival(Clone)/Day2/lock").activeSelf);
+        CarnivalItem task = carnival.taskGrid.GetComponentsInChildren<CarnivalItem>().Single();
+        task.OnCollect();
+        Assert.True(WaitSent("CGMissionSubmit"));
+        Assert.True(Pump(() => !MenuLoading.HasInstance()));
+
+        carnival.OnClose();
+        UICamera.Tap(Find("UIRoot/Activity(Clone)/BtnFirstPurchase"));
+        UIFirstPurchaseReward bonus = Assert.IsType<UIFirstPurchaseReward>(Popups.getCurrentPopup());
+        Assert.Equal(Localization.Get("UI_BUTTON_CHARGE"), bonus.label.text);
+        bonus.OnPurchaseClicked();
+        Assert.Equal(PopupTypes.ePT_Recharge, Current());
+    }
+
+    [Fact]
+    public void HeroScreensRestRoomTakesTheHeroInTicksItsEnergyAndRestsIt()
+    {
+        HeroProfile hero = new HeroProfile(11, 1) { energy = 1, energyRecoverSpeed = 1 };
+        Singleton<PlayerProfile>.Instance.m_Heroes[11] = hero;
+        MenuInterface.Instance.OnHeroClick();
+        UIHeroInfo screen = Assert.IsType<UIHeroInfo>(Popups.getCurrentPopup());
+        screen.heroBaseInfo.heroProfile = hero;
+        EngineLoop.Frame();
+        Transform rooms = screen.healthPart.transform;
+        Assert.Equal("Unlocks at team level 30", rooms.Find("Room3").GetComponent<UILabel>().text);
+
+        UICamera.Tap(rooms.Find("Room0").gameObject);
+        Assert.True(WaitSent("CGManipulateHero", "m_HeroID=11 m_type=17"));
+        Assert.True(Pump(() => Singleton<EnergyManager>.Instance.IsHeroInRestRoom(hero)));
+        int max = Singleton<EnergyManager>.Instance.GetHeroEneryMax(hero);
+        Assert.Equal("1/" + max, rooms.Find("Room0").GetComponent<UILabel>().text);
+        // Opening the panel started the heroes' energy count.
+        EngineLoop.Frames((int)(3 / Time.deltaTime));
+        Assert.True(hero.energy > 1);
+
+        UICamera.Tap(rooms.Find("BtnQuickRest").gameObject);
+        Assert.True(WaitSent("CGManipulateHero", "m_type=19"));
+        UICamera.Tap(rooms.Find("Room0").gameObject);
+        Assert.True(Pump(() => !Singleton<EnergyManager>.Instance.IsHeroInRestRoom(hero)));
+    }
+
+    [Fact]
+    public void WorldMapsClanCraftShowsTheGuildsOfTheReply()
+    {
+        Application.LoadLevel("WorldGen");
+        EngineLoop.Frames(2);
+        EngineLoop.FindByPath("WorldMenu").GetComponent<WorldMenu>().OnClanCraft();
+        Assert.True(WaitSent("CGClanCraft"));
+        Assert.True(Pump(() => Popups.getCurrentPopup() is ClanCraft));
+        Assert.Equal("1. ", Label("UIRoot/ClanCraft(Clone)/grid/Guild0"));
+    }
+
+    [Fact]
+    public void GuildPopupsHandTheCheerTheWorshipTheInviteAndTheBossOn()
+    {
+        // The cheer, from a row of the guild battles (the guild page opens them).
+        Popups.showPopup(PopupTypes.ePT_GuildBattleInfo);
+        GuildBattleInfo battles = Assert.IsType<GuildBattleInfo>(Popups.getCurrentPopup());
+        Assert.True(Pump(() => battles.grid.GetComponentsInChildren<UIGuildBattleInfoItem>().Length == 1));
+        UIGuildBattleInfoItem row = battles.grid.GetComponentInChildren<UIGuildBattleInfoItem>();
+        row.OnCheerClick();
+        CheerPopup cheer = Assert.IsType<CheerPopup>(Popups.getCurrentPopup());
+        Assert.Equal(string.Format(Localization.Get("UI_CHEER_TIMES"), 0, GameDefine.MAX_WORLD_CHEER_NUM), cheer.lblContent.text);
+        cheer.OnConfirm();
+        Assert.True(WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_CHEER m_PlayerGUID=77"));
+        Assert.True(Pump(() => row.labelCheer.text == "5"));
+        Assert.Same(battles, Popups.getCurrentPopup());
+        battles.OnCancel();
+
+        // The worship, from a member row.
+        GuildMemberItem member = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("GuildMemberItem"))).GetComponent<GuildMemberItem>();
+        member.ShowAs(new GUILD_MEMBER_INFO { m_Guid = 21 });
+        member.OnWorshipClicked();
+        GuildWorship worship = Assert.IsType<GuildWorship>(Popups.getCurrentPopup());
+        worship.OnConfirm();
+        Assert.True(WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_WORSHIP m_PlayerGUID=21"));
+        Assert.True(Pump(() => !Popups.hasAnyPopup()));
+
+        // An invite the server pushes while the player is on the menu; refusing answers it.
+        GCInvite invite = new GCInvite { m_Type = ACTION_INVITE.INVITE_REQUEST, m_Guid = 10002, m_Guild = 7 };
+        invite.Execute();
+        FriendInviteGuild popup = Assert.IsType<FriendInviteGuild>(Popups.getCurrentPopup());
+        popup.OnCancel();
+        Assert.True(WaitSent("CGInvite", "m_Type=" + (int)ACTION_INVITE.REFUSE_INVITE_REPLY + " m_Guid=10002 m_Guild=7"));
+        Assert.False(Popups.hasAnyPopup());
+
+        // The guild boss, from the guild activity.
+        Popups.showPopup(PopupTypes.ePT_GuildActivity);
+        ((GuildActivityPopup)Popups.getCurrentPopup()).OnClick();
+        Assert.True(Pump(() => Popups.getCurrentPopup() is GuildBossInfoPopup));
+        Assert.Equal("800/1000", ((GuildBossInfoPopup)Popups.getCurrentPopup()).hpLabel.text);
+    }
+}
