@@ -118,8 +118,9 @@ public class ScreensTests
         EnterMenu(30);
         // The battle button's tip comes up after 10 idle seconds for players up to level 40.
         EngineLoop.Frames(305);
-        Assert.Equal("Clear stages to earn gold and hero souls!",
-            EngineLoop.FindByPath("UIRoot/MainMenu/BattleTip/Tip").GetComponent<UILabel>().text);
+        // The tips take turns, and an earlier menu may have shown one already.
+        Assert.Contains(EngineLoop.FindByPath("UIRoot/MainMenu/BattleTip/Tip").GetComponent<UILabel>().text,
+            new[] { Localization.Get("TIP_BATTLE_1"), Localization.Get("TIP_BATTLE_2") });
         GameObject btnBattle = EngineLoop.FindByPath("UIRoot/MainMenu/BtnBattle");
         UICamera.Tap(btnBattle);
         EngineLoop.Frames(40);

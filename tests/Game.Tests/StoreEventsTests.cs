@@ -80,7 +80,7 @@ public class StoreEventsTests : IDisposable
         UIStore store = Assert.IsType<UIStore>(Popups.getCurrentPopup());
         Assert.True(WaitSent("CGPlayerShopAction m_ShopAction=0 m_ShopType=1"));
         Assert.True(Pump(() => Find("UIRoot/UIStore(Clone)/grid/Item1") != null));
-        Assert.Equal("ItemName_2001 x1  250  (3)", Label("UIRoot/UIStore(Clone)/grid/Item0"));
+        Assert.Equal(Localization.Get("ItemName_2001") + " x1  250  (3)", Label("UIRoot/UIStore(Clone)/grid/Item0"));
 
         UICamera.Tap(Find("UIRoot/UIStore(Clone)/grid/Item0"));
         UIItemBuy buy = Assert.IsType<UIItemBuy>(Popups.getCurrentPopup());
@@ -89,7 +89,7 @@ public class StoreEventsTests : IDisposable
         Assert.True(WaitSent("CGPlayerShopAction m_ShopAction=2 m_ShopType=1 m_ItemPos=0"));
         Assert.True(Pump(() => Popups.getCurrentPopup() == store));
         // Back on the store, the row shows what the purchase's answer left.
-        Assert.Equal("ItemName_2001 x1  100  (0)", Label("UIRoot/UIStore(Clone)/grid/Item0"));
+        Assert.Equal(Localization.Get("ItemName_2001") + " x1  100  (0)", Label("UIRoot/UIStore(Clone)/grid/Item0"));
 
         // Diamonds: the charge goes to the purchase screen (a blank placeholder); nothing is paid.
         store.OnChargeClick();
@@ -129,7 +129,7 @@ public class StoreEventsTests : IDisposable
         Carnival carnival = Assert.IsType<Carnival>(Popups.getCurrentPopup());
         EngineLoop.Frame();
         Assert.Equal(2, carnival.typeTabs.Length);
-        Assert.Equal("CARNIVAL_SUB_2", Label("UIRoot/Carnival(Clone)/Sub2/Label"));
+        Assert.Equal(Localization.Get("CARNIVAL_SUB_2"), Label("UIRoot/Carnival(Clone)/Sub2/Label"));
         Assert.True(Find("UIRoot/Carnival(Clone)/Day2/lock").activeSelf);
         CarnivalItem task = carnival.taskGrid.GetComponentsInChildren<CarnivalItem>().Single();
         task.OnCollect();
