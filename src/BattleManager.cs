@@ -81,16 +81,21 @@ public class BattleManager : Singleton<BattleManager>
     }
 
     /// <summary>
-    /// Asks the server for a battle of a kind and level (CGAskEnterBattle); its answer comes back
-    /// through GCHandler.GameResponseEnterBattle.
+    /// Asks the server for a battle of a kind, level and difficulty (CGAskEnterBattle), fought by
+    /// the player's heroes; its answer comes back through GCHandler.GameResponseEnterBattle.
     /// </summary>
-    public void AskEnterBattle(BattleType type, int level)
+    public void AskEnterBattle(BattleType type, int level, byte difficulty = 0)
     {
         battleType = type;
         levelID = level;
+        levelProgress = difficulty;
+        HeroIds = new List<int>(Singleton<PlayerProfile>.Instance.m_Heroes.Keys);
         CGAskEnterBattle req = new CGAskEnterBattle();
         req.SetBattleType((byte)type);
         req.SetLevelID((short)level);
+        req.SetDifficulty(difficulty);
+        if (type == BattleType.BATTLE_ARENA)
+            req.SetOppID(Singleton<ArenaManager>.Instance.GetChallenge_Id());
         NetManager.GetMe().SendCSPacket(req, new CSMsgDelegate(GCHandler.GameResponseEnterBattle));
         MenuLoading.Create("", LoadingType.LoadingType_Network);
     }
@@ -98,7 +103,7 @@ public class BattleManager : Singleton<BattleManager>
     /// <summary>
     /// The server's answer to an enter- or end-battle request (the same reply). Ending (the end was
     /// asked, or the battle stopped running): the drops are the result and the game goes back to
-    /// the menu. Entering: the level and its drops are set up (the gold is the level's), the level's
+    /// the menu (from the arena, through its result tip). Entering: the level and its drops are set up (the gold is the level's), the level's
     /// monsters read, and the battle scene loaded.
     /// </summary>
     public void OnBattleReply(GCRetEnterBattle reply)
@@ -109,6 +114,12 @@ public class BattleManager : Singleton<BattleManager>
             dropItems = reply.getDropItem();
             dropItemCount = reply.getDropItemCount();
             InBattle = false;
+            // The arena's result tip takes the player back (UIArenaHighRank.OnOk).
+            if (battleType == BattleType.BATTLE_ARENA)
+            {
+                Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_ArenaHighRank, new ArenaHighRankParam(0));
+                return;
+            }
             Interface.GameRunning = true;
             Application.LoadLevel("MenuScene");
             return;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Popups of the tests: each is found as the prefab of its popup type ("Bag", "Ranking", "Arena").
+// Popups of the tests: each is found as the prefab of its popup type ("Bag", "Arena").
 public class Bag : PopupBase
 {
     public PopupParam initParam;
@@ -10,10 +10,10 @@ public class Bag : PopupBase
     public override void init(PopupParam param) { initParam = param; initCount++; }
 }
 
-public class Ranking : PopupBase
+/// Beside the ranking popup: the refresh its opener sends.
+public class RefreshSpy : MonoBehaviour
 {
     public string refreshedBy;
-    public Ranking() : base(PopupTypes.ePT_Ranking) { }
     void RefreshPopup(string tabName) { refreshedBy = tabName; }
 }
 
@@ -67,8 +67,10 @@ public class ScreensTests
         Popups.ClosePopupTo(PopupTypes.ePT_Bag);
         Assert.Same(bag, Popups.getCurrentPopup());
 
-        // A popup type without a popup class opens nothing.
-        Popups.showPopup(PopupTypes.ePT_Store);
+        // A popup type without a popup class opens a blank placeholder of its type.
+        Popups.showPopup(PopupTypes.ePT_Recharge);
+        Assert.Equal(PopupTypes.ePT_Recharge, Popups.getCurrentPopup().getType());
+        Popups.CloseCurrentPopup();
         Assert.Same(bag, Popups.getCurrentPopup());
 
         // Confirm runs the popup's "onConfirm" delegate; cancel without an "onCancel" one closes it.
@@ -116,18 +118,20 @@ public class ScreensTests
         EnterMenu(30);
         // The battle button's tip comes up after 10 idle seconds for players up to level 40.
         EngineLoop.Frames(305);
-        Assert.Equal("Clear stages to earn gold and hero souls!",
-            EngineLoop.FindByPath("UIRoot/MainMenu/BattleTip/Tip").GetComponent<UILabel>().text);
+        // The tips take turns, and an earlier menu may have shown one already.
+        Assert.Contains(EngineLoop.FindByPath("UIRoot/MainMenu/BattleTip/Tip").GetComponent<UILabel>().text,
+            new[] { Localization.Get("TIP_BATTLE_1"), Localization.Get("TIP_BATTLE_2") });
         GameObject btnBattle = EngineLoop.FindByPath("UIRoot/MainMenu/BtnBattle");
         UICamera.Tap(btnBattle);
         EngineLoop.Frames(40);
         GameObject tab = EngineLoop.FindByPath("UIRoot/MainMenu/SecondMenu/ScrollView/Page_ePI_Battle/TabRanking");
         Assert.True(tab.activeInHierarchy);
 
+        Resources.Load<GameObject>("GUI/Popups/Ranking").AddComponent<RefreshSpy>();
         UICamera.Tap(tab);
         Ranking ranking = Popups.getCurrentPopup() as Ranking;
         Assert.NotNull(ranking);
-        Assert.Equal("TabRanking", ranking.refreshedBy);
+        Assert.Equal("TabRanking", ranking.GetComponent<RefreshSpy>().refreshedBy);
         Assert.True(tab.transform.Find("SpriteActive").gameObject.activeSelf);
 
         // Another tab of the page closes the ranking popup.
@@ -140,11 +144,12 @@ public class ScreensTests
     public void IconStripLabelOpensItsPopup()
     {
         EnterMenu(30);
+        Resources.Load<GameObject>("GUI/Popups/Ranking").AddComponent<RefreshSpy>();
         UICamera.Tap(EngineLoop.FindByPath("UIRoot/MainMenu/IconStrip/IconRank"));
         EngineLoop.Frame();
         // Opening the icon's labels selects the first, which opens its popup.
         Ranking ranking = Popups.getCurrentPopup() as Ranking;
-        Assert.Equal("Lpaihang", ranking.refreshedBy);
+        Assert.Equal("Lpaihang", ranking.GetComponent<RefreshSpy>().refreshedBy);
         Assert.Same(ranking, MainMenu.Instance().lastShownPopup);
 
         // Tapping the icon again folds its labels away.
@@ -171,11 +176,13 @@ public class ScreensTests
     }
 
     [Fact]
-    public void UnlockedBuildingOpensItsScreenAndNoTipAbove40()
+    public void UnlockedBuildingIsNotRefusedAndNoTipAbove40()
     {
         EnterMenu(41);
         Assert.False(EngineLoop.FindByPath("UIRoot/MainMenu/BattleTip").activeSelf);
         UICamera.Tap(EngineLoop.FindByPath("UIMainMenu/Buildings/Menu_jingjichang"));
-        Assert.Equal(PopupTypes.ePT_Arena, Popups.getCurrentPopup().getType());
+        // The arena asks its data: the loading overlay waits for the answer, and no prompt refuses it.
+        Assert.True(MenuLoading.HasInstance());
+        Assert.Null(EngineLoop.FindByPath("UIRoot/UIPromptBox(Clone)"));
     }
 }
