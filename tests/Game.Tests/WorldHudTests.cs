@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 // The world map's openers (issue 17): the HUD's popups, a tile tap and its info panel's buttons, the new
-// defenders, a march line, a jump, back to castle, the castle panel; the auto toggle outside MOBA battles.
+// defenders, a march line, a jump, back to castle, the castle panel; the auto toggle in the hero trial (no MOBA).
 public partial class UiWorldTests
 {
     /// The sample's reply lines for these requests, as the host's session gets them.
@@ -183,21 +183,18 @@ public partial class UiWorldTests
     }
 
     [Fact]
-    public void AutoToggleInALevelBattleSetsAutoWithoutTheMobaManager()
+    public void AutoToggleInAHeroTrialSetsAutoWithoutTheMobaManager()
     {
         host::Program.RegisterScenes();
+        Start(SampleLines("CGAskEnterBattle"));
+        Singleton<PlayerProfile>.Instance.m_Heroes[1] = new HeroProfile(1, 1);
+        Assert.True(Pump(() => EngineLoop.FindByPath("UIMainMenu/Buildings/Menu_maoxian") != null));
+        TapPath("UIMainMenu/Buildings/Menu_maoxian");
+        Assert.True(Pump(() => !ssSceneLoader.IsLoading && ssGameWorld.Instance != null && ssGameWorld.Instance.GetPlayerHero(0) != null, 2500));
         BattleManager bm = Singleton<BattleManager>.Instance;
-        bm.EnterBattle(BattleType.BATTLE_NORMAL, 1, 0, null, 0);
-        bm.InBattle = true;
-        bm.HeroIds.Clear();
-        bm.HeroIds.Add(9);
-        Application.LoadLevel(host::BattleScenes.LevelScenes[2]);
-        EngineLoop.Frames(3);
-        ssGameWorld world = ssGameWorld.Instance;
-        Assert.NotNull(world.GetPlayerHero(0));
-        bm.MobaAutoMode = false;
-        Object.FindObjectOfType<BattleHUD>().OnAutoToggle();
-        Commands.Dispatch(world);
-        Assert.True(bm.MobaAutoMode);
+        bool auto = bm.MobaAutoMode;
+        EngineLoop.FindByPath("ViewInGame/HUDBattle").GetComponent<BattleHUD>().OnAutoToggle();
+        Commands.Dispatch(ssGameWorld.Instance);
+        Assert.NotEqual(auto, bm.MobaAutoMode);
     }
 }
