@@ -1,5 +1,5 @@
 // The host: does what the Unity player does for this game. It creates the root object, registers the scenes'
-// root classes, runs frames, then reads typed commands (tap, send, show, frames, quit) from stdin.
+// root classes, runs frames, then reads typed commands (tap, send, type, show, frames, quit) from stdin.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -34,12 +34,13 @@ static class Program
         EngineLoop.RegisterScene("WorldGen", typeof(WorldGenScene));
         BattleScenes.Register();
         GuideScenes.Register();
+        MenuPrefabs.Register();
     }
 
-    /// Paths may hold spaces ("UI Root/..."): tap takes the rest of the line, send all but the last word.
+    /// Paths may hold spaces ("UI Root/..."): tap takes the rest of the line, send and type all but the last word.
     static void Run(string[] w)
     {
-        string path = string.Join(" ", w.Skip(1).Take(w[0] == "send" ? w.Length - 2 : w.Length - 1));
+        string path = string.Join(" ", w.Skip(1).Take(w[0] == "send" || w[0] == "type" ? w.Length - 2 : w.Length - 1));
         GameObject go = path.Length > 0 ? EngineLoop.FindByPath(path) : null;
         switch (w[0])
         {
@@ -52,9 +53,14 @@ static class Program
                 if (go == null || w.Length < 3) Console.WriteLine("usage: send <path> <handler>");
                 else go.SendMessage(w[w.Length - 1], SendMessageOptions.DontRequireReceiver);
                 break;
+            case "type":
+                UIInput input = go != null ? go.GetComponent<UIInput>() : null;
+                if (input == null || w.Length < 3) Console.WriteLine("usage: type <path> <text>");
+                else input.value = w[w.Length - 1];
+                break;
             case "show": Show(); break;
             case "frames": EngineLoop.Frames(w.Length > 1 && int.TryParse(w[1], out int n) ? n : 1); break;
-            default: Console.WriteLine("commands: tap <path> | tap <x> <y> | send <path> <handler> | show | frames <n> | quit"); break;
+            default: Console.WriteLine("commands: tap <path> | tap <x> <y> | send <path> <handler> | type <path> <text> | show | frames <n> | quit"); break;
         }
     }
 

@@ -54,15 +54,16 @@ public class GuildManagePopup : PopupBase
 	}
 	
 	/// <summary>
-	/// If the roster changed while open, the guild info popup re-enters the guild to reload, and
-	/// the flag is cleared so it happens once.
+	/// If the roster changed while open, the guild info popup re-enters the guild to reload (when it
+	/// is still open: the whole guild page may be closing), and the flag is cleared so it happens once.
 	/// </summary>
 	void OnDestroy()
 	{
 		if (Singleton<GuildManager>.Instance.memberStateChanged)
 		{
 			GuildInfoPopup infoPopup = Singleton<PopupManager>.Instance.getPopupWithType(PopupTypes.ePT_GuildInfo) as GuildInfoPopup;
-			infoPopup.EnterGuild();
+			if (infoPopup != null)
+				infoPopup.EnterGuild();
 			Singleton<GuildManager>.Instance.memberStateChanged = false;
 		}
 	}

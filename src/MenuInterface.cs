@@ -27,9 +27,15 @@ public class MenuInterface : Singleton<MenuInterface>
         return false;
     }
 
+    /// <summary>The hero screen, on the first hero the player owns (none owned: nothing to show).</summary>
     public void OnHeroClick()
     {
-        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_HeroInfo);
+        foreach (HeroProfile hero in Singleton<PlayerProfile>.Instance.m_Heroes.Values)
+        {
+            Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_HeroInfo);
+            UIHeroInfo.Instance.RefreshHeroInfo(hero);
+            return;
+        }
     }
 
     public void OnEquipEnchantClick()

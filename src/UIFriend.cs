@@ -5,7 +5,7 @@ using UnityEngine;
 /// The friend screen (ePT_Friend): a friend tab listing FriendManager's friends and a recent tab
 /// listing the players with messages (WorldMsgManager), one FriendCardItem each. Tapping a card
 /// selects it and shows that conversation. Opened with FriendUIParam, the given player's
-/// conversation is opened on the recent tab.
+/// conversation is opened on the recent tab; a player looked up by number (ePT_WorldGetPlayerName) too.
 /// </summary>
 public class UIFriend : PopupBase
 {
@@ -46,15 +46,27 @@ public class UIFriend : PopupBase
 
         FriendUIParam friendParam = param as FriendUIParam;
         if (friendParam != null)
-        {
-            FriendCardItem card = FindCard(recentCards, friendParam.playerGUID);
-            if (card == null)
-                card = AddCard(false, friendParam.playerGUID, friendParam.playerInfo);
-            tabFriend.value = false;
-            card.OnClickMsg();
-        }
+            OpenConversation(friendParam.playerGUID, friendParam.playerInfo);
         gridFriend.Reposition();
         gridRecent.Reposition();
+    }
+
+    /// <summary>The player's conversation, on the recent tab (his card added when he has none).</summary>
+    private void OpenConversation(long guid, BRIEF_THRONE_MEMBER_INFO info)
+    {
+        FriendCardItem card = FindCard(recentCards, guid);
+        if (card == null)
+            card = AddCard(false, guid, info);
+        tabFriend.value = false;
+        card.OnClickMsg();
+        gridRecent.Reposition();
+    }
+
+    /// <summary>Looks a player up by his number; the player found gets a card on the recent tab.</summary>
+    public void OnFindPlayerClick()
+    {
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_WorldGetPlayerName,
+            new WorldGetPlayerNameParam(delegate(BRIEF_THRONE_MEMBER_INFO info) { OpenConversation(info.m_GUID, info); }));
     }
 
     private FriendCardItem AddCard(bool inFriendTab, long guid, BRIEF_THRONE_MEMBER_INFO info)

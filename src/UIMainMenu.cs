@@ -18,12 +18,16 @@ public class UIMainMenu : MonoBehaviour
         "Menu_jingjichang", "Menu_maoxian", "Menu_dianfeng", "Menu_Huodong",
     };
 
-    /// <summary>Second-menu pages: their tabs as "name:popup type:function that unlocks it".</summary>
+    /// <summary>
+    /// Second-menu pages: their tabs as "name:popup type:function that unlocks it", ":reuse" after a tab
+    /// whose popup stays open beneath the other tabs' popups (the guild page's own screen).
+    /// </summary>
     static readonly Dictionary<SecondPageIndex, string[]> PageTabs = new Dictionary<SecondPageIndex, string[]>
     {
         { SecondPageIndex.ePI_Battle, new[] { "TabRenWu:ePT_DailyTask:FUNCTION_TASK", "TabMeiRiRenWu:ePT_DailyTask:FUNCTION_TASK",
             "TabShop:ePT_Store:FUNCTION_SHOP", "TabRanking:ePT_Ranking:FUNCITON_RANKING" } },
-        { SecondPageIndex.SPI_JunTuanGuanLi, new[] { "TabGuildInfo:ePT_GuildInfo:FUNCTION_GUILD", "TabGuildManage:ePT_GuildManage:FUNCTION_GUILD" } },
+        { SecondPageIndex.SPI_JunTuanGuanLi, new[] { "TabGuildInfo:ePT_GuildInfo:FUNCTION_GUILD:reuse", "TabGuildManage:ePT_GuildManage:FUNCTION_GUILD",
+            "TabGuildBattle:ePT_GuildBattleInfo:FUNCTION_GUILD", "TabGuildActivity:ePT_GuildActivity:FUNCTION_GUILD" } },
     };
 
     /// <summary>Icons of the icon strip: the icon's name, then its labels as "name:popup type".</summary>
@@ -32,6 +36,7 @@ public class UIMainMenu : MonoBehaviour
         new[] { "IconTask", "Lrenwu:ePT_DailyTask", "Lmeirirenwu:ePT_DailyTask" },
         new[] { "IconShop", "Lshangdian:ePT_Store" },
         new[] { "IconRank", "Lpaihang:ePT_Ranking" },
+        new[] { "IconFriend", "Lhaoyou:ePT_Friend" },
     };
 
     List<BuildingItemObjs> buildings = new List<BuildingItemObjs>();
@@ -74,8 +79,12 @@ public class UIMainMenu : MonoBehaviour
         tip.objectTip = Child(tip.gameObject, "Tip");
         tip.lblTip = tip.objectTip.AddComponent<UILabel>();
         tip.objectTip.SetActive(false);
-        AddSecondMenu(Child(menuUI, "SecondMenu"));
+        GameObject btnGuild = Child(menuUI, "BtnGuild");
+        btnGuild.AddComponent<UISprite>().spriteName = "Button_Guild";
+        UIEventListener.Get(btnGuild).onClick = delegate { OnGuildClick(); };
+        GameObject btnHero = AddSecondMenu(Child(menuUI, "SecondMenu"));
         AddIconStrip(Child(menuUI, "IconStrip"));
+        AddFunctionGuide(btnBattle, btnHero, town.transform);
     }
 
     void OnDestroy()
@@ -99,7 +108,8 @@ public class UIMainMenu : MonoBehaviour
         return go;
     }
 
-    static void AddSecondMenu(GameObject menuObj)
+    /// <summary>The second menu, with its pages and its hero button (returned).</summary>
+    static GameObject AddSecondMenu(GameObject menuObj)
     {
         menuObj.AddComponent<Animation>();
         MainMenu_Second second = menuObj.AddComponent<MainMenu_Second>();
@@ -111,6 +121,9 @@ public class UIMainMenu : MonoBehaviour
         second.menuTile = title;
         second.separatorObj = Child(menuObj, "Separator");
         second.scrollView = Child(menuObj, "ScrollView").AddComponent<UIScrollView>();
+        GameObject btnHero = Child(menuObj, "BtnHero");
+        btnHero.AddComponent<UISprite>().spriteName = "Button_Hero";
+        UIEventListener.Get(btnHero).onClick = delegate { second.OnHeroClick(); };
         List<MainMenu_Page> pages = new List<MainMenu_Page>();
         foreach (KeyValuePair<SecondPageIndex, string[]> pageTabs in PageTabs)
         {
@@ -127,14 +140,39 @@ public class UIMainMenu : MonoBehaviour
                 MainMenu_Tab tab = tabObj.AddComponent<MainMenu_Tab>();
                 tab.relatePopupEnumName = parts[1];
                 tab.functionType = (GAME_FUNCTION_TYPE)System.Enum.Parse(typeof(GAME_FUNCTION_TYPE), parts[2]);
+                tab.reusePages = parts.Length > 3;
                 Child(tabObj, "SpriteActive").AddComponent<UISprite>().spriteName = parts[0] + "_on";
                 Child(tabObj, "LabelDeactive").AddComponent<UILabel>().text = Localization.Get(parts[0]);
+                // Its lock and grey while the function is locked (the page is still asleep when this is set).
+                tabObj.AddComponent<UIButton>();
+                FunctionUnlockUpdater updater = tabObj.AddComponent<FunctionUnlockUpdater>();
+                updater.sprLock = Child(tabObj, "Lock").AddComponent<UISprite>();
+                updater.sprLock.spriteName = "icon_lock";
+                updater.checkFunction = tab.functionType;
                 tabs.Add(tab);
             }
             page.menuTables = tabs.ToArray();
             pages.Add(page);
         }
         second.menuPages = pages.ToArray();
+        return btnHero;
+    }
+
+    /// <summary>
+    /// The new-feature dot on the battle button: the entries of the features FunctionGuide knows, in
+    /// EFucGuideType's order (the hero screen's features under the hero button).
+    /// </summary>
+    static void AddFunctionGuide(GameObject btnBattle, GameObject btnHero, Transform town)
+    {
+        FunctionGuide guide = Child(btnBattle.transform.parent.gameObject, "FunctionGuide").AddComponent<FunctionGuide>();
+        guide.hintObj = Child(btnBattle, "NewHint");
+        guide.hintObj.AddComponent<UISprite>().spriteName = "icon_new";
+        guide.hintObj.SetActive(false);
+        guide.relateObj = new GameObject[]
+        {
+            btnBattle, btnHero, town.Find("Menu_tower").gameObject, town.Find("Menu_jingjichang").gameObject,
+            btnHero, btnHero, btnHero, btnHero, town.Find("Menu_Bloodwar").gameObject,
+        };
     }
 
     /// <summary>
@@ -217,9 +255,21 @@ public class UIMainMenu : MonoBehaviour
         Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_HeroTrial);
     }
 
+    /// <summary>The world boss: its info is asked first, and the answer opens the popup.</summary>
     public void OnWorldBossClick()
     {
-        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_BossInfo);
+        ssGameWorld.AskEnterWorldBoss();
+    }
+
+    /// <summary>The guild: its page while the player is in a guild, otherwise the guild list to join one.</summary>
+    public void OnGuildClick()
+    {
+        if (!MenuInterface.CheckIfFunctionUnlock(GAME_FUNCTION_TYPE.FUNCTION_GUILD, true))
+            return;
+        if (Singleton<GuildManager>.Instance.m_GuildID != 0)
+            MainMenu_Second.Instance.SwitchPage(SecondPageIndex.SPI_JunTuanGuanLi);
+        else
+            Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_GuildBriefInfo);
     }
 
     /// <summary>The activities screen; page is the activity it opens on, kept in activityPage for it.</summary>

@@ -1239,7 +1239,7 @@ public class ssGameWorld : MonoBehaviour
 	}
 
 	// 进入世界BOSS
-	public void AskEnterWorldBoss()
+	public static void AskEnterWorldBoss()
 	{
 		CGAskBossInfo requireMsg = new CGAskBossInfo();
 		requireMsg.SetBossType(0);

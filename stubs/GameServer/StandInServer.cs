@@ -282,7 +282,14 @@ public class StandInServer
         object next = f != null ? f.GetValue(cur) : cur.GetType().GetMethod("Get" + name, Type.EmptyTypes).Invoke(cur, null);
         if (index < 0)
         {
-            next = last ? Convert(value, f.FieldType) : SetPath(next, steps, i + 1, value);
+            object v = last ? Convert(value, f.FieldType) : SetPath(next, steps, i + 1, value);
+            // A text goes into the field's fixed-size slot when it has one (names the packet writes at their full length).
+            if (next is byte[] slot && v is byte[] text && text.Length < slot.Length)
+            {
+                Array.Copy(text, slot = new byte[slot.Length], text.Length);
+                v = slot;
+            }
+            next = v;
             if (f != null) f.SetValue(cur, next);
             return cur;
         }

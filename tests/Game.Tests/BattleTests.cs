@@ -613,7 +613,7 @@ public class BattleTests : System.IDisposable
         queue.Clear();
         Singleton<PlayerProfile>.Instance.setBloodBattleHero(new[] { new HERO_GUID_t(), new HERO_GUID_t(), new HERO_GUID_t() }, ssGameWorld.ChoosedDifficult);
         world.AskEnterBloodBattle();
-        world.AskEnterWorldBoss();
+        ssGameWorld.AskEnterWorldBoss();
         world.AskSetBloodBattleForm(new List<int> { 7, 0 });
         world.AskEnterBlood();
         Packet[] sent = queue.ToArray();

@@ -1,0 +1,226 @@
+extern alias host;
+
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+// The menu's screens from their openers (issue 17): the player logs in to the host's menu scene through the
+// stand-in server answering with the sample reply file, then taps what a player taps (the host's tap/send);
+// nothing on the way may throw.
+public class MenuScreensTests : IDisposable
+{
+    const string GuildPage = "UIRoot/MainMenu/SecondMenu/ScrollView/Page_SPI_JunTuanGuanLi/";
+
+    StandInServer server;
+    readonly StringWriter errors = new StringWriter();
+    readonly TextWriter stderr = Console.Error;
+
+    public MenuScreensTests()
+    {
+        EngineLoop.Reset();
+        foreach (Type t in new[] { typeof(PopupManager), typeof(GuildManager), typeof(PlayerProfile), typeof(KingManager) })
+            typeof(Singleton<>).MakeGenericType(t).GetField("s_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        typeof(CDataPool).GetField("s_pMe", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        host::Program.RegisterScenes();
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(2);
+        server = StandIn.Serve(StandIn.Sample);
+        VariableSystem.CurServerID = 1;
+        VariableSystem.str_account_name = "tester";
+        GameProcedure.s_pProcLogIn.ConnectToLoginServer();
+        Assert.True(Pump(() => Application.loadedLevelName == "MenuScene" && Find("UIRoot/MainMenu/BtnGuild") != null));
+        Console.SetError(errors);
+    }
+
+    public void Dispose()
+    {
+        Console.SetError(stderr);
+        NetManager.GetMe().Close();
+        server.Stop();
+        typeof(ssSceneLoader).GetField("bLoading", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+        EngineLoop.Reset();
+        Assert.DoesNotContain("Exception", errors.ToString());
+    }
+
+    static bool Pump(Func<bool> done, int frames = 300)
+    {
+        for (int i = 0; i < frames; i++)
+        {
+            EngineLoop.Frame();
+            if (done()) return true;
+            Thread.Sleep(10);
+        }
+        return false;
+    }
+
+    static GameObject Find(string path)
+    {
+        return EngineLoop.FindByPath(path);
+    }
+
+    /// The host's tap, then its frame.
+    static void Tap(string path)
+    {
+        UICamera.Tap(Find(path));
+        EngineLoop.Frame();
+    }
+
+    static T Current<T>() where T : PopupBase
+    {
+        return Singleton<PopupManager>.Instance.getCurrentPopup() as T;
+    }
+
+    bool Sent(string start, int count = 1)
+    {
+        return Pump(() => { lock (server.Requests) return server.Requests.Count(r => r.StartsWith(start)) >= count; });
+    }
+
+    static void ConfirmMessageBox()
+    {
+        MenuPopUp box = EngineLoop.AllObjects.SelectMany(o => o.GetComponents<MenuPopUp>()).Last();
+        UICamera.Tap(box.btnOK);
+        EngineLoop.Frame();
+    }
+
+    [Fact]
+    public void GuildEntryOpensThePlayersGuildPageWithItsManageBattleAndActivityTabs()
+    {
+        Tap("UIRoot/MainMenu/BtnGuild");
+        Assert.True(Sent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_ENTER m_PlayerGUID=0 m_ParamUint=5 "));
+        Assert.True(Pump(() => Singleton<GuildManager>.Instance.GuildInfo.m_MemberNum == 2));
+        GuildInfoPopup page = Assert.IsType<GuildInfoPopup>(Current<PopupBase>());
+
+        // The manage tab opens above the guild's own screen, which stays; its join requests come and one is accepted.
+        Tap(GuildPage + "TabGuildManage");
+        GuildManagePopup manage = Assert.IsType<GuildManagePopup>(Current<PopupBase>());
+        Assert.True(Pump(() => manage.conApply.grid.GetComponentsInChildren<GuildApplyItem>().Length == 1));
+        manage.conApply.grid.GetComponentInChildren<GuildApplyItem>().OnYesClick();
+        Assert.True(Sent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_ALLOW_JOIN m_PlayerGUID=10003 "));
+        Assert.True(Pump(() => Singleton<GuildManager>.Instance.memberStateChanged));
+
+        // The battles tab closes the manage screen (the guild is asked again: its roster changed) and lists the battles.
+        Tap(GuildPage + "TabGuildBattle");
+        Assert.True(Sent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_ENTER", 2));
+        GuildBattleInfo battles = Assert.IsType<GuildBattleInfo>(Current<PopupBase>());
+        Assert.Same(page, Singleton<PopupManager>.Instance.getPopupWithType(PopupTypes.ePT_GuildInfo));
+        Assert.True(Pump(() => battles.grid.GetComponentsInChildren<UIGuildBattleInfoItem>().Length == 1));
+        Assert.Equal("01:01:01", battles.grid.GetComponentInChildren<UIGuildBattleInfoItem>().labelRemain.text);
+
+        Tap(GuildPage + "TabGuildActivity");
+        Tap("UIRoot/GuildActivityPopup(Clone)");
+        Assert.True(Sent("CGAskBossInfo BossType=1"));
+        Assert.True(Pump(() => Singleton<PlayerProfile>.Instance.GetGuildBossInfo().bossInfo != null));
+    }
+
+    [Fact]
+    public void OutOfAGuildTheEntryListsTheGuildsAndJoiningAnOpenOneOpensItsPage()
+    {
+        // The captain dismisses the guild from the manage screen's settings.
+        Tap("UIRoot/MainMenu/BtnGuild");
+        Assert.True(Pump(() => Current<GuildInfoPopup>() != null));
+        Tap(GuildPage + "TabGuildManage");
+        Find("UIRoot/GuildManagePopup(Clone)/conSetting/goDismissBtnSlot/goDismissBtn").SendMessage("OnDismiss");
+        ConfirmMessageBox();
+        Assert.True(Sent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_DISMISS m_PlayerGUID=10001 "));
+        Assert.True(Pump(() => Singleton<GuildManager>.Instance.m_GuildID == 0 && EngineLoop.AllObjects.Any(o => o.GetComponent<MenuPopUp>() != null)));
+        ConfirmMessageBox();
+        Assert.True(Pump(() => !Singleton<PopupManager>.Instance.hasAnyPopup() && !MainMenu_Second.Instance.IsActive));
+
+        Tap("UIRoot/MainMenu/BtnGuild");
+        GuildBriefInfoPopup list = Assert.IsType<GuildBriefInfoPopup>(Current<PopupBase>());
+        Assert.True(Pump(() => list.m_Grid.GetComponentsInChildren<GuildBriefInfoItem>().Length == 3));
+        Find("UIRoot/GuildBriefInfoPopup(Clone)/m_Grid/Item_000").SendMessage("OnButtonClick");
+        Assert.True(Sent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_JOIN m_PlayerGUID=10001 m_ParamUint=7 "));
+        Assert.True(Sent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_ENTER m_PlayerGUID=0 m_ParamUint=7 "));
+        Assert.IsType<GuildInfoPopup>(Current<PopupBase>());
+        Assert.Equal(SecondPageIndex.SPI_JunTuanGuanLi, MainMenu_Second.Instance.currPageIndex);
+    }
+
+    [Fact]
+    public void FriendsIconListsTheFriendsAndALookedUpPlayersCardOpens()
+    {
+        Tap("UIRoot/MainMenu/IconStrip/IconFriend");
+        Assert.True(Pump(() => Current<UIFriend>() != null));
+        UIFriend friends = Current<UIFriend>();
+        Assert.NotNull(friends.gridFriend.transform.Find("Card_10002"));
+
+        friends.OnFindPlayerClick();
+        WorldGetPlayerNamePopup lookup = Assert.IsType<WorldGetPlayerNamePopup>(Current<PopupBase>());
+        lookup.inputName.value = "10002";
+        lookup.OnConfirm();
+        Assert.True(Pump(() => Current<UIFriend>() != null));
+        FriendCardItem card = friends.gridRecent.transform.Find("Card_10002").GetComponent<FriendCardItem>();
+        Assert.False(card.sprNormalBg.gameObject.activeSelf);    // his conversation is the one selected
+
+        card.OnClickShowPlayerSocialInfo();
+        UIPlayerSocialInfo social = Assert.IsType<UIPlayerSocialInfo>(Current<PopupBase>());
+        Assert.True(Pump(() => social.lblLevel.text == "20"));
+    }
+
+    [Fact]
+    public void WorldBossBuildingAsksTheBossAndOpensItsPopupWithTheAnswer()
+    {
+        Tap("UIMainMenu/Buildings/Menu_dianfeng");
+        Assert.Null(Current<UIBossInfo>());
+        Assert.True(Sent("CGAskBossInfo BossType=0"));
+        Assert.True(Pump(() => Current<UIBossInfo>() != null));
+        Assert.Equal("7500/10000", Current<UIBossInfo>().hpLabel.text);
+    }
+
+    [Fact]
+    public void HeroButtonShowsTheFirstOwnedHero()
+    {
+        Tap("UIRoot/MainMenu/SecondMenu/BtnHero");
+        Assert.True(Pump(() => Current<UIHeroInfo>() != null));
+        EngineLoop.Frames(2);
+        HeroBaseInfo header = Current<UIHeroInfo>().heroBaseInfo;
+        Assert.Same(Singleton<PlayerProfile>.Instance.m_Heroes[1], header.heroProfile);
+        Assert.Equal("Lv.12", header.lblLevel.text);
+        Assert.Equal(1, header.sprStars.Count(s => s.gameObject.activeSelf));
+    }
+
+    [Fact]
+    public void SummonBuildingHoldsTheGoldAndDiamondSummonsAndTheFreeDiamondOneSummons()
+    {
+        Tap("UIMainMenu/Buildings/Menu_yingxiongzhaohuan");
+        UISummon screen = Assert.IsType<UISummon>(Current<PopupBase>());
+        EngineLoop.Frames(2);
+        SummonItem[] items = screen.GetComponentsInChildren<SummonItem>();
+        Assert.Equal(new[] { "101/102", "201/202" }, items.Select(i => i.buyOneItemID + "/" + i.buyTenItemID));
+        Assert.All(items, i => Assert.Same(screen, i.ownerSummon));
+        Assert.Equal("UI_SUMMON_FREE", items[1].constLabel1.text);
+
+        items[1].BuyOne();
+        Assert.True(Sent("CGManipulatePlayer m_type=13 m_nCount=0 m_nItemId=201"));
+        Assert.True(Pump(() => Current<SummonItemShow>() != null));
+    }
+
+    [Fact]
+    public void NewFeatureDotShowsOnTheBattleButtonOnceTheGuideIsDone()
+    {
+        FunctionGuide guide = Find("UIRoot/MainMenu/FunctionGuide").GetComponent<FunctionGuide>();
+        Assert.True(Pump(() => guide.hintObj.activeSelf));
+        Assert.Same(Find("UIRoot/MainMenu/BtnBattle"), guide.hintObj.transform.parent.gameObject);
+    }
+
+    [Fact]
+    public void MapGuideMovieOpensFromTheWorldMapAndPlaysTheChosenTab()
+    {
+        Find("UIMainMenu").SendMessage("OnYaoSaiClick");
+        Assert.True(Pump(() => Application.loadedLevelName == "WorldGen" && !ssSceneLoader.IsLoading, 600));
+        Find("WorldMenu").SendMessage("OnGuideMovieClick");
+        EngineLoop.Frames(2);
+        UIMapGuideMovie movie = Assert.IsType<UIMapGuideMovie>(Current<PopupBase>());
+        Assert.All(movie.uiToggles, t => Assert.True(t.gameObject.activeSelf));
+
+        Tap("UIRoot/UIMapGuideMovie(Clone)/Tab3");
+        Assert.True(movie.uiToggles[3].value);
+        Assert.False(movie.uiToggles[0].value);
+        movie.OnPlayClick();
+        Assert.StartsWith("Fight", movie.objMovieContainer.transform.GetChild(0).name);
+    }
+}
