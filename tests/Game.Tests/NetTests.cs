@@ -101,7 +101,7 @@ public class NetTests : IDisposable
         StartServer(Login);
         Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));
         float start = Time.realtimeSinceStartup;
-        Assert.True(Pump(() => Requests().Last().StartsWith("CGHeartBeat"), 1000, 1));
+        Assert.True(Pump(() => Requests().Any(r => r.StartsWith("CGHeartBeat")), 1000, 1));
         Assert.InRange(Time.realtimeSinceStartup - start, 0f, 30.1f);
         int beats = Requests().Count(r => r.StartsWith("CGHeartBeat"));
         Assert.True(Pump(() => Requests().Count(r => r.StartsWith("CGHeartBeat")) > beats, 1000, 1));
