@@ -1,4 +1,4 @@
-// The battle scenes' contents (what the level and arena scene files hold, no art): the camera rig and
+// The battle scenes' contents (what the level, arena and blood scene files hold, no art): the camera rig and
 // its presets, the in-game HUD, the joystick, the game world with its managers, the heroes' spawn
 // point, and for a level the spawn zones with the level's monsters (the level table's iEnemy1..5) and
 // the boss point in the last zone.
@@ -13,6 +13,7 @@ public static class BattleScenes
         foreach (string scene in LevelScenes)
             EngineLoop.RegisterScene(scene, typeof(LevelLayout));
         EngineLoop.RegisterScene("Arena", typeof(ArenaLayout));
+        EngineLoop.RegisterScene("Bloodwar", typeof(BloodLayout));
     }
 
     /// The world of a battle scene: camera, HUD and joystick, then the world object with its managers.
@@ -121,5 +122,16 @@ public class ArenaLayout : MonoBehaviour
         mgr.playerMonsterCfg.templates = soldiers;
         mgr.enemyMonsterCfg.templates = soldiers;
         go.SetActive(true);
+    }
+}
+
+/// The blood copy's scene: world (blood play) with the blood battle's manager, and the heroes' spawn point.
+public class BloodLayout : MonoBehaviour
+{
+    void Awake()
+    {
+        BattleScenes.BuildWorld(true).gameplayType = GamePlayType.BlOOD;
+        new GameObject("ssBloodBattleMgr").AddComponent<ssBloodBattleMgr>();
+        new GameObject("PlayerSpawnPoint").AddComponent<Battle>();
     }
 }

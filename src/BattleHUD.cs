@@ -93,6 +93,9 @@ public class BattleHUD : SkillButtonsUI
 
     static void GiveUp()
     {
+        // A blood battle's pause menu stays open for its exit; the battle is left, so it closes.
+        if (Singleton<PopupManager>.Instance.getCurrentPopup() is BattlePauseMenu)
+            Singleton<PopupManager>.Instance.CloseCurrentPopup();
         BattleManager bm = Singleton<BattleManager>.Instance;
         if (ssArenaMgr.Instance != null)
         {

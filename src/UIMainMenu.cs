@@ -192,9 +192,19 @@ public class UIMainMenu : MonoBehaviour
         ssSceneLoader.LoadGameScene(ESceneType.ST_WORLD_MAP);
     }
 
+    /// <summary>
+    /// The blood copy: the player's heroes become the form of the chosen difficulty (a form is made
+    /// for a difficulty that has none yet), then its battle is asked.
+    /// </summary>
     public void OnXueZhanDaoDiClick()
     {
-        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_BloodBattle);
+        PlayerProfile player = Singleton<PlayerProfile>.Instance;
+        List<int> heroIds = new List<int>(player.m_Heroes.Keys);
+        if (player.getBloodBattleHero(ssGameWorld.ChoosedDifficult) == null)
+            player.setBloodBattleHero(System.Array.ConvertAll(new int[heroIds.Count], i => new HERO_GUID_t()), ssGameWorld.ChoosedDifficult);
+        ssGameWorld.AskSetBloodBattleForm(heroIds);
+        Singleton<BattleManager>.Instance.HeroIds = heroIds;
+        ssGameWorld.AskEnterBlood();
     }
 
     public void OnHundredTowerClick()

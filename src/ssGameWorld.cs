@@ -1308,7 +1308,7 @@ public class ssGameWorld : MonoBehaviour
 	}
 	
 	
-	public void AskSetBloodBattleForm( List<int> heroIDs )
+	public static void AskSetBloodBattleForm( List<int> heroIDs )
 	{
 		long guid = VariableSystem.User_GUID;
 		
@@ -1358,7 +1358,7 @@ public class ssGameWorld : MonoBehaviour
 		MenuLoading.Create("", LoadingType.LoadingType_Network);
 	}
 	
-	public void AskEnterBlood()
+	public static void AskEnterBlood()
 	{
 		CGAskEnterBattle requireMsg = new CGAskEnterBattle();
 

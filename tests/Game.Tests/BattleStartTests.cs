@@ -129,4 +129,20 @@ public class BattleStartTests : System.IDisposable
         Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));
         Assert.Contains("m_AskType=4", Asked("CGArenaAction"));
     }
+
+    [Fact]
+    public void TheBloodBuildingSetsTheFormAndItsGrantLoadsTheBloodSceneWhoseExitGoesBack()
+    {
+        LogIn();
+        Tap("UIMainMenu/Buildings/Menu_Bloodwar");
+        Assert.True(Pump(() => Application.loadedLevelName == "Bloodwar" && InBattleScene()));
+        Assert.Equal(GamePlayType.BlOOD, ssGameWorld.Instance.gameplayType);
+        Assert.Contains("m_nBattleType=4", Asked("CGAskEnterBattle"));
+        Assert.Contains("m_HeroIds=[{m_uHighSection=10001 m_uLowSection=1}, {m_uHighSection=10001 m_uLowSection=2}, {m_uHighSection=10001 m_uLowSection=3}]", Asked("CGSetBloodForm"));
+
+        Pause().OnExit();
+        Assert.True(Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene"));
+        Assert.Contains("m_isWin=0 m_nBattleType=4", Asked("CGAskEndBattle"));
+        Assert.False(Popups.hasAnyPopup());
+    }
 }

@@ -567,8 +567,8 @@ public class BattleTests : System.IDisposable
         Singleton<PlayerProfile>.Instance.setBloodBattleHero(new[] { new HERO_GUID_t(), new HERO_GUID_t(), new HERO_GUID_t() }, ssGameWorld.ChoosedDifficult);
         world.AskEnterBloodBattle();
         world.AskEnterWorldBoss();
-        world.AskSetBloodBattleForm(new List<int> { 7, 0 });
-        world.AskEnterBlood();
+        ssGameWorld.AskSetBloodBattleForm(new List<int> { 7, 0 });
+        ssGameWorld.AskEnterBlood();
         Packet[] sent = queue.ToArray();
         Assert.IsType<CGBloodCopyAction>(sent[0]);
         Assert.IsType<CGAskBossInfo>(sent[1]);
