@@ -47,6 +47,18 @@ public class GCTowerInfo : Packet
 	//---------------------------------------------------
 	public override bool Write( SocketOutputStream oStream )
 	{
+		oStream.WriteUInt32(m_Progress);
+		oStream.WriteUInt32(m_RewardTime);
+		oStream.WriteUInt32(m_Point);
+		oStream.WriteUInt32(m_TotalPoint);
+		oStream.WriteUInt32(m_LastLevel);
+		oStream.Write(m_OpptId, 3);
+		oStream.Write(m_Reward, 32);
+		oStream.Write(m_BoxOpen, 128);
+		for (int i = 0; i < 3; i++)
+		{
+			oStream.WriteUInt32(m_OpptBlood[i]);
+		}
 		return true;
 	}
 

@@ -207,9 +207,33 @@ public class UIMainMenu : MonoBehaviour
         ssGameWorld.AskEnterBlood();
     }
 
+    /// <summary>
+    /// The tower's next floor: a chest floor opens its chest (its rewards are shown); a battle floor is
+    /// fought, or, when the VIP's auto pass reaches it, UIConfirmAutoFight first offers to fight from
+    /// the auto-pass floor on.
+    /// </summary>
     public void OnHundredTowerClick()
     {
-        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_HundredTower);
+        HundredTowerManager tower = Singleton<HundredTowerManager>.Instance;
+        int floor = tower.TowerPassed + 1;
+        HundredTowerFloorData floorData = tower.GetFloorData(floor);
+        if (floorData == null || floorData.cfg == null)
+            return;
+        if (!floorData.isBattle)
+        {
+            Singleton<GMEventSystem>.Instance.RegisterEventHandle(GAME_EVENT_ID.GE_HUNDRED_TOWER_OPENCHEST,
+                p => Singleton<FetchRewardManager>.Instance.ShowReward(((EventHundredTowerOpenChestParam)p).rewardItems, null));
+            tower.OpenChestAtFloor(floor);
+            return;
+        }
+        int autoPassFloor = tower.GetAutoPassFloor();
+        if (autoPassFloor < floor)
+        {
+            Singleton<BattleManager>.Instance.AskEnterBattle(BattleType.BATTLE_TOWER, floor, (byte)HUNDREDTOWER_DIFFICULTY.HUNDREDTOWER_NORMAL);
+            return;
+        }
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_HundredTowerConfirmAutoFight, new ConfirmAutoFightParam(autoPassFloor,
+            delegate { Singleton<BattleManager>.Instance.AskEnterBattle(BattleType.BATTLE_TOWER, autoPassFloor, (byte)HUNDREDTOWER_DIFFICULTY.HUNDREDTOWER_NORMAL); }));
     }
 
     public void OnSummon()

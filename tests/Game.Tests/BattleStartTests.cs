@@ -41,6 +41,8 @@ public class BattleStartTests : System.IDisposable
 
     public void Dispose()
     {
+        Singleton<PlayerProfile>.Instance.m_VIPLevel = 0;
+        Singleton<PlayerProfile>.Instance.TowerInfo = new GCTowerInfo();
         NetManager.GetMe().Close();
         server.Stop();
         EngineLoop.Reset();
@@ -48,9 +50,8 @@ public class BattleStartTests : System.IDisposable
 
     static void Tap(string path)
     {
-        GameObject go = EngineLoop.FindByPath(path);
-        Assert.True(go != null, path);
-        UICamera.Tap(go);
+        Assert.True(Pump(() => EngineLoop.FindByPath(path) != null), path);
+        UICamera.Tap(EngineLoop.FindByPath(path));
     }
 
     /// The battle scene is loaded, its curtain gone, the player's hero out.
@@ -144,5 +145,27 @@ public class BattleStartTests : System.IDisposable
         Assert.True(Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene"));
         Assert.Contains("m_isWin=0 m_nBattleType=4", Asked("CGAskEndBattle"));
         Assert.False(Popups.hasAnyPopup());
+    }
+
+    [Fact]
+    public void TheTowerBuildingOffersTheAutoPassFightsThatFloorThenOpensTheChestFloor()
+    {
+        LogIn();
+        Singleton<PlayerProfile>.Instance.m_VIPLevel = 4;   // auto pass from VIP 4: yesterday's floor 14 lets floors up to 4 go
+        Tap("UIMainMenu/Buildings/Menu_tower");
+        UIConfirmAutoFight confirm = (UIConfirmAutoFight)Popups.getCurrentPopup();
+        confirm.OnConfirm();
+        Assert.True(Pump(() => InBattleScene()));
+        Assert.Contains("m_nBattleType=7 m_nLevelID=4 m_bPromoted=0 m_OpptGuid=0 m_TileIndex=0 m_Difficulty=1", Asked("CGAskEnterBattle"));
+
+        BattlePauseMenu pause = Pause();
+        Assert.False(pause.btnReply.activeSelf);
+        pause.OnExit();
+        Assert.True(Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene" && Singleton<HundredTowerManager>.Instance.TowerPassed == 4));
+
+        Tap("UIMainMenu/Buildings/Menu_tower");
+        Assert.True(Pump(() => Object.FindObjectOfType(typeof(MenuPopUp)) != null));
+        Assert.Contains("m_nBattleType=7 m_nLevelID=5", Asked("CGAskEnterBattle"));
+        Assert.Equal("MenuScene", Application.loadedLevelName);
     }
 }
