@@ -192,14 +192,48 @@ public class UIMainMenu : MonoBehaviour
         ssSceneLoader.LoadGameScene(ESceneType.ST_WORLD_MAP);
     }
 
+    /// <summary>
+    /// The blood copy: the player's heroes become the form of the chosen difficulty (a form is made
+    /// for a difficulty that has none yet), then its battle is asked.
+    /// </summary>
     public void OnXueZhanDaoDiClick()
     {
-        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_BloodBattle);
+        PlayerProfile player = Singleton<PlayerProfile>.Instance;
+        List<int> heroIds = new List<int>(player.m_Heroes.Keys);
+        if (player.getBloodBattleHero(ssGameWorld.ChoosedDifficult) == null)
+            player.setBloodBattleHero(System.Array.ConvertAll(new int[heroIds.Count], i => new HERO_GUID_t()), ssGameWorld.ChoosedDifficult);
+        ssGameWorld.AskSetBloodBattleForm(heroIds);
+        Singleton<BattleManager>.Instance.HeroIds = heroIds;
+        ssGameWorld.AskEnterBlood();
     }
 
+    /// <summary>
+    /// The tower's next floor: a chest floor opens its chest (its rewards are shown); a battle floor is
+    /// fought, or, when the VIP's auto pass reaches it, UIConfirmAutoFight first offers to fight from
+    /// the auto-pass floor on.
+    /// </summary>
     public void OnHundredTowerClick()
     {
-        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_HundredTower);
+        HundredTowerManager tower = Singleton<HundredTowerManager>.Instance;
+        int floor = tower.TowerPassed + 1;
+        HundredTowerFloorData floorData = tower.GetFloorData(floor);
+        if (floorData == null || floorData.cfg == null)
+            return;
+        if (!floorData.isBattle)
+        {
+            Singleton<GMEventSystem>.Instance.RegisterEventHandle(GAME_EVENT_ID.GE_HUNDRED_TOWER_OPENCHEST,
+                p => Singleton<FetchRewardManager>.Instance.ShowReward(((EventHundredTowerOpenChestParam)p).rewardItems, null));
+            tower.OpenChestAtFloor(floor);
+            return;
+        }
+        int autoPassFloor = tower.GetAutoPassFloor();
+        if (autoPassFloor < floor)
+        {
+            Singleton<BattleManager>.Instance.AskEnterBattle(BattleType.BATTLE_TOWER, floor, (byte)HUNDREDTOWER_DIFFICULTY.HUNDREDTOWER_NORMAL);
+            return;
+        }
+        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_HundredTowerConfirmAutoFight, new ConfirmAutoFightParam(autoPassFloor,
+            delegate { Singleton<BattleManager>.Instance.AskEnterBattle(BattleType.BATTLE_TOWER, autoPassFloor, (byte)HUNDREDTOWER_DIFFICULTY.HUNDREDTOWER_NORMAL); }));
     }
 
     public void OnSummon()
