@@ -1,8 +1,10 @@
 using UnityEngine;
 
 /// <summary>
-/// The player is in the game: the world procedure takes over and the menu scene loads. After a
-/// reconnect, CGReConnect goes out first and its reply opens the gate for the waiting packets.
+/// The player is in the game: the reply's level, energy, guide step and heroes go into
+/// PlayerProfile, the world procedure takes over and the menu scene loads, or the tutorial's map
+/// while the guide is unfinished. After a reconnect, CGReConnect goes out first and its reply
+/// opens the gate for the waiting packets.
 /// </summary>
 public class GCEnterSceneHandler
 {
@@ -11,6 +13,18 @@ public class GCEnterSceneHandler
 		if (pPacket.GetResult () != 0)
 		{
 			return PACKET_EXE.PACKET_EXE_NOTREMOVE;
+		}
+
+		PlayerProfile player = Singleton<PlayerProfile>.Instance;
+		player.m_Level = pPacket.GetLevel ();
+		player.CacheLevel ();
+		player.m_Physical = pPacket.GetPhysical ();
+		player.forceSetGuideStep (pPacket.GetGuideStep ());
+		player.m_Heroes.Clear ();
+		for (int i = 0; i < pPacket.GetHeroCount (); i++)
+		{
+			HeroProfile hero = HeroProfile.createHeroProfile (pPacket.GetHeroes ()[i]);
+			player.m_Heroes[hero.heroId] = hero;
 		}
 
 		LoginInfo pLogin = LoginInfo.Instance;
@@ -24,9 +38,13 @@ public class GCEnterSceneHandler
 				LoginInfo.Instance.SetReconnected (true);
 			});
 		}
-		else
+		else if (player.isGuideFinished ())
 		{
 			Application.LoadLevel ("MenuScene");
+		}
+		else
+		{
+			ssSceneLoader.LoadGameScene (ESceneType.ST_Tutorial, null, null);
 		}
 		return PACKET_EXE.PACKET_EXE_NOTREMOVE;
 	}
