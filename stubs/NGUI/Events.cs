@@ -1,6 +1,6 @@
 // Stand-in for NGUI's event side (UICamera, UIEventListener, EventDelegate, UIButtonColor, UIButton, UIToggle,
 // UIInput): the host taps an object through UICamera.Tap, which sends it NGUI's OnPress and OnClick messages;
-// listeners, buttons and toggles run their delegates on them. A tap on a screen point goes to Input.
+// listeners, buttons and toggles run their delegates on them. A tap on a screen point goes to Input, and so does a drag (touches); a hold presses an object over frames.
 using System;
 using System.Collections.Generic;
 using System.Reflection;

@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 /// Inside a level battle from the started game: login through the stand-in server with its sample
-/// replies, level 1 asked with hero 1 by a player past the tutorial and granted, its scene (the host's
+/// replies (a player past the tutorial), level 1 asked with hero 1 and granted, its scene (the host's
 /// level layout) loaded.
 public class BattleInsideTests : System.IDisposable
 {
@@ -17,7 +17,6 @@ public class BattleInsideTests : System.IDisposable
         NetManager.GetMe().Close();
         if (server != null)
             server.Stop();
-        Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
         EngineLoop.Reset();
     }
 
@@ -43,7 +42,6 @@ public class BattleInsideTests : System.IDisposable
         BattleManager bm = Singleton<BattleManager>.Instance;
         bm.endAsked = bm.InBattle = false;
         bm.HeroIds = new List<int> { 1 };
-        Singleton<PlayerProfile>.Instance.forceSetGuideStep(PlayerProfile.GUIDE_FINISHED_STEP);   // not the tutorial's first level
         bm.AskEnterBattle(BattleType.BATTLE_NORMAL, 1);
         Assert.True(Until(() => Application.loadedLevelName == "02_Level_grotto" && ssGameWorld.Instance != null && ssGameWorld.Instance.GetPlayerHero(0) != null, 3000));
         EngineLoop.Frames(2);
