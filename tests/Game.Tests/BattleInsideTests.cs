@@ -1,12 +1,11 @@
 extern alias host;
 
-using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-/// Inside a level battle from the started game: login through the stand-in server with its sample
-/// replies (a player past the tutorial), level 1 asked with hero 1 and granted, its scene (the host's
-/// level layout) loaded.
+/// Inside a level battle from the menu: login through the stand-in server with its sample replies (a
+/// player past the tutorial, heroes 1-3), the battle menu, level 1, its scene (the host's level layout)
+/// with hero 1 under the player's hand.
 public class BattleInsideTests : System.IDisposable
 {
     const string Buttons = "ViewInGame/HUDBattle/BottomRightAnchor/BottomRight/";
@@ -38,14 +37,16 @@ public class BattleInsideTests : System.IDisposable
         server = StandIn.Serve(StandIn.Sample);
         VariableSystem.CurServerID = 1;
         GameProcedure.s_pProcLogIn.ConnectToLoginServer();
-        Assert.True(Until(() => Application.loadedLevelName == "MenuScene" && GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld, 2000));
-        BattleManager bm = Singleton<BattleManager>.Instance;
-        bm.endAsked = bm.InBattle = false;
-        bm.HeroIds = new List<int> { 1 };
-        bm.AskEnterBattle(BattleType.BATTLE_NORMAL, 1);
-        Assert.True(Until(() => Application.loadedLevelName == "02_Level_grotto" && ssGameWorld.Instance != null && ssGameWorld.Instance.GetPlayerHero(0) != null, 3000));
+        Assert.True(Until(() => EngineLoop.FindByPath("UIRoot/MainMenu/BtnBattle") != null, 2500));
+        Singleton<BattleManager>.Instance.endAsked = Singleton<BattleManager>.Instance.InBattle = false;
+        UICamera.Tap(EngineLoop.FindByPath("UIRoot/MainMenu/BtnBattle"));
+        EngineLoop.Frames(40);
+        UICamera.Tap(EngineLoop.FindByPath("UIRoot/DungeonSelectNew(Clone)/Level1"));
+        Assert.True(Until(() => Application.loadedLevelName == "02_Level_grotto" && !ssSceneLoader.IsLoading && ssGameWorld.Instance != null && ssGameWorld.Instance.GetPlayerHero(0) != null, 3000));
         EngineLoop.Frames(2);
-        return ssGameWorld.Instance.GetPlayerHero(0);
+        Hero hero = ssGameWorld.Instance.GetPlayerHero(0);
+        Assert.Equal(1, hero.playerID);
+        return hero;
     }
 
     // Puts the hero somewhere (with its broadphase box).
