@@ -566,7 +566,7 @@ public class BattleTests : System.IDisposable
         queue.Clear();
         Singleton<PlayerProfile>.Instance.setBloodBattleHero(new[] { new HERO_GUID_t(), new HERO_GUID_t(), new HERO_GUID_t() }, ssGameWorld.ChoosedDifficult);
         world.AskEnterBloodBattle();
-        world.AskEnterWorldBoss();
+        ssGameWorld.AskEnterWorldBoss();
         ssGameWorld.AskSetBloodBattleForm(new List<int> { 7, 0 });
         ssGameWorld.AskEnterBlood();
         Packet[] sent = queue.ToArray();
