@@ -192,7 +192,7 @@ public class MenuScreensTests : IDisposable
         SummonItem[] items = screen.GetComponentsInChildren<SummonItem>();
         Assert.Equal(new[] { "101/102", "201/202" }, items.Select(i => i.buyOneItemID + "/" + i.buyTenItemID));
         Assert.All(items, i => Assert.Same(screen, i.ownerSummon));
-        Assert.Equal("UI_SUMMON_FREE", items[1].constLabel1.text);
+        Assert.Equal(Localization.Get("UI_SUMMON_FREE"), items[1].constLabel1.text);
 
         items[1].BuyOne();
         Assert.True(Sent("CGManipulatePlayer m_type=13 m_nCount=0 m_nItemId=201"));

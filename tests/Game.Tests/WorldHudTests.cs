@@ -158,7 +158,7 @@ public partial class UiWorldTests
 
         TapPath("TileContainer/PlunderLine_4212");
         WorldPlunderPopup plunder = Assert.IsType<WorldPlunderPopup>(Current());
-        Assert.Equal("UI_TEXT_USING_SPEED_UP", plunder.labelDesc.text);
+        Assert.Equal(Localization.Get("UI_TEXT_USING_SPEED_UP"), plunder.labelDesc.text);
     }
 
     [Fact]
@@ -179,7 +179,7 @@ public partial class UiWorldTests
         Assert.True(Pump(() => WorldMapHex.Instance.getTile(15, 10) != last));
         EngineLoop.Frames(2);
         Assert.Equal("<10,10>", menu.getCurrInfoPanel().labelCoord.text);
-        Assert.Equal("UI_WORLD_TILE_eWIPT_MineCastle", menu.getCurrInfoPanel().labelTitle.text);
+        Assert.Equal(Localization.Get("UI_WORLD_TILE_eWIPT_MineCastle"), menu.getCurrInfoPanel().labelTitle.text);
     }
 
     [Fact]
