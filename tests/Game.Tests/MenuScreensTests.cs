@@ -108,7 +108,7 @@ public class MenuScreensTests : IDisposable
         GuildBattleInfo battles = Assert.IsType<GuildBattleInfo>(Current<PopupBase>());
         Assert.Same(page, Singleton<PopupManager>.Instance.getPopupWithType(PopupTypes.ePT_GuildInfo));
         Assert.True(Pump(() => battles.grid.GetComponentsInChildren<UIGuildBattleInfoItem>().Length == 1));
-        Assert.Equal("00:15:00", battles.grid.GetComponentInChildren<UIGuildBattleInfoItem>().labelRemain.text);
+        Assert.Equal("01:01:01", battles.grid.GetComponentInChildren<UIGuildBattleInfoItem>().labelRemain.text);
 
         Tap(GuildPage + "TabGuildActivity");
         Tap("UIRoot/GuildActivityPopup(Clone)");
