@@ -119,10 +119,15 @@ public class MenuScreensTests : IDisposable
     [Fact]
     public void OutOfAGuildTheEntryListsTheGuildsAndJoiningAnOpenOneOpensItsPage()
     {
-        // The captain dismisses the guild from the manage screen's settings.
+        // The captain accepts a join request, then dismisses the guild from the manage screen's settings: the whole
+        // page closes (the changed roster asks the guild again only while its screen is open).
         Tap("UIRoot/MainMenu/BtnGuild");
         Assert.True(Pump(() => Current<GuildInfoPopup>() != null));
         Tap(GuildPage + "TabGuildManage");
+        GuildManagePopup manage = Current<GuildManagePopup>();
+        Assert.True(Pump(() => manage.conApply.grid.GetComponentsInChildren<GuildApplyItem>().Length == 1));
+        manage.conApply.grid.GetComponentInChildren<GuildApplyItem>().OnYesClick();
+        Assert.True(Pump(() => Singleton<GuildManager>.Instance.memberStateChanged));
         Find("UIRoot/GuildManagePopup(Clone)/conSetting/goDismissBtnSlot/goDismissBtn").SendMessage("OnDismiss");
         ConfirmMessageBox();
         Assert.True(Sent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_DISMISS m_PlayerGUID=10001 "));
