@@ -221,7 +221,11 @@ public class UIMainMenu : MonoBehaviour
     {
         MainMenu_Second second = MainMenu_Second.Instance;
         if (second != null && !second.IsActive)
+        {
+            // The guild's page may have been the last one shown.
+            second.currPageIndex = SecondPageIndex.ePI_Battle;
             second.IntroMenu();
+        }
     }
 
     /// <summary>The fortress: the player's castle, on the world map.</summary>

@@ -114,6 +114,12 @@ public class MenuScreensTests : IDisposable
         Tap("UIRoot/GuildActivityPopup(Clone)");
         Assert.True(Sent("CGAskBossInfo BossType=1"));
         Assert.True(Pump(() => Singleton<PlayerProfile>.Instance.GetGuildBossInfo().bossInfo != null));
+
+        // The boss's answer hides the page; the battle button then brings up the battle page, not the guild's.
+        Assert.True(Pump(() => !MainMenu_Second.Instance.IsActive));
+        Tap("UIRoot/MainMenu/BtnBattle");
+        Assert.True(Pump(() => Find("UIRoot/MainMenu/SecondMenu/ScrollView/Page_ePI_Battle").activeSelf));
+        Assert.False(Find(GuildPage.TrimEnd('/')).activeSelf);
     }
 
     [Fact]
