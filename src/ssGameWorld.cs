@@ -717,7 +717,8 @@ public class ssGameWorld : MonoBehaviour
         // Any non-zero autoMode turns auto on.
         bool bAutoMode = (autoMode == 0) ? false : true;
         Singleton<BattleManager>.Instance.MobaAutoMode = bAutoMode;
-        ssMOBAMgr.Instance.ChangeHeroAIMode(playerIndex, heroObj, bAutoMode, true);
+        if (gameplayType == GamePlayType.MOBA)
+            ssMOBAMgr.Instance.ChangeHeroAIMode(playerIndex, heroObj, bAutoMode, true);
     }
 
 	/// <summary>
@@ -1239,7 +1240,7 @@ public class ssGameWorld : MonoBehaviour
 	}
 
 	// 进入世界BOSS
-	public void AskEnterWorldBoss()
+	public static void AskEnterWorldBoss()
 	{
 		CGAskBossInfo requireMsg = new CGAskBossInfo();
 		requireMsg.SetBossType(0);

@@ -1,6 +1,6 @@
 // Stand-in for NGUI's event side (UICamera, UIEventListener, EventDelegate, UIButtonColor, UIButton, UIToggle,
 // UIInput): the host taps an object through UICamera.Tap, which sends it NGUI's OnPress and OnClick messages;
-// listeners, buttons and toggles run their delegates on them. A tap on a screen point goes to Input.
+// listeners, buttons and toggles run their delegates on them. A tap on a screen point goes to Input, and so does a drag (touches); a hold presses an object over frames.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -43,6 +43,15 @@ public class UICamera : MonoBehaviour
         Notify(go, "OnClick", null);
     }
 
+    /// <summary>The host's hold on an object: pressed, held for the frames given, released, clicked.</summary>
+    public static void Hold(GameObject go, int frames)
+    {
+        Notify(go, "OnPress", true);
+        EngineLoop.Frames(frames);
+        Notify(go, "OnPress", false);
+        Notify(go, "OnClick", null);
+    }
+
     /// <summary>
     /// The host's tap on a screen point where no object takes it: the mouse goes down there for one
     /// frame and up the next, as scripts reading Input see a tap.
@@ -55,6 +64,21 @@ public class UICamera : MonoBehaviour
         Input.SetMouseButton(0, false);
         EngineLoop.Frame();
         Input.SetMouseButton(0, false);
+    }
+
+    /// <summary>
+    /// The host's hold-and-drag: a finger goes down at a screen point for one frame, moves by the
+    /// drag and is held there for the frames given, then lifts (as scripts reading Input's touches see).
+    /// </summary>
+    public static void Drag(Vector2 from, Vector2 by, int frames)
+    {
+        Input.SetTouches(new Touch { fingerId = 0, position = from, phase = TouchPhase.Began });
+        EngineLoop.Frame();
+        Input.SetTouches(new Touch { fingerId = 0, position = from + by, deltaPosition = by, phase = TouchPhase.Moved });
+        EngineLoop.Frames(frames);
+        Input.SetTouches(new Touch { fingerId = 0, position = from + by, phase = TouchPhase.Ended });
+        EngineLoop.Frame();
+        Input.SetTouches();
     }
 }
 

@@ -423,7 +423,7 @@ public class BattleTests : System.IDisposable
     }
 
     [Fact]
-    public void ArenaBuildsBothLineUpsFightsItOutAndSendsTheResult()
+    public void ArenaBuildsBothLineUpsAndFightsItOut()
     {
         Begin(BattleType.BATTLE_ARENA);
         GameProcedure.InitStaticMemeber();
@@ -548,7 +548,7 @@ public class BattleTests : System.IDisposable
         int sent = queue.Count;
         row.OnUpgrade();
         PromptBox box = root.GetComponentInChildren<PromptBox>();
-        Assert.Equal("POPUP_SKILL_TEXT_NOT_ENOUGH_SKILLPOINTS", box.labelContain.text);
+        Assert.Equal(Localization.Get("POPUP_SKILL_TEXT_NOT_ENOUGH_SKILLPOINTS"), box.labelContain.text);
         Assert.Equal(sent, queue.Count);
         player.m_SkillPoint = 1;
         row.OnUpgrade();
@@ -566,7 +566,7 @@ public class BattleTests : System.IDisposable
         queue.Clear();
         Singleton<PlayerProfile>.Instance.setBloodBattleHero(new[] { new HERO_GUID_t(), new HERO_GUID_t(), new HERO_GUID_t() }, ssGameWorld.ChoosedDifficult);
         world.AskEnterBloodBattle();
-        world.AskEnterWorldBoss();
+        ssGameWorld.AskEnterWorldBoss();
         ssGameWorld.AskSetBloodBattleForm(new List<int> { 7, 0 });
         ssGameWorld.AskEnterBlood();
         Packet[] sent = queue.ToArray();
@@ -1015,10 +1015,10 @@ public class BattleTests : System.IDisposable
     }
 
     // The battle camera follows its target at its offset, zooms in along its curve (at most a quarter
-    // closer), keeps within a limit trigger while the hero is inside it, and a fallen tower shakes it by
-    // its prefab's setting: the camera animation it names, or a shake parameter.
+    // closer), keeps within a limit trigger while the hero is inside it, and the tower-destroyed shake
+    // plays its prefab's setting: the camera animation it names, or a shake parameter.
     [Fact]
-    public void CameraFollowsZoomsKeepsItsLimitAndAFallenTowerShakesIt()
+    public void CameraFollowsZoomsKeepsItsLimitAndPlaysTheTowerDestroyedShakeSetting()
     {
         Begin();
         ssGameWorld world = World();
