@@ -80,7 +80,7 @@ public class StoreEventsTests : IDisposable
         UIStore store = Assert.IsType<UIStore>(Popups.getCurrentPopup());
         Assert.True(WaitSent("CGPlayerShopAction m_ShopAction=0 m_ShopType=1"));
         Assert.True(Pump(() => Find("UIRoot/UIStore(Clone)/grid/Item1") != null));
-        Assert.Equal("ItemName_2001 x1  250  (3)", Label("UIRoot/UIStore(Clone)/grid/Item0"));
+        Assert.Equal(Localization.Get("ItemName_2001") + " x1  250  (3)", Label("UIRoot/UIStore(Clone)/grid/Item0"));
 
         UICamera.Tap(Find("UIRoot/UIStore(Clone)/grid/Item0"));
         UIItemBuy buy = Assert.IsType<UIItemBuy>(Popups.getCurrentPopup());
@@ -89,7 +89,7 @@ public class StoreEventsTests : IDisposable
         Assert.True(WaitSent("CGPlayerShopAction m_ShopAction=2 m_ShopType=1 m_ItemPos=0"));
         Assert.True(Pump(() => Popups.getCurrentPopup() == store));
         // Back on the store, the row shows what the purchase's answer left.
-        Assert.Equal("ItemName_2001 x1  100  (0)", Label("UIRoot/UIStore(Clone)/grid/Item0"));
+        Assert.Equal(Localization.Get("ItemName_2001") + " x1  100  (0)", Label("UIRoot/UIStore(Clone)/grid/Item0"));
 
         // Diamonds: the charge goes to the purchase screen (a blank placeholder); nothing is paid.
         store.OnChargeClick();
@@ -129,7 +129,7 @@ public class StoreEventsTests : IDisposable
         Carnival carnival = Assert.IsType<Carnival>(Popups.getCurrentPopup());
         EngineLoop.Frame();
         Assert.Equal(2, carnival.typeTabs.Length);
-        Assert.Equal("CARNIVAL_SUB_2", Label("UIRoot/Carnival(Clone)/Sub2/Label"));
+        Assert.Equal(Localization.Get("CARNIVAL_SUB_2"), Label("UIRoot/Carnival(Clone)/Sub2/Label"));
         Assert.True(Find("UIRoot/Carnival(Clone)/Day2/lock").activeSelf);
         CarnivalItem task = carnival.taskGrid.GetComponentsInChildren<CarnivalItem>().Single();
         task.OnCollect();
@@ -147,17 +147,19 @@ public class StoreEventsTests : IDisposable
     [Fact]
     public void HeroScreensRestRoomTakesTheHeroInTicksItsEnergyAndRestsIt()
     {
-        HeroProfile hero = new HeroProfile(11, 1) { energy = 1, energyRecoverSpeed = 1 };
-        Singleton<PlayerProfile>.Instance.m_Heroes[11] = hero;
+        // The login's first hero, recovering one energy a second.
+        HeroProfile hero = Singleton<PlayerProfile>.Instance.getHeroProfile(1);
+        hero.energy = 1;
+        hero.energyRecoverSpeed = 1;
         MenuInterface.Instance.OnHeroClick();
         UIHeroInfo screen = Assert.IsType<UIHeroInfo>(Popups.getCurrentPopup());
         screen.heroBaseInfo.heroProfile = hero;
         EngineLoop.Frame();
         Transform rooms = screen.healthPart.transform;
-        Assert.Equal("Unlocks at team level 30", rooms.Find("Room3").GetComponent<UILabel>().text);
+        Assert.Equal(string.Format(Localization.Get("UI_FUNCTION_LOCKED"), 30), rooms.Find("Room3").GetComponent<UILabel>().text);
 
         UICamera.Tap(rooms.Find("Room0").gameObject);
-        Assert.True(WaitSent("CGManipulateHero", "m_HeroID=11 m_type=17"));
+        Assert.True(WaitSent("CGManipulateHero", "m_HeroID=1 m_type=17"));
         Assert.True(Pump(() => Singleton<EnergyManager>.Instance.IsHeroInRestRoom(hero)));
         int max = Singleton<EnergyManager>.Instance.GetHeroEneryMax(hero);
         Assert.Equal("1/" + max, rooms.Find("Room0").GetComponent<UILabel>().text);
