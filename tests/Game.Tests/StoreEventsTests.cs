@@ -106,6 +106,7 @@ public class StoreEventsTests : IDisposable
         Assert.True(Pump(() => Find("UIRoot/Ranking(Clone)/grid/Rank1") != null));
         TopArenaRankItem first = Find("UIRoot/Ranking(Clone)/grid/Rank0").GetComponent<TopArenaRankItem>();
         Assert.Equal("Rank_first", first.sprTopThree.spriteName);
+        Assert.Equal("Kim", first.lblPlayerName.text);
         Assert.Equal("900", first.lblPower.text);
         // The second row is the player's own.
         Assert.True(Find("UIRoot/Ranking(Clone)/grid/Rank1").GetComponent<TopArenaRankItem>().sprSelfHigh.gameObject.activeSelf);
@@ -181,7 +182,8 @@ public class StoreEventsTests : IDisposable
         EngineLoop.FindByPath("WorldMenu").GetComponent<WorldMenu>().OnClanCraft();
         Assert.True(WaitSent("CGClanCraft"));
         Assert.True(Pump(() => Popups.getCurrentPopup() is ClanCraft));
-        Assert.Equal("1. ", Label("UIRoot/ClanCraft(Clone)/grid/Guild0"));
+        Assert.Equal("1. Wolves", Label("UIRoot/ClanCraft(Clone)/grid/Guild0"));
+        Assert.Equal("3. Bears", Label("UIRoot/ClanCraft(Clone)/grid/Guild2"));
     }
 
     [Fact]
