@@ -47,6 +47,7 @@ public partial class ProfileHelper : Singleton<ProfileHelper>
     private LimitActivityQuestrewards[] m_LimitActivityQuestrewards = new LimitActivityQuestrewards[0];
     private BloodRobotData[] m_BloodRobotDatas = new BloodRobotData[0];
     private ActivityBonusData[] m_ActivityBonusDatas = new ActivityBonusData[0];
+    private DiamondPackage[] m_DiamondPackages = new DiamondPackage[0];
     private Dictionary<int, SummonConfigData> m_SummonConfigs = new Dictionary<int, SummonConfigData>();
     private Dictionary<int, DropConfigData> m_DropConfigs = new Dictionary<int, DropConfigData>();
     private Dictionary<int, DropReviseData> m_DropRevises = new Dictionary<int, DropReviseData>();
@@ -146,6 +147,7 @@ public partial class ProfileHelper : Singleton<ProfileHelper>
         m_LimitActivityQuestrewards = LoadTable<LimitActivityQuestrewards>();
         m_BloodRobotDatas = LoadTable<BloodRobotData>();
         m_ActivityBonusDatas = LoadTable<ActivityBonusData>();
+        m_DiamondPackages = LoadTable<DiamondPackage>();
 
         m_SummonConfigs = ByKey(LoadTable<SummonConfigData>(), r => r.iSummonID);
         m_DropConfigs = ByKey(LoadTable<DropConfigData>(), r => r.wID);
@@ -577,6 +579,12 @@ public partial class ProfileHelper : Singleton<ProfileHelper>
     public ActivityBonusData GetFirstPurchaseConfig()
     {
         return System.Array.Find(m_ActivityBonusDatas, row => row.iActivityID == (int)ACTIVITY_TYPE.ACTIVITY_FIRST_CHARGE);
+    }
+
+    /// <summary>The diamond packages the purchase screen sells.</summary>
+    public DiamondPackage[] GetDiamondPackages()
+    {
+        return m_DiamondPackages;
     }
 
     // ---- summon and drops ----

@@ -68,8 +68,8 @@ public class ScreensTests
         Assert.Same(bag, Popups.getCurrentPopup());
 
         // A popup type without a popup class opens a blank placeholder of its type.
-        Popups.showPopup(PopupTypes.ePT_Recharge);
-        Assert.Equal(PopupTypes.ePT_Recharge, Popups.getCurrentPopup().getType());
+        Popups.showPopup(PopupTypes.ePT_VipTip);
+        Assert.Equal(PopupTypes.ePT_VipTip, Popups.getCurrentPopup().getType());
         Popups.CloseCurrentPopup();
         Assert.Same(bag, Popups.getCurrentPopup());
 

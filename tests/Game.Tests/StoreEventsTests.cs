@@ -91,10 +91,14 @@ public class StoreEventsTests : IDisposable
         // Back on the store, the row shows what the purchase's answer left.
         Assert.Equal(Localization.Get("ItemName_2001") + " x1  100  (0)", Label("UIRoot/UIStore(Clone)/grid/Item0"));
 
-        // Diamonds: the charge goes to the purchase screen (a blank placeholder); nothing is paid.
+        // Diamonds: the charge goes to the purchase screen, whose package goes to the store SDK; nothing is paid.
+        uint diamonds = Singleton<PlayerProfile>.Instance.getDiamond();
         store.OnChargeClick();
-        Assert.Equal(PopupTypes.ePT_Recharge, Current());
-        Assert.Equal(0u, Singleton<PlayerProfile>.Instance.getDiamond());
+        Assert.IsType<Recharge>(Popups.getCurrentPopup());
+        UICamera.Tap(Find("UIRoot/Recharge(Clone)/grid/Package1"));
+        Assert.Equal("1", PinotSDKHelper.Instance.GameOrderId);
+        Assert.True(PinotSDKHelper.Instance.PurchaseFailed());    // the store SDK sells no product here
+        Assert.Equal(diamonds, Singleton<PlayerProfile>.Instance.getDiamond());
     }
 
     [Fact]
@@ -142,7 +146,7 @@ public class StoreEventsTests : IDisposable
         UIFirstPurchaseReward bonus = Assert.IsType<UIFirstPurchaseReward>(Popups.getCurrentPopup());
         Assert.Equal(Localization.Get("UI_BUTTON_CHARGE"), bonus.label.text);
         bonus.OnPurchaseClicked();
-        Assert.Equal(PopupTypes.ePT_Recharge, Current());
+        Assert.IsType<Recharge>(Popups.getCurrentPopup());
     }
 
     [Fact]
