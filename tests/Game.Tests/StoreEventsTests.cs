@@ -91,10 +91,14 @@ public class StoreEventsTests : IDisposable
         // Back on the store, the row shows what the purchase's answer left.
         Assert.Equal(Localization.Get("ItemName_2001") + " x1  100  (0)", Label("UIRoot/UIStore(Clone)/grid/Item0"));
 
-        // Diamonds: the charge goes to the purchase screen (a blank placeholder); nothing is paid.
+        // Diamonds: the charge goes to the purchase screen, whose package goes to the store SDK; nothing is paid.
+        uint diamonds = Singleton<PlayerProfile>.Instance.getDiamond();
         store.OnChargeClick();
-        Assert.Equal(PopupTypes.ePT_Recharge, Current());
-        Assert.Equal(0u, Singleton<PlayerProfile>.Instance.getDiamond());
+        Assert.IsType<Recharge>(Popups.getCurrentPopup());
+        UICamera.Tap(Find("UIRoot/Recharge(Clone)/grid/Package1"));
+        Assert.Equal("1", PinotSDKHelper.Instance.GameOrderId);
+        Assert.True(PinotSDKHelper.Instance.PurchaseFailed());    // the store SDK sells no product here
+        Assert.Equal(diamonds, Singleton<PlayerProfile>.Instance.getDiamond());
     }
 
     [Fact]
@@ -106,6 +110,7 @@ public class StoreEventsTests : IDisposable
         Assert.True(Pump(() => Find("UIRoot/Ranking(Clone)/grid/Rank1") != null));
         TopArenaRankItem first = Find("UIRoot/Ranking(Clone)/grid/Rank0").GetComponent<TopArenaRankItem>();
         Assert.Equal("Rank_first", first.sprTopThree.spriteName);
+        Assert.Equal("Kim", first.lblPlayerName.text);
         Assert.Equal("900", first.lblPower.text);
         // The second row is the player's own.
         Assert.True(Find("UIRoot/Ranking(Clone)/grid/Rank1").GetComponent<TopArenaRankItem>().sprSelfHigh.gameObject.activeSelf);
@@ -141,23 +146,25 @@ public class StoreEventsTests : IDisposable
         UIFirstPurchaseReward bonus = Assert.IsType<UIFirstPurchaseReward>(Popups.getCurrentPopup());
         Assert.Equal(Localization.Get("UI_BUTTON_CHARGE"), bonus.label.text);
         bonus.OnPurchaseClicked();
-        Assert.Equal(PopupTypes.ePT_Recharge, Current());
+        Assert.IsType<Recharge>(Popups.getCurrentPopup());
     }
 
     [Fact]
     public void HeroScreensRestRoomTakesTheHeroInTicksItsEnergyAndRestsIt()
     {
-        HeroProfile hero = new HeroProfile(11, 1) { energy = 1, energyRecoverSpeed = 1 };
-        Singleton<PlayerProfile>.Instance.m_Heroes[11] = hero;
+        // The login's first hero, recovering one energy a second.
+        HeroProfile hero = Singleton<PlayerProfile>.Instance.getHeroProfile(1);
+        hero.energy = 1;
+        hero.energyRecoverSpeed = 1;
         MenuInterface.Instance.OnHeroClick();
         UIHeroInfo screen = Assert.IsType<UIHeroInfo>(Popups.getCurrentPopup());
         screen.heroBaseInfo.heroProfile = hero;
         EngineLoop.Frame();
         Transform rooms = screen.healthPart.transform;
-        Assert.Equal("Unlocks at team level 30", rooms.Find("Room3").GetComponent<UILabel>().text);
+        Assert.Equal(string.Format(Localization.Get("UI_FUNCTION_LOCKED"), 30), rooms.Find("Room3").GetComponent<UILabel>().text);
 
         UICamera.Tap(rooms.Find("Room0").gameObject);
-        Assert.True(WaitSent("CGManipulateHero", "m_HeroID=11 m_type=17"));
+        Assert.True(WaitSent("CGManipulateHero", "m_HeroID=1 m_type=17"));
         Assert.True(Pump(() => Singleton<EnergyManager>.Instance.IsHeroInRestRoom(hero)));
         int max = Singleton<EnergyManager>.Instance.GetHeroEneryMax(hero);
         Assert.Equal("1/" + max, rooms.Find("Room0").GetComponent<UILabel>().text);
@@ -179,7 +186,8 @@ public class StoreEventsTests : IDisposable
         EngineLoop.FindByPath("WorldMenu").GetComponent<WorldMenu>().OnClanCraft();
         Assert.True(WaitSent("CGClanCraft"));
         Assert.True(Pump(() => Popups.getCurrentPopup() is ClanCraft));
-        Assert.Equal("1. ", Label("UIRoot/ClanCraft(Clone)/grid/Guild0"));
+        Assert.Equal("1. Wolves", Label("UIRoot/ClanCraft(Clone)/grid/Guild0"));
+        Assert.Equal("3. Bears", Label("UIRoot/ClanCraft(Clone)/grid/Guild2"));
     }
 
     [Fact]
