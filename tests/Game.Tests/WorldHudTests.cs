@@ -62,7 +62,7 @@ public partial class UiWorldTests
         Assert.IsType<WorldReportMessage>(Current());
         Singleton<PopupManager>.Instance.ClearAllPopups();
         Send("WorldMenu/UIWorldHUD", "OnRulesClicked");
-        Assert.Equal("UI_WORLD_RULE", Assert.IsType<WorldRulePopup>(Current()).contentLabel.text);
+        Assert.Equal(Localization.Get("UI_WORLD_RULE"), Assert.IsType<WorldRulePopup>(Current()).contentLabel.text);
         Singleton<PopupManager>.Instance.ClearAllPopups();
 
         Send("WorldMenu/UIWorldHUD", "OnBattleLogsClicked");
