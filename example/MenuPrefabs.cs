@@ -1,6 +1,7 @@
 // The popup prefabs' contents that the menu's and the world map's screens read (no prefab files): the
 // hero screen's equipment slots and stars, the summon screen's gold and diamond summons (the shipped SummonConfigData rows), the guild manage screen's
-// dismiss button (the captain's, on its settings tab) and the map guide movie's six tabs with their movies.
+// dismiss button (the captain's, on its settings tab), the map guide movie's six tabs with their movies and the
+// carnival's day and sub tabs (the shipped FreshmanCarnival rows: two days, two sub types).
 using UnityEngine;
 
 public static class MenuPrefabs
@@ -33,6 +34,27 @@ public static class MenuPrefabs
             EventDelegate.Set(tab.onChange, delegate { UIToggle.current.GetComponentInParent<UIMapGuideMovie>().OnToggleChanged(); });
             movie.uiToggles[i] = tab;
         }
+
+        Carnival carnival = Resources.Load<GameObject>("GUI/Popups/Carnival").GetComponent<Carnival>();
+        carnival.typeTabs = CarnivalTabs(carnival.gameObject, "Day", 2);
+        carnival.subTypeTabs = CarnivalTabs(carnival.gameObject, "Sub", 2);
+    }
+
+    /// The carnival's tabs, each with the parts the carnival looks up by name.
+    static GameObject[] CarnivalTabs(GameObject carnival, string name, int count)
+    {
+        GameObject[] tabs = new GameObject[count];
+        for (int i = 0; i < count; i++)
+        {
+            GameObject tab = Part(carnival, name + (i + 1));
+            tab.GetComponent<UIToggle>();
+            UIMainMenu.Child(UIMainMenu.Child(tab, "SpriteSel"), "Label").AddComponent<UILabel>();
+            UIMainMenu.Child(tab, "RewardNotifier");
+            UIMainMenu.Child(tab, "Label").AddComponent<UILabel>();
+            UIMainMenu.Child(tab, "lock");
+            tabs[i] = tab;
+        }
+        return tabs;
     }
 
     /// One summon pair of the screen: its single and ten summons' rows and its daily free summons.
