@@ -1240,7 +1240,7 @@ public class ssGameWorld : MonoBehaviour
 	}
 
 	// 进入世界BOSS
-	public void AskEnterWorldBoss()
+	public static void AskEnterWorldBoss()
 	{
 		CGAskBossInfo requireMsg = new CGAskBossInfo();
 		requireMsg.SetBossType(0);
@@ -1309,7 +1309,7 @@ public class ssGameWorld : MonoBehaviour
 	}
 	
 	
-	public void AskSetBloodBattleForm( List<int> heroIDs )
+	public static void AskSetBloodBattleForm( List<int> heroIDs )
 	{
 		long guid = VariableSystem.User_GUID;
 		
@@ -1359,7 +1359,7 @@ public class ssGameWorld : MonoBehaviour
 		MenuLoading.Create("", LoadingType.LoadingType_Network);
 	}
 	
-	public void AskEnterBlood()
+	public static void AskEnterBlood()
 	{
 		CGAskEnterBattle requireMsg = new CGAskEnterBattle();
 
