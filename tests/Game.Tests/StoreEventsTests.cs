@@ -207,14 +207,15 @@ public class StoreEventsTests : IDisposable
         Assert.Same(battles, Popups.getCurrentPopup());
         battles.OnCancel();
 
-        // The worship, from a member row.
-        GuildMemberItem member = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("GuildMemberItem"))).GetComponent<GuildMemberItem>();
-        member.ShowAs(new GUILD_MEMBER_INFO { m_Guid = 21 });
-        member.OnWorshipClicked();
+        // The worship, from a member row of the guild page.
+        Popups.showPopup(PopupTypes.ePT_GuildInfo);
+        Assert.True(Pump(() => Find("UIRoot/GuildInfoPopup(Clone)/memberGrid/Member_10003") != null));
+        Find("UIRoot/GuildInfoPopup(Clone)/memberGrid/Member_10003").GetComponent<GuildMemberItem>().OnWorshipClicked();
         GuildWorship worship = Assert.IsType<GuildWorship>(Popups.getCurrentPopup());
         worship.OnConfirm();
-        Assert.True(WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_WORSHIP m_PlayerGUID=21"));
-        Assert.True(Pump(() => !Popups.hasAnyPopup()));
+        Assert.True(WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_WORSHIP m_PlayerGUID=10003"));
+        Assert.True(Pump(() => Popups.getCurrentPopup() is GuildInfoPopup));
+        Popups.CloseCurrentPopup();
 
         // An invite the server pushes while the player is on the menu; refusing answers it.
         GCInvite invite = new GCInvite { m_Type = ACTION_INVITE.INVITE_REQUEST, m_Guid = 10002, m_Guild = 7 };
