@@ -114,15 +114,26 @@ public class MenuScreensTests : IDisposable
         Tap("UIRoot/GuildActivityPopup(Clone)");
         Assert.True(Sent("CGAskBossInfo BossType=1"));
         Assert.True(Pump(() => Singleton<PlayerProfile>.Instance.GetGuildBossInfo().bossInfo != null));
+
+        // The boss's answer hides the page; the battle button then brings up the battle page, not the guild's.
+        Assert.True(Pump(() => !MainMenu_Second.Instance.IsActive));
+        Tap("UIRoot/MainMenu/BtnBattle");
+        Assert.True(Pump(() => Find("UIRoot/MainMenu/SecondMenu/ScrollView/Page_ePI_Battle").activeSelf));
+        Assert.False(Find(GuildPage.TrimEnd('/')).activeSelf);
     }
 
     [Fact]
     public void OutOfAGuildTheEntryListsTheGuildsAndJoiningAnOpenOneOpensItsPage()
     {
-        // The captain dismisses the guild from the manage screen's settings.
+        // The captain accepts a join request, then dismisses the guild from the manage screen's settings: the whole
+        // page closes (the changed roster asks the guild again only while its screen is open).
         Tap("UIRoot/MainMenu/BtnGuild");
         Assert.True(Pump(() => Current<GuildInfoPopup>() != null));
         Tap(GuildPage + "TabGuildManage");
+        GuildManagePopup manage = Current<GuildManagePopup>();
+        Assert.True(Pump(() => manage.conApply.grid.GetComponentsInChildren<GuildApplyItem>().Length == 1));
+        manage.conApply.grid.GetComponentInChildren<GuildApplyItem>().OnYesClick();
+        Assert.True(Pump(() => Singleton<GuildManager>.Instance.memberStateChanged));
         Find("UIRoot/GuildManagePopup(Clone)/conSetting/goDismissBtnSlot/goDismissBtn").SendMessage("OnDismiss");
         ConfirmMessageBox();
         Assert.True(Sent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_DISMISS m_PlayerGUID=10001 "));
