@@ -156,9 +156,9 @@ public class StoreEventsTests : IDisposable
         HeroProfile hero = Singleton<PlayerProfile>.Instance.getHeroProfile(1);
         hero.energy = 1;
         hero.energyRecoverSpeed = 1;
-        MenuInterface.Instance.OnHeroClick();
-        UIHeroInfo screen = Assert.IsType<UIHeroInfo>(Popups.getCurrentPopup());
-        screen.heroBaseInfo.heroProfile = hero;
+        UICamera.Tap(Find("UIRoot/MainMenu/SecondMenu/BtnHero"));
+        Assert.True(Pump(() => Popups.getCurrentPopup() is UIHeroInfo));
+        UIHeroInfo screen = (UIHeroInfo)Popups.getCurrentPopup();
         EngineLoop.Frame();
         Transform rooms = screen.healthPart.transform;
         Assert.Equal(string.Format(Localization.Get("UI_FUNCTION_LOCKED"), 30), rooms.Find("Room3").GetComponent<UILabel>().text);
@@ -191,10 +191,20 @@ public class StoreEventsTests : IDisposable
     }
 
     [Fact]
-    public void GuildPopupsHandTheCheerTheWorshipTheInviteAndTheBossOn()
+    public void GuildPopupsHandTheWorshipTheCheerTheBossAndTheInviteOn()
     {
-        // The cheer, from a row of the guild battles (the guild page opens them).
-        Popups.showPopup(PopupTypes.ePT_GuildBattleInfo);
+        const string page = "UIRoot/MainMenu/SecondMenu/ScrollView/Page_SPI_JunTuanGuanLi/";
+        // The worship, from a member row of the guild page.
+        UICamera.Tap(Find("UIRoot/MainMenu/BtnGuild"));
+        Assert.True(Pump(() => Find("UIRoot/GuildInfoPopup(Clone)/memberGrid/Member_10003") != null));
+        Find("UIRoot/GuildInfoPopup(Clone)/memberGrid/Member_10003").GetComponent<GuildMemberItem>().OnWorshipClicked();
+        GuildWorship worship = Assert.IsType<GuildWorship>(Popups.getCurrentPopup());
+        worship.OnConfirm();
+        Assert.True(WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_WORSHIP m_PlayerGUID=10003"));
+        Assert.True(Pump(() => Popups.getCurrentPopup() is GuildInfoPopup));
+
+        // The cheer, from a row of the guild battles.
+        UICamera.Tap(Find(page + "TabGuildBattle"));
         GuildBattleInfo battles = Assert.IsType<GuildBattleInfo>(Popups.getCurrentPopup());
         Assert.True(Pump(() => battles.grid.GetComponentsInChildren<UIGuildBattleInfoItem>().Length == 1));
         UIGuildBattleInfoItem row = battles.grid.GetComponentInChildren<UIGuildBattleInfoItem>();
@@ -205,17 +215,13 @@ public class StoreEventsTests : IDisposable
         Assert.True(WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_CHEER m_PlayerGUID=77"));
         Assert.True(Pump(() => row.labelCheer.text == "5"));
         Assert.Same(battles, Popups.getCurrentPopup());
-        battles.OnCancel();
 
-        // The worship, from a member row of the guild page.
-        Popups.showPopup(PopupTypes.ePT_GuildInfo);
-        Assert.True(Pump(() => Find("UIRoot/GuildInfoPopup(Clone)/memberGrid/Member_10003") != null));
-        Find("UIRoot/GuildInfoPopup(Clone)/memberGrid/Member_10003").GetComponent<GuildMemberItem>().OnWorshipClicked();
-        GuildWorship worship = Assert.IsType<GuildWorship>(Popups.getCurrentPopup());
-        worship.OnConfirm();
-        Assert.True(WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_WORSHIP m_PlayerGUID=10003"));
-        Assert.True(Pump(() => Popups.getCurrentPopup() is GuildInfoPopup));
-        Popups.CloseCurrentPopup();
+        // The guild boss, from the guild activity.
+        UICamera.Tap(Find(page + "TabGuildActivity"));
+        UICamera.Tap(Find("UIRoot/GuildActivityPopup(Clone)"));
+        Assert.True(Pump(() => Popups.getCurrentPopup() is GuildBossInfoPopup));
+        Assert.Equal("800/1000", ((GuildBossInfoPopup)Popups.getCurrentPopup()).hpLabel.text);
+        Popups.ClearAllPopups();
 
         // An invite the server pushes while the player is on the menu; refusing answers it.
         GCInvite invite = new GCInvite { m_Type = ACTION_INVITE.INVITE_REQUEST, m_Guid = 10002, m_Guild = 7 };
@@ -224,11 +230,5 @@ public class StoreEventsTests : IDisposable
         popup.OnCancel();
         Assert.True(WaitSent("CGInvite", "m_Type=" + (int)ACTION_INVITE.REFUSE_INVITE_REPLY + " m_Guid=10002 m_Guild=7"));
         Assert.False(Popups.hasAnyPopup());
-
-        // The guild boss, from the guild activity.
-        Popups.showPopup(PopupTypes.ePT_GuildActivity);
-        ((GuildActivityPopup)Popups.getCurrentPopup()).OnClick();
-        Assert.True(Pump(() => Popups.getCurrentPopup() is GuildBossInfoPopup));
-        Assert.Equal("800/1000", ((GuildBossInfoPopup)Popups.getCurrentPopup()).hpLabel.text);
     }
 }
