@@ -51,6 +51,8 @@ public class HeroProfile
         this.heroId = heroId;
         this.star = star;
         m_GUID.Init(0, (uint)heroId);
+        // The rest room's needs and the low-energy check read it; the energy count caps at the same base.
+        energyMax = Singleton<ProfileHelper>.Instance.GetBaseEnergyMax(star);
         baseData = Singleton<ProfileHelper>.Instance.getCharBaseData(heroId, star);
         if (baseData == null)
             return;

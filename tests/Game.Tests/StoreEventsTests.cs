@@ -172,6 +172,13 @@ public class StoreEventsTests : IDisposable
         EngineLoop.Frames((int)(3 / Time.deltaTime));
         Assert.True(hero.energy > 1);
 
+        // Three small potions (10 energy each) in the bag: the shown hero, far from full, takes all three.
+        _BAG_ITEM potions = new _BAG_ITEM { m_ItemTableIndex = 2530, m_Count = 3 };
+        potions.m_ItemID.m_Serial = 2530;
+        CDataPool.GetMe().UserBag_SetItem(0, potions);
+        UICamera.Tap(rooms.Find("BtnUseItem").gameObject);
+        Assert.True(WaitSent("CGManipulateHero", "m_HeroID=1 m_type=14", "m_nItemCount=1 m_heroCount=0 m_Item=[{m_ItemID=2530 m_ItemCount=3}]"));
+
         UICamera.Tap(rooms.Find("BtnQuickRest").gameObject);
         Assert.True(WaitSent("CGManipulateHero", "m_type=19"));
         UICamera.Tap(rooms.Find("Room0").gameObject);
