@@ -1,5 +1,3 @@
-extern alias host;
-
 using UnityEngine;
 using Xunit;
 
@@ -19,30 +17,19 @@ public class BattleInsideTests : System.IDisposable
         EngineLoop.Reset();
     }
 
-    static bool Until(System.Func<bool> done, int n)
-    {
-        for (int i = 0; i < n && !done(); i++) { EngineLoop.Frame(); System.Threading.Thread.Sleep(2); }
-        return done();
-    }
-
     Hero EnterLevel()
     {
-        EngineLoop.Reset();
         FrameUtil.Clear();
         Commands.Clear();
         Singleton<SyncTriggerManager>.Instance.Clear();
-        host::Program.RegisterScenes();
-        new GameObject("GameWorld").AddComponent<ssGame>();
-        EngineLoop.Frames(2);
-        server = StandIn.Serve(StandIn.Sample);
-        VariableSystem.CurServerID = 1;
-        GameProcedure.s_pProcLogIn.ConnectToLoginServer();
-        Assert.True(Until(() => EngineLoop.FindByPath("UIRoot/MainMenu/BtnBattle") != null, 2500));
+        StandIn.StartGame();
+        server = StandIn.LogInWith(StandIn.Sample);
+        Assert.True(StandIn.Pump(() => EngineLoop.FindByPath("UIRoot/MainMenu/BtnBattle") != null, 2500, 2, true));
         Singleton<BattleManager>.Instance.endAsked = Singleton<BattleManager>.Instance.InBattle = false;
         UICamera.Tap(EngineLoop.FindByPath("UIRoot/MainMenu/BtnBattle"));
         EngineLoop.Frames(40);
         UICamera.Tap(EngineLoop.FindByPath("UIRoot/DungeonSelectNew(Clone)/Level1"));
-        Assert.True(Until(() => Application.loadedLevelName == "02_Level_grotto" && !ssSceneLoader.IsLoading && ssGameWorld.Instance != null && ssGameWorld.Instance.GetPlayerHero(0) != null, 3000));
+        Assert.True(StandIn.Pump(() => Application.loadedLevelName == "02_Level_grotto" && !ssSceneLoader.IsLoading && ssGameWorld.Instance != null && ssGameWorld.Instance.GetPlayerHero(0) != null, 3000, 2, true));
         EngineLoop.Frames(2);
         Hero hero = ssGameWorld.Instance.GetPlayerHero(0);
         Assert.Equal(1, hero.playerID);
@@ -66,7 +53,7 @@ public class BattleInsideTests : System.IDisposable
     {
         SpawnerOnTag zone = Zone(1);
         Place(hero, zone.transform.position);
-        Assert.True(Until(() => zone.Triggered, 30));
+        Assert.True(StandIn.Pump(() => zone.Triggered, 30, 2, true));
         Health monster = zone.spawned[0].GetComponent<SpawnObject>().SpawnedHealth;
         Place(hero, monster.transform.position + new Vector3(0f, 0f, -1.5f));
         return monster;
@@ -105,13 +92,13 @@ public class BattleInsideTests : System.IDisposable
         Health monster = MonsterOfZoneOne(hero);
         Tap("BtnSkill1");
         FreeMovementMotor motor = monster.GetComponent<FreeMovementMotor>();
-        Assert.True(Until(() => !motor.Grounded, 60));
+        Assert.True(StandIn.Pump(() => !motor.Grounded, 60, 2, true));
 
         AI ai = monster.GetComponentInChildren<AI>();
         float before = monster.health;
         ai.OnHurt(Blow(hero));
         Assert.Equal(before, monster.health);
-        Assert.True(Until(() => motor.Grounded, 60));
+        Assert.True(StandIn.Pump(() => motor.Grounded, 60, 2, true));
         ai.OnHurt(Blow(hero));
         Assert.True(monster.health < before);
     }
@@ -123,20 +110,20 @@ public class BattleInsideTests : System.IDisposable
         SpawnerOnTag zone = Zone(3);
         Place(hero, zone.transform.position);
         BossSpawnPoint point = GameObject.Find("SpawnTriggers/Zone3/Wave3/Spawn0").GetComponent<BossSpawnPoint>();
-        Assert.True(Until(() => { KillZone(zone); return point.Boss != null; }, 60));
+        Assert.True(StandIn.Pump(() => { KillZone(zone); return point.Boss != null; }, 60, 2, true));
         Hero boss = point.Boss.GetComponent<Hero>();
         Assert.NotNull(boss.GetComponent<BossAIController>());
         Assert.Equal(2000f, boss.GetComponent<Health>().maxHealth);       // monster 103's row
 
         Place(hero, boss.transform.position + new Vector3(0f, 0f, -1.5f));
-        Assert.True(Until(() => boss.GetSkillInfo(0).SkillCooldownTime > 0f, 30));
+        Assert.True(StandIn.Pump(() => boss.GetSkillInfo(0).SkillCooldownTime > 0f, 30, 2, true));
         EngineLoop.Frames((int)(HeroTemplate.SkillDuration * 30) - 5);    // the first skill still runs
         Assert.Equal(0f, boss.GetSkillInfo(1).SkillCooldownTime);
-        Assert.True(Until(() => boss.GetSkillInfo(1).SkillCooldownTime > 0f, 15));
+        Assert.True(StandIn.Pump(() => boss.GetSkillInfo(1).SkillCooldownTime > 0f, 15, 2, true));
 
         Health health = hero.GetComponent<Health>();
         float before = health.health;
-        Assert.True(Until(() => health.health < before, 120));              // then its blows
+        Assert.True(StandIn.Pump(() => health.health < before, 120, 2, true));  // then its blows
     }
 
     [Fact]
@@ -149,7 +136,7 @@ public class BattleInsideTests : System.IDisposable
         Health monster = MonsterOfZoneOne(hero);
         Tap("BtnSkill0");
         BufferContainer buffers = monster.GetComponent<BufferContainer>();
-        Assert.True(Until(() => buffers.GetBufferItem(EBufferType.EBT_SLOWDOWN) != null, 60));
+        Assert.True(StandIn.Pump(() => buffers.GetBufferItem(EBufferType.EBT_SLOWDOWN) != null, 60, 2, true));
         Assert.Equal(0.6f, monster.GetComponent<FreeMovementMotor>().speedCoef, 3);
     }
 
@@ -162,19 +149,19 @@ public class BattleInsideTests : System.IDisposable
         Plant grass = Object.FindObjectOfType<Plant>();
         Place(hero, chest.transform.position + new Vector3(-1f, 0f, 0f));
         Hold("BtnAttack");
-        Assert.True(Until(() => chest.destroyedObj.activeSelf && !chest.normalObj.activeSelf, 30));
-        Assert.True(Until(() => chest == null, 60));                         // it fades and goes
+        Assert.True(StandIn.Pump(() => chest.destroyedObj.activeSelf && !chest.normalObj.activeSelf, 30, 2, true));
+        Assert.True(StandIn.Pump(() => chest == null, 60, 2, true));  // it fades and goes
         Place(hero, barrel.transform.position + new Vector3(1f, 0f, 0f));
         Hold("BtnAttack");
-        Assert.True(Until(() => barrel == null, 90));
+        Assert.True(StandIn.Pump(() => barrel == null, 90, 2, true));
         Place(hero, grass.transform.position + new Vector3(-1f, 0f, 0f));
         Hold("BtnAttack");
-        Assert.True(Until(() => grass.GetComponent<Animator>().enabled, 30));
+        Assert.True(StandIn.Pump(() => grass.GetComponent<Animator>().enabled, 30, 2, true));
 
         Health health = hero.GetComponent<Health>();
         health.health = 500f;
         Place(hero, GameObject.Find("HealingSpring").transform.position);
-        Assert.True(Until(() => health.health > 600f, 120));
+        Assert.True(StandIn.Pump(() => health.health > 600f, 120, 2, true));
     }
 
     [Fact]
@@ -188,10 +175,10 @@ public class BattleInsideTests : System.IDisposable
         SpawnerOnTag zone = Zone(1);
         Collider blocker = GameObject.Find("Blocker").GetComponent<Collider>();
         Place(hero, zone.transform.position);
-        Assert.True(Until(() => zone.Triggered && blocker.enabled, 30));
+        Assert.True(StandIn.Pump(() => zone.Triggered && blocker.enabled, 30, 2, true));
         UICamera.Drag(new Vector2(200f, 200f), new Vector2(0f, 100f), 90);
         Assert.True(hero.transform.position.z < blocker.transform.position.z);
-        Assert.True(Until(() => { KillZone(zone); return !blocker.enabled; }, 200));
+        Assert.True(StandIn.Pump(() => { KillZone(zone); return !blocker.enabled; }, 200, 2, true));
         UICamera.Drag(new Vector2(200f, 200f), new Vector2(0f, 100f), 90);
         Assert.True(hero.transform.position.z > blocker.transform.position.z);
     }

@@ -1,5 +1,3 @@
-extern alias host;
-
 using UnityEngine;
 using Xunit;
 
@@ -12,12 +10,6 @@ public class BattleStartTests : System.IDisposable
 
     static PopupManager Popups { get { return Singleton<PopupManager>.Instance; } }
 
-    static bool Pump(System.Func<bool> done, int n = 2500)
-    {
-        for (int i = 0; i < n && !done(); i++) { EngineLoop.Frame(); System.Threading.Thread.Sleep(2); }
-        return done();
-    }
-
     string Asked(string request)
     {
         lock (server.Requests) return server.Requests.FindLast(r => r.StartsWith(request + " "));
@@ -26,15 +18,10 @@ public class BattleStartTests : System.IDisposable
     /// Logged in to the menu as the sample's player (team level 12, 60 energy, heroes 1-3).
     void LogIn()
     {
-        EngineLoop.Reset();
         FrameUtil.Clear();
-        host::Program.RegisterScenes();
-        new GameObject("GameWorld").AddComponent<ssGame>();
-        EngineLoop.Frames(2);
-        server = StandIn.Serve(StandIn.Sample);
-        VariableSystem.CurServerID = 1;
-        GameProcedure.s_pProcLogIn.ConnectToLoginServer();
-        Assert.True(Pump(() => GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld && EngineLoop.FindByPath("UIRoot/MainMenu/BtnBattle") != null));
+        StandIn.StartGame();
+        server = StandIn.LogInWith(StandIn.Sample);
+        Assert.True(StandIn.Pump(() => GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld && EngineLoop.FindByPath("UIRoot/MainMenu/BtnBattle") != null, 2500, 2, true));
         BattleManager bm = Singleton<BattleManager>.Instance;
         bm.endAsked = bm.InBattle = false;
     }
@@ -50,7 +37,7 @@ public class BattleStartTests : System.IDisposable
 
     static void Tap(string path)
     {
-        Assert.True(Pump(() => EngineLoop.FindByPath(path) != null), path);
+        Assert.True(StandIn.Pump(() => EngineLoop.FindByPath(path) != null, 2500, 2, true), path);
         UICamera.Tap(EngineLoop.FindByPath(path));
     }
 
@@ -79,17 +66,17 @@ public class BattleStartTests : System.IDisposable
 
         Singleton<PlayerProfile>.Instance.m_Physical = 60;
         Tap("UIRoot/DungeonSelectNew(Clone)/Level2");
-        Assert.True(Pump(() => Application.loadedLevelName == "03_Level_forest" && InBattleScene()));
+        Assert.True(StandIn.Pump(() => Application.loadedLevelName == "03_Level_forest" && InBattleScene(), 2500, 2, true));
         Assert.Contains("m_nBattleType=0 m_nLevelID=2", Asked("CGAskEnterBattle"));
         Assert.Equal(2, Singleton<BattleManager>.Instance.levelID);
 
         ssGameWorld first = ssGameWorld.Instance;
         Pause().OnReplay();
-        Assert.True(Pump(() => ssGameWorld.Instance != null && ssGameWorld.Instance != first && InBattleScene()));
+        Assert.True(StandIn.Pump(() => ssGameWorld.Instance != null && ssGameWorld.Instance != first && InBattleScene(), 2500, 2, true));
         Assert.False(Interface.GamePaused);
 
         Pause().OnExit();
-        Assert.True(Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene"));
+        Assert.True(StandIn.Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene", 2500, 2, true));
         Assert.Contains("m_isWin=0 m_nBattleType=0 m_nLevelID=2", Asked("CGAskEndBattle"));
     }
 
@@ -98,16 +85,16 @@ public class BattleStartTests : System.IDisposable
     {
         LogIn();
         Tap("UIMainMenu/Buildings/Menu_maoxian");
-        Assert.True(Pump(() => Application.loadedLevelName == "02_Level_grotto" && InBattleScene()));
+        Assert.True(StandIn.Pump(() => Application.loadedLevelName == "02_Level_grotto" && InBattleScene(), 2500, 2, true));
         Assert.Contains("m_nBattleType=1 m_nLevelID=1 m_bPromoted=0 m_OpptGuid=0 m_TileIndex=0 m_Difficulty=1", Asked("CGAskEnterBattle"));
 
         ssGameWorld first = ssGameWorld.Instance;
         Pause().OnReplay();
-        Assert.True(Pump(() => ssGameWorld.Instance != null && ssGameWorld.Instance != first && InBattleScene()));
+        Assert.True(StandIn.Pump(() => ssGameWorld.Instance != null && ssGameWorld.Instance != first && InBattleScene(), 2500, 2, true));
         lock (server.Requests) Assert.Equal(2, server.Requests.FindAll(r => r.Contains("m_nBattleType=1 m_nLevelID=1 m_bPromoted=0 m_OpptGuid=0 m_TileIndex=0 m_Difficulty=1")).Count);
 
         Pause().OnExit();
-        Assert.True(Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene"));
+        Assert.True(StandIn.Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene", 2500, 2, true));
         Assert.Contains("m_isWin=0 m_nBattleType=1 m_nLevelID=1", Asked("CGAskEndBattle"));
     }
 
@@ -116,18 +103,18 @@ public class BattleStartTests : System.IDisposable
     {
         LogIn();
         Tap("UIMainMenu/Buildings/Menu_jingjichang");
-        Assert.True(Pump(() => Application.loadedLevelName == "Arena" && InBattleScene()));
+        Assert.True(StandIn.Pump(() => Application.loadedLevelName == "Arena" && InBattleScene(), 2500, 2, true));
         Assert.Contains("m_AskType=3", Asked("CGArenaAction"));
         Assert.Contains("m_nBattleType=3 m_nLevelID=0 m_bPromoted=0 m_OpptGuid=10002", Asked("CGAskEnterBattle"));
         Assert.Equal(3, Singleton<ArenaManager>.Instance.selfHeroProfileList.Count);
         Assert.Equal(50, Singleton<ArenaManager>.Instance.GetRankCurrent());
 
         Pause().OnExit();
-        Assert.True(Pump(() => Popups.getCurrentPopup() is UIArenaHighRank));
+        Assert.True(StandIn.Pump(() => Popups.getCurrentPopup() is UIArenaHighRank, 2500, 2, true));
         Assert.Contains("m_isWin=0 m_nBattleType=3", Asked("CGAskEndBattle"));
         Assert.Contains("m_oppositeGuid=10002", Asked("CGAskEndBattle"));
         Popups.getCurrentPopup().SendMessage("OnOk");
-        Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));
+        Assert.True(StandIn.Pump(() => Application.loadedLevelName == "MenuScene", 2500, 2, true));
         Assert.Contains("m_AskType=4", Asked("CGArenaAction"));
     }
 
@@ -136,13 +123,13 @@ public class BattleStartTests : System.IDisposable
     {
         LogIn();
         Tap("UIMainMenu/Buildings/Menu_Bloodwar");
-        Assert.True(Pump(() => Application.loadedLevelName == "Bloodwar" && InBattleScene()));
+        Assert.True(StandIn.Pump(() => Application.loadedLevelName == "Bloodwar" && InBattleScene(), 2500, 2, true));
         Assert.Equal(GamePlayType.BlOOD, ssGameWorld.Instance.gameplayType);
         Assert.Contains("m_nBattleType=4", Asked("CGAskEnterBattle"));
         Assert.Contains("m_HeroIds=[{m_uHighSection=10001 m_uLowSection=1}, {m_uHighSection=10001 m_uLowSection=2}, {m_uHighSection=10001 m_uLowSection=3}]", Asked("CGSetBloodForm"));
 
         Pause().OnExit();
-        Assert.True(Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene"));
+        Assert.True(StandIn.Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene", 2500, 2, true));
         Assert.Contains("m_isWin=0 m_nBattleType=4", Asked("CGAskEndBattle"));
         Assert.False(Popups.hasAnyPopup());
     }
@@ -155,16 +142,16 @@ public class BattleStartTests : System.IDisposable
         Tap("UIMainMenu/Buildings/Menu_tower");
         UIConfirmAutoFight confirm = (UIConfirmAutoFight)Popups.getCurrentPopup();
         confirm.OnConfirm();
-        Assert.True(Pump(() => InBattleScene()));
+        Assert.True(StandIn.Pump(() => InBattleScene(), 2500, 2, true));
         Assert.Contains("m_nBattleType=7 m_nLevelID=4 m_bPromoted=0 m_OpptGuid=0 m_TileIndex=0 m_Difficulty=1", Asked("CGAskEnterBattle"));
 
         BattlePauseMenu pause = Pause();
         Assert.False(pause.btnReply.activeSelf);
         pause.OnExit();
-        Assert.True(Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene" && Singleton<HundredTowerManager>.Instance.TowerPassed == 4));
+        Assert.True(StandIn.Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene" && Singleton<HundredTowerManager>.Instance.TowerPassed == 4, 2500, 2, true));
 
         Tap("UIMainMenu/Buildings/Menu_tower");
-        Assert.True(Pump(() => Object.FindObjectOfType(typeof(MenuPopUp)) != null));
+        Assert.True(StandIn.Pump(() => Object.FindObjectOfType(typeof(MenuPopUp)) != null, 2500, 2, true));
         Assert.Contains("m_nBattleType=7 m_nLevelID=5", Asked("CGAskEnterBattle"));
         Assert.Equal("MenuScene", Application.loadedLevelName);
     }

@@ -1,4 +1,3 @@
-extern alias host;
 using UnityEngine;
 using Xunit;
 
@@ -8,27 +7,9 @@ public class LoginDataTests
     /// The started game logs in through the stand-in server with the given replies; true once in the world procedure and the scene.
     static bool LogIn(string replies, string scene, out StandInServer server)
     {
-        EngineLoop.Reset();
-        host::Program.RegisterScenes();
-        new GameObject("GameWorld").AddComponent<ssGame>();
-        EngineLoop.Frames(2);
-        server = StandIn.Serve(replies);
-        VariableSystem.CurServerID = 1;
-        GameProcedure.s_pProcLogIn.ConnectToLoginServer();
-        return Pump(() => GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld && Application.loadedLevelName == scene && !ssSceneLoader.IsLoading);
-    }
-
-    /// Frames, a little wall time each (the socket), until done.
-    static bool Pump(System.Func<bool> done)
-    {
-        for (int i = 0; i < 2000; i++)
-        {
-            if (done())
-                return true;
-            EngineLoop.Frame();
-            System.Threading.Thread.Sleep(2);
-        }
-        return false;
+        StandIn.StartGame();
+        server = StandIn.LogInWith(replies);
+        return StandIn.Pump(() => GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld && Application.loadedLevelName == scene && !ssSceneLoader.IsLoading, 2000, 2, true);
     }
 
     /// The dialogue shows this line; the player taps it on.
@@ -99,7 +80,7 @@ public class LoginDataTests
             item.ownerSummon = summon;
             EngineLoop.Frame();
             item.BuyTen();
-            Assert.True(Pump(() => player.getHeroProfile(9) != null));
+            Assert.True(StandIn.Pump(() => player.getHeroProfile(9) != null, 2000, 2, true));
             HeroProfile hero = player.getHeroProfile(9);
             Assert.Equal(1, hero.star);
             Assert.Equal(1000f, hero.GetLife());
@@ -124,21 +105,21 @@ public class LoginDataTests
             string replies = System.IO.File.ReadAllText(Application.streamingAssetsPath + "/../stubs/GameServer/replies-new-player.txt");
             Assert.True(LogIn(replies, "NewFirstGuideScene", out server));
             Assert.False(Singleton<PlayerProfile>.Instance.isGuideFinished());
-            Assert.True(Pump(() => Talking("GUILD_FIRST_SCENE_TALK_1")));
-            Assert.True(Pump(() => Talking("GUILD_FIRST_SCENE_TALK_2")));
-            Assert.True(Pump(() => Application.loadedLevelName == "02_Level_grotto" && !ssSceneLoader.IsLoading));
+            Assert.True(StandIn.Pump(() => Talking("GUILD_FIRST_SCENE_TALK_1"), 2000, 2, true));
+            Assert.True(StandIn.Pump(() => Talking("GUILD_FIRST_SCENE_TALK_2"), 2000, 2, true));
+            Assert.True(StandIn.Pump(() => Application.loadedLevelName == "02_Level_grotto" && !ssSceneLoader.IsLoading, 2000, 2, true));
             Assert.True(Singleton<BattleManager>.Instance.isInGuide);
             Assert.Same(Singleton<PlayerProfile>.Instance.getHeroProfile(9), ssGameWorld.Instance.GetPlayerHero(0).getProfile());
 
             GuideNewFirstBattle.Instance.BattleToMap();
-            Assert.True(Pump(() => Talking("GUIDE_END_1")));
+            Assert.True(StandIn.Pump(() => Talking("GUIDE_END_1"), 2000, 2, true));
             lock (server.Requests)
                 Assert.Contains(server.Requests, r => r.StartsWith("CGManipulatePlayer m_type=16 m_nCount=3 "));
-            Assert.True(Pump(() => Talking("GUIDE_END_2")));
-            Assert.True(Pump(() => Application.loadedLevelName == "NewFirstGuideScene" && !ssSceneLoader.IsLoading));
-            Assert.True(Pump(() => Talking("GUILD_FIRST_SCENE_TALK_3")));
+            Assert.True(StandIn.Pump(() => Talking("GUIDE_END_2"), 2000, 2, true));
+            Assert.True(StandIn.Pump(() => Application.loadedLevelName == "NewFirstGuideScene" && !ssSceneLoader.IsLoading, 2000, 2, true));
+            Assert.True(StandIn.Pump(() => Talking("GUILD_FIRST_SCENE_TALK_3"), 2000, 2, true));
             UICamera.Tap(GameObject.Find("Castle"));
-            Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));
+            Assert.True(StandIn.Pump(() => Application.loadedLevelName == "MenuScene", 2000, 2, true));
         }
         finally
         {

@@ -1,12 +1,10 @@
-extern alias host;
-
 using System;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
 using UnityEngine;
 using Xunit;
+using static StandIn;
 
 public class LoginFailureTests : IDisposable
 {
@@ -14,10 +12,7 @@ public class LoginFailureTests : IDisposable
 
     public LoginFailureTests()
     {
-        EngineLoop.Reset();
-        host::Program.RegisterScenes();
-        new GameObject("GameWorld").AddComponent<ssGame>();
-        EngineLoop.Frames(2);
+        StandIn.StartGame();
     }
 
     public void Dispose()
@@ -26,17 +21,6 @@ public class LoginFailureTests : IDisposable
         if (refusing != null) refusing.Stop();
         if (good != null) good.Stop();
         EngineLoop.Reset();
-    }
-
-    static bool Pump(Func<bool> done)
-    {
-        for (int i = 0; i < 300; i++)
-        {
-            EngineLoop.Frame();
-            if (done()) return true;
-            Thread.Sleep(10);
-        }
-        return false;
     }
 
     static UIServerList List()

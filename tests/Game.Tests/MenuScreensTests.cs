@@ -1,12 +1,10 @@
-extern alias host;
-
 using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using UnityEngine;
 using Xunit;
+using static StandIn;
 
 // The menu's screens from their openers (issue 17): the player logs in to the host's menu scene through the
 // stand-in server answering with the sample reply file, then taps what a player taps (the host's tap/send);
@@ -21,17 +19,9 @@ public class MenuScreensTests : IDisposable
 
     public MenuScreensTests()
     {
-        EngineLoop.Reset();
-        foreach (Type t in new[] { typeof(PopupManager), typeof(GuildManager), typeof(PlayerProfile), typeof(KingManager) })
-            typeof(Singleton<>).MakeGenericType(t).GetField("s_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        typeof(CDataPool).GetField("s_pMe", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        host::Program.RegisterScenes();
-        new GameObject("GameWorld").AddComponent<ssGame>();
-        EngineLoop.Frames(2);
-        server = StandIn.Serve(StandIn.Sample);
-        VariableSystem.CurServerID = 1;
+        StandIn.StartGame(typeof(PopupManager), typeof(GuildManager), typeof(PlayerProfile), typeof(KingManager), typeof(CDataPool));
         VariableSystem.str_account_name = "tester";
-        GameProcedure.s_pProcLogIn.ConnectToLoginServer();
+        server = StandIn.LogInWith(StandIn.Sample);
         Assert.True(Pump(() => Application.loadedLevelName == "MenuScene" && Find("UIRoot/MainMenu/BtnGuild") != null));
         Console.SetError(errors);
     }
@@ -44,17 +34,6 @@ public class MenuScreensTests : IDisposable
         typeof(ssSceneLoader).GetField("bLoading", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         EngineLoop.Reset();
         Assert.DoesNotContain("Exception", errors.ToString());
-    }
-
-    static bool Pump(Func<bool> done, int frames = 300)
-    {
-        for (int i = 0; i < frames; i++)
-        {
-            EngineLoop.Frame();
-            if (done()) return true;
-            Thread.Sleep(10);
-        }
-        return false;
     }
 
     static GameObject Find(string path)
@@ -74,11 +53,6 @@ public class MenuScreensTests : IDisposable
         return Singleton<PopupManager>.Instance.getCurrentPopup() as T;
     }
 
-    bool Sent(string start, int count = 1)
-    {
-        return Pump(() => { lock (server.Requests) return server.Requests.Count(r => r.StartsWith(start)) >= count; });
-    }
-
     static void ConfirmMessageBox()
     {
         MenuPopUp box = EngineLoop.AllObjects.SelectMany(o => o.GetComponents<MenuPopUp>()).Last();
@@ -90,7 +64,7 @@ public class MenuScreensTests : IDisposable
     public void GuildEntryOpensThePlayersGuildPageWithItsManageBattleAndActivityTabs()
     {
         Tap("UIRoot/MainMenu/BtnGuild");
-        Assert.True(Sent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_ENTER m_PlayerGUID=0 m_ParamUint=5 "));
+        Assert.True(server.WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_ENTER m_PlayerGUID=0 m_ParamUint=5 "));
         Assert.True(Pump(() => Singleton<GuildManager>.Instance.GuildInfo.m_MemberNum == 2));
         GuildInfoPopup page = Assert.IsType<GuildInfoPopup>(Current<PopupBase>());
 
@@ -99,12 +73,12 @@ public class MenuScreensTests : IDisposable
         GuildManagePopup manage = Assert.IsType<GuildManagePopup>(Current<PopupBase>());
         Assert.True(Pump(() => manage.conApply.grid.GetComponentsInChildren<GuildApplyItem>().Length == 1));
         manage.conApply.grid.GetComponentInChildren<GuildApplyItem>().OnYesClick();
-        Assert.True(Sent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_ALLOW_JOIN m_PlayerGUID=10003 "));
+        Assert.True(server.WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_ALLOW_JOIN m_PlayerGUID=10003 "));
         Assert.True(Pump(() => Singleton<GuildManager>.Instance.memberStateChanged));
 
         // The battles tab closes the manage screen (the guild is asked again: its roster changed) and lists the battles.
         Tap(GuildPage + "TabGuildBattle");
-        Assert.True(Sent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_ENTER", 2));
+        Assert.True(server.WaitSent(2, "CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_ENTER"));
         GuildBattleInfo battles = Assert.IsType<GuildBattleInfo>(Current<PopupBase>());
         Assert.Same(page, Singleton<PopupManager>.Instance.getPopupWithType(PopupTypes.ePT_GuildInfo));
         Assert.True(Pump(() => battles.grid.GetComponentsInChildren<UIGuildBattleInfoItem>().Length == 1));
@@ -112,7 +86,7 @@ public class MenuScreensTests : IDisposable
 
         Tap(GuildPage + "TabGuildActivity");
         Tap("UIRoot/GuildActivityPopup(Clone)");
-        Assert.True(Sent("CGAskBossInfo BossType=1"));
+        Assert.True(server.WaitSent("CGAskBossInfo BossType=1"));
         Assert.True(Pump(() => Singleton<PlayerProfile>.Instance.GetGuildBossInfo().bossInfo != null));
 
         // The boss's answer hides the page; the battle button then brings up the battle page, not the guild's.
@@ -136,7 +110,7 @@ public class MenuScreensTests : IDisposable
         Assert.True(Pump(() => Singleton<GuildManager>.Instance.memberStateChanged));
         Find("UIRoot/GuildManagePopup(Clone)/conSetting/goDismissBtnSlot/goDismissBtn").SendMessage("OnDismiss");
         ConfirmMessageBox();
-        Assert.True(Sent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_DISMISS m_PlayerGUID=10001 "));
+        Assert.True(server.WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_DISMISS m_PlayerGUID=10001 "));
         Assert.True(Pump(() => Singleton<GuildManager>.Instance.m_GuildID == 0 && EngineLoop.AllObjects.Any(o => o.GetComponent<MenuPopUp>() != null)));
         ConfirmMessageBox();
         Assert.True(Pump(() => !Singleton<PopupManager>.Instance.hasAnyPopup() && !MainMenu_Second.Instance.IsActive));
@@ -145,8 +119,8 @@ public class MenuScreensTests : IDisposable
         GuildBriefInfoPopup list = Assert.IsType<GuildBriefInfoPopup>(Current<PopupBase>());
         Assert.True(Pump(() => list.m_Grid.GetComponentsInChildren<GuildBriefInfoItem>().Length == 3));
         Find("UIRoot/GuildBriefInfoPopup(Clone)/m_Grid/Item_000").SendMessage("OnButtonClick");
-        Assert.True(Sent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_JOIN m_PlayerGUID=10001 m_ParamUint=7 "));
-        Assert.True(Sent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_ENTER m_PlayerGUID=0 m_ParamUint=7 "));
+        Assert.True(server.WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_JOIN m_PlayerGUID=10001 m_ParamUint=7 "));
+        Assert.True(server.WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_ENTER m_PlayerGUID=0 m_ParamUint=7 "));
         Assert.IsType<GuildInfoPopup>(Current<PopupBase>());
         Assert.Equal(SecondPageIndex.SPI_JunTuanGuanLi, MainMenu_Second.Instance.currPageIndex);
     }
@@ -177,7 +151,7 @@ public class MenuScreensTests : IDisposable
     {
         Tap("UIMainMenu/Buildings/Menu_dianfeng");
         Assert.Null(Current<UIBossInfo>());
-        Assert.True(Sent("CGAskBossInfo BossType=0"));
+        Assert.True(server.WaitSent("CGAskBossInfo BossType=0"));
         Assert.True(Pump(() => Current<UIBossInfo>() != null));
         Assert.Equal("7500/10000", Current<UIBossInfo>().hpLabel.text);
     }
@@ -206,7 +180,7 @@ public class MenuScreensTests : IDisposable
         Assert.Equal(Localization.Get("UI_SUMMON_FREE"), items[1].constLabel1.text);
 
         items[1].BuyOne();
-        Assert.True(Sent("CGManipulatePlayer m_type=13 m_nCount=0 m_nItemId=201"));
+        Assert.True(server.WaitSent("CGManipulatePlayer m_type=13 m_nCount=0 m_nItemId=201"));
         Assert.True(Pump(() => Current<SummonItemShow>() != null));
     }
 

@@ -1,7 +1,14 @@
+extern alias host;
+
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
 using UnityEngine;
 
 /// The tests' way to the stand-in server: started on a free port with the given replies, and server 1 of
-/// the game's list (which the start fills) pointed at it.
+/// the game's list (which the start fills) pointed at it; the game started afresh and logged in there; frames
+/// pumped until a condition holds, and the requests the server got.
 static class StandIn
 {
     /// The login handshake: version, account, hand-off to the game server (this server again), the scene
@@ -34,5 +41,53 @@ static class StandIn
         row.iID = 1;
         row.iServerPort = port;
         ssGame.Instance.m_ServerStatusList[1] = row;
+    }
+
+    /// The game started afresh as the host starts it: the engine's objects gone, these singletons (Singleton<T>'s,
+    /// or CDataPool) new at their next use, the host's scenes registered, the root object's first frames run.
+    public static void StartGame(params Type[] fresh)
+    {
+        EngineLoop.Reset();
+        foreach (Type t in fresh)
+            (t == typeof(CDataPool) ? t.GetField("s_pMe", BindingFlags.NonPublic | BindingFlags.Static)
+                : typeof(Singleton<>).MakeGenericType(t).GetField("s_Instance", BindingFlags.NonPublic | BindingFlags.Static)).SetValue(null, null);
+        host::Program.RegisterScenes();
+        new GameObject("GameWorld").AddComponent<ssGame>();
+        EngineLoop.Frames(2);
+    }
+
+    /// The started game logs in to server 1 through a stand-in server with these replies; pump until it is in.
+    public static StandInServer LogInWith(string replies)
+    {
+        StandInServer server = Serve(replies);
+        VariableSystem.CurServerID = 1;
+        GameProcedure.s_pProcLogIn.ConnectToLoginServer();
+        return server;
+    }
+
+    /// Frames, a little wall time each (the socket), until done; false if it never is. With checkFirst a
+    /// condition that holds already runs no frame.
+    public static bool Pump(Func<bool> done, int frames = 300, int sleepMs = 10, bool checkFirst = false)
+    {
+        if (checkFirst && done()) return true;
+        for (int i = 0; i < frames; i++)
+        {
+            EngineLoop.Frame();
+            if (done()) return true;
+            Thread.Sleep(sleepMs);
+        }
+        return false;
+    }
+
+    /// Pumps until the server got a request that starts with the first part and holds the others.
+    public static bool WaitSent(this StandInServer server, params string[] parts)
+    {
+        return server.WaitSent(1, parts);
+    }
+
+    /// Pumps until the server got count such requests.
+    public static bool WaitSent(this StandInServer server, int count, params string[] parts)
+    {
+        return Pump(() => { lock (server.Requests) return server.Requests.Count(r => r.StartsWith(parts[0]) && parts.All(r.Contains)) >= count; });
     }
 }

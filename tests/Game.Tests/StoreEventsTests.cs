@@ -1,11 +1,9 @@
-extern alias host;
-
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using UnityEngine;
 using Xunit;
+using static StandIn;
 
 // Store, events, rest room, ranking, clan craft and the guild's popups (issue 19): each job from its opener,
 // logged in through the stand-in server on the sample reply file, its requests reaching the server.
@@ -17,17 +15,9 @@ public class StoreEventsTests : IDisposable
 
     public StoreEventsTests()
     {
-        EngineLoop.Reset();
-        foreach (Type t in new[] { typeof(PopupManager), typeof(PlayerProfile), typeof(EnergyManager), typeof(GuildManager) })
-            typeof(Singleton<>).MakeGenericType(t).GetField("s_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        typeof(CDataPool).GetField("s_pMe", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        new GameObject("GameWorld").AddComponent<ssGame>();
+        StandIn.StartGame(typeof(PopupManager), typeof(PlayerProfile), typeof(EnergyManager), typeof(GuildManager), typeof(CDataPool));
         new GameObject("UI Root") { tag = "UIRoot" }.AddComponent<UIRoot>();
-        EngineLoop.Frames(2);
-        host::Program.RegisterScenes();
-        server = StandIn.Serve(StandIn.Sample);
-        VariableSystem.CurServerID = 1;
-        GameProcedure.s_pProcLogIn.ConnectToLoginServer();
+        server = StandIn.LogInWith(StandIn.Sample);
         Assert.True(Pump(() => Application.loadedLevelName == "MenuScene" && EngineLoop.FindByPath("UIRoot/MainMenu") != null));
     }
 
@@ -38,23 +28,6 @@ public class StoreEventsTests : IDisposable
         server.Stop();
         typeof(ssSceneLoader).GetField("bLoading", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         EngineLoop.Reset();
-    }
-
-    static bool Pump(Func<bool> done)
-    {
-        for (int i = 0; i < 300; i++)
-        {
-            EngineLoop.Frame();
-            if (done()) return true;
-            Thread.Sleep(10);
-        }
-        return false;
-    }
-
-    /// The server got a request that starts with the first part and holds the others.
-    bool WaitSent(params string[] parts)
-    {
-        return Pump(() => { lock (server.Requests) return server.Requests.Any(r => r.StartsWith(parts[0]) && parts.All(r.Contains)); });
     }
 
     static GameObject Find(string path)
@@ -78,7 +51,7 @@ public class StoreEventsTests : IDisposable
     {
         UICamera.Tap(Find("UIRoot/MainMenu/IconStrip/IconShop"));
         UIStore store = Assert.IsType<UIStore>(Popups.getCurrentPopup());
-        Assert.True(WaitSent("CGPlayerShopAction m_ShopAction=0 m_ShopType=1"));
+        Assert.True(server.WaitSent("CGPlayerShopAction m_ShopAction=0 m_ShopType=1"));
         Assert.True(Pump(() => Find("UIRoot/UIStore(Clone)/grid/Item1") != null));
         Assert.Equal(Localization.Get("ItemName_2001") + " x1  250  (3)", Label("UIRoot/UIStore(Clone)/grid/Item0"));
 
@@ -86,7 +59,7 @@ public class StoreEventsTests : IDisposable
         UIItemBuy buy = Assert.IsType<UIItemBuy>(Popups.getCurrentPopup());
         Assert.Equal("200", buy.lblPrice.text);
         buy.OnBuyConfirm();
-        Assert.True(WaitSent("CGPlayerShopAction m_ShopAction=2 m_ShopType=1 m_ItemPos=0"));
+        Assert.True(server.WaitSent("CGPlayerShopAction m_ShopAction=2 m_ShopType=1 m_ItemPos=0"));
         Assert.True(Pump(() => Popups.getCurrentPopup() == store));
         // Back on the store, the row shows what the purchase's answer left.
         Assert.Equal(Localization.Get("ItemName_2001") + " x1  100  (0)", Label("UIRoot/UIStore(Clone)/grid/Item0"));
@@ -106,7 +79,7 @@ public class StoreEventsTests : IDisposable
     {
         UICamera.Tap(Find("UIRoot/MainMenu/IconStrip/IconRank"));
         Assert.IsType<Ranking>(Popups.getCurrentPopup());
-        Assert.True(WaitSent("CGAskTopRank m_AskType=11"));
+        Assert.True(server.WaitSent("CGAskTopRank m_AskType=11"));
         Assert.True(Pump(() => Find("UIRoot/Ranking(Clone)/grid/Rank1") != null));
         TopArenaRankItem first = Find("UIRoot/Ranking(Clone)/grid/Rank0").GetComponent<TopArenaRankItem>();
         Assert.Equal("Rank_first", first.sprTopThree.spriteName);
@@ -116,7 +89,7 @@ public class StoreEventsTests : IDisposable
         Assert.True(Find("UIRoot/Ranking(Clone)/grid/Rank1").GetComponent<TopArenaRankItem>().sprSelfHigh.gameObject.activeSelf);
 
         first.OnClickAvatar();
-        Assert.True(WaitSent("CGAskDetailInfo m_AskType=11 m_Guid=10002"));
+        Assert.True(server.WaitSent("CGAskDetailInfo m_AskType=11 m_Guid=10002"));
         Assert.True(Pump(() => Current() == PopupTypes.ePT_TopArenaPlayerDetail));
     }
 
@@ -138,7 +111,7 @@ public class StoreEventsTests : IDisposable
         Assert.True(Find("UIRoot/Carnival(Clone)/Day2/lock").activeSelf);
         CarnivalItem task = carnival.taskGrid.GetComponentsInChildren<CarnivalItem>().Single();
         task.OnCollect();
-        Assert.True(WaitSent("CGMissionSubmit"));
+        Assert.True(server.WaitSent("CGMissionSubmit"));
         Assert.True(Pump(() => !MenuLoading.HasInstance()));
 
         carnival.OnClose();
@@ -164,7 +137,7 @@ public class StoreEventsTests : IDisposable
         Assert.Equal(string.Format(Localization.Get("UI_FUNCTION_LOCKED"), 30), rooms.Find("Room3").GetComponent<UILabel>().text);
 
         UICamera.Tap(rooms.Find("Room0").gameObject);
-        Assert.True(WaitSent("CGManipulateHero", "m_HeroID=1 m_type=17"));
+        Assert.True(server.WaitSent("CGManipulateHero", "m_HeroID=1 m_type=17"));
         Assert.True(Pump(() => Singleton<EnergyManager>.Instance.IsHeroInRestRoom(hero)));
         int max = Singleton<EnergyManager>.Instance.GetHeroEneryMax(hero);
         Assert.Equal("1/" + max, rooms.Find("Room0").GetComponent<UILabel>().text);
@@ -177,10 +150,10 @@ public class StoreEventsTests : IDisposable
         potions.m_ItemID.m_Serial = 2530;
         CDataPool.GetMe().UserBag_SetItem(0, potions);
         UICamera.Tap(rooms.Find("BtnUseItem").gameObject);
-        Assert.True(WaitSent("CGManipulateHero", "m_HeroID=1 m_type=14", "m_nItemCount=1 m_heroCount=0 m_Item=[{m_ItemID=2530 m_ItemCount=3}]"));
+        Assert.True(server.WaitSent("CGManipulateHero", "m_HeroID=1 m_type=14", "m_nItemCount=1 m_heroCount=0 m_Item=[{m_ItemID=2530 m_ItemCount=3}]"));
 
         UICamera.Tap(rooms.Find("BtnQuickRest").gameObject);
-        Assert.True(WaitSent("CGManipulateHero", "m_type=19"));
+        Assert.True(server.WaitSent("CGManipulateHero", "m_type=19"));
         UICamera.Tap(rooms.Find("Room0").gameObject);
         Assert.True(Pump(() => !Singleton<EnergyManager>.Instance.IsHeroInRestRoom(hero)));
     }
@@ -191,7 +164,7 @@ public class StoreEventsTests : IDisposable
         Application.LoadLevel("WorldGen");
         EngineLoop.Frames(2);
         EngineLoop.FindByPath("WorldMenu").GetComponent<WorldMenu>().OnClanCraft();
-        Assert.True(WaitSent("CGClanCraft"));
+        Assert.True(server.WaitSent("CGClanCraft"));
         Assert.True(Pump(() => Popups.getCurrentPopup() is ClanCraft));
         Assert.Equal("1. Wolves", Label("UIRoot/ClanCraft(Clone)/grid/Guild0"));
         Assert.Equal("3. Bears", Label("UIRoot/ClanCraft(Clone)/grid/Guild2"));
@@ -207,7 +180,7 @@ public class StoreEventsTests : IDisposable
         Find("UIRoot/GuildInfoPopup(Clone)/memberGrid/Member_10003").GetComponent<GuildMemberItem>().OnWorshipClicked();
         GuildWorship worship = Assert.IsType<GuildWorship>(Popups.getCurrentPopup());
         worship.OnConfirm();
-        Assert.True(WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_WORSHIP m_PlayerGUID=10003"));
+        Assert.True(server.WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_WORSHIP m_PlayerGUID=10003"));
         Assert.True(Pump(() => Popups.getCurrentPopup() is GuildInfoPopup));
 
         // The cheer, from a row of the guild battles.
@@ -219,7 +192,7 @@ public class StoreEventsTests : IDisposable
         CheerPopup cheer = Assert.IsType<CheerPopup>(Popups.getCurrentPopup());
         Assert.Equal(string.Format(Localization.Get("UI_CHEER_TIMES"), 0, GameDefine.MAX_WORLD_CHEER_NUM), cheer.lblContent.text);
         cheer.OnConfirm();
-        Assert.True(WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_CHEER m_PlayerGUID=77"));
+        Assert.True(server.WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_CHEER m_PlayerGUID=77"));
         Assert.True(Pump(() => row.labelCheer.text == "5"));
         Assert.Same(battles, Popups.getCurrentPopup());
 
@@ -235,7 +208,7 @@ public class StoreEventsTests : IDisposable
         invite.Execute();
         FriendInviteGuild popup = Assert.IsType<FriendInviteGuild>(Popups.getCurrentPopup());
         popup.OnCancel();
-        Assert.True(WaitSent("CGInvite", "m_Type=" + (int)ACTION_INVITE.REFUSE_INVITE_REPLY + " m_Guid=10002 m_Guild=7"));
+        Assert.True(server.WaitSent("CGInvite", "m_Type=" + (int)ACTION_INVITE.REFUSE_INVITE_REPLY + " m_Guid=10002 m_Guild=7"));
         Assert.False(Popups.hasAnyPopup());
     }
 }

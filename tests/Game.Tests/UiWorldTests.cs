@@ -4,9 +4,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using UnityEngine;
 using Xunit;
+using static StandIn;
 
 // Guild, social, world-map, battle-log and arena-row screens (issues 7, 8): each job through its popup or
 // scene, its request reaching the stand-in server, and the reply shown; then the rules the jobs rest on.
@@ -39,25 +39,12 @@ public partial class UiWorldTests : IDisposable
         typeof(Singleton<T>).GetField("s_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
     }
 
-    static bool Pump(Func<bool> done, int frames = 300)
-    {
-        for (int i = 0; i < frames; i++)
-        {
-            EngineLoop.Frame();
-            if (done()) return true;
-            Thread.Sleep(10);
-        }
-        return false;
-    }
-
     /// Logs in through the stand-in server, which then also answers with the given replies.
     void Start(string replies)
     {
-        server = StandIn.Serve(Login + replies);
-        VariableSystem.CurServerID = 1;
         VariableSystem.str_account_name = "tester";
         VariableSystem.str_password = "secret";
-        GameProcedure.s_pProcLogIn.ConnectToLoginServer();
+        server = StandIn.LogInWith(Login + replies);
         Assert.True(Pump(() => GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld && Application.loadedLevelName == "MenuScene"));
     }
 

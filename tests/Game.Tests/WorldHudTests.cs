@@ -3,6 +3,7 @@ extern alias host;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static StandIn;
 
 // The world map's openers (issue 17): the HUD's popups, a tile tap and its info panel's buttons, the new
 // defenders, a march line, a jump, back to castle, the castle panel; the auto toggle in the hero trial (no MOBA).
