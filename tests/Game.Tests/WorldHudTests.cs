@@ -187,11 +187,12 @@ public partial class UiWorldTests
     {
         host::Program.RegisterScenes();
         Start(SampleLines("CGAskEnterBattle"));
+        BattleManager bm = Singleton<BattleManager>.Instance;
+        bm.endAsked = bm.InBattle = false;
         Singleton<PlayerProfile>.Instance.m_Heroes[1] = new HeroProfile(1, 1);
         Assert.True(Pump(() => EngineLoop.FindByPath("UIMainMenu/Buildings/Menu_maoxian") != null));
         TapPath("UIMainMenu/Buildings/Menu_maoxian");
         Assert.True(Pump(() => !ssSceneLoader.IsLoading && ssGameWorld.Instance != null && ssGameWorld.Instance.GetPlayerHero(0) != null, 2500));
-        BattleManager bm = Singleton<BattleManager>.Instance;
         bool auto = bm.MobaAutoMode;
         EngineLoop.FindByPath("ViewInGame/HUDBattle").GetComponent<BattleHUD>().OnAutoToggle();
         Commands.Dispatch(ssGameWorld.Instance);
