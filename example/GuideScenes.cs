@@ -22,8 +22,10 @@ public static class GuideScenes
             goals.goals[i] = Resources.Load<GameObject>("GUI/Prefabs/GuideMgr/Goal" + i).GetComponent<GuideGoal>();
             goals.goals[i].transform.parent = goals.transform;
         }
-        // The world boss, which the first battle's tutorial boss is made from.
-        Resources.RegisterPrefab("Objects/WorldBoss/WorldBoss001", HeroTemplate.Prepare(Resources.Load<GameObject>("Objects/WorldBoss/WorldBoss001")));
+        // The world boss, which the first battle's tutorial boss is made from (an enemy hero).
+        GameObject worldBoss = HeroTemplate.Prepare(Resources.Load<GameObject>("Objects/WorldBoss/WorldBoss001"));
+        worldBoss.layer = LayerMask.NameToLayer("Enemies");
+        Resources.RegisterPrefab("Objects/WorldBoss/WorldBoss001", worldBoss);
         // Phase prefabs: every step may carry a scene's event; the scene's callbacks pick theirs.
         Phase(GuidePhasesTypes.eGPT_StartToMovePlayer.ToString(), 1);
         Phase(GuidePhasesTypes.eGPT_StartToAttack.ToString(), 2);

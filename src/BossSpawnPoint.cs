@@ -34,8 +34,13 @@ public class BossSpawnPoint : MonoBehaviour
         if (boss != null)
             return boss;
         int id = monsterID;
+        Dictionary<int, int> monsters = Singleton<BattleManager>.Instance.seq2resDict;
         if (id <= 0)
-            Singleton<BattleManager>.Instance.seq2resDict.TryGetValue(seq, out id);
+            monsters.TryGetValue(seq, out id);
+        // A wave that the level's monster list leaves out brings no boss (the first battle's tutorial
+        // takes the level's boss out and brings its own, GuildFirstSceneController.EnterFight).
+        if (id <= 0 && seq > 0 && monsters.Count > 0)
+            return null;
         // The first battle's tutorial boss is its own (GuideNewFirstBattle makes it).
         GuideNewFirstBattle guide = GuideNewFirstBattle.Instance;
         if (id == GuideNewFirstBattle.Guide_Boss_ID && guide != null && guide.guideFight)

@@ -10,6 +10,7 @@ public class PlayerMoveController : MonoBehaviour
     private Hero hero;
     private FreeMovementMotor motor;
     private Health health;
+    private MobaAI ai;
     private bool effectHurtMoving = true;
     private bool effectHurtBreak = false;
 
@@ -18,6 +19,7 @@ public class PlayerMoveController : MonoBehaviour
         hero = GetComponent<Hero>();
         motor = GetComponent<FreeMovementMotor>();
         health = GetComponent<Health>();
+        ai = GetComponent<MobaAI>();
     }
 
     public void setEffectHurtMoving(bool value)
@@ -42,7 +44,8 @@ public class PlayerMoveController : MonoBehaviour
 
     public void SyncUpdate()
     {
-        if (motor == null || hero == null || ssGameWorld.Instance == null)
+        // A hero its AI walks (the tutorial's boss and friends) takes no stick.
+        if (motor == null || hero == null || ssGameWorld.Instance == null || (ai != null && ai.enabled))
             return;
         MoveAxis axis = ssGameWorld.Instance.getMoveAxis(hero.HeroIndex);
         if (axis == null || (health != null && health.dead) || hero.IsControlled)

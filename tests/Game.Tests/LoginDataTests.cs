@@ -113,8 +113,8 @@ public class LoginDataTests
     }
 
     /// A new player (guide step 0) logs in to the tutorial's map, not the menu; its walk leads into the
-    /// tutorial battle with the player's hero 9. The battle's end (the guided boss' death, whose lessons
-    /// GuideTests plays) saves step 3 at the server, and from the map the castle leads to the menu.
+    /// tutorial battle with the player's hero 9, played by the stick, the attack button and taps on its talks and
+    /// lessons; the guided boss' death saves step 3 at the server, and from the map the castle leads to the menu.
     [Fact]
     public void NewPlayerGoesThroughTheTutorialToTheMenu()
     {
@@ -130,8 +130,27 @@ public class LoginDataTests
             Assert.True(Singleton<BattleManager>.Instance.isInGuide);
             Assert.Same(Singleton<PlayerProfile>.Instance.getHeroProfile(9), ssGameWorld.Instance.GetPlayerHero(0).getProfile());
 
-            GuideNewFirstBattle.Instance.BattleToMap();
-            Assert.True(Pump(() => Talking("GUIDE_END_1")));
+            // The battle as the player plays it: each talk and lesson hint tapped on, the stick walks the hero
+            // at the nearest enemy (on along the way while none is out), the attack held once one is in reach.
+            Hero hero = ssGameWorld.Instance.GetPlayerHero(0);
+            GameObject attack = GameObject.Find("ViewInGame/HUDBattle/BottomRightAnchor/BottomRight/BtnAttack");
+            Assert.True(Pump(() =>
+            {
+                if (Talking("GUIDE_END_1"))
+                    return true;
+                PopupBase talk = Singleton<PopupManager>.Instance.getCurrentPopup() as LevelDialogue;
+                Vector3 to = Vector3.forward * 100f;
+                foreach (Health enemy in Object.FindObjectsOfType(typeof(Health)))
+                    if (enemy.gameObject.layer == LayerMask.NameToLayer("Enemies") && !enemy.dead && (enemy.transform.position - hero.transform.position).sqrMagnitude < to.sqrMagnitude)
+                        to = enemy.transform.position - hero.transform.position;
+                if (talk != null || ssGuideMgr.Instance.objHintCircle.activeSelf)
+                    UICamera.Tap(talk != null ? talk.gameObject : ssGuideMgr.Instance.objHintCircle);
+                else if (to.magnitude > 2f)
+                    UICamera.Drag(new Vector2(200f, 200f), new Vector2(to.x, to.z).normalized * 100f, 5);
+                else
+                    UICamera.Hold(attack, 60);
+                return false;
+            }));
             lock (server.Requests)
                 Assert.Contains(server.Requests, r => r.StartsWith("CGManipulatePlayer m_type=16 m_nCount=3 "));
             Assert.True(Pump(() => Talking("GUIDE_END_2")));
