@@ -1,7 +1,7 @@
 using System;
 
 /// <summary>
-/// Player lookup by guid and an optional name. Read consumes no bytes; only Write serializes.
+/// Player lookup by guid and an optional name.
 /// </summary>
 public class CGAskPlayerBriefInfo : Packet
 {
@@ -17,6 +17,12 @@ public class CGAskPlayerBriefInfo : Packet
 
     public override bool Read(SocketInputStream iStream)
     {
+        iStream.ReadInt64(ref m_Guid);
+        iStream.ReadUInt8(ref m_NameLength);
+        if (m_NameLength > 0)
+        {
+            iStream.Read(m_Name, m_NameLength);
+        }
         return (true);
     }
 
