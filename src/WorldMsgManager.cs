@@ -21,18 +21,20 @@ public class WorldMsgManager : Singleton<WorldMsgManager>
     /// <summary>Files a message under the conversation with playerGUID (also for the player's own).</summary>
     public void AddMessage(long playerGUID, WORLD_MSG_INFO msg)
     {
-        GetMsgByGuid(playerGUID).Add(msg);
-    }
-
-    public List<WORLD_MSG_INFO> GetMsgByGuid(long playerGUID)
-    {
         List<WORLD_MSG_INFO> list;
         if (!m_Msgs.TryGetValue(playerGUID, out list))
         {
             list = new List<WORLD_MSG_INFO>();
             m_Msgs[playerGUID] = list;
         }
-        return list;
+        list.Add(msg);
+    }
+
+    /// <summary>The conversation with playerGUID (empty when there is none; reading files no conversation).</summary>
+    public List<WORLD_MSG_INFO> GetMsgByGuid(long playerGUID)
+    {
+        List<WORLD_MSG_INFO> list;
+        return m_Msgs.TryGetValue(playerGUID, out list) ? list : new List<WORLD_MSG_INFO>();
     }
 
     public bool HasUnreadMsg(long playerGUID)

@@ -158,6 +158,7 @@ public class MenuScreensTests : IDisposable
         Assert.True(Pump(() => Current<UIFriend>() != null));
         UIFriend friends = Current<UIFriend>();
         Assert.NotNull(friends.gridFriend.transform.Find("Card_10002"));
+        Assert.Null(friends.gridRecent.transform.Find("Card_10002"));    // no conversation with him yet
 
         friends.OnFindPlayerClick();
         WorldGetPlayerNamePopup lookup = Assert.IsType<WorldGetPlayerNamePopup>(Current<PopupBase>());
