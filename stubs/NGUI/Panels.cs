@@ -24,8 +24,9 @@ public class UIPanel : MonoBehaviour
 public class UIScrollView : MonoBehaviour
 {
     public bool restrictWithinPanel = true;
-    public UIProgressBar horizontalScrollBar;
-    public UIProgressBar verticalScrollBar;
+    // A blank view has no bars (bars of its own would sit among a grid's children when the view is the grid's).
+    [System.NonSerialized] public UIProgressBar horizontalScrollBar;
+    [System.NonSerialized] public UIProgressBar verticalScrollBar;
 
     /// <summary>True while a finger drags the view; the host never drags.</summary>
     public bool isDragging { get { return false; } }

@@ -101,6 +101,7 @@ public class MenuScreensTests : IDisposable
         manage.conApply.grid.GetComponentInChildren<GuildApplyItem>().OnYesClick();
         Assert.True(Sent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_ALLOW_JOIN m_PlayerGUID=10003 "));
         Assert.True(Pump(() => Singleton<GuildManager>.Instance.memberStateChanged));
+        Assert.Equal("0/10", manage.conApply.labelNum.text);    // her row went, and the count with it
 
         // The battles tab closes the manage screen (the guild is asked again: its roster changed) and lists the battles.
         Tap(GuildPage + "TabGuildBattle");
