@@ -131,6 +131,8 @@ public class BattleManager : Singleton<BattleManager>
         resPathDict.Clear();
         Singleton<ProfileHelper>.Instance.getLevelMonsterDictionary(level, ref resPathDict, ref seq2resDict);
         Interface.GameRunning = true;
+        // The popups it was asked from (the level choice, the pause menu's replay) don't go into the battle.
+        Singleton<PopupManager>.Instance.ClearAllPopups();
         ssSceneLoader.LoadGameScene(SceneTypeOf(battleType), null, null);
     }
 

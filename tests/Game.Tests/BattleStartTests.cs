@@ -87,6 +87,7 @@ public class BattleStartTests : System.IDisposable
         Pause().OnReplay();
         Assert.True(Pump(() => ssGameWorld.Instance != null && ssGameWorld.Instance != first && InBattleScene()));
         Assert.False(Interface.GamePaused);
+        Assert.False(Popups.hasAnyPopup());         // neither the level choice nor the pause menu stays over it
 
         Pause().OnExit();
         Assert.True(Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene"));
