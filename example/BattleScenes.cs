@@ -65,6 +65,7 @@ public class LevelLayout : MonoBehaviour
             zone.transform.position = new Vector3(0f, 0f, 12f * z);
             SpawnerOnTag tag = zone.AddComponent<SpawnerOnTag>();
             tag.zoneIndex = z;
+            tag.triggerRadius = 5f;     // entered past the blocker before it, not from behind it
             tag.spawnerLists = new SpawnerList[3];
             for (int w = 0; w < 3; w++)
             {

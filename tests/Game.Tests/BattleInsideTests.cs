@@ -191,6 +191,7 @@ public class BattleInsideTests : System.IDisposable
         Assert.True(Until(() => zone.Triggered && blocker.enabled, 30));
         UICamera.Drag(new Vector2(200f, 200f), new Vector2(0f, 100f), 90);
         Assert.True(hero.transform.position.z < blocker.transform.position.z);
+        Assert.False(Zone(2).Triggered);                                    // not from behind the blocker
         Assert.True(Until(() => { KillZone(zone); return !blocker.enabled; }, 200));
         UICamera.Drag(new Vector2(200f, 200f), new Vector2(0f, 100f), 90);
         Assert.True(hero.transform.position.z > blocker.transform.position.z);
