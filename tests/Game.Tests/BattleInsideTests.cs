@@ -178,6 +178,7 @@ public class BattleInsideTests : System.IDisposable
         Assert.True(StandIn.Pump(() => zone.Triggered && blocker.enabled, 30, 2, true));
         UICamera.Drag(new Vector2(200f, 200f), new Vector2(0f, 100f), 90);
         Assert.True(hero.transform.position.z < blocker.transform.position.z);
+        Assert.False(Zone(2).Triggered);                                    // not from behind the blocker
         Assert.True(StandIn.Pump(() => { KillZone(zone); return !blocker.enabled; }, 200, 2, true));
         UICamera.Drag(new Vector2(200f, 200f), new Vector2(0f, 100f), 90);
         Assert.True(hero.transform.position.z > blocker.transform.position.z);

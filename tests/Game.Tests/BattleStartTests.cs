@@ -74,6 +74,7 @@ public class BattleStartTests : System.IDisposable
         Pause().OnReplay();
         Assert.True(StandIn.Pump(() => ssGameWorld.Instance != null && ssGameWorld.Instance != first && InBattleScene(), 2500, 2, true));
         Assert.False(Interface.GamePaused);
+        Assert.False(Popups.hasAnyPopup());         // neither the level choice nor the pause menu stays over it
 
         Pause().OnExit();
         Assert.True(StandIn.Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene", 2500, 2, true));
