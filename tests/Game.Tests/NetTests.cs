@@ -98,6 +98,9 @@ public class NetTests : IDisposable
     [Fact]
     public void TheWorldSendsAHeartBeatEveryThirtySeconds()
     {
+        // The last beat's time is static, while the engine's clock starts again at 0 in each test: a beat an
+        // earlier test sent late in its run would hold this test's first one back.
+        typeof(NetManager).GetField("s_ftLastSendTime", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 0f);
         StartServer(Login);
         Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));
         float start = Time.realtimeSinceStartup;
