@@ -1,7 +1,8 @@
 // The popup prefabs' contents that the menu's and the world map's screens read (no prefab files): the
 // hero screen's equipment slots and stars, the summon screen's gold and diamond summons (the shipped SummonConfigData rows), the guild manage screen's
 // dismiss button (the captain's, on its settings tab), the map guide movie's six tabs with their movies and the
-// carnival's day and sub tabs (the shipped FreshmanCarnival rows: two days, two sub types).
+// carnival's day and sub tabs (the shipped FreshmanCarnival rows: two days, two sub types) and the ranking row's
+// highlight, hidden until the row is the player's own.
 using UnityEngine;
 
 public static class MenuPrefabs
@@ -38,6 +39,9 @@ public static class MenuPrefabs
         Carnival carnival = Resources.Load<GameObject>("GUI/Popups/Carnival").GetComponent<Carnival>();
         carnival.typeTabs = CarnivalTabs(carnival.gameObject, "Day", 2);
         carnival.subTypeTabs = CarnivalTabs(carnival.gameObject, "Sub", 2);
+
+        Ranking ranking = Resources.Load<GameObject>("GUI/Popups/Ranking").GetComponent<Ranking>();
+        ranking.rankPrefab.GetComponent<TopArenaRankItem>().sprSelfHigh.gameObject.SetActive(false);
     }
 
     /// The carnival's tabs, each with the parts the carnival looks up by name.
