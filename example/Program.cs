@@ -106,7 +106,8 @@ static class Program
 }
 
 /// What the WorldGen (world map) scene file holds: the main camera with its blur effect, the tile map
-/// (tagged "TileContainer") and the scene's root WorldMenu with its HUD child "UIWorldHUD" (blank widgets);
+/// (tagged "TileContainer") and the scene's root WorldMenu with its HUD child "UIWorldHUD" (blank widgets) and
+/// its "WorldUI" (by which a guild invite knows the map is open);
 /// its info panels' slide tweens report their end to the menu. The battle-log mailbox the HUD opens holds
 /// five row slots in each of its lists, as its prefab would.
 class WorldGenScene : MonoBehaviour
@@ -125,6 +126,7 @@ class WorldGenScene : MonoBehaviour
             Resources.Load<GameObject>("UIWorldHUD").transform.parent = menu.transform;
         GameObject go = (GameObject)UnityEngine.Object.Instantiate(menu);
         go.name = "WorldMenu";
+        UIMainMenu.Child(go, "WorldUI");
         WorldMenu worldMenu = go.GetComponent<WorldMenu>();
         foreach (WorldInfoPanel panel in new WorldInfoPanel[] { worldMenu.bigInfoPanel, worldMenu.smallInfoPanel })
             panel.GetComponent<TweenPosition>().onFinished.Add(new EventDelegate(worldMenu.onTweenFinished));

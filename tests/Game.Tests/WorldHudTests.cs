@@ -197,4 +197,12 @@ public partial class UiWorldTests
         Commands.Dispatch(ssGameWorld.Instance);
         Assert.NotEqual(auto, bm.MobaAutoMode);
     }
+
+    [Fact]
+    public void AGuildInviteTheServerPushesOpensOnTheWorldMap()
+    {
+        EnterWorldMap();
+        new GCInvite { m_Type = ACTION_INVITE.INVITE_REQUEST, m_Guid = 10002, m_Guild = 7 }.Execute();
+        Assert.IsType<FriendInviteGuild>(Current());
+    }
 }
