@@ -1,6 +1,6 @@
 /// <summary>
 /// Game server's answer to CGEnterScene: a result byte (0 = entered) and the scene ID, then the
-/// player's own data: level, energy (stamina), the saved guide step and the owned heroes.
+/// player's own data: level, energy (stamina), the saved guide step, the VIP level and the owned heroes.
 /// </summary>
 public class GCEnterScene : Packet
 {
@@ -12,6 +12,7 @@ public class GCEnterScene : Packet
 	uint m_Level;
 	uint m_Physical;
 	uint m_GuideStep;
+	int m_VIPLevel;
 	short m_HeroCount;
 	_HEROES_DB_LOAD[] m_Heroes = new _HEROES_DB_LOAD[0];
 
@@ -22,6 +23,7 @@ public class GCEnterScene : Packet
 		iStream.ReadUInt32 (ref m_Level);
 		iStream.ReadUInt32 (ref m_Physical);
 		iStream.ReadUInt32 (ref m_GuideStep);
+		iStream.ReadInt32 (ref m_VIPLevel);
 		iStream.ReadInt16 (ref m_HeroCount);
 		m_Heroes = new _HEROES_DB_LOAD[m_HeroCount];
 		for (int i = 0; i < m_HeroCount; i++)
@@ -39,6 +41,7 @@ public class GCEnterScene : Packet
 		oStream.WriteUInt32 (m_Level);
 		oStream.WriteUInt32 (m_Physical);
 		oStream.WriteUInt32 (m_GuideStep);
+		oStream.WriteInt32 (m_VIPLevel);
 		oStream.WriteInt16 (m_HeroCount);
 		for (int i = 0; i < m_HeroCount; i++)
 		{
@@ -59,7 +62,7 @@ public class GCEnterScene : Packet
 
 	public override uint GetPacketSize ()
 	{
-		return (uint)(SIZE_UINT8 + SIZE_INT16 + SIZE_UINT32 * 3 + SIZE_INT16 + _HEROES_DB_LOAD.GetSize () * m_HeroCount);
+		return (uint)(SIZE_UINT8 + SIZE_INT16 + SIZE_UINT32 * 3 + SIZE_INT32 + SIZE_INT16 + _HEROES_DB_LOAD.GetSize () * m_HeroCount);
 	}
 
 	public byte GetResult () { return m_Result; }
@@ -69,6 +72,7 @@ public class GCEnterScene : Packet
 	public uint GetLevel () { return m_Level; }
 	public uint GetPhysical () { return m_Physical; }
 	public uint GetGuideStep () { return m_GuideStep; }
+	public int GetVIPLevel () { return m_VIPLevel; }
 	public short GetHeroCount () { return m_HeroCount; }
 	public _HEROES_DB_LOAD[] GetHeroes () { return m_Heroes; }
 };

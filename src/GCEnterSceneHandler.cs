@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The player is in the game: the reply's level, energy, guide step and heroes go into
+/// The player is in the game: the reply's level, energy, guide step, VIP level and heroes go into
 /// PlayerProfile, the world procedure takes over and the menu scene loads, or the tutorial's map
 /// while the guide is unfinished. After a reconnect, CGReConnect goes out first and its reply
 /// opens the gate for the waiting packets.
@@ -20,6 +20,7 @@ public class GCEnterSceneHandler
 		player.CacheLevel ();
 		player.m_Physical = pPacket.GetPhysical ();
 		player.forceSetGuideStep (pPacket.GetGuideStep ());
+		player.m_VIPLevel = pPacket.GetVIPLevel ();
 		player.m_Heroes.Clear ();
 		for (int i = 0; i < pPacket.GetHeroCount (); i++)
 		{
