@@ -1,7 +1,5 @@
 using UnityEngine;
 
-public delegate void HeadClickedDelegate(BattleHeroHead head);
-
 /// <summary>
 /// A hero's portrait on the battle HUD: shows its health and, tapped, asks to switch to it.
 /// </summary>

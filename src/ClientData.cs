@@ -510,8 +510,6 @@ public class CDataPool
     #endregion
 }
 
-	public delegate void HurtDelegate(HurtDelegateParame param);
-
 	public class HurtDelegateParame
 	{
 		public HurtInfo hurtInfo;

@@ -24,7 +24,7 @@ public class GCMainTaskInfo : Packet
 
 	public override ushort GetPacketID ()
 	{
-		return 42;
+		return (ushort)PACKET_DEFINE.PACKET_GC_MAINTASKINFO;
 	}
 
 	public override uint GetPacketSize ()

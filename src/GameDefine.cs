@@ -280,7 +280,7 @@ public enum HUNDREDTOWER_DIFFICULTY
 	HUNDREDTOWER_COUNT = 4
 }
 
-// HeadClickedDelegate is declared beside BattleHeroHead, in BattleHeroHead.cs.
+public delegate void HeadClickedDelegate(BattleHeroHead head);
 
 public delegate void HeadIconReplaceDelegate(HeadIconReplaceItem item);
 
@@ -396,7 +396,7 @@ public enum HeroInfoEntrance
 
 public delegate void HeroItemDelegate(HeroItem item);
 
-// HeroItemDelegateNew is declared beside HeroItemNew, in HeroItemNew.cs.
+public delegate void HeroItemDelegateNew(HeroItemNew item);
 
 /// <summary>
 /// Numbering starts at 3000, so eHSAT_Race is 3001 and eHSAT_Count is 3012. These values do not
@@ -520,7 +520,7 @@ public delegate void HundredTowerHeroItemDelegate(HundredTowerHeroItem item);
 
 public delegate void HundredTowerRewardItemDelegate(HundredTowerRewardItem item);
 
-// HurtDelegate is declared beside HurtDelegateParame, in ClientData.cs.
+public delegate void HurtDelegate(HurtDelegateParame param);
 
 public enum HurtDelegateType
 {
@@ -632,6 +632,23 @@ public enum LOADING_PIC_TYPE
 	LOADING_PIC_ACTIVITY
 }
 
+public enum LOGIN_CONNECT_RESULT
+{
+	LOGINCR_SUCCESS = 0,
+	LOGINCR_FULL = 1,
+	LOGINCR_STOP_SERVICE = 2
+}
+
+public enum LOGIN_RESULT
+{
+	LOGINR_SUCCESS = 0,
+	LOGINR_AUTH_FAIL = 1,
+	LOGINR_VERSION_FAIL = 2,
+	LOGINR_NOT_EN_POINT = 3,
+	LOGINR_STOP_SERVICE = 4,
+	LOGINR_SERVER_BUSY = 5
+}
+
 public enum LauncherType
 {
 	LauncherType_Enemy,
@@ -676,6 +693,12 @@ internal enum LoadingCloudState
 	LoadingCloud_EnterWorld,
 	LoadingCloud_ReturnToCastle,
 	LoadingCloud_GuideMap
+}
+
+public enum LoadingType
+{
+	LoadingType_Normal,
+	LoadingType_Network
 }
 
 internal enum LogicState
@@ -769,6 +792,30 @@ public enum MANIPULATEP_LAYER_RET
 	MANIPULATE_PLAYER_RET_DUPLICATE_NAME = 2,
 	MANIPULATE_PLAYER_RET_LACK_DIAMOND = 3,
 	MANIPULATE_PLAYER_RET_SAMENAME = 4
+}
+
+public enum MANIPULATE_GUILD_RET
+{
+	MANIPULATE_GUILD_RET_OK = 0,
+	MANIPULATE_GUILD_RET_ERROR = 1,
+	MANIPULATE_GUILD_RET_GUILD_NOT_EXIST = 2,
+	MANIPULATE_GUILD_RET_DUPLICATE_NAME = 3,
+	MANIPULATE_GUILD_RET_LEAVE_CD = 4,
+	MANIPULATE_GUILD_RET_APPLY_CD = 5,
+	MANIPULATE_GUILD_RET_MEMBER_FULL = 6,
+	MANIPULATE_GUILD_RET_APPLY_FULL = 7,
+	MANIPULATE_GUILD_RET_WAIT_CONFIRM = 8,
+	MANIPULATE_GUILD_RET_NO_MEMBER = 9,
+	MANIPULATE_GUILD_RET_NO_APPLYID = 10,
+	MANIPULATE_GUILD_RET_PERMISSION = 11,
+	MANIPULATE_GUILD_RET_INGUILD = 12,
+	MANIPULATE_GUILD_RET_NOTENOUGH_POINT = 13,
+	MANIPULATE_GUILD_RET_NOTENOUGH_MEMBER = 14,
+	MANIPULATE_GUILD_RET_MINE_EXIST = 15,
+	MANIPULATE_GUILD_RET_BOSS_EXIST = 16,
+	MANIPULATE_GUILD_RET_CREATE_MINE_FAILED = 17,
+	MANIPULATE_GUILD_RET_RESEARCH_NOT_FINISH = 18,
+	MANIPULATE_GUILD_RET_CHEER_FULL = 19
 }
 
 public enum MARQUEE_BROADCAST_TYPE
@@ -919,7 +966,7 @@ public enum NotifyCacheType
 
 public delegate void OkCancelDelegate(bool ok);
 
-// OnClickItem is declared beside TopArenaOpponentItem, in TopArenaOpponentItem.cs.
+public delegate void OnClickItem(TopArenaOpponentItem item);
 
 /// <summary>
 /// Returns an IEnumerator so a loading step can run as a Unity coroutine over several frames.

@@ -1,7 +1,5 @@
 using UnityEngine;
 
-public delegate void HeroItemDelegateNew(HeroItemNew item);
-
 /// <summary>
 /// One hero to pick in a hero list (the world map's choose-defend popup): the hero's avatar and
 /// level, a selected mark, and a tap that hands the item to its owner.

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 
-public delegate void OnClickItem(TopArenaOpponentItem item);
-
 public class TopArenaOpponentItem : MonoBehaviour
 {
 	/// <summary>

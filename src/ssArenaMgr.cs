@@ -474,18 +474,40 @@ public class ssArenaMgr : MonoBehaviour
 
         // Soldier stats come from the level table: the player's own level for the player side, the
         // opponent level for the other side.
+        RESINFO.MOBADynamicData _mobaLevelData = new RESINFO.MOBADynamicData();
         int level = 0;
         //地方方和对手的level给的不一样
         if (isPlayer)
         {
+            Singleton<ProfileHelper>.Instance.getMOBALevelData((int)Singleton<PlayerProfile>.Instance.getLevel(), ref _mobaLevelData);
             level = (int)Singleton<PlayerProfile>.Instance.getLevel();
         }
         else
         {
+            Singleton<ProfileHelper>.Instance.getMOBALevelData(Singleton<ArenaManager>.Instance.OppositeLevel, ref _mobaLevelData);
             level = Singleton<ArenaManager>.Instance.OppositeLevel;
         }
+        RESINFO.MonsterData _monsterData = new RESINFO.MonsterData();
+        // Melee soldiers take the iSr* columns, ranged ones the iLr* columns.
+        if (ai.IsNearAttackEnemy())
+        {
+            _monsterData.fHp = _mobaLevelData.iSrHP;
+            _monsterData.fPhysicsAttack = _mobaLevelData.iSrATK;
+            _monsterData.fMagicPower = _mobaLevelData.iSrPOW;
+            _monsterData.fPhysicsArmor = _mobaLevelData.iSrARMOR;
+            _monsterData.fMagicResistance = _mobaLevelData.iSrRESIS;
+        }
+        else
+        {
+            _monsterData.fHp = _mobaLevelData.iLrHP;
+            _monsterData.fPhysicsAttack = _mobaLevelData.iLrATK;
+            _monsterData.fMagicPower = _mobaLevelData.iLrPOW;
+            _monsterData.fPhysicsArmor = _mobaLevelData.iLrARMOR;
+            _monsterData.fMagicResistance = _mobaLevelData.iLrRESIS;
+        }
+        _monsterData.iLevel = level;
 
-        ai.MonsterProfileData = new MonsterProfileData(Singleton<ProfileHelper>.Instance.getMOBASoldierData(level, ai.IsNearAttackEnemy()));
+        ai.MonsterProfileData = new MonsterProfileData(_monsterData);
 
         ai.ResetCollision();
     }

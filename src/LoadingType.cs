@@ -1,5 +1,0 @@
-public enum LoadingType
-{
-	LoadingType_Normal,
-	LoadingType_Network
-}
