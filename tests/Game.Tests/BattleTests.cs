@@ -35,26 +35,10 @@ public class BattleTests : System.IDisposable
         return bm;
     }
 
-    // The battle scene's world with its camera rig (the camera gives the joystick its ground basis).
+    // The battle scene's world (the host's), its first frame run.
     static ssGameWorld World(bool joystick = false)
     {
-        new GameObject("CameraDistanceSet").AddComponent<cameraPreset>();
-        GameObject rig = new GameObject("CameraRig");
-        rig.AddComponent<ssMainCamera>();
-        GameObject cam = new GameObject("Camera");
-        cam.transform.parent = rig.transform;
-        cam.AddComponent<Camera>();
-        cam.tag = "MainCamera";
-        GameObject hud = new GameObject("BattleHUD");
-        hud.transform.parent = new GameObject("ViewInGame").transform;
-        hud.AddComponent<BattleHUD>();
-        GameObject go = new GameObject("GameWorld");
-        go.SetActive(false);
-        ssGameWorld world = go.AddComponent<ssGameWorld>();
-        world.MainCameraTemplate = rig;
-        if (joystick)
-            world.joystickPrefab = new GameObject("JoystickPrefab").AddComponent<Joystick>().gameObject;
-        go.SetActive(true);
+        ssGameWorld world = host::BattleScenes.BuildWorld(joystick);
         EngineLoop.Frame();
         return world;
     }
@@ -544,7 +528,7 @@ public class BattleTests : System.IDisposable
         player.m_SkillPoint = 0;
         SkillContainer row = Resources.Load<GameObject>("SkillContainer").GetComponent<SkillContainer>();
         row.setInfo(51, 1, 5, 1, 10, string.Empty);
-        System.Collections.Generic.Queue<Packet> queue = (System.Collections.Generic.Queue<Packet>)typeof(NetManager).GetField("mCSPacketQueue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(NetManager.GetMe());
+        System.Collections.Generic.Queue<Packet> queue = StandIn.Sent();
         int sent = queue.Count;
         row.OnUpgrade();
         PromptBox box = root.GetComponentInChildren<PromptBox>();
@@ -562,7 +546,7 @@ public class BattleTests : System.IDisposable
     {
         Begin();
         ssGameWorld world = World();
-        System.Collections.Generic.Queue<Packet> queue = (System.Collections.Generic.Queue<Packet>)typeof(NetManager).GetField("mCSPacketQueue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(NetManager.GetMe());
+        System.Collections.Generic.Queue<Packet> queue = StandIn.Sent();
         queue.Clear();
         Singleton<PlayerProfile>.Instance.setBloodBattleHero(new[] { new HERO_GUID_t(), new HERO_GUID_t(), new HERO_GUID_t() }, ssGameWorld.ChoosedDifficult);
         world.AskEnterBloodBattle();
@@ -852,11 +836,6 @@ public class BattleTests : System.IDisposable
         Assert.Equal(80f, c.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
     }
 
-    static Queue<Packet> Sent()
-    {
-        return (Queue<Packet>)typeof(NetManager).GetField("mCSPacketQueue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(NetManager.GetMe());
-    }
-
     // The battle HUD's barrage (its prefabs as the HUD holds them): unshown chat lines go one per
     // refresh into free lanes that scroll left and drop them past the edge; the send popup's line goes
     // out as a CGChat barrage with banned words starred, comes back framed as the player's own, and
@@ -891,12 +870,12 @@ public class BattleTests : System.IDisposable
         Assert.True(RunUntil(() => hud.GetComponentsInChildren<UILabel>().Length == 0, 300));
         Assert.Equal(1, first.barrageCount);
 
-        Sent().Clear();
+        StandIn.Sent().Clear();
         hud.OnSendBarrageClicked();
         SendBarrage popup = (SendBarrage)Singleton<PopupManager>.Instance.getCurrentPopup();
         popup.inputChat.value = "no cheat here";
         popup.OnSubmitMessage();
-        CGChat packet = (CGChat)Sent().Dequeue();
+        CGChat packet = (CGChat)StandIn.Sent().Dequeue();
         Assert.Equal((byte)ENUM_CHAT_TYPE.CHAT_TYPE_BARRAG, packet.GetChatType());
         byte[] text = packet.GetContex();
         Assert.Equal("no ***** here", StringUtility.UTF8BytesToString(ref text));

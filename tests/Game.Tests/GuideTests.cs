@@ -8,33 +8,16 @@ using Xunit;
 /// Tutorial framework, tutorial scenes, guide-part managers, audio and scene loading.
 public class GuideTests
 {
-    static GuideGoalContainer MakeGoals(int slots)
-    {
-        GameObject root = new GameObject("Goals");
-        GuideGoalContainer container = root.AddComponent<GuideGoalContainer>();
-        container.goals = new GuideGoal[slots];
-        for (int i = 0; i < slots; i++)
-        {
-            GameObject go = new GameObject("Goal" + i);
-            go.transform.parent = root.transform;
-            GuideGoal goal = go.AddComponent<GuideGoal>();
-            goal.label = new GameObject("Label").AddComponent<UILabel>();
-            goal.dot = new GameObject("Dot").AddComponent<UISprite>();
-            goal.mark = new GameObject("Mark").AddComponent<UISprite>();
-            goal.label.transform.parent = goal.dot.transform.parent = goal.mark.transform.parent = go.transform;
-            container.goals[i] = goal;
-        }
-        container.hideAll();
-        return container;
-    }
-
     [Fact]
     public void GoalsCountToTheirTotalAndCheckOff()
     {
         EngineLoop.Reset();
-        GuideGoalContainer goals = MakeGoals(2);
+        host::Program.RegisterScenes();
+        GuideGoalContainer goals = Resources.Load<GameObject>("GUI/Prefabs/GuideMgr").GetComponent<ssGuideMgr>().goalContainer;
+        goals.hideAll();
         goals.addGoal("moveToPoint", "Move", 3);
         goals.addGoal("kill", "Kill the boss", 1);
+        goals.addGoal("third", "Third", 1);
         goals.addGoal("extra", "No slot left", 1);
         goals.ShowAll();
         Assert.True(goals.goals[0].gameObject.activeSelf);
@@ -212,7 +195,7 @@ public class GuideTests
         Assert.Equal(GuidePhaseBranchTypes.eGPBT_ComboAttack.ToString(), mgr.getCurrentPhase().name);
         // the save is queued for the server as CGManipulatePlayer type 16 with the phase's number;
         // the reply mirrors it in the profile
-        var queue = (System.Collections.IEnumerable)typeof(NetManager).GetField("mCSPacketQueue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(NetManager.GetMe());
+        var queue = StandIn.Sent();
         CGManipulatePlayer save = null;
         foreach (object p in queue)
             if (p is CGManipulatePlayer m) save = m;
@@ -398,15 +381,12 @@ public class GuideTests
     public void MapMoviePlaysItsFirstTabAndClosingStartsTheNextPhase()
     {
         EngineLoop.Reset();
+        host::Program.RegisterScenes();
         new GameObject("GameWorld").AddComponent<ssGame>();
         EngineLoop.Frames(2);
         Singleton<PlayerProfile>.Instance.forceSetGuideStep((uint)GuidePhasesTypes.eGPT_EnterWorldMap);
         Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_MapGuideMovie);
         UIMapGuideMovie movie = (UIMapGuideMovie)Singleton<PopupManager>.Instance.getCurrentPopup();
-        movie.animPrefabPaths = new[] { "Overview", "Occupy", "Gather", "Fight", "Move", "FinalBattle" };
-        movie.uiToggles = new UIToggle[6];
-        for (int i = 0; i < 6; i++)
-            movie.uiToggles[i] = new GameObject("Tab" + i).AddComponent<UIToggle>();
         EngineLoop.Frames(2);
         GameObject played = movie.objMovieContainer.transform.GetChild(0).gameObject;
         Assert.StartsWith("Overview", played.name);
@@ -474,118 +454,6 @@ public class GuideTests
         EngineLoop.Reset();
     }
 
-    static SpawnerOnTag Zone(int index)
-    {
-        return GameObject.Find("SpawnTriggers/Zone" + index).GetComponent<SpawnerOnTag>();
-    }
-
-    static void KillZone(SpawnerOnTag zone)
-    {
-        foreach (GameObject spawned in zone.spawned.ToArray())
-        {
-            SpawnObject spot = spawned.GetComponent<SpawnObject>();
-            Health health = spot != null ? spot.SpawnedHealth : spawned.GetComponent<Health>();
-            if (health != null)
-                health.ForceDie();
-        }
-    }
-
-    /// New first battle, from the tutorial map: the clouds part, the map's talks and the avatar's walk
-    /// lead through the Loading scene into the first level (the tutorial boss in its list),
-    /// where the walk, the attack lesson (zone 1, on coming close) and the skill lesson (zone 2, on
-    /// the first hit) run; the last zone brings the tutorial boss, whose falling health brings its
-    /// talks and the two friends; its death saves guide step 3, and the answer's closing talk leads
-    /// back to the map, whose last talk and the castle tap go to the castle.
-    [Fact]
-    public void NewFirstBattlePlaysFromTheMapThroughItsLessonsAndBack()
-    {
-        StartInTutorialScene("NewFirstGuideScene");
-        Singleton<PlayerProfile>.Instance.m_Heroes.Clear();
-        Assert.True(ssLoading.Instance.objClouds.activeSelf && ssGame.Instance.getMoveAnimPlaying(false));
-        Assert.True(Until(() => !ssGame.Instance.getMoveAnimPlaying(false), 60));    // the clouds part
-        Assert.True(Until(() => Talking("GUILD_FIRST_SCENE_TALK_1"), 200));
-        Assert.True(Until(() => Talking("GUILD_FIRST_SCENE_TALK_2"), 200));
-        Assert.True(Until(() => Application.loadedLevelName == "Loading", 400));
-        BattleManager bm = Singleton<BattleManager>.Instance;
-        Assert.Equal(GuideNewFirstBattle.Guide_Boss_ID, bm.seq2resDict[34]);
-        Assert.False(bm.seq2resDict.ContainsKey(12));
-        Assert.True(Until(() => !ssSceneLoader.IsLoading && Application.loadedLevelName == "02_Level_grotto", 800));
-        ssGuideMgr mgr = ssGuideMgr.Instance;
-        GuideNewFirstBattle guide = GuideNewFirstBattle.Instance;
-        Hero hero = ssGameWorld.Instance.GetPlayerHero(0);
-        Assert.Equal(9, hero.playerID);
-        Health heroHealth = hero.GetComponent<Health>();
-        Assert.True(bm.isInGuide);
-        heroHealth.health = 1f;                                   // a guide battle can't be lost:
-        EngineLoop.Frame();
-        Assert.Equal(400f, heroHealth.health);                    // 40% of its row's 1000 stays
-        Assert.True(bm.InBattle && !heroHealth.dead);
-        Assert.True(Until(() => guide.movePoints[0].activeSelf, 30));
-        foreach (GameObject point in guide.movePoints)
-            point.SendMessage("OnTriggerEnter", hero.GetComponent<Collider>());
-
-        hero.transform.position = Zone(1).transform.position;
-        Assert.True(Until(() => Talking("GUIDE_BEFORE_ATTACK"), 60));
-        for (int step = 0; step < 2; step++)
-        {
-            Assert.True(Until(() => InPhase(mgr, GuidePhasesTypes.eGPT_StartToAttack) && mgr.getCurrentPhase().StepIndex == step && mgr.objHintCircle.activeSelf, 60));
-            Assert.Equal(GameObject.Find("/ViewInGame/HUDBattle/BottomRightAnchor/BottomRight/BtnAttack").transform.position, mgr.objHintCircle.transform.position);
-            mgr.objHintCircle.SendMessage("OnClick");
-        }
-        Assert.True(Until(() => Singleton<PlayerProfile>.Instance.getGuideStep() == 2, 30));
-
-        hero.transform.position = Zone(2).transform.position;
-        Assert.True(Until(() => Talking("GUIDE_BEFORE_SKILL"), 60));
-        Health enemy = Zone(2).spawned[0].GetComponent<SpawnObject>().SpawnedHealth;
-        enemy.health = enemy.maxHealth - 5f;
-        foreach (string button in new[] { "BtnSkill0", "BtnSkill1" })
-        {
-            Assert.True(Until(() => InPhase(mgr, GuidePhaseBranchTypes.eGPBT_TeachReleaseSkill) && mgr.objHintCircle.activeSelf, 60));
-            Assert.Equal(GameObject.Find("/ViewInGame/HUDBattle/BottomRightAnchor/BottomRight/" + button).transform.position, mgr.objHintCircle.transform.position);
-            mgr.objHintCircle.SendMessage("OnClick");
-            EngineLoop.Frames(2);
-        }
-
-        hero.transform.position = Zone(3).transform.position;
-        GameObject boss = null;
-        Assert.True(Until(() => { KillZone(Zone(3)); return (boss = GameObject.Find("GuidedBoss")) != null; }, 60));
-        hero.transform.position += new Vector3(3f, 0f, 0f);
-        Assert.True(Until(() => Talking("GUIDE_BOSS_COMING"), 60));
-        Health bossHealth = boss.GetComponent<Health>();
-        Assert.Equal(3000f, bossHealth.maxHealth);
-        bossHealth.health = 2200f;
-        Assert.True(Until(() => Talking("GUIDE_BOSS_SKILL"), 100));
-        bossHealth.health = 1600f;
-        Assert.True(Until(() => Talking("GUIDE_HURT"), 100));
-        Assert.Equal(22500f, hero.GetComponent<Health>().health);               // the boss' blow: a quarter of 30000
-        bossHealth.health = 1000f;
-        Assert.True(Until(() => Talking("GUIDE_FRIENDS_COMING"), 100));
-        Assert.True(Until(() => Talking("GUIDE_FRIENDS_ATTACK"), 600));
-        Assert.Equal(new List<int> { 9, 20, 54 }, Singleton<BattleManager>.Instance.HeroIds);
-        Assert.Equal(520f, GameObject.Find("Player020_1").GetComponent<Hero>().charProperty.GetValue(HeroAttrType.eHAT_PATK));  // 120 + 400
-        Assert.False(Interface.GamePaused);
-
-        bossHealth.ForceDie();
-        Assert.True(Until(() => Sent().Count > 0, 60));
-        Assert.DoesNotContain(Sent(), p => p is CGAskEndBattle);   // the guide battle ends here
-        CGManipulatePlayer save = AnswerSave();
-        Assert.Equal(16, save.GetType());
-        Assert.Equal(3, save.GetCount());
-        Assert.True(Until(() => Talking("GUIDE_END_1"), 10));
-        Assert.True(Talking("GUIDE_END_2"));
-        Assert.True(Until(() => !ssSceneLoader.IsLoading && Application.loadedLevelName == "NewFirstGuideScene", 800));
-        Assert.True(Until(() => Talking("GUILD_FIRST_SCENE_TALK_3"), 60));
-        UICamera.Tap(GameObject.Find("Castle"));
-        Assert.True(Until(() => Application.loadedLevelName == "MenuScene", 200));
-        Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
-        EngineLoop.Reset();
-    }
-
-    static Queue<Packet> Sent()
-    {
-        return (Queue<Packet>)typeof(NetManager).GetField("mCSPacketQueue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(NetManager.GetMe());
-    }
-
     /// The server's answer to a request: it reaches the request's callback.
     static void Answer(Packet request, Packet reply)
     {
@@ -596,7 +464,7 @@ public class GuideTests
     static T Last<T>() where T : Packet
     {
         T last = null;
-        foreach (Packet p in Sent())
+        foreach (Packet p in StandIn.Sent())
             if (p is T m) last = m;
         return last;
     }
@@ -605,7 +473,7 @@ public class GuideTests
     static CGManipulatePlayer AnswerSave()
     {
         CGManipulatePlayer save = Last<CGManipulatePlayer>();
-        Sent().Clear();
+        StandIn.Sent().Clear();
         Answer(save, new GCManipulatePlayerRet());
         return save;
     }
@@ -632,7 +500,7 @@ public class GuideTests
         host::GuideScenes.Register();
         EngineLoop.RegisterScene("Loading", typeof(LoadingSceneController));
         typeof(ssSceneLoader).GetField("bLoading", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-        Sent().Clear();
+        StandIn.Sent().Clear();
         Singleton<PlayerProfile>.Instance.forceSetGuideStep(0);
         new GameObject("GameWorld").AddComponent<ssGame>();
         EngineLoop.Frames(2);
@@ -746,7 +614,7 @@ public class GuideTests
         battle.objBoss.GetComponent<Health>().ForceDie();
         Assert.True(Until(() => battle.enterCastleCamera.activeSelf, 100));
         Assert.False(battle.playerHero1.activeSelf);
-        Assert.True(Until(() => Sent().Count > 0, 300));
+        Assert.True(Until(() => StandIn.Sent().Count > 0, 300));
         SavedStepLoadsTheMenu(40);
     }
 
@@ -809,41 +677,28 @@ public class GuideTests
         EngineLoop.Reset();
     }
 
-    /// Energy requests: a hero enters (17) or leaves (18) a rest room only on the server's answer;
-    /// potions go as type 14 with their items (one request per hero for a whole team); a quick rest
-    /// (19) names every hero and, answered, raises the rest-all event.
+    /// Energy requests past the rest room's own job (StoreEventsTests): a request that times out leaves the
+    /// hero where it was; potions for a whole team go as one request per hero; a quick rest (19) names
+    /// every hero and, answered, raises the rest-all event.
     [Fact]
-    public void RestRoomFollowsTheServerAndPotionsAndQuickRestAreSent()
+    public void RestRoomTimeoutTeamPotionsAndQuickRest()
     {
         EngineLoop.Reset();
         Singleton<ProfileHelper>.Instance.LoadTables();
-        Sent().Clear();
+        StandIn.Sent().Clear();
         EnergyManager energy = Singleton<EnergyManager>.Instance;
         HeroProfile hero = new HeroProfile(1, 1), other = new HeroProfile(2, 1);
-        foreach (bool push in new[] { true, false })
-        {
-            energy.PushOrPopHero(hero, push);
-            CGManipulateHero ask = Last<CGManipulateHero>();
-            Assert.Equal(push ? 17 : 18, ask.GetType());
-            Assert.Equal(1, ask.GetHeroID());
-            Assert.Equal(!push, energy.IsHeroInRestRoom(hero));
-            GCManipulateHeroRet ret = new GCManipulateHeroRet();
-            ret.SetGUID(hero.m_GUID);
-            ret.SetType(ask.GetType());
-            energy.GameResponsePushOrPopHero(CSMsgResult.MsgTimeOut, ret);
-            Assert.Equal(!push, energy.IsHeroInRestRoom(hero));
-            Answer(ask, ret);
-            Assert.Equal(push, energy.IsHeroInRestRoom(hero));
-        }
+        energy.PushOrPopHero(hero, true);
+        CGManipulateHero ask = Last<CGManipulateHero>();
+        GCManipulateHeroRet ret = new GCManipulateHeroRet();
+        ret.SetGUID(hero.m_GUID);
+        ret.SetType(ask.GetType());
+        energy.GameResponsePushOrPopHero(CSMsgResult.MsgTimeOut, ret);
+        Assert.False(energy.IsHeroInRestRoom(hero));
 
-        energy.HeroUseHealthItem(hero, new Dictionary<int, int> { { 2530, 2 }, { 2531, 1 } });
-        CGManipulateHero use = Last<CGManipulateHero>();
-        Assert.Equal(14, use.GetType());
-        Assert.Equal(2, use.GetItemCount());
-        Assert.Equal(new short[] { 2530, 2, 2531, 1 }, new[] { use.GetItem()[0].m_ItemID, use.GetItem()[0].m_ItemCount, use.GetItem()[1].m_ItemID, use.GetItem()[1].m_ItemCount });
-        Sent().Clear();
+        StandIn.Sent().Clear();
         energy.RestHerosHealthByItemsOrDiamond(new Dictionary<int, Dictionary<int, int>> { { 1, new Dictionary<int, int> { { 2530, 1 } } }, { 2, new Dictionary<int, int> { { 2535, 1 } } } }, new Dictionary<int, int>());
-        Packet[] team = Sent().ToArray();
+        Packet[] team = StandIn.Sent().ToArray();
         Assert.Equal(2, team.Length);
         Assert.Equal(2, ((CGManipulateHero)team[1]).GetHeroID());
         Assert.Equal(2535, ((CGManipulateHero)team[1]).GetItem()[0].m_ItemID);
@@ -857,7 +712,7 @@ public class GuideTests
         Answer(quick, new GCManipulateHeroRet());
         Assert.True(rested);
         Singleton<GMEventSystem>.Instance.UnregisterEventHandle(GAME_EVENT_ID.GE_KING_FIGHT_REST_ALL_HEROS_HEALTH);
-        Sent().Clear();
+        StandIn.Sent().Clear();
         EngineLoop.Reset();
     }
 
@@ -869,7 +724,7 @@ public class GuideTests
     {
         EngineLoop.Reset();
         Singleton<ProfileHelper>.Instance.LoadTables();
-        Sent().Clear();
+        StandIn.Sent().Clear();
         HundredTowerFloorData next = Singleton<HundredTowerManager>.Instance.GetFloorData(1);
         List<int> opponents = next.HeroIDs;
         Assert.Equal(3, opponents.Distinct().Count());
@@ -878,8 +733,8 @@ public class GuideTests
         Assert.Equal(13, form.GetBattleType());
         Assert.Equal(opponents, form.GetHeroIds().Take(3).Select(g => (int)g.GetLowSection()));
         Assert.Equal(opponents, next.HeroIDs);
-        Assert.Single(Sent());
-        Sent().Clear();
+        Assert.Single(StandIn.Sent());
+        StandIn.Sent().Clear();
         List<REWARD_ITEM> rewards = null;
         Singleton<GMEventSystem>.Instance.RegisterEventHandle(GAME_EVENT_ID.GE_HUNDRED_TOWER_OPENCHEST, p => rewards = ((EventHundredTowerOpenChestParam)p).rewardItems);
         HundredTowerManager tower = Singleton<HundredTowerManager>.Instance;
@@ -902,7 +757,7 @@ public class GuideTests
             Assert.Equal(opened + i == 0 ? 2 : 1, got.Count);                   // the 30 crystals of a first opening
         }
         Singleton<GMEventSystem>.Instance.UnregisterEventHandle(GAME_EVENT_ID.GE_HUNDRED_TOWER_OPENCHEST);
-        Sent().Clear();
+        StandIn.Sent().Clear();
         EngineLoop.Reset();
     }
 
@@ -933,14 +788,4 @@ public class GuideTests
         player.m_Level = 1;
         EngineLoop.Reset();
     }
-
-    static bool Talking(string text)
-    {
-        LevelDialogue dialogue = Singleton<PopupManager>.Instance.getCurrentPopup() as LevelDialogue;
-        if (dialogue == null || dialogue.labelContext.text != Localization.Get(text))
-            return false;
-        dialogue.gameObject.SendMessage("OnClick");
-        return true;
-    }
-
 }

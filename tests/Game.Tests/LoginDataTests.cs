@@ -74,11 +74,7 @@ public class LoginDataTests
             UIMainMenu.Instance.OnSummon();                            // the tavern
             EngineLoop.Frame();
             UISummon summon = (UISummon)Singleton<PopupManager>.Instance.getPopupWithType(PopupTypes.ePT_Summon);
-            SummonItem item = NGUITools.AddChild(summon.gameObject, Resources.Load<GameObject>("SummonItem")).GetComponent<SummonItem>();
-            item.buyOneItemID = 101;
-            item.buyTenItemID = 102;
-            item.ownerSummon = summon;
-            EngineLoop.Frame();
+            SummonItem item = summon.transform.Find("GoldSummon").GetComponent<SummonItem>();   // the host's gold summon (101, 102)
             item.BuyTen();
             Assert.True(StandIn.Pump(() => player.getHeroProfile(9) != null, 2000, 2, true));
             HeroProfile hero = player.getHeroProfile(9);

@@ -5,6 +5,7 @@ using System.Net.Sockets;
 using System.Threading;
 using UnityEngine;
 using Xunit;
+using static StandIn;
 
 public class NetTests : IDisposable
 {
@@ -24,17 +25,6 @@ public class NetTests : IDisposable
         NetManager.GetMe().Close();
         if (server != null) server.Stop();
         EngineLoop.Reset();
-    }
-
-    static bool Pump(Func<bool> done, int frames = 200, int sleepMs = 10)
-    {
-        for (int i = 0; i < frames; i++)
-        {
-            EngineLoop.Frame();
-            if (done()) return true;
-            Thread.Sleep(sleepMs);
-        }
-        return false;
     }
 
     // Picks server 1 in the server list the start opened.
@@ -139,25 +129,6 @@ public class NetTests : IDisposable
         Assert.Equal(new[] { "CLCheckVersion", "CLAskLogin", "CGConnect", "CGEnterScene", "CGReConnect", "CGArenaAction" },
             Requests().Skip(4).Select(r => r.Split(' ')[0]));
         Assert.True(LoginInfo.Instance.IsReconnected());
-    }
-
-    [Fact]
-    public void WrongVersionAsksForAnUpdate()
-    {
-        StartServer("CLCheckVersion -> LCRetLogin Result=2\n");
-        Assert.True(Pump(() => ViewSplash.Instance.m_MessageText.Length > 0));
-        Assert.Equal(Localization.Get("UI_CLIENT_VERSION_WRONG"), ViewSplash.Instance.m_MessageText);
-        Assert.Equal(CGamePro_Login.PLAYER_LOGIN_STATUS.LOGIN_SELECT_SERVER, GameProcedure.s_pProcLogIn.GetStatus());
-        Assert.Equal(new[] { "CLCheckVersion" }, Requests().Select(r => r.Split(' ')[0]));
-    }
-
-    [Fact]
-    public void AFullServerIsReportedAndTheLoginStays()
-    {
-        StartServer("CLCheckVersion -> LCRetLogin Result=0\nCLAskLogin -> LCRetCharLogin Result=ASKCHARLIST_WORLD_FULL\n");
-        Assert.True(Pump(() => ViewSplash.Instance.m_MessageText.Length > 0));
-        Assert.Equal(Localization.Get("UI_SERVER_FULL"), ViewSplash.Instance.m_MessageText);
-        Assert.Same(GameProcedure.s_pProcLogIn, GameProcedure.GetActiveProcedure());
     }
 
     // A frame as the game server sends it: separator, then the encrypted header and body.

@@ -1,25 +1,11 @@
 using UnityEngine;
 using Xunit;
 
-// Popups of the tests: each is found as the prefab of its popup type ("Bag", "Arena").
-public class Bag : PopupBase
-{
-    public PopupParam initParam;
-    public int initCount;
-    public Bag() : base(PopupTypes.ePT_Bag) { }
-    public override void init(PopupParam param) { initParam = param; initCount++; }
-}
-
 /// Beside the ranking popup: the refresh its opener sends.
 public class RefreshSpy : MonoBehaviour
 {
     public string refreshedBy;
     void RefreshPopup(string tabName) { refreshedBy = tabName; }
-}
-
-public class Arena : PopupBase
-{
-    public Arena() : base(PopupTypes.ePT_Arena) { }
 }
 
 public class ScreensTests
@@ -47,11 +33,10 @@ public class ScreensTests
     public void PopupsOpenOnTopOfEachOtherAndClose()
     {
         StartGame();
-        PopupParam param = new PopupParam();
-        Popups.showPopup(PopupTypes.ePT_Bag, param);
-        Bag bag = Popups.getCurrentPopup() as Bag;
-        Assert.NotNull(bag);
-        Assert.Same(param, bag.initParam);
+        // The bag and the arena have no popup class: blank placeholders of their types.
+        Popups.showPopup(PopupTypes.ePT_Bag);
+        PopupBase bag = Popups.getCurrentPopup();
+        Assert.Equal(PopupTypes.ePT_Bag, bag.getType());
         Assert.Equal("UIRoot", bag.transform.parent.name);
 
         Popups.showPopup(PopupTypes.ePT_Ranking, null, false);

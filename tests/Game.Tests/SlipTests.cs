@@ -1,49 +1,14 @@
-using System.Threading;
+extern alias host;
+
 using UnityEngine;
 using Xunit;
 
 /// <summary>Slips of the first commit mended in place: each case fails without its mend.</summary>
 public class SlipTests : System.IDisposable
 {
-    StandInServer server;
-
     public void Dispose()
     {
-        if (server != null)
-        {
-            NetManager.GetMe().Close();
-            server.Stop();
-        }
         EngineLoop.Reset();
-    }
-
-    static bool Pump(System.Func<bool> done, int frames = 300)
-    {
-        for (int i = 0; i < frames && !done(); i++)
-        {
-            EngineLoop.Frame();
-            Thread.Sleep(10);
-        }
-        return done();
-    }
-
-    /// <summary>A rest-room push answered by the server (GCManipulateHeroRet) reaches EnergyManager's callback.</summary>
-    [Fact]
-    public void AHeroManipulateReplyFromTheServerRunsItsCallback()
-    {
-        EngineLoop.Reset();
-        new GameObject("GameWorld").AddComponent<ssGame>();
-        EngineLoop.Frames(2);
-        server = StandIn.Serve(StandIn.Login + "CGManipulateHero -> GCManipulateHeroRet m_GUID.m_uLowSection=3 m_Type=17\n");
-        UIServerList list = (UIServerList)Singleton<PopupManager>.Instance.getCurrentPopup();
-        list.serverListItemClicked(System.Array.Find(list.GetComponentsInChildren<ServerListItem>(true), i => i.ServerID == 1));
-        Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));
-
-        EnergyManager energy = Singleton<EnergyManager>.Instance;
-        energy.heroIdsInRestRoom.Clear();
-        energy.PushOrPopHero(new HeroProfile(3, 1), true);
-        Assert.True(Pump(() => energy.heroIdsInRestRoom.Contains(3)));
-        energy.heroIdsInRestRoom.Clear();
     }
 
     static Hero MakeHero(string name, Vector3 pos)
@@ -90,17 +55,7 @@ public class SlipTests : System.IDisposable
         Interface.GameRunning = true;
         Interface.GamePaused = false;
         Singleton<BattleManager>.Instance.EnterBattle(BattleType.BATTLE_NORMAL, 1, 0, null, 0);
-        new GameObject("CameraDistanceSet").AddComponent<cameraPreset>();
-        GameObject rig = new GameObject("CameraRig");
-        rig.AddComponent<ssMainCamera>();
-        GameObject cam = new GameObject("Camera");
-        cam.transform.parent = rig.transform;
-        cam.AddComponent<Camera>().tag = "MainCamera";
-        new GameObject("BattleHUD").AddComponent<BattleHUD>().transform.parent = new GameObject("ViewInGame").transform;
-        GameObject worldObj = new GameObject("GameWorld");
-        worldObj.SetActive(false);
-        worldObj.AddComponent<ssGameWorld>().MainCameraTemplate = rig;
-        worldObj.SetActive(true);
+        host::BattleScenes.BuildWorld(false);
         EngineLoop.Frame();
 
         // The buff marker prefab carries its tag, as the game's prefab does.

@@ -79,6 +79,12 @@ static class StandIn
         return false;
     }
 
+    /// The requests the game handed to NetManager to send, oldest first.
+    public static System.Collections.Generic.Queue<Packet> Sent()
+    {
+        return (System.Collections.Generic.Queue<Packet>)typeof(NetManager).GetField("mCSPacketQueue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(NetManager.GetMe());
+    }
+
     /// Pumps until the server got a request that starts with the first part and holds the others.
     public static bool WaitSent(this StandInServer server, params string[] parts)
     {

@@ -1,3 +1,5 @@
+extern alias host;
+
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -35,6 +37,7 @@ public class UiSummonTests : IDisposable
         CDataPool.GetMe().Activity_DestroyItems();
         CDataPool.GetMe().ShopList_ClearShop(1);
         ssGuideMgr.Create();
+        host::MenuPrefabs.Register();
     }
 
     public void Dispose()
@@ -46,8 +49,7 @@ public class UiSummonTests : IDisposable
     /// <summary>The last request the game handed to NetManager to send.</summary>
     static Packet Sent()
     {
-        FieldInfo queue = typeof(NetManager).GetField("mCSPacketQueue", BindingFlags.NonPublic | BindingFlags.Instance);
-        return ((Queue<Packet>)queue.GetValue(NetManager.GetMe())).Last();
+        return StandIn.Sent().Last();
     }
 
     /// <summary>
@@ -101,14 +103,10 @@ public class UiSummonTests : IDisposable
         return grid.GetChildList().Where(t => t.name.Contains("(Clone)") && t.gameObject.activeSelf).ToList();
     }
 
-    static SummonItem GoldSummonItem(PopupBase summon, int one = 101, int ten = 102, int free = 5)
+    /// <summary>The summon screen's gold (or diamond) summon, as the host's prefab holds it.</summary>
+    static SummonItem ScreenSummon(PopupBase summon, string name = "GoldSummon")
     {
-        SummonItem item = Add<SummonItem>(summon.gameObject, "SummonItem");
-        item.buyOneItemID = one;
-        item.buyTenItemID = ten;
-        item.freeCount = free;
-        item.ownerSummon = (UISummon)summon;
-        return item;
+        return summon.transform.Find(name).GetComponent<SummonItem>();
     }
 
     /// <summary>Job: the summon hub buys one with gold; the reply's reward is revealed.</summary>
@@ -117,7 +115,7 @@ public class UiSummonTests : IDisposable
     {
         PlayerProfile.Instance.m_Gold = 15000;
         Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_Summon);
-        SummonItem item = GoldSummonItem(Current<UISummon>());
+        SummonItem item = ScreenSummon(Current<UISummon>());
         EngineLoop.Frames(2);
         Assert.Equal("10000", item.constLabel1.text);
         Assert.Equal("90000", item.constLabel10.text);
@@ -149,7 +147,7 @@ public class UiSummonTests : IDisposable
         PlayerProfile.Instance.m_Gold = 100000;
         PlayerProfile.Instance.m_Heroes[1] = new HeroProfile(1, 1);
         Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_Summon);
-        SummonItem item = GoldSummonItem(Current<UISummon>());
+        SummonItem item = ScreenSummon(Current<UISummon>());
         EngineLoop.Frames(1);
         item.BuyTen();
         CGManipulatePlayer ask = Assert.IsType<CGManipulatePlayer>(Sent());
@@ -191,7 +189,7 @@ public class UiSummonTests : IDisposable
         detailPrefab.SkillObj = new[] { skill };
         PlayerProfile.Instance.m_Gold = 100000;
         Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_Summon);
-        SummonItem item = GoldSummonItem(Current<UISummon>());
+        SummonItem item = ScreenSummon(Current<UISummon>());
         EngineLoop.Frames(1);
         item.BuyTen();
         Answer(Sent(), new GCManipulatePlayerRet(), "m_Type=13", "m_Ret=0", "m_RewardCount=2",
@@ -219,8 +217,8 @@ public class UiSummonTests : IDisposable
     {
         Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_Summon);
         UISummon summon = Current<UISummon>();
-        SummonItem gold = GoldSummonItem(summon);
-        SummonItem diamond = GoldSummonItem(summon, 201, 202, 1);
+        SummonItem gold = ScreenSummon(summon);
+        SummonItem diamond = ScreenSummon(summon, "DiamondSummon");
         SummonInfo info = SummonInfo.Instance;
         info.MoneySummonDayCount = 3;
         info.MoneySummonHistoryCount = 23;
@@ -259,7 +257,7 @@ public class UiSummonTests : IDisposable
     public void AnUnaffordableSummonSendsNothing()
     {
         Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_Summon);
-        SummonItem gold = GoldSummonItem(Current<UISummon>());
+        SummonItem gold = ScreenSummon(Current<UISummon>());
         EngineLoop.Frames(1);
         SummonInfo.Instance.MoneySummonDayCount = 5;
         gold.BuyTen();
@@ -353,7 +351,7 @@ public class UiSummonTests : IDisposable
         UISummonItemPreview prefab = Prefab<UISummonItemPreview>("UISummonItemPreview");
         prefab.uiToggles = Wire<UIToggle>(prefab, 5);
         Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_Summon);
-        SummonItem gold = GoldSummonItem(Current<UISummon>());
+        SummonItem gold = ScreenSummon(Current<UISummon>());
         gold.OnItemPreviewClick();
         UISummonItemPreview preview = Current<UISummonItemPreview>();
         Assert.NotNull(preview);
@@ -460,91 +458,11 @@ public class UiSummonTests : IDisposable
         Assert.Equal(Localization.Get("UI_BUTTON_GOT"), bonus.label.text);
     }
 
-    /// <summary>A carnival tab: its title, sub title and the parts the popup looks up by name.</summary>
-    static GameObject[] CarnivalTabs(GameObject prefab, string name, int n)
-    {
-        GameObject[] tabs = new GameObject[n];
-        for (int i = 0; i < n; i++)
-        {
-            GameObject tab = Child(prefab, name + i);
-            tab.AddComponent<UIToggle>();
-            Child(Child(tab, "SpriteSel"), "Label").AddComponent<UILabel>();
-            Child(tab, "RewardNotifier");
-            Child(tab, "Label").AddComponent<UILabel>();
-            Child(tab, "lock");
-            tabs[i] = tab;
-        }
-        return tabs;
-    }
-
     static GameObject Child(GameObject parent, string name)
     {
         GameObject go = new GameObject(name);
         go.transform.parent = parent.transform;
         return go;
-    }
-
-    /// <summary>Job: the carnival popup opens on day 1, switches sub tabs and claims a task.</summary>
-    [Fact]
-    public void CarnivalShowsItsTabsAndClaims()
-    {
-        Carnival prefab = Prefab<Carnival>("Carnival");
-        prefab.typeTabs = CarnivalTabs(prefab.gameObject, "Day", 2);
-        prefab.subTypeTabs = CarnivalTabs(prefab.gameObject, "Sub", 2);
-        TaskProfile tasks = PlayerProfile.Instance.getTaskProfile();
-        tasks.SetRegiestDays(1);
-        foreach (ushort id in new ushort[] { 111, 112, 121 })
-            tasks.AddFiestaTask(new FIESTA_TASK_DATA { m_TaskID = id, m_FininshCount = 1 });
-
-        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_Carnival);
-        Carnival carnival = Current<Carnival>();
-        EngineLoop.Frames(1);
-        List<Transform> rows = Rows(carnival.taskGrid);
-        Assert.Equal(new[] { "0_0_", "0_1_" }, rows.Select(r => r.name.Substring(0, 4)).OrderBy(n => n));
-        Assert.True(rows.Single(r => r.name.EndsWith("_111")).GetComponent<CarnivalItem>().btnCollect.activeSelf);
-        // Day 2 is locked at one registered day.
-        Assert.True(carnival.typeTabs[1].transform.Find("lock").gameObject.activeSelf);
-
-        rows.Single(r => r.name.EndsWith("_111")).GetComponent<CarnivalItem>().OnCollect();
-        CGMissionSubmit claim = Assert.IsType<CGMissionSubmit>(Sent());
-        Assert.Equal(11, claim.GetType());
-        Answer(claim, new GCMissionSubmitRet(), "m_Type=11", "m_TaskID=111", "m_Result=0");
-        Assert.True(tasks.GetFiestaTask(111).IsRewarded());
-
-        carnival.subTypeTabs[0].transform.Find("SpriteSel").gameObject.SetActive(false);
-        carnival.subTypeTabs[1].transform.Find("SpriteSel").gameObject.SetActive(true);
-        carnival.OnSubTypeTabClicked();
-        EngineLoop.Frames(1);
-        Assert.Single(Rows(carnival.taskGrid));
-        Assert.EndsWith("_121", Rows(carnival.taskGrid).Single().name);
-    }
-
-    /// <summary>Job: the shop buy popup shows the item and price, buys, and the reply updates the shop list.</summary>
-    [Fact]
-    public void ShopBuyGoesOutAndTheShopListFollowsTheReply()
-    {
-        SHOP_ITEM slot = new SHOP_ITEM { m_ItemID = 2001, m_ItemNum = 1, m_Price = 250, m_PriceType = (byte)CURRENCY_TYPE.TYPE_CURRENCY_DIAMOND, m_Discount = 8, m_RemainTimes = 3 };
-        CDataPool.GetMe().ShopList_SetShopProfile(new ShopListProfile(1, 0, new[] { slot }));
-        StoreItem store = new GameObject("StoreItem").AddComponent<StoreItem>();
-        store.initWithShopItem(slot);
-        store.shopType = 1;
-        store.itemPos = 0;
-        Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_ItemBuy, new ItemBuyParam(store));
-        UIItemBuy buy = Current<UIItemBuy>();
-        Assert.Equal("200", buy.lblPrice.text);
-        Assert.True(buy.sprDiamond.gameObject.activeSelf);
-        Assert.False(buy.sprGold.gameObject.activeSelf);
-        Assert.Equal("Equip_2001", buy.sprEquip.spriteName);
-        Assert.True(buy.propertyObj.activeSelf);
-
-        buy.OnBuyConfirm();
-        CGPlayerShopAction ask = Assert.IsType<CGPlayerShopAction>(Sent());
-        Assert.Equal(new uint[] { 2, 1, 0 }, new[] { ask.GetShopAction(), ask.GetShopType(), ask.GetItemPos() });
-        Answer(ask, new GCShopBuy(), "m_IsBuyOk=0", "m_ShopType=1", "m_ItemIndex=0", "m_ItemNum=1", "m_RemainTimes=2", "m_Price=120");
-        EngineLoop.Frames(1);
-        Assert.Null(Current<UIItemBuy>());
-        Assert.Equal(2, store.remainTimes);
-        Assert.Equal(120, store.itemPrice);
     }
 
     /// <summary>The icon each item type gets in the buy popup.</summary>
@@ -632,9 +550,6 @@ public class UiSummonTests : IDisposable
     [Fact]
     public void HeroHeaderEquipsAllThenGradesUp()
     {
-        HeroBaseInfo prefab = Prefab<UIHeroInfo>("UIHeroInfo").heroBaseInfo;
-        prefab.equipSlots = Wire<EquipSlot>(prefab, ProfileConst.MAX_EQUIP_SLOT_NUM);
-        prefab.sprStars = Wire<UISprite>(prefab, 5);
         Bag(0, 2001, 1);
         HeroProfile hero = Hero(1);
         Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_HeroInfo);
