@@ -1,9 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// The player is in the game: the reply's level, energy, guide step, VIP level and heroes go into
-/// PlayerProfile, the world procedure takes over and the menu scene loads, or the tutorial's map
-/// while the guide is unfinished. After a reconnect, CGReConnect goes out first and its reply
+/// The player is in the game: the reply's level, energy, guide step, VIP level, money, cheers used,
+/// daily tasks and heroes go into PlayerProfile, the world procedure takes over, the bag is asked (at the
+/// first entering) and the menu scene loads, or the tutorial's map while the guide is unfinished. After a reconnect, CGReConnect goes out first and its reply
 /// opens the gate for the waiting packets.
 /// </summary>
 public class GCEnterSceneHandler
@@ -21,6 +21,21 @@ public class GCEnterSceneHandler
 		player.m_Physical = pPacket.GetPhysical ();
 		player.forceSetGuideStep (pPacket.GetGuideStep ());
 		player.m_VIPLevel = pPacket.GetVIPLevel ();
+		player.m_Gold = pPacket.GetGold ();
+		player.m_Diamond = pPacket.GetDiamond ();
+		player.m_ArenaCoin = pPacket.GetArenaCoin ();
+		player.m_MobaCoin = pPacket.GetMobaCoin ();
+		player.m_BloodCoin = pPacket.GetBloodCoin ();
+		player.m_TeamCoin = pPacket.GetTeamCoin ();
+		player.m_WorldbossCoin = pPacket.GetWorldbossCoin ();
+		player.m_ClanCoin = pPacket.GetClanCoin ();
+		player.m_TopArenaCoin = pPacket.GetTopArenaCoin ();
+		player.m_ContestCoin = pPacket.GetContestCoin ();
+		player.m_SkillPoint = pPacket.GetSkillPoint ();
+		player.m_VValue = pPacket.GetVValue ();
+		player.m_UseCheerCount = pPacket.GetUseCheerCount ();
+		player.getTaskProfile ().SetDailyTaskData (pPacket.GetDailyTaskData ());
+		player.getTaskProfile ().SetDailyEnergyData (pPacket.GetDailyEnergy ());
 		player.m_Heroes.Clear ();
 		for (int i = 0; i < pPacket.GetHeroCount (); i++)
 		{
@@ -33,6 +48,11 @@ public class GCEnterSceneHandler
 		// From now on a dropped connection logs in again by itself.
 		NetManager.GetMe ().EnableReconnect = true;
 		GameProcedure.SetActiveProc (GameProcedure.s_pProcWorld, true);
+		if (pLogin.IsReconnected ())
+		{
+			// The first entering asks the bag; after a reconnect the bag is still the one it gave.
+			NetManager.GetMe ().SendCSPacket (new CGAskMyBagList ());
+		}
 		if (!pLogin.IsReconnected ())
 		{
 			NetManager.GetMe ().SendCSPacket (new CGReConnect (), delegate (CSMsgResult result, Packet msg) {

@@ -2,7 +2,7 @@
 /// A granted claim tells the screen that asked for it: task rewards go to the task screen under
 /// its own ids (daily 1..64, month cards 9000 + card, activity points 10000 + index, main ids, the
 /// account bind 20000), carnival rewards to the carnival popup. A claimed daily task is marked
-/// rewarded in the task profile.
+/// rewarded in the task profile, a claimed energy gift counts among the gifts taken.
 /// </summary>
 public class GCMissionSubmitRetHandler
 {
@@ -22,6 +22,7 @@ public class GCMissionSubmitRetHandler
 			events.PushEvent (GAME_EVENT_ID.GE_TASK_REWARD_GOT, new EventTaskParam (true, id));
 			break;
 		case ENUM_TASK_TYPE.TASK_TYPE_ENERGY_RECOVER:
+			Singleton<PlayerProfile>.Instance.getTaskProfile ().GetDailyEnergyData ().m_RewardCount = (byte)id;
 			events.PushEvent (GAME_EVENT_ID.GE_TASK_REWARD_GOT, new EventTaskParam (true, UIDailyTask.DAILY_ENERGY_ID_START + id));
 			break;
 		case ENUM_TASK_TYPE.TASK_TYPE_MOON_CARD:

@@ -70,6 +70,9 @@ public class HeroProfile
         profile.stepStar = data.m_StepStar;
         profile.combatPower = (int)data.m_Power;
         profile.defendNum = data.m_DefendNum;
+        profile.energy = data.m_Energy;
+        profile.energyRecoverSpeed = data.m_EnergyRecoverSpeed;
+        profile.energyTime = data.m_EnergyTime;
         profile.skillDict[1] = data.m_Skill1Level;
         profile.skillDict[2] = data.m_Skill2Level;
         profile.skillDict[3] = data.m_Skill3Level;

@@ -1,5 +1,6 @@
 /// <summary>
-/// A hero as the server stores it: level, experience, grade, stars, power, skills and the six equipment slots.
+/// A hero as the server stores it: level, experience, grade, stars, power, skills, the six equipment slots
+/// and its energy (the points, the seconds a point takes to recover, the seconds left of the running one).
 /// </summary>
 public class _HEROES_DB_LOAD
 {
@@ -33,10 +34,13 @@ public class _HEROES_DB_LOAD
 	public short m_Equip6Id;
 	public short m_Equip6Star;
 	public short m_Equip6Exp;
+	public int m_Energy;
+	public int m_EnergyRecoverSpeed;
+	public int m_EnergyTime;
 
 	public static uint GetSize ()
 	{
-		return (uint)(HERO_GUID_t.GetSize () + 4 + 4 + 2 + 2 + 2 + 4 + 4 + 4 + 4 + 4 + 4 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2);
+		return (uint)(HERO_GUID_t.GetSize () + 4 + 4 + 2 + 2 + 2 + 4 + 4 + 4 + 4 + 4 + 4 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 2 + 4 + 4 + 4);
 	}
 
 	public void Read (SocketInputStream iStream)
@@ -71,6 +75,9 @@ public class _HEROES_DB_LOAD
 		iStream.ReadInt16 (ref m_Equip6Id);
 		iStream.ReadInt16 (ref m_Equip6Star);
 		iStream.ReadInt16 (ref m_Equip6Exp);
+		iStream.ReadInt32 (ref m_Energy);
+		iStream.ReadInt32 (ref m_EnergyRecoverSpeed);
+		iStream.ReadInt32 (ref m_EnergyTime);
 	}
 
 	public void Write (SocketOutputStream oStream)
@@ -105,5 +112,8 @@ public class _HEROES_DB_LOAD
 		oStream.WriteInt16 (m_Equip6Id);
 		oStream.WriteInt16 (m_Equip6Star);
 		oStream.WriteInt16 (m_Equip6Exp);
+		oStream.WriteInt32 (m_Energy);
+		oStream.WriteInt32 (m_EnergyRecoverSpeed);
+		oStream.WriteInt32 (m_EnergyTime);
 	}
 }

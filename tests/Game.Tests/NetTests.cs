@@ -131,13 +131,13 @@ public class NetTests : IDisposable
     public void ADroppedConnectionLogsInAgainAndSendsTheWaitingRequest()
     {
         StartServer(Login + "CGReConnect -> GCConnect Result=LOGINCR_SUCCESS\nCGArenaAction -> GCReturnArenaData m_AskType=1\n");
-        Assert.True(Pump(() => Application.loadedLevelName == "MenuScene"));
+        Assert.True(Pump(() => Application.loadedLevelName == "MenuScene" && Requests().Length == 5));    // the bag asked
         NetManager.GetMe().Close();
         Packet reply = null;
         NetManager.GetMe().SendCSPacket(new CGArenaAction(), (r, p) => reply = p);
         Assert.True(Pump(() => reply != null));
         Assert.Equal(new[] { "CLCheckVersion", "CLAskLogin", "CGConnect", "CGEnterScene", "CGReConnect", "CGArenaAction" },
-            Requests().Skip(4).Select(r => r.Split(' ')[0]));
+            Requests().Skip(5).Select(r => r.Split(' ')[0]));
         Assert.True(LoginInfo.Instance.IsReconnected());
     }
 

@@ -51,7 +51,7 @@ public partial class UiWorldTests : IDisposable
     /// The requests the server got after the login, as it printed them.
     string[] Sent()
     {
-        lock (server.Requests) return server.Requests.Skip(4).ToArray();
+        lock (server.Requests) return server.Requests.Skip(5).ToArray();
     }
 
     bool WaitSent(string start, int count = 1)
