@@ -2,9 +2,9 @@ using UnityEngine;
 
 /// <summary>
 /// The player is in the game: the reply's level, energy, guide step, VIP level, money, cheers used,
-/// daily tasks and heroes go into PlayerProfile, the world procedure takes over, the bag is asked (at the
-/// first entering) and the menu scene loads, or the tutorial's map while the guide is unfinished. After a reconnect, CGReConnect goes out first and its reply
-/// opens the gate for the waiting packets.
+/// daily tasks and heroes go into PlayerProfile, the world procedure takes over, the bag is asked (at
+/// the first entering) and the menu scene loads, or the tutorial's map while the guide is unfinished.
+/// After a reconnect, CGReConnect goes out first and its reply opens the gate for the waiting packets.
 /// </summary>
 public class GCEnterSceneHandler
 {
