@@ -70,7 +70,7 @@ public class LoginDataTests
                 "m_Rewards[0].m_RewardType=5 m_Rewards[0].m_RewardId=91 m_Rewards[0].m_RewardNum=1 " +
                 "m_Rewards[1].m_RewardType=5 m_Rewards[1].m_RewardId=12 m_Rewards[1].m_RewardNum=1\n", "MenuScene", out server));
             PlayerProfile player = Singleton<PlayerProfile>.Instance;
-            player.m_Gold = 100000;                                    // the login carries no gold
+            player.m_Gold = 100000;                                    // ten summons cost more than the sample gives
             UIMainMenu.Instance.OnSummon();                            // the tavern
             EngineLoop.Frame();
             UISummon summon = (UISummon)Singleton<PopupManager>.Instance.getPopupWithType(PopupTypes.ePT_Summon);
