@@ -12,6 +12,7 @@ public class DungeonSelectNew : PopupBase
 
     public override void init(PopupParam param)
     {
+        FunctionGuide.SetClick(EFucGuideType.DUNGEON);
         for (int id = 1; ; id++)
         {
             RESINFO.LevelConfigData level = Singleton<ProfileHelper>.Instance.getLevelConfig(id);

@@ -203,6 +203,7 @@ public enum GuidePhasesTypes
 	eGPT_TakeFirstBattleReward,
 	eGPT_SummonWithMoney,
 	eGPT_None10,
+	eGPT_LineupAndLevelup = eGPT_None10,	// after the money summon, before the second battle
 	eGPT_EnterSecondBattle,
 	eGPT_SecondBattleFinish,
 	eGPT_ReturnToLevelChapterFromMainmenuAfterSecondBattle,

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 /// <summary>
 /// The rest-room panel of the hero screen: one row per rest room with the resting hero's energy (or
 /// the level that unlocks the room). A tap on a room takes its hero out, or puts the hero the
-/// screen shows into an open room; the buttons heal the shown hero with health items, heal every
+/// screen shows (resting in no room yet) into an open room; the buttons heal the shown hero with health items, heal every
 /// resting hero by items, and quick-rest the resting heroes. Opening it starts the energy count of
 /// the player's heroes. EnergyManager refreshes it when a quick rest restores the heroes.
 /// </summary>
@@ -73,7 +73,7 @@ public class HeroInfo_Health : MonoBehaviour
         HeroProfile resting = Singleton<PlayerProfile>.Instance.getHeroProfile(energyManager.GetHeroIDInRoom(room));
         if (resting != null)
             energyManager.PushOrPopHero(resting, false);
-        else if (!energyManager.IsLockRestRoom(room) && ShownHero() != null)
+        else if (!energyManager.IsLockRestRoom(room) && ShownHero() != null && !energyManager.IsHeroInRestRoom(ShownHero()))
             energyManager.PushOrPopHero(ShownHero(), true);
     }
 
@@ -95,6 +95,9 @@ public class HeroInfo_Health : MonoBehaviour
         Dictionary<int, Dictionary<int, int>> needItems;
         Dictionary<int, int> leftHealth;
         Singleton<EnergyManager>.Instance.CalcAllHeroInRoomNeedItems(out needItems, out leftHealth);
+        foreach (int heroId in new List<int>(needItems.Keys))
+            if (needItems[heroId].Count == 0)
+                needItems.Remove(heroId);
         if (needItems.Count > 0)
             Singleton<EnergyManager>.Instance.RestHerosHealthByItemsOrDiamond(needItems, leftHealth);
     }

@@ -1,4 +1,4 @@
-/// <summary>One row of an arena / top-arena / moba ranking.</summary>
+/// <summary>One row of an arena / top-arena / moba ranking: param2 is the win count, m_Guild and m_BriefName the guild.</summary>
 public class RANK_INFO
 {
     public int rank;
@@ -7,10 +7,14 @@ public class RANK_INFO
     public uint IconID;
     public int level;
     public int param;
+    public int param2;
+    public int m_Guild;
+    public byte[] m_BriefName;
 
     public RANK_INFO()
     {
         name = new byte[UserDefine.ROLE_NAME_MAX_LEN + 1];
+        m_BriefName = new byte[8 + 1];
     }
 
     public void Read(SocketInputStream iStream)
@@ -22,6 +26,10 @@ public class RANK_INFO
         iStream.ReadUInt32(ref IconID);
         iStream.ReadInt32(ref level);
         iStream.ReadInt32(ref param);
+        iStream.ReadInt32(ref param2);
+        iStream.ReadInt32(ref m_Guild);
+        iStream.Read(m_BriefName, 8);
+        m_BriefName[8] = 0;
     }
 
     public void Write(SocketOutputStream oStream)
@@ -32,10 +40,13 @@ public class RANK_INFO
         oStream.WriteUInt32(IconID);
         oStream.WriteInt32(level);
         oStream.WriteInt32(param);
+        oStream.WriteInt32(param2);
+        oStream.WriteInt32(m_Guild);
+        oStream.Write(m_BriefName, 8);
     }
 
     public static uint GetSize()
     {
-        return (uint)(4 + 8 + UserDefine.ROLE_NAME_MAX_LEN + 4 + 4 + 4);
+        return (uint)(4 + 8 + UserDefine.ROLE_NAME_MAX_LEN + 4 + 4 + 4 + 4 + 4 + 8);
     }
 }

@@ -39,6 +39,9 @@ public class Ranking : PopupBase
             row.IconID = info.IconID;
             row.level = info.level;
             row.param = info.param;
+            row.param2 = info.param2;
+            row.m_Guild = info.m_Guild;
+            row.m_BriefName = info.m_BriefName;
             GameObject rowObj = NGUITools.AddChild(grid.gameObject, rankPrefab);
             rowObj.name = "Rank" + i;
             rowObj.GetComponent<TopArenaRankItem>().ShowAs(i, row);

@@ -235,9 +235,9 @@ public class SummonItem : MonoBehaviour
 
         if (periodNumber > 0)
         {
-            // Before the guided diamond summon is done the countdown always reads 1 and the ten-summon label
+            // Before the lineup guide phase the countdown always reads 1 and the ten-summon label
             // is not refreshed this frame.
-            if (ssGuideMgr.Instance.FinishedPhase < GuidePhasesTypes.eGPT_GetDiamondHero)
+            if (ssGuideMgr.Instance.FinishedPhase < GuidePhasesTypes.eGPT_LineupAndLevelup)
             {
                 lblForeshow.text = string.Format(Localization.Get("UI_SUMMON_FORESHOW_HERO"), 1);
                 return;
@@ -336,7 +336,7 @@ public class SummonItem : MonoBehaviour
             CGManipulatePlayer p = new CGManipulatePlayer();
             p.SetType((byte)ENUM_MANIPULATEPLAYER.MANIPULATEPLAYER_SUMMON);
             p.SetItemId(itemId);
-            if (ssGuideMgr.Instance.FinishedPhase < GuidePhasesTypes.eGPT_GetDiamondHero)
+            if (ssGuideMgr.Instance.FinishedPhase < GuidePhasesTypes.eGPT_LineupAndLevelup)
             {
                 p.setGuideStep(5);    // magic
                 IosHelper.Instance.ZYTalkingDataCustEvent(4);

@@ -22,6 +22,13 @@ public class UIHeroInfo : PopupBase
         Instance = this;
     }
 
+    /// <summary>The hero screen is the way into the features under the hero button: their new-feature marks go.</summary>
+    public override void init(PopupParam param)
+    {
+        foreach (EFucGuideType feature in new[] { EFucGuideType.ENHANCE, EFucGuideType.PUTON_CLOTH, EFucGuideType.GODARM, EFucGuideType.SYNTHETIC, EFucGuideType.ENHANCE_EUIP })
+            FunctionGuide.SetClick(feature);
+    }
+
     void OnDestroy()
     {
         if (Instance == this)

@@ -240,6 +240,7 @@ public class UIMainMenu : MonoBehaviour
     /// </summary>
     public void OnXueZhanDaoDiClick()
     {
+        FunctionGuide.SetClick(EFucGuideType.EXTRACT_BLOOD);
         PlayerProfile player = Singleton<PlayerProfile>.Instance;
         List<int> heroIds = new List<int>(player.m_Heroes.Keys);
         if (player.getBloodBattleHero(ssGameWorld.ChoosedDifficult) == null)
@@ -256,6 +257,7 @@ public class UIMainMenu : MonoBehaviour
     /// </summary>
     public void OnHundredTowerClick()
     {
+        FunctionGuide.SetClick(EFucGuideType.HUNDREDTOWER);
         HundredTowerManager tower = Singleton<HundredTowerManager>.Instance;
         int floor = tower.TowerPassed + 1;
         HundredTowerFloorData floorData = tower.GetFloorData(floor);
@@ -285,6 +287,7 @@ public class UIMainMenu : MonoBehaviour
 
     public void OnArenaBuildingClick()
     {
+        FunctionGuide.SetClick(EFucGuideType.ARENA);
         Singleton<ArenaManager>.Instance.AskArenaData();
     }
 

@@ -134,6 +134,7 @@ public partial class UiWorldTests
               "CGRelation -> GCRelation m_Relation.m_Type=3 m_Relation.m_RelationInfo.m_Relation.m_GUID=77 m_Relation.m_RelationInfo.m_Relation.m_Level=25\n" +
               "CGInvite -> GCInvite m_Type=ACCEPT_INVITE_REPLY m_Guid=77 m_Guild=5\n");
         Singleton<GuildManager>.Instance.m_GuildID = 5;
+        Singleton<PlayerProfile>.Instance.m_Level = 12;   // the guild's level (UnlockSysData)
         UIPlayerSocialInfo card = Open<UIPlayerSocialInfo>(PopupTypes.ePT_PlayerSocialInfo, new PlayerSocialInfoParam(77, "Kim", SocialType.ST_Normal));
         Assert.True(Pump(() => card.lblLevel.text == "25"));
         UICamera.Tap(Button(card, "UI_BUTTON_ADD_FRIEND"));
@@ -248,6 +249,7 @@ public partial class UiWorldTests
     {
         Start("CGAskPlayerBriefInfo -> GCRetPlayerBriefInfo m_Ret=1 m_BriefInfo.m_GUID=78 m_BriefInfo.m_Level=15\n");
         Singleton<GuildManager>.Instance.m_GuildID = 5;
+        Singleton<PlayerProfile>.Instance.m_Level = 12;   // the guild's level (UnlockSysData)
         UIPlayerSocialInfo card = Open<UIPlayerSocialInfo>(PopupTypes.ePT_PlayerSocialInfo, new PlayerSocialInfoParam(78, "Lee", SocialType.ST_Normal));
         Assert.True(Pump(() => card.lblLevel.text == "15"));
         Singleton<KingManager>.Instance.UpdateThroneInfo(new GCThroneInfo { m_State = THRONEWAR_STATE_TYPE.THRONEWAR_STATE_FIGHT_INER, m_StateRemain = 60 });

@@ -249,7 +249,7 @@ public class UiSummonTests : IDisposable
         Assert.Equal("10000", gold.constLabel1.text);
         Assert.Equal(Localization.Get("DiamondsDraw_02"), diamond.lblForeshowTen.text);
         // Before the guided summons are done the count always reads 1.
-        PlayerProfile.Instance.m_GuideStep = (uint)GuidePhasesTypes.eGPT_SummonHeroWithMoney;
+        PlayerProfile.Instance.m_GuideStep = (uint)GuidePhasesTypes.eGPT_SummonWithMoney;
         EngineLoop.Frames(1);
         Assert.Equal(string.Format(Localization.Get("UI_SUMMON_FORESHOW_HERO"), 1), gold.lblForeshow.text);
     }

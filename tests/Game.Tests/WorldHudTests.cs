@@ -191,6 +191,7 @@ public partial class UiWorldTests
         BattleManager bm = Singleton<BattleManager>.Instance;
         bm.endAsked = bm.InBattle = false;
         Singleton<PlayerProfile>.Instance.m_Heroes[1] = new HeroProfile(1, 1);
+        Singleton<PlayerProfile>.Instance.m_Level = 12;   // the hero trial's level (UnlockSysData)
         Assert.True(Pump(() => EngineLoop.FindByPath("UIMainMenu/Buildings/Menu_maoxian") != null));
         TapPath("UIMainMenu/Buildings/Menu_maoxian");
         Assert.True(Pump(() => !ssSceneLoader.IsLoading && ssGameWorld.Instance != null && ssGameWorld.Instance.GetPlayerHero(0) != null, 2500));
