@@ -12,15 +12,16 @@ public class MenuSlipTests : IDisposable
 
     static PopupManager Popups { get { return Singleton<PopupManager>.Instance; } }
 
-    /// Logs in on the sample, or on a copy whose player has this team level, no feature seen yet.
-    void LogIn(uint level = 12)
+    /// Logs in on the sample, or on a copy whose player has this team level (or an empty bag), no feature seen yet.
+    void LogIn(uint level = 12, bool emptyBag = false)
     {
         string seen = System.IO.Path.Combine(Application.persistentDataPath, "Config/FunctionGUide.bytes");
         if (System.IO.File.Exists(seen))
             System.IO.File.Delete(seen);
         StandIn.StartGame(typeof(PopupManager), typeof(PlayerProfile), typeof(EnergyManager), typeof(CDataPool));
         new GameObject("UI Root") { tag = "UIRoot" }.AddComponent<UIRoot>();
-        server = StandIn.LogInWith(StandIn.Sample.Replace("SceneID=1 m_Level=12", "SceneID=1 m_Level=" + level));
+        string replies = StandIn.Sample.Replace("SceneID=1 m_Level=12", "SceneID=1 m_Level=" + level);
+        server = StandIn.LogInWith(emptyBag ? replies.Replace("CGAskMyBagList ->", "#CGAskMyBagList ->") : replies);
         Assert.True(Pump(() => Application.loadedLevelName == "MenuScene" && EngineLoop.FindByPath("UIRoot/MainMenu") != null));
     }
 
@@ -57,7 +58,7 @@ public class MenuSlipTests : IDisposable
     [Fact]
     public void RestingHeroTakesOneRoomQuickRestSendsItAndRestAllWithAnEmptyBagSendsNothing()
     {
-        LogIn();
+        LogIn(emptyBag: true);
         Singleton<PlayerProfile>.Instance.getHeroProfile(1).energy = 1;
         Tap("UIRoot/MainMenu/SecondMenu/BtnHero");
         Assert.True(Pump(() => Popups.getCurrentPopup() is UIHeroInfo));
