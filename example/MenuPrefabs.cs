@@ -2,7 +2,8 @@
 // hero screen's equipment slots and stars, the summon screen's gold and diamond summons (the shipped SummonConfigData rows), the guild manage screen's
 // dismiss button (the captain's, on its settings tab), the map guide movie's six tabs with their movies and the
 // carnival's day and sub tabs (the shipped FreshmanCarnival rows: two days, two sub types) and the ranking row's
-// highlight, hidden until the row is the player's own.
+// highlight, hidden until the row is the player's own. The tabs of the carnival, the reports and messages and the
+// battle-log mailbox (its lists in their scroll views) form a toggle group each, whose change calls the popup's handler.
 using UnityEngine;
 
 public static class MenuPrefabs
@@ -39,6 +40,20 @@ public static class MenuPrefabs
         Carnival carnival = Resources.Load<GameObject>("GUI/Popups/Carnival").GetComponent<Carnival>();
         carnival.typeTabs = CarnivalTabs(carnival.gameObject, "Day", 2);
         carnival.subTypeTabs = CarnivalTabs(carnival.gameObject, "Sub", 2);
+        Tabs(carnival, System.Array.ConvertAll(carnival.typeTabs, t => t.GetComponent<UIToggle>()), c => Selected(c.typeTabs), 2, c => c.OnTypeTabClicked());
+        Tabs(carnival, System.Array.ConvertAll(carnival.subTypeTabs, t => t.GetComponent<UIToggle>()), c => Selected(c.subTypeTabs), 3, c => c.OnSubTypeTabClicked());
+
+        WorldReportMessage report = Resources.Load<GameObject>("GUI/Popups/WorldReportMessage").GetComponent<WorldReportMessage>();
+        System.Func<WorldReportMessage, GameObject[]> marks = r => new[] { r.tabDefence, r.tabAttack, r.tabMessage };
+        Tabs(report, System.Array.ConvertAll(marks(report), m => m.transform.parent.GetComponent<UIToggle>()), marks, 4, r => r.OnTabClicked());
+
+        WorldBattleLogPopup logs = Resources.Load<GameObject>("GUI/Popups/WorldBattleLogPopup").GetComponent<WorldBattleLogPopup>();
+        System.Func<WorldBattleLogPopup, UIScrollView[]> views = l => new[] { l.scrollViewBattle, l.scrollViewMonster, l.scrollViewCollect, l.scrollViewActivity };
+        UIWrapContent[] wraps = { logs.wrapBattle, logs.wrapMonster, logs.wrapCollect, logs.wrapActivity };
+        for (int i = 0; i < wraps.Length; i++)
+            wraps[i].transform.parent = views(logs)[i].transform;
+        Tabs(logs, new[] { logs.tabBattle, logs.tabMonster, logs.tabCollect, logs.tabActivity, logs.tabMail },
+            l => System.Array.ConvertAll(views(l), v => v.gameObject), 5, l => l.tabChanged());
 
         Ranking ranking = Resources.Load<GameObject>("GUI/Popups/Ranking").GetComponent<Ranking>();
         ranking.rankPrefab.GetComponent<TopArenaRankItem>().sprSelfHigh.gameObject.SetActive(false);
@@ -59,6 +74,33 @@ public static class MenuPrefabs
             tabs[i] = tab;
         }
         return tabs;
+    }
+
+    /// A popup's tabs as one toggle group, the first on: a change shows the tab's part (if it has one) while it is
+    /// on, as NGUI's UIToggledObjects does, then calls the popup's handler (on the popup the tab is in).
+    static void Tabs<T>(T popup, UIToggle[] tabs, System.Func<T, GameObject[]> parts, int group, System.Action<T> changed) where T : Component
+    {
+        GameObject[] shown = parts(popup);
+        for (int i = 0; i < tabs.Length; i++)
+        {
+            int n = i;
+            tabs[i].group = group;
+            tabs[i].value = i == 0;
+            if (i < shown.Length) shown[i].SetActive(i == 0);
+            EventDelegate.Set(tabs[i].onChange, delegate
+            {
+                UIToggle tab = UIToggle.current;
+                T owner = tab.GetComponentInParent<T>();
+                if (n < shown.Length) parts(owner)[n].SetActive(tab.value);
+                changed(owner);
+            });
+        }
+    }
+
+    /// The selection marks of the carnival's tabs (what its handlers read).
+    static GameObject[] Selected(GameObject[] tabs)
+    {
+        return System.Array.ConvertAll(tabs, t => t.transform.Find("SpriteSel").gameObject);
     }
 
     /// One summon pair of the screen: its single and ten summons' rows and its daily free summons.

@@ -50,6 +50,9 @@ public class GuildInfoPopup : PopupBase
         if (result != CSMsgResult.Success || members == null || memberGrid == null)
             return;
         Singleton<GuildManager>.Instance.refreshMemberInfo(members.GetMemberInfos());
+        // The list is rebuilt: entering the guild again (as the manage screen does when it closes) asks it anew.
+        foreach (Transform old in memberGrid.GetChildList())
+            Object.DestroyImmediate(old.gameObject);
         foreach (GUILD_MEMBER_INFO info in Singleton<GuildManager>.Instance.memberList)
         {
             GameObject row = NGUITools.AddChild(memberGrid.gameObject, memberPrefab);

@@ -19,7 +19,7 @@ public class WorldHUD : MonoBehaviour
     public GameObject plunderItemPrefab;
 
     private WorldHUDState state = WorldHUDState.eWHS_Normal;
-    private Dictionary<uint, PlunderTimeItem> plunderItems = new Dictionary<uint, PlunderTimeItem>();
+    private Dictionary<PlunderLine, PlunderTimeItem> plunderItems = new Dictionary<PlunderLine, PlunderTimeItem>();
 
     private WorldMenu Menu
     {
@@ -71,33 +71,36 @@ public class WorldHUD : MonoBehaviour
 
     public void addPlunderItem(PlunderLine line)
     {
-        if (plunderItems.ContainsKey(line.startTime))
+        if (plunderItems.ContainsKey(line))
             return;
         GameObject go = NGUITools.AddChild(plunderGrid.gameObject, plunderItemPrefab);
         go.SetActive(true);
         go.name = string.Format("Plunder_{0}", line.startTime);
         PlunderTimeItem item = go.GetComponent<PlunderTimeItem>();
         item.line = line;
-        plunderItems[line.startTime] = item;
+        plunderItems[line] = item;
         plunderGrid.Reposition();
     }
 
     public void removePlunderItem(uint startTime)
     {
-        PlunderTimeItem item;
-        if (plunderItems.TryGetValue(startTime, out item))
+        foreach (PlunderTimeItem item in plunderItems.Values)
         {
-            plunderItems.Remove(startTime);
-            item.transform.parent = null;
-            Destroy(item.gameObject);
-            plunderGrid.Reposition();
+            if (item.line.startTime == startTime)
+            {
+                plunderItems.Remove(item.line);
+                item.transform.parent = null;
+                Destroy(item.gameObject);
+                plunderGrid.Reposition();
+                return;
+            }
         }
     }
 
     public PlunderTimeItem getPlunderTimeItem(PlunderLine line)
     {
         PlunderTimeItem item;
-        plunderItems.TryGetValue(line.startTime, out item);
+        plunderItems.TryGetValue(line, out item);
         return item;
     }
 

@@ -70,8 +70,16 @@ public class WorldMapHex : MonoBehaviour
             if (oldDomain != null)
                 oldDomain.tiles.Remove(old);
         }
-        if (old != null && old.tileObj != null)
-            tile.tileObj = old.tileObj;
+        if (old != null)
+        {
+            // The stored tile is updated in place: the info panel holds it from the tap on.
+            old.isCastle = tile.isCastle;
+            old.playerID = tile.playerID;
+            old.guildID = tile.guildID;
+            old.missionID = tile.missionID;
+            old.defenceHeroesData = tile.defenceHeroesData;
+            tile = old;
+        }
         if (tile.tileObj == null)
         {
             // 地块的显示物体

@@ -68,8 +68,8 @@ public partial class UiWorldTests
 
         Send("WorldMenu/UIWorldHUD", "OnBattleLogsClicked");
         Assert.True(WaitSent("CGAskWorldLog"));
-        Assert.True(Pump(() => EngineLoop.FindByPath("UIRoot/WorldBattleLogPopup(Clone)/wrapBattle/Log_0000") != null));
-        TapPath("UIRoot/WorldBattleLogPopup(Clone)/wrapBattle/Log_0000");
+        Assert.True(Pump(() => EngineLoop.FindByPath("UIRoot/WorldBattleLogPopup(Clone)/scrollViewBattle/wrapBattle/Log_0000") != null));
+        TapPath("UIRoot/WorldBattleLogPopup(Clone)/scrollViewBattle/wrapBattle/Log_0000");
         WorldBattleTeamPopup report = Assert.IsType<WorldBattleTeamPopup>(Current());
         Assert.Equal("Rex", report.labelEnemyName.text);
 
@@ -175,9 +175,9 @@ public partial class UiWorldTests
         Send("WorldMenu/UIWorldHUD", "OnBack2CastleClicked");
         Assert.True(Pump(() => menu.getCurrInfoPanel() is WorldInfoPanelBig && menu.getCurrInfoPanel().labelDefenders.text == "1"));
         // A list around the castle ends with the wild tile: the open castle panel stays on the castle.
-        WorldTileHex last = WorldMapHex.Instance.getTile(15, 10);
+        System.Collections.Generic.List<HERO_BRIEF_INFO> last = WorldMapHex.Instance.getTile(15, 10).defenceHeroesData;
         GameProcedure.s_pProcWorld.getTileInfos(4210, 10);
-        Assert.True(Pump(() => WorldMapHex.Instance.getTile(15, 10) != last));
+        Assert.True(Pump(() => WorldMapHex.Instance.getTile(15, 10).defenceHeroesData != last));
         EngineLoop.Frames(2);
         Assert.Equal("<10,10>", menu.getCurrInfoPanel().labelCoord.text);
         Assert.Equal(Localization.Get("UI_WORLD_TILE_eWIPT_MineCastle"), menu.getCurrInfoPanel().labelTitle.text);
