@@ -103,8 +103,8 @@ public class BattleManager : Singleton<BattleManager>
     /// <summary>
     /// The server's answer to an enter- or end-battle request (the same reply). Ending (the end was
     /// asked, or the battle stopped running): the drops are the result and the game goes back to
-    /// the menu (from the arena, through its result tip). Entering: the level and its drops are set up (the gold is the level's), the level's
-    /// monsters read, and the battle scene loaded.
+    /// the menu (from the arena, through its result tip). Entering: the level and its drops are set
+    /// up (the gold and monsters are the level's, or the hero trial's), and the battle scene loaded.
     /// </summary>
     public void OnBattleReply(GCRetEnterBattle reply)
     {
@@ -114,10 +114,14 @@ public class BattleManager : Singleton<BattleManager>
             dropItems = reply.getDropItem();
             dropItemCount = reply.getDropItemCount();
             InBattle = false;
-            // The arena's result tip takes the player back (UIArenaHighRank.OnOk).
+            // The arena's result tip (its reward: the reply's diamond drops) takes the player back (UIArenaHighRank.OnOk).
             if (battleType == BattleType.BATTLE_ARENA)
             {
-                Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_ArenaHighRank, new ArenaHighRankParam(0));
+                int diamonds = 0;
+                for (int i = 0; i < dropItemCount; i++)
+                    if (dropItems[i].m_ItemIndex == (uint)MULTI_DROP_ITEM_TYPE.MULTI_DROP_ITEM_DIAMOND)
+                        diamonds += dropItems[i].m_ItemCount;
+                Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_ArenaHighRank, new ArenaHighRankParam(diamonds));
                 return;
             }
             Interface.GameRunning = true;
@@ -125,11 +129,22 @@ public class BattleManager : Singleton<BattleManager>
             return;
         }
         int level = (int)reply.GetBattleLevel();
-        RESINFO.LevelConfigData data = Singleton<ProfileHelper>.Instance.getLevelConfig(level);
-        EnterBattle(battleType, level, data != null ? data.iGold : 0, reply.getDropItem(), reply.getDropItemCount());
+        int gold = 0, enemy = 0;
+        if (battleType == BattleType.BATTLE_HERO_TRIAL)
+        {
+            // A trial's own row: its level and stage levelProgress + 1 (as ssGameWorld looks it up).
+            RESINFO.HeroTrialLevelConfigData trial = Singleton<ProfileHelper>.Instance.getHeroTrialLevelConfig(level, levelProgress + 1);
+            if (trial != null) { gold = trial.iGold; enemy = trial.iEnemy1; }
+        }
+        else
+        {
+            RESINFO.LevelConfigData data = Singleton<ProfileHelper>.Instance.getLevelConfig(level);
+            if (data != null) { gold = data.iGold; enemy = data.iEnemy1; }
+        }
+        EnterBattle(battleType, level, gold, reply.getDropItem(), reply.getDropItemCount());
         seq2resDict.Clear();
         resPathDict.Clear();
-        Singleton<ProfileHelper>.Instance.getLevelMonsterDictionary(level, ref resPathDict, ref seq2resDict);
+        Singleton<ProfileHelper>.Instance.getEnemyMonsterDictionary(enemy, ref resPathDict, ref seq2resDict);
         Interface.GameRunning = true;
         // The popups it was asked from (the level choice, the pause menu's replay) don't go into the battle.
         Singleton<PopupManager>.Instance.ClearAllPopups();

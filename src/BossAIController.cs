@@ -4,7 +4,8 @@ using System.Collections.Generic;
 /// <summary>
 /// The brain of a boss hero: it walks to the nearest player unit within detectRange and, in reach, starts
 /// an action (a ready skill, else an attack); the next one starts once the hero reports the end of its
-/// attack, skill or combo blow. It staggers briefly when hurt and plays its death when killed.
+/// attack, skill or combo blow (a running skill only by its own end). It staggers briefly when hurt
+/// and plays its death when killed.
 /// </summary>
 public class BossAIController : MonoBehaviour
 {
@@ -17,6 +18,7 @@ public class BossAIController : MonoBehaviour
     private float pauseLeft;
     private bool isDead;
     private bool acting;
+    private bool skillRunning;
     private List<GameObject> listTempCollide = new List<GameObject>();
 
     void Awake()
@@ -88,7 +90,10 @@ public class BossAIController : MonoBehaviour
         {
             SkillInfo info = hero.GetSkillInfo(i);
             if (info != null && info.SkillCooldownTime <= 0f && !hero.IsSkillLockedForAI(i) && attackController.StartSkill(i.ToString(), target.transform.position, false))
+            {
+                skillRunning = true;
                 return;
+            }
         }
         gameObject.SendMessage("OnStartAttack", SendMessageOptions.DontRequireReceiver);
     }
@@ -110,13 +115,16 @@ public class BossAIController : MonoBehaviour
             attackController.ForceStopSkills();
     }
 
+    /// <summary>An attack's end doesn't end a running skill: its own end does.</summary>
     public void notifyAttackEnd()
     {
-        acting = false;
+        if (!skillRunning)
+            acting = false;
     }
 
     public void notifySkillEnd()
     {
+        skillRunning = false;
         acting = false;
     }
 
@@ -132,6 +140,7 @@ public class BossAIController : MonoBehaviour
 
     public void notifyComboSubAttackEnd()
     {
-        acting = false;
+        if (!skillRunning)
+            acting = false;
     }
 }

@@ -280,7 +280,13 @@ public partial class ProfileHelper : Singleton<ProfileHelper>
     public void getLevelMonsterDictionary(int levelID, ref Dictionary<int, int> resPathDict, ref Dictionary<int, int> seq2resDict)
     {
         LevelConfigData level = getLevelConfig(levelID);
-        LevelEnemyData enemy = level != null ? Find(m_LevelEnemyDatas, level.iEnemy1) : null;
+        getEnemyMonsterDictionary(level != null ? level.iEnemy1 : 0, ref resPathDict, ref seq2resDict);
+    }
+
+    /// <summary>The monsters of an enemy row (LevelEnemyData), as getLevelMonsterDictionary.</summary>
+    public void getEnemyMonsterDictionary(int enemyID, ref Dictionary<int, int> resPathDict, ref Dictionary<int, int> seq2resDict)
+    {
+        LevelEnemyData enemy = Find(m_LevelEnemyDatas, enemyID);
         if (enemy == null)
         {
             return;

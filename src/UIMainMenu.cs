@@ -291,8 +291,8 @@ public class UIMainMenu : MonoBehaviour
     /// <summary>The hero trial: its first level at the first difficulty, when the player may fight it.</summary>
     public void OnHeroTrialClick()
     {
-        if (Singleton<PlayerProfile>.Instance.CanFightHeroTrial(1, 1))
-            Singleton<BattleManager>.Instance.AskEnterBattle(BattleType.BATTLE_HERO_TRIAL, 1, 1);
+        if (Singleton<PlayerProfile>.Instance.CanFightHeroTrial(1, 0))
+            Singleton<BattleManager>.Instance.AskEnterBattle(BattleType.BATTLE_HERO_TRIAL, 1, 0);
     }
 
     /// <summary>The world boss: its info is asked first, and the answer opens the popup.</summary>

@@ -87,12 +87,12 @@ public class BattleStartTests : System.IDisposable
         LogIn();
         Tap("UIMainMenu/Buildings/Menu_maoxian");
         Assert.True(StandIn.Pump(() => Application.loadedLevelName == "02_Level_grotto" && InBattleScene(), 2500, 2, true));
-        Assert.Contains("m_nBattleType=1 m_nLevelID=1 m_bPromoted=0 m_OpptGuid=0 m_TileIndex=0 m_Difficulty=1", Asked("CGAskEnterBattle"));
+        Assert.Contains("m_nBattleType=1 m_nLevelID=1 m_bPromoted=0 m_OpptGuid=0 m_TileIndex=0 m_Difficulty=0", Asked("CGAskEnterBattle"));
 
         ssGameWorld first = ssGameWorld.Instance;
         Pause().OnReplay();
         Assert.True(StandIn.Pump(() => ssGameWorld.Instance != null && ssGameWorld.Instance != first && InBattleScene(), 2500, 2, true));
-        lock (server.Requests) Assert.Equal(2, server.Requests.FindAll(r => r.Contains("m_nBattleType=1 m_nLevelID=1 m_bPromoted=0 m_OpptGuid=0 m_TileIndex=0 m_Difficulty=1")).Count);
+        lock (server.Requests) Assert.Equal(2, server.Requests.FindAll(r => r.Contains("m_nBattleType=1 m_nLevelID=1 m_bPromoted=0 m_OpptGuid=0 m_TileIndex=0 m_Difficulty=0")).Count);
 
         Pause().OnExit();
         Assert.True(StandIn.Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene", 2500, 2, true));
