@@ -203,13 +203,97 @@ public class ArenaLayout : MonoBehaviour
     }
 }
 
-/// The blood copy's scene: world (blood play) with the blood battle's manager, and the heroes' spawn point.
+/// The blood copy's scene: world (blood play) with the blood battle's manager, the two HQs (the
+/// player's at z -6, the enemy's at z 46), the heroes' spawn point between them (z 20) and the two lanes
+/// beside it (x -15 and 15), each with a spawn point at either end that sends its side's soldier waves
+/// up the lane to the other HQ (the enemy's waves are twice as many); the HUD's wave label.
 public class BloodLayout : MonoBehaviour
 {
     void Awake()
     {
         BattleScenes.BuildWorld(true).gameplayType = GamePlayType.BlOOD;
         new GameObject("ssBloodBattleMgr").AddComponent<ssBloodBattleMgr>();
-        new GameObject("PlayerSpawnPoint").AddComponent<Battle>();
+        new GameObject("PlayerSpawnPoint").AddComponent<Battle>().transform.position = new Vector3(0f, 0f, 20f);
+
+        HQ_Blood own = HQ("HQ_Player", "Player", new Vector3(0f, 0f, -6f));
+        HQ_Blood enemy = HQ("HQ_Enemy", "Enemies", new Vector3(0f, 0f, 46f));
+        GameObject[] soldiers = { MonsterTemplate.Prepare(1), MonsterTemplate.Prepare(2) };
+        foreach (GameObject soldier in soldiers)
+        {
+            if (soldier.GetComponent<ssEnemyPool>() == null)
+                soldier.AddComponent<ssEnemyPool>();
+        }
+        MobaLane[] lanes = new MobaLane[2];
+        for (int i = 0; i < 2; i++)
+        {
+            float x = i == 0 ? -15f : 15f;
+            MobaLane lane = lanes[i] = new GameObject(i == 0 ? "LaneLeft" : "LaneRight").AddComponent<MobaLane>();
+            Transform start = Point(lane.transform, "Start", new Vector3(x, 0f, -2f), Vector3.forward);
+            Transform end = Point(lane.transform, "End", new Vector3(x, 0f, 42f), Vector3.back);
+            lane.wayPoints = new[] { start, end };
+            Spawner(start, "Player", new[] { start, end, enemy.transform }, soldiers);
+            Spawner(end, "Enemies", new[] { end, start, own.transform }, new[] { soldiers[0], soldiers[1], soldiers[0] });
+        }
+        own.lanes = enemy.lanes = lanes;
+        own.gameObject.SetActive(true);
+        own.initParams(8000, 30, 0);
+        enemy.gameObject.SetActive(true);
+        enemy.initParams(2000, 30, 0);
+
+        GameObject wave = new GameObject("BloodBattleAnim");
+        wave.transform.parent = GameObject.Find("ViewInGame").transform;
+        wave.AddComponent<BloodBattleAnim>().mLabelWaveNum = wave.AddComponent<UILabel>();
+    }
+
+    /// An HQ of a side (its layer), with its health, hit effects and range rings; inactive until its lanes are set.
+    static HQ_Blood HQ(string name, string layer, Vector3 pos)
+    {
+        GameObject go = new GameObject(name);
+        go.SetActive(false);
+        go.layer = LayerMask.NameToLayer(layer);
+        go.transform.position = pos;
+        go.AddComponent<CapsuleCollider>().radius = 1.5f;
+        go.AddComponent<Health>();
+        HQ_Blood hq = go.AddComponent<HQ_Blood>();
+        hq.canDestroy = hq.canAttack = true;
+        hq.detectRange = hq.warningRange = 8f;
+        hq.attackDuration = 1.5f;
+        hq.aimLine = Point(go.transform, "Aim", pos, Vector3.forward).gameObject.AddComponent<LineRenderer>();
+        hq.aimLine.SetVertexCount(2);
+        hq.vfxCharging = Point(go.transform, "Charge", pos, Vector3.forward).gameObject.AddComponent<ParticleSystem>();
+        GameObject shot = Point(go.transform, "Shot", pos, Vector3.forward).gameObject;
+        shot.SetActive(false);
+        shot.AddComponent<Effect>().Duration = 5f;
+        shot.AddComponent<TowerFire>().trails = new PigeonCoopToolkit.Effects.Trails.SmokeTrail[0];
+        shot.AddComponent<ssEffectPool>();
+        hq.firePrefab = new PrefabCfg { template = shot };
+        hq.wholeBuilding = Point(go.transform, "Whole", pos, Vector3.forward).gameObject;
+        hq.detectRangePrefab = hq.warningRangePrefab = Point(go.transform, "Range", pos, Vector3.forward).gameObject;
+        hq.vfxDamage = hq.vfxBomb = hq.vfxShouji1 = hq.vfxShouji2 = Point(go.transform, "Fx", pos, Vector3.forward).gameObject.AddComponent<ParticleSystem>();
+        return hq;
+    }
+
+    static Transform Point(Transform parent, string name, Vector3 pos, Vector3 forward)
+    {
+        Transform t = new GameObject(name).transform;
+        t.parent = parent;
+        t.position = pos;
+        t.forward = forward;
+        return t;
+    }
+
+    /// A side's spawn point at a lane's end: its waves (one soldier of each kind) walk the path.
+    static void Spawner(Transform at, string layer, Transform[] path, GameObject[] soldiers)
+    {
+        GameObject go = new GameObject("SpawnPoint_" + layer);
+        go.SetActive(false);
+        go.transform.parent = at;
+        go.transform.position = at.position;
+        go.transform.rotation = at.rotation;
+        go.layer = LayerMask.NameToLayer(layer);
+        MobaEnemySpawner spawner = go.AddComponent<MobaEnemySpawner>();
+        spawner.path = path;
+        spawner.normalSoldiers.templates = soldiers;
+        go.SetActive(true);
     }
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// On the level's "PlayerSpawnPoint": at Start it brings out the heroes of the battle
 /// (BattleManager.HeroIds, from the player's profile) around this point. Slot 0 is the hero the
-/// player controls; the others fight on their own.
+/// player controls; the others fight on their own. A blood battle's manager gets them as its heroes.
 /// </summary>
 public class Battle : MonoBehaviour
 {
@@ -25,6 +25,8 @@ public class Battle : MonoBehaviour
             obj.SetActive(true);
             Hero hero = obj.GetComponent<Hero>();
             ssGameWorld.Instance.SetPlayerHero(slot, hero);
+            if (ssBloodBattleMgr.Instance != null)
+                ssBloodBattleMgr.Instance.mGameObjectHeroList.Add(obj);
             if (slot == 0)
             {
                 obj.tag = "Hero";

@@ -4,8 +4,7 @@ using System.Collections.Generic;
 /// <summary>
 /// The brain of a boss hero: it walks to the nearest player unit within detectRange and, in reach, starts
 /// an action (a ready skill, else an attack); the next one starts once the hero reports the end of its
-/// attack, skill or combo blow (a running skill only by its own end). It staggers briefly when hurt
-/// and plays its death when killed.
+/// attack, skill or combo blow. It staggers briefly when hurt and plays its death when killed.
 /// </summary>
 public class BossAIController : MonoBehaviour
 {
@@ -18,7 +17,6 @@ public class BossAIController : MonoBehaviour
     private float pauseLeft;
     private bool isDead;
     private bool acting;
-    private bool skillRunning;
     private List<GameObject> listTempCollide = new List<GameObject>();
 
     void Awake()
@@ -90,10 +88,7 @@ public class BossAIController : MonoBehaviour
         {
             SkillInfo info = hero.GetSkillInfo(i);
             if (info != null && info.SkillCooldownTime <= 0f && !hero.IsSkillLockedForAI(i) && attackController.StartSkill(i.ToString(), target.transform.position, false))
-            {
-                skillRunning = true;
                 return;
-            }
         }
         gameObject.SendMessage("OnStartAttack", SendMessageOptions.DontRequireReceiver);
     }
@@ -115,16 +110,13 @@ public class BossAIController : MonoBehaviour
             attackController.ForceStopSkills();
     }
 
-    /// <summary>An attack's end doesn't end a running skill: its own end does.</summary>
     public void notifyAttackEnd()
     {
-        if (!skillRunning)
-            acting = false;
+        acting = false;
     }
 
     public void notifySkillEnd()
     {
-        skillRunning = false;
         acting = false;
     }
 
@@ -140,7 +132,6 @@ public class BossAIController : MonoBehaviour
 
     public void notifyComboSubAttackEnd()
     {
-        if (!skillRunning)
-            acting = false;
+        acting = false;
     }
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Ends a battle: stops the fight and asks the server to close it (CGAskEndBattle) with the result,
-/// the damage dealt, the gold gained and the stars. Reasons: 1 won (boss killed), 2 lost (all heroes
+/// the damage dealt, the gold gained, the stars and, in a blood battle, the health its heroes lost. Reasons: 1 won (boss killed), 2 lost (all heroes
 /// dead), 3 lost (time out). A guide battle is local and sends nothing.
 /// </summary>
 public static class EndOfLevel
@@ -51,6 +51,8 @@ public static class EndOfLevel
         p.setTotalHurt(totalHurt);
         p.setTotalGold(bm.getGoldInBattle);
         p.setStar((byte)bm.GetStar());
+        if (ssBloodBattleMgr.Instance != null)
+            p.setBloodLoss(ssBloodBattleMgr.Instance.GetBloodLoss());
         NetManager.GetMe().SendCSPacket(p, new CSMsgDelegate(GCHandler.GameResponseEnterBattle));
         MenuLoading.Create("", LoadingType.LoadingType_Network, false);
     }

@@ -17,6 +17,7 @@ public class MobaEnemySpawner : SyncController
 
     private bool useSpecial;
     private float waitTime;
+    private int wavesSent;
 
     public bool IsUsingSpecial
     {
@@ -47,6 +48,10 @@ public class MobaEnemySpawner : SyncController
         if (waitTime > 0f)
             return;
         waitTime = waveInterval;
+        // A blood battle counts the enemy's waves (its HUD's BloodBattleAnim shows the number).
+        if (ssBloodBattleMgr.Instance != null && gameObject.layer == LayerMask.NameToLayer("Enemies"))
+            ssBloodBattleMgr.Instance.mIntWaveNumber = wavesSent;
+        wavesSent++;
         MultiPrfabsCfg cfg = useSpecial ? specialSoldiers : normalSoldiers;
         for (int i = 0; cfg.pools != null && i < cfg.pools.Length; i++)
         {

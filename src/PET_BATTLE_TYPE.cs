@@ -3,5 +3,6 @@ public enum PET_BATTLE_TYPE
 {
 	BATTLE_TYPE_PRACTICE,
 	BATTLE_TYPE_BOSS_BATTLE,
-	BATTLE_TYPE_COMPETITOR,
+	// The blood copy (BattleType.BATTLE_BLOOD_COPY): its end carries the heroes' losses.
+	BATTLE_TYPE_COMPETITOR = 4,
 }

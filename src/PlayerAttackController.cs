@@ -4,9 +4,10 @@ using System.Collections.Generic;
 /// <summary>
 /// A hero's attacks. "OnStartAttack" starts plain attacks on the nearest hostile unit in reach, one
 /// every attackInterval seconds while the combo lasts (the hero hears "OnComboSubAttackEnd" after each blow,
-/// OnAttackEnd when the combo runs out and OnSkillEnd when a skill item ends; a skill ends the combo); each hit carries the hero's physical attack and
-/// its hurt delegates (passives, combo reward). StartSkill spawns the slot's skill item, aimed by
-/// direction, position or target, and starts the slot's cooldown.
+/// OnAttackEnd when the combo runs out and OnSkillEnd when a skill item ends; a skill ends the combo, so
+/// no blow lands while it runs); each hit carries the hero's physical attack and its hurt delegates
+/// (passives, combo reward). StartSkill spawns the slot's skill item, aimed by direction, position or
+/// target, and starts the slot's cooldown.
 /// </summary>
 public class PlayerAttackController : MonoBehaviour
 {

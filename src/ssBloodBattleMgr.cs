@@ -86,6 +86,18 @@ public class ssBloodBattleMgr : MonoBehaviour
         MobaAI.SendToDefend(mGameObjectHeroList, pos);
     }
 
+    /// <summary>The health each of the first three heroes has lost (the end's blood loss).</summary>
+    public uint[] GetBloodLoss()
+    {
+        uint[] loss = new uint[3];
+        for (int i = 0; i < loss.Length && i < mGameObjectHeroList.Count; i++)
+        {
+            Health h = mGameObjectHeroList[i].GetComponent<Health>();
+            loss[i] = (uint)(h.maxHealth - h.health);
+        }
+        return loss;
+    }
+
     /// <summary>
     /// A fallen HQ ends the battle: the player's HQ loses it, the enemy's wins it.
     /// </summary>

@@ -1,0 +1,149 @@
+using UnityEngine;
+using Xunit;
+
+// The battle modes' own data, from the menu as a player starts them (the sample reply file): the hero
+// trial's row, the arena's reward and group, the blood battle's HQs and waves, a level boss's skill
+// against its combo, the tower floor the server grants.
+public class BattleModesTests : System.IDisposable
+{
+    StandInServer server;
+
+    // Pumps until the object is there, then taps it.
+    static void Tap(string path)
+    {
+        GameObject go = null;
+        Assert.True(StandIn.Pump(() => (go = EngineLoop.FindByPath(path)) != null, 2500, 2, true), path);
+        UICamera.Tap(go);
+    }
+
+    static bool InBattle()
+    {
+        return !ssSceneLoader.IsLoading && ssGameWorld.Instance != null && ssGameWorld.Instance.GetPlayerHero(0) != null;
+    }
+
+    // A fresh player logged in at the menu (as the sample's: VIP 0, the tower untouched).
+    void LogIn()
+    {
+        FrameUtil.Clear();
+        StandIn.StartGame(typeof(PlayerProfile), typeof(BattleManager));
+        server = StandIn.LogInWith(StandIn.Sample);
+        Assert.True(StandIn.Pump(() => EngineLoop.FindByPath("UIRoot/MainMenu/BtnBattle") != null, 2500, 2, true));
+    }
+
+    // Logged in, the taps made: pumps until the scene's battle runs.
+    void Enter(string scene, params string[] taps)
+    {
+        LogIn();
+        foreach (string path in taps)
+            Tap(path);
+        Assert.True(StandIn.Pump(() => Application.loadedLevelName == scene && InBattle(), 3000, 2, true));
+    }
+
+    // The pause menu's exit gives the battle up.
+    static void GiveUp()
+    {
+        Tap("ViewInGame/HUDBattle/TopLeftAnchor/TopLeft/BtnPause");
+        ((BattlePauseMenu)Singleton<PopupManager>.Instance.getCurrentPopup()).OnExit();
+    }
+
+    [Fact]
+    public void TheFirstHeroTrialTakesItsGoldAndEnemiesFromItsOwnRow()
+    {
+        Enter("02_Level_grotto", "UIMainMenu/Buildings/Menu_maoxian");
+        Assert.True(server.WaitSent("CGAskEnterBattle", "m_nBattleType=1 m_nLevelID=1 m_bPromoted=0 m_OpptGuid=0 m_TileIndex=0 m_Difficulty=0"));
+        BattleManager bm = Singleton<BattleManager>.Instance;
+        Assert.Equal(300, bm.dropGold);                 // row 11's gold, not level 1's 600
+        Assert.Equal(102, bm.seq2resDict[11]);          // its enemy row 3 (level 1's starts with 101)
+    }
+
+    [Fact]
+    public void TheArenaTipShowsTheEndReplysDiamondsAndThePlatinumGroupForRankFifty()
+    {
+        Enter("Arena", "UIMainMenu/Buildings/Menu_jingjichang");
+        GiveUp();
+        Assert.True(StandIn.Pump(() => Singleton<PopupManager>.Instance.getCurrentPopup() is UIArenaHighRank, 2500, 2, true));
+        UIArenaHighRank tip = (UIArenaHighRank)Singleton<PopupManager>.Instance.getCurrentPopup();
+        Assert.Equal("30", tip.lblDiamondCount.text);
+        Assert.Equal("Platinum(30)", tip.lblGroup.text);
+    }
+
+    // The hero walks up the middle to the enemy HQ (at z 46) and strikes it down; its shots cost the
+    // hero health, reported as its blood loss.
+    [Fact]
+    public void ABloodBattleIsWonWhenTheEnemyHQFallsAndReportsTheBloodLost()
+    {
+        Enter("Bloodwar", "UIMainMenu/Buildings/Menu_Bloodwar");
+        Assert.Equal("Wave 1", GameObject.Find("BloodBattleAnim").GetComponent<UILabel>().text);
+        Hero hero = ssGameWorld.Instance.GetPlayerHero(0);
+        Assert.True(StandIn.Pump(() => { UICamera.Drag(new Vector2(200f, 200f), new Vector2(0f, 100f), 30); return hero.transform.position.z > 43f; }, 10, 2));
+        GameObject attack = EngineLoop.FindByPath("ViewInGame/HUDBattle/BottomRightAnchor/BottomRight/BtnAttack");
+        Assert.True(StandIn.Pump(() => { UICamera.Hold(attack, 60); return Application.loadedLevelName != "Bloodwar"; }, 30, 2));
+        Assert.True(server.WaitSent("CGAskEndBattle", "m_isWin=1 m_nBattleType=4 m_nLevelID=0"));
+        lock (server.Requests) Assert.DoesNotContain("m_bloodLoss=[0, ", server.Requests.Find(r => r.StartsWith("CGAskEndBattle")));
+    }
+
+    // Left alone, the enemy's waves (three soldiers a lane to the player's two) break through to the
+    // player's HQ; the second wave has come by then.
+    [Fact]
+    public void ABloodBattleIsLostWhenThePlayersHQFalls()
+    {
+        Enter("Bloodwar", "UIMainMenu/Buildings/Menu_Bloodwar");
+        UILabel wave = GameObject.Find("BloodBattleAnim").GetComponent<UILabel>();
+        Health hq = GameObject.Find("HQ_Player").GetComponent<Health>();
+        Assert.True(StandIn.Pump(() => wave.text == "Wave 2", 1500, 2));
+        Assert.True(StandIn.Pump(() => hq.dead, 1500, 2));
+        Assert.True(server.WaitSent("CGAskEndBattle", "m_isWin=0 m_nBattleType=4"));
+    }
+
+    // Level 1's boss, its skills spent, strikes the hero with its combo; a skill made ready starts at
+    // the next blow's end and ends the combo: no blow lands while the skill runs, the next ones after.
+    [Fact]
+    public void ABossSkillEndsItsComboAndNoBlowLandsWhileItRuns()
+    {
+        Enter("02_Level_grotto", "UIRoot/MainMenu/BtnBattle", "UIRoot/DungeonSelectNew(Clone)/Level1");
+        Hero hero = ssGameWorld.Instance.GetPlayerHero(0);
+        GameObject zone = GameObject.Find("SpawnTriggers/Zone3");
+        hero.transform.position = zone.transform.position;
+        hero.ResetCollision();
+        BossSpawnPoint point = GameObject.Find("SpawnTriggers/Zone3/Wave3/Spawn0").GetComponent<BossSpawnPoint>();
+        Assert.True(StandIn.Pump(() =>
+        {
+            foreach (GameObject spawned in zone.GetComponent<SpawnerOnTag>().spawned.ToArray())
+                if (spawned.GetComponent<SpawnObject>() != null)
+                    spawned.GetComponent<SpawnObject>().SpawnedHealth.ForceDie();
+            return point.Boss != null;
+        }, 60, 2, true));
+        Hero boss = point.Boss.GetComponent<Hero>();
+        hero.transform.position = boss.transform.position + new Vector3(0f, 0f, -1.5f);
+        hero.ResetCollision();
+        int blows = 0;
+        boss.GetComponent<PlayerAttackController>().hurtDelegateInfos.Add(HurtDelegateInfo.CreateInfo(p => blows++));
+        Assert.True(StandIn.Pump(() => boss.GetSkillInfo(0).SkillCooldownTime > 0f && boss.GetSkillInfo(1).SkillCooldownTime > 0f && blows > 0, 200, 2, true));
+
+        boss.GetSkillInfo(0).SkillCooldownTime = 0f;
+        Assert.True(StandIn.Pump(() => boss.GetSkillInfo(0).SkillCooldownTime > 0f, 60, 2, true));
+        int before = blows;
+        EngineLoop.Frames((int)(HeroTemplate.SkillDuration * 30) - 5);
+        Assert.Equal(before, blows);
+        Assert.True(StandIn.Pump(() => blows > before, 120, 2, true));
+    }
+
+    [Fact]
+    public void TheTowersFloorFourIsGrantedAndEndsAsFloorFour()
+    {
+        LogIn();
+        Singleton<PlayerProfile>.Instance.m_VIPLevel = 4;   // auto pass to floor 4
+        Tap("UIMainMenu/Buildings/Menu_tower");
+        ((UIConfirmAutoFight)Singleton<PopupManager>.Instance.getCurrentPopup()).OnConfirm();
+        Assert.True(StandIn.Pump(() => Singleton<BattleManager>.Instance.levelID == 4 && InBattle(), 3000, 2, true));
+        GiveUp();
+        Assert.True(server.WaitSent("CGAskEndBattle", "m_nBattleType=7 m_nLevelID=4"));
+    }
+
+    public void Dispose()
+    {
+        NetManager.GetMe().Close();
+        server.Stop();
+        EngineLoop.Reset();
+    }
+}
