@@ -114,7 +114,8 @@ public class BattleManager : Singleton<BattleManager>
             dropItems = reply.getDropItem();
             dropItemCount = reply.getDropItemCount();
             InBattle = false;
-            // The arena's result tip (its reward: the reply's diamond drops) takes the player back (UIArenaHighRank.OnOk).
+            // The arena's result tip (its reward: the reply's diamond drops) takes the player back
+            // (UIArenaHighRank.OnOk).
             if (battleType == BattleType.BATTLE_ARENA)
             {
                 int diamonds = 0;

@@ -2,8 +2,9 @@ using UnityEngine;
 
 /// <summary>
 /// Ends a battle: stops the fight and asks the server to close it (CGAskEndBattle) with the result,
-/// the damage dealt, the gold gained, the stars and, in a blood battle, the health its heroes lost. Reasons: 1 won (boss killed), 2 lost (all heroes
-/// dead), 3 lost (time out). A guide battle is local and sends nothing.
+/// the damage dealt, the gold gained, the stars and, in a blood battle, the health its heroes lost.
+/// Reasons: 1 won (boss killed), 2 lost (all heroes dead), 3 lost (time out). A guide battle is local
+/// and sends nothing.
 /// </summary>
 public static class EndOfLevel
 {

@@ -224,7 +224,10 @@ public class PlayerProfile : Singleton<PlayerProfile>
         return true;
     }
 
-    /// <summary>A hero-trial level can be fought when hero trials are unlocked and the level exists at the difficulty (0 the first: stage difficulty + 1).</summary>
+    /// <summary>
+    /// A hero-trial level can be fought when hero trials are unlocked and the level exists at the
+    /// difficulty (0 the first; its row is stage difficulty + 1).
+    /// </summary>
     public bool CanFightHeroTrial(short levelId, byte difficulty)
     {
         if (!MenuInterface.CheckIfFunctionUnlock(GAME_FUNCTION_TYPE.FUNCTION_HEROTRIAL, true))
