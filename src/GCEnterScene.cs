@@ -2,7 +2,7 @@
 /// Game server's answer to CGEnterScene: a result byte (0 = entered) and the scene ID, then the
 /// player's own data: level, energy (stamina), the saved guide step, the VIP level, the money (gold,
 /// diamonds, the coins, skill points, V value), the cheers used, the daily tasks' progress and the
-/// daily energy gift, and the owned heroes.
+/// daily energy gift, the days since the player registered (the carnival's open days), and the owned heroes.
 /// </summary>
 public class GCEnterScene : Packet
 {
@@ -30,6 +30,7 @@ public class GCEnterScene : Packet
 	uint m_UseCheerCount;
 	ushort[] m_DailyTaskData = new ushort[TaskProfile.MAX_DAILY_TASK];
 	DAILY_ENERGY_DATA m_DailyEnergy = new DAILY_ENERGY_DATA ();
+	ushort m_RegiestDays;
 	short m_HeroCount;
 	_HEROES_DB_LOAD[] m_Heroes = new _HEROES_DB_LOAD[0];
 
@@ -59,6 +60,7 @@ public class GCEnterScene : Packet
 			iStream.ReadUInt16 (ref m_DailyTaskData[i]);
 		}
 		m_DailyEnergy.Read (iStream);
+		iStream.ReadUInt16 (ref m_RegiestDays);
 		iStream.ReadInt16 (ref m_HeroCount);
 		m_Heroes = new _HEROES_DB_LOAD[m_HeroCount];
 		for (int i = 0; i < m_HeroCount; i++)
@@ -95,6 +97,7 @@ public class GCEnterScene : Packet
 			oStream.WriteUInt16 (m_DailyTaskData[i]);
 		}
 		m_DailyEnergy.Write (oStream);
+		oStream.WriteUInt16 (m_RegiestDays);
 		oStream.WriteInt16 (m_HeroCount);
 		for (int i = 0; i < m_HeroCount; i++)
 		{
@@ -121,7 +124,7 @@ public class GCEnterScene : Packet
 	/// <summary>The money, cheer and daily part, between the VIP level and the heroes.</summary>
 	public static int GetPlayerDataSize ()
 	{
-		return SIZE_UINT32 * 13 + SIZE_UINT16 * (int)TaskProfile.MAX_DAILY_TASK + (int)DAILY_ENERGY_DATA.GetSize ();
+		return SIZE_UINT32 * 13 + SIZE_UINT16 * (int)TaskProfile.MAX_DAILY_TASK + (int)DAILY_ENERGY_DATA.GetSize () + SIZE_UINT16;
 	}
 
 	public byte GetResult () { return m_Result; }
@@ -147,6 +150,7 @@ public class GCEnterScene : Packet
 	public uint GetUseCheerCount () { return m_UseCheerCount; }
 	public ushort[] GetDailyTaskData () { return m_DailyTaskData; }
 	public DAILY_ENERGY_DATA GetDailyEnergy () { return m_DailyEnergy; }
+	public ushort GetRegiestDays () { return m_RegiestDays; }
 	public short GetHeroCount () { return m_HeroCount; }
 	public _HEROES_DB_LOAD[] GetHeroes () { return m_Heroes; }
 };

@@ -74,7 +74,8 @@ public class TabsListsTests : IDisposable
     public void CarnivalDayTabShowsItsDayOnceUnlocked()
     {
         TaskProfile tasks = Singleton<PlayerProfile>.Instance.getTaskProfile();
-        tasks.SetRegiestDays(1);
+        Assert.Equal(2, tasks.GetRegiestDays());                 // the sample's player registered two days ago
+        tasks.SetRegiestDays(1);                                 // first a player of one day
         Tap("UIMainMenu/Buildings/Menu_Huodong");
         Tap("UIRoot/Activity(Clone)/BtnCarnival");
         const string carnival = "UIRoot/Carnival(Clone)/";
@@ -89,7 +90,7 @@ public class TabsListsTests : IDisposable
         Assert.True(Shown(carnival + "Day1/SpriteSel"));
         Assert.False(Shown(carnival + "Day2/SpriteSel"));
 
-        // Day 2, open, has a single sub type: the second sub tab goes.
+        // Day 2, open on the second day, has a single sub type: the second sub tab goes.
         tasks.SetRegiestDays(2);
         Tap(carnival + "Day2");
         EngineLoop.Frame();
