@@ -107,7 +107,7 @@ static class Program
 
 /// What the WorldGen (world map) scene file holds: the main camera with its blur effect, the tile map
 /// (tagged "TileContainer") and the scene's root WorldMenu with its HUD child "UIWorldHUD" (blank widgets) and
-/// its "WorldUI" (by which a guild invite knows the map is open);
+/// its "WorldUI" (by which a guild invite knows the map is open), the castle distance label on the castle arrow (shown with it);
 /// its info panels' slide tweens report their end to the menu. The battle-log mailbox the HUD opens holds
 /// five row slots in each of its lists, as its prefab would.
 class WorldGenScene : MonoBehaviour
@@ -124,6 +124,8 @@ class WorldGenScene : MonoBehaviour
         GameObject menu = Resources.Load<GameObject>("WorldMenu");
         if (menu.transform.Find("UIWorldHUD") == null)
             Resources.Load<GameObject>("UIWorldHUD").transform.parent = menu.transform;
+        WorldMenu prefab = menu.GetComponent<WorldMenu>();
+        prefab.labelDistance.transform.parent = prefab.castleGuide.arrow.transform;
         GameObject go = (GameObject)UnityEngine.Object.Instantiate(menu);
         go.name = "WorldMenu";
         UIMainMenu.Child(go, "WorldUI");
