@@ -254,32 +254,43 @@ public class UIToggle : MonoBehaviour
     /// <summary>Toggles of one group (non-zero) are exclusive: one checked at a time.</summary>
     public int group;
     public bool optionCanBeNone;
+    /// <summary>The value set before Start: Start applies it and notifies onChange, as NGUI's toggle does.</summary>
+    public bool startsActive;
     public List<EventDelegate> onChange = new List<EventDelegate>();
-    bool mValue;
+    bool mValue, mStarted;
 
     void OnEnable() { if (!list.Contains(this)) list.Add(this); }
     void OnDisable() { list.Remove(this); }
 
+    void Start()
+    {
+        mValue = !startsActive;
+        mStarted = true;
+        Set(startsActive);
+    }
+
     public bool value
     {
-        get { return mValue; }
+        get { return mStarted ? mValue : startsActive; }
         set
         {
-            if (mValue == value) return;
-            if (!value && group != 0 && !optionCanBeNone)
-            {
-                bool other = list.Exists(t => t != this && t.group == group && t.mValue);
-                if (!other) return;
-            }
-            mValue = value;
-            if (value && group != 0)
-                foreach (UIToggle t in list.ToArray())
-                    if (t != this && t.group == group) t.value = false;
-            UIToggle last = current;
-            current = this;
-            EventDelegate.Execute(onChange);
-            current = last;
+            if (!mStarted) { startsActive = value; return; }
+            if (!value && group != 0 && !optionCanBeNone && !list.Exists(t => t != this && t.group == group && t.value)) return;
+            Set(value);
         }
+    }
+
+    void Set(bool state)
+    {
+        if (mValue == state) return;
+        mValue = state;
+        if (state && group != 0)
+            foreach (UIToggle t in list.ToArray())
+                if (t != this && t.group == group) t.value = false;
+        UIToggle last = current;
+        current = this;
+        EventDelegate.Execute(onChange);
+        current = last;
     }
 
     void OnClick() { if (enabled) value = !value; }
