@@ -237,6 +237,7 @@ public class Carnival : PopupBase
                 // Marks the task rewarded locally before showing the items, so a rebuild sorts it
                 // to the end.
                 data.m_bRewarded = 1;
+                needRefresh = true;
                 RESINFO.FreshmanCarnival taskData = data.m_baseData;
                 if (taskData != null)
                 {

@@ -2,12 +2,15 @@
 /// Game server's answer to CGEnterScene: a result byte (0 = entered) and the scene ID, then the
 /// player's own data: level, energy (stamina), the saved guide step, the VIP level, the money (gold,
 /// diamonds, the coins, skill points, V value), the cheers used, the daily tasks' progress and the
-/// daily energy gift, the days since the player registered (the carnival's open days), and the owned heroes.
+/// daily energy gift, the days since the player registered (the carnival's open days), the carnival's time left
+/// (seconds) and its tasks, and the owned heroes.
 /// </summary>
 public class GCEnterScene : Packet
 {
 	/// <summary>The most heroes the reply carries.</summary>
 	public const int MAX_OWN_HEROES = 128;
+	/// <summary>The most carnival tasks the reply carries.</summary>
+	public const int MAX_FIESTA_TASKS = 256;
 
 	byte m_Result;
 	short m_nSceneID;
@@ -31,6 +34,9 @@ public class GCEnterScene : Packet
 	ushort[] m_DailyTaskData = new ushort[TaskProfile.MAX_DAILY_TASK];
 	DAILY_ENERGY_DATA m_DailyEnergy = new DAILY_ENERGY_DATA ();
 	ushort m_RegiestDays;
+	uint m_FiestaLeftTime;
+	short m_FiestaTaskCount;
+	FIESTA_TASK_DATA[] m_FiestaTasks = new FIESTA_TASK_DATA[0];
 	short m_HeroCount;
 	_HEROES_DB_LOAD[] m_Heroes = new _HEROES_DB_LOAD[0];
 
@@ -61,6 +67,14 @@ public class GCEnterScene : Packet
 		}
 		m_DailyEnergy.Read (iStream);
 		iStream.ReadUInt16 (ref m_RegiestDays);
+		iStream.ReadUInt32 (ref m_FiestaLeftTime);
+		iStream.ReadInt16 (ref m_FiestaTaskCount);
+		m_FiestaTasks = new FIESTA_TASK_DATA[m_FiestaTaskCount];
+		for (int i = 0; i < m_FiestaTaskCount; i++)
+		{
+			m_FiestaTasks[i] = new FIESTA_TASK_DATA ();
+			m_FiestaTasks[i].Read (iStream);
+		}
 		iStream.ReadInt16 (ref m_HeroCount);
 		m_Heroes = new _HEROES_DB_LOAD[m_HeroCount];
 		for (int i = 0; i < m_HeroCount; i++)
@@ -98,6 +112,12 @@ public class GCEnterScene : Packet
 		}
 		m_DailyEnergy.Write (oStream);
 		oStream.WriteUInt16 (m_RegiestDays);
+		oStream.WriteUInt32 (m_FiestaLeftTime);
+		oStream.WriteInt16 (m_FiestaTaskCount);
+		for (int i = 0; i < m_FiestaTaskCount; i++)
+		{
+			m_FiestaTasks[i].Write (oStream);
+		}
 		oStream.WriteInt16 (m_HeroCount);
 		for (int i = 0; i < m_HeroCount; i++)
 		{
@@ -118,13 +138,13 @@ public class GCEnterScene : Packet
 
 	public override uint GetPacketSize ()
 	{
-		return (uint)(SIZE_UINT8 + SIZE_INT16 + SIZE_UINT32 * 3 + SIZE_INT32 + GetPlayerDataSize () + SIZE_INT16 + _HEROES_DB_LOAD.GetSize () * m_HeroCount);
+		return (uint)(SIZE_UINT8 + SIZE_INT16 + SIZE_UINT32 * 3 + SIZE_INT32 + GetPlayerDataSize () + SIZE_INT16 + FIESTA_TASK_DATA.GetSize () * m_FiestaTaskCount + SIZE_INT16 + _HEROES_DB_LOAD.GetSize () * m_HeroCount);
 	}
 
-	/// <summary>The money, cheer and daily part, between the VIP level and the heroes.</summary>
+	/// <summary>The money, cheer, daily and carnival time part, between the VIP level and the carnival tasks.</summary>
 	public static int GetPlayerDataSize ()
 	{
-		return SIZE_UINT32 * 13 + SIZE_UINT16 * (int)TaskProfile.MAX_DAILY_TASK + (int)DAILY_ENERGY_DATA.GetSize () + SIZE_UINT16;
+		return SIZE_UINT32 * 14 + SIZE_UINT16 * (int)TaskProfile.MAX_DAILY_TASK + (int)DAILY_ENERGY_DATA.GetSize () + SIZE_UINT16;
 	}
 
 	public byte GetResult () { return m_Result; }
@@ -151,6 +171,9 @@ public class GCEnterScene : Packet
 	public ushort[] GetDailyTaskData () { return m_DailyTaskData; }
 	public DAILY_ENERGY_DATA GetDailyEnergy () { return m_DailyEnergy; }
 	public ushort GetRegiestDays () { return m_RegiestDays; }
+	public uint GetFiestaLeftTime () { return m_FiestaLeftTime; }
+	public short GetFiestaTaskCount () { return m_FiestaTaskCount; }
+	public FIESTA_TASK_DATA[] GetFiestaTasks () { return m_FiestaTasks; }
 	public short GetHeroCount () { return m_HeroCount; }
 	public _HEROES_DB_LOAD[] GetHeroes () { return m_Heroes; }
 };

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// The player is in the game: the reply's level, energy, guide step, VIP level, money, cheers used,
-/// daily tasks, registered days and heroes go into PlayerProfile, the world procedure takes over, the bag is asked (at
+/// daily tasks, registered days, the carnival's time left and tasks, and heroes go into PlayerProfile, the world procedure takes over, the bag is asked (at
 /// the first entering) and the menu scene loads, or the tutorial's map while the guide is unfinished.
 /// After a reconnect, CGReConnect goes out first and its reply opens the gate for the waiting packets.
 /// </summary>
@@ -37,6 +37,11 @@ public class GCEnterSceneHandler
 		player.getTaskProfile ().SetDailyTaskData (pPacket.GetDailyTaskData ());
 		player.getTaskProfile ().SetDailyEnergyData (pPacket.GetDailyEnergy ());
 		player.getTaskProfile ().SetRegiestDays (pPacket.GetRegiestDays ());
+		player.getTaskProfile ().SetLeftTime (pPacket.GetFiestaLeftTime ());
+		for (int i = 0; i < pPacket.GetFiestaTaskCount (); i++)
+		{
+			player.getTaskProfile ().AddFiestaTask (pPacket.GetFiestaTasks ()[i]);
+		}
 		player.m_Heroes.Clear ();
 		for (int i = 0; i < pPacket.GetHeroCount (); i++)
 		{

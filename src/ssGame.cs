@@ -72,6 +72,7 @@ public class ssGame : MonoBehaviour
         ssAudioManager.Instance.Update();
         Singleton<EnergyManager>.Instance.Update();
         Singleton<GuildManager>.Instance.Update();
+        Singleton<PlayerProfile>.Instance.getTaskProfile().Update();
         // The guild boss reminders pop on the main menu only.
         bool inMenu = Application.loadedLevelName == "MenuScene";
         if (inMenu)

@@ -109,7 +109,7 @@ public class StoreEventsTests : IDisposable
         Assert.Equal(2, carnival.typeTabs.Length);
         Assert.Equal(Localization.Get("CARNIVAL_SUB_2"), Label("UIRoot/Carnival(Clone)/Sub2/Label"));
         Assert.True(Find("UIRoot/Carnival(Clone)/Day2/lock").activeSelf);
-        CarnivalItem task = carnival.taskGrid.GetComponentsInChildren<CarnivalItem>().Single();
+        CarnivalItem task = carnival.taskGrid.GetComponentsInChildren<CarnivalItem>().Single(t => t.btnCollect.activeSelf);
         task.OnCollect();
         Assert.True(server.WaitSent("CGMissionSubmit"));
         Assert.True(Pump(() => !MenuLoading.HasInstance()));
