@@ -19,7 +19,7 @@ public class MenuScreensTests : IDisposable
 
     public MenuScreensTests()
     {
-        StandIn.StartGame(typeof(PopupManager), typeof(GuildManager), typeof(PlayerProfile), typeof(KingManager), typeof(CDataPool));
+        StandIn.StartGame(typeof(PopupManager), typeof(GuildManager), typeof(PlayerProfile), typeof(KingManager), typeof(SummonInfo), typeof(CDataPool));
         VariableSystem.str_account_name = "tester";
         server = StandIn.LogInWith(StandIn.Sample);
         Assert.True(Pump(() => Application.loadedLevelName == "MenuScene" && Find("UIRoot/MainMenu/BtnGuild") != null));
