@@ -2,8 +2,9 @@ using UnityEngine;
 
 /// <summary>
 /// The player is in the game: the reply's level, energy, guide step, VIP level, money, cheers used,
-/// daily tasks, registered days, the carnival's time left and tasks, and heroes go into PlayerProfile, the world procedure takes over, the bag is asked (at
-/// the first entering) and the menu scene loads, or the tutorial's map while the guide is unfinished.
+/// daily tasks, registered days, the carnival's time left and tasks, and heroes go into PlayerProfile,
+/// the world procedure takes over, the bag is asked (at the first entering) and the menu scene loads,
+/// or the tutorial's map while the guide is unfinished.
 /// After a reconnect, CGReConnect goes out first and its reply opens the gate for the waiting packets.
 /// </summary>
 public class GCEnterSceneHandler
@@ -54,18 +55,16 @@ public class GCEnterSceneHandler
 		// From now on a dropped connection logs in again by itself.
 		NetManager.GetMe ().EnableReconnect = true;
 		GameProcedure.SetActiveProc (GameProcedure.s_pProcWorld, true);
-		if (pLogin.IsReconnected ())
-		{
-			// The first entering asks the bag; after a reconnect the bag is still the one it gave.
-			NetManager.GetMe ().SendCSPacket (new CGAskMyBagList ());
-		}
 		if (!pLogin.IsReconnected ())
 		{
 			NetManager.GetMe ().SendCSPacket (new CGReConnect (), delegate (CSMsgResult result, Packet msg) {
 				LoginInfo.Instance.SetReconnected (true);
 			});
+			return PACKET_EXE.PACKET_EXE_NOTREMOVE;
 		}
-		else if (player.isGuideFinished ())
+		// The first entering asks the bag; after a reconnect the bag is still the one it gave.
+		NetManager.GetMe ().SendCSPacket (new CGAskMyBagList ());
+		if (player.isGuideFinished ())
 		{
 			Application.LoadLevel ("MenuScene");
 		}
