@@ -490,6 +490,22 @@ public class UiSummonTests : IDisposable
         Assert.False(buy.lblCompoundDesc.gameObject.activeSelf);
     }
 
+    /// <summary>The buy popup shows each item of the item table with its description, not the description's key.</summary>
+    [Fact]
+    public void BuyPopupShowsEveryItemsDescription()
+    {
+        StoreItem store = new GameObject("StoreItem").AddComponent<StoreItem>();
+        var items = (Dictionary<int, RESINFO.ItemData>)typeof(ProfileHelper).GetField("m_ItemDatas", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Singleton<ProfileHelper>.Instance);
+        foreach (int id in items.Keys)
+        {
+            store.itemID = id;
+            Singleton<PopupManager>.Instance.showPopup(PopupTypes.ePT_ItemBuy, new ItemBuyParam(store));
+            UIItemBuy buy = Current<UIItemBuy>();
+            Assert.NotEqual("ItemDesc_ID_" + id, buy.lblDesc.text);
+            buy.OnBack();
+        }
+    }
+
     /// <summary>Job: the server list in tabs of ten; picking one sets the server and confirms.</summary>
     [Fact]
     public void ServerListTabsOfTenAndPicking()
