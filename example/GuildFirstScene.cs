@@ -1,6 +1,7 @@
 // The guided first guild-map scene's contents (what its scene file holds, no art): the map picture with
 // its two pans, one dialogue line per step, the walking avatar with its line and time label, the
-// castle with its tip and tap-scale, the white and black fades; each tween calls its finished handler.
+// castle with its tap-scale and its tip, which takes the castle's tap (so none before the tip shows), the
+// white and black fades; each tween calls its finished handler.
 using UnityEngine;
 
 class GuildFirstScene : MonoBehaviour
@@ -23,7 +24,7 @@ class GuildFirstScene : MonoBehaviour
         c.lblLineTime = Child("LineTime", true).AddComponent<UILabel>();
         c.objTipHitCastle = Child("TipHitCastle", false);
         GameObject castle = Child("Castle", true);
-        castle.AddComponent<UIButton>().onClick.Add(new EventDelegate(c.OnClickCastle));
+        c.objTipHitCastle.AddComponent<UIButton>().onClick.Add(new EventDelegate(c.OnClickCastle));
         c.tweenScale = Tween<TweenScale>(castle, c.OnTweenScaleFinish);
         c.whiteAnimComp = Child("White", false).AddComponent<Animation>();
         c.blackAnimComp = Child("Black", false).AddComponent<Animation>();

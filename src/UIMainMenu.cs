@@ -178,6 +178,7 @@ public class UIMainMenu : MonoBehaviour
     /// <summary>
     /// The icon strip. Each icon's label container hides itself when it first wakes, so the strip is
     /// woken (with the menu) before the icons and the strip get their scripts, as in the prefab.
+    /// Its background BgAfter, shown while an icon is selected, deselects that icon when tapped.
     /// </summary>
     static void AddIconStrip(GameObject stripObj)
     {
@@ -212,7 +213,12 @@ public class UIMainMenu : MonoBehaviour
             icon.UnselectedIcon = iconObj.transform.Find("Unselected").gameObject;
             icon.SelectedIcon = iconObj.transform.Find("Selected").gameObject;
         }
-        stripObj.AddComponent<MainMenu_ScrollLabel>().IconParent = stripObj.transform;
+        MainMenu_ScrollLabel strip = stripObj.AddComponent<MainMenu_ScrollLabel>();
+        strip.IconParent = stripObj.transform;
+        strip.BgBefore = Child(stripObj, "BgBefore");
+        strip.BgAfter = Child(stripObj, "BgAfter");
+        strip.BgAfter.SetActive(false);
+        UIEventListener.Get(strip.BgAfter).onClick = delegate { strip.BgClicked(); };
         stripObj.SetActive(true);
     }
 

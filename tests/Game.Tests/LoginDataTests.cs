@@ -133,7 +133,7 @@ public class LoginDataTests
             Assert.True(StandIn.Pump(() => Talking("GUIDE_END_2"), 2000, 2, true));
             Assert.True(StandIn.Pump(() => Application.loadedLevelName == "NewFirstGuideScene" && !ssSceneLoader.IsLoading, 2000, 2, true));
             Assert.True(StandIn.Pump(() => Talking("GUILD_FIRST_SCENE_TALK_3"), 2000, 2, true));
-            UICamera.Tap(GameObject.Find("Castle"));
+            UICamera.Tap(GameObject.Find("TipHitCastle"));
             Assert.True(StandIn.Pump(() => Application.loadedLevelName == "MenuScene", 2000, 2, true));
         }
         finally
