@@ -206,7 +206,7 @@ public class ArenaLayout : MonoBehaviour
 /// The blood copy's scene: world (blood play) with the blood battle's manager, the two HQs (the
 /// player's at z -6, the enemy's at z 46), the heroes' spawn point between them (z 20) and the two lanes
 /// beside it (x -15 and 15), each with a spawn point at either end that sends its side's soldier waves
-/// up the lane to the other HQ (the enemy's waves are twice as many); the HUD's wave label.
+/// up the lane to the other HQ (three soldiers a wave for the enemy, two for the player); the HUD's wave label.
 public class BloodLayout : MonoBehaviour
 {
     void Awake()
@@ -282,7 +282,7 @@ public class BloodLayout : MonoBehaviour
         return t;
     }
 
-    /// A side's spawn point at a lane's end: its waves (one soldier of each kind) walk the path.
+    /// A side's spawn point at a lane's end: its waves (one soldier of each template) walk the path.
     static void Spawner(Transform at, string layer, Transform[] path, GameObject[] soldiers)
     {
         GameObject go = new GameObject("SpawnPoint_" + layer);

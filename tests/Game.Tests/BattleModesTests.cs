@@ -1,9 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-// The battle modes' own data, from the menu as a player starts them (the sample reply file): the hero
-// trial's row, the arena's reward and group, the blood battle's HQs and waves, a level boss's skill
-// against its combo, the tower floor the server grants.
+// The battle modes' own data, from the menu as a player starts them (the sample reply file): the blood
+// battle's HQs and waves, a level boss's skill against its combo.
 public class BattleModesTests : System.IDisposable
 {
     StandInServer server;
@@ -21,7 +20,7 @@ public class BattleModesTests : System.IDisposable
         return !ssSceneLoader.IsLoading && ssGameWorld.Instance != null && ssGameWorld.Instance.GetPlayerHero(0) != null;
     }
 
-    // A fresh player logged in at the menu (as the sample's: VIP 0, the tower untouched).
+    // A fresh player logged in at the menu.
     void LogIn()
     {
         FrameUtil.Clear();
@@ -37,34 +36,6 @@ public class BattleModesTests : System.IDisposable
         foreach (string path in taps)
             Tap(path);
         Assert.True(StandIn.Pump(() => Application.loadedLevelName == scene && InBattle(), 3000, 2, true));
-    }
-
-    // The pause menu's exit gives the battle up.
-    static void GiveUp()
-    {
-        Tap("ViewInGame/HUDBattle/TopLeftAnchor/TopLeft/BtnPause");
-        ((BattlePauseMenu)Singleton<PopupManager>.Instance.getCurrentPopup()).OnExit();
-    }
-
-    [Fact]
-    public void TheFirstHeroTrialTakesItsGoldAndEnemiesFromItsOwnRow()
-    {
-        Enter("02_Level_grotto", "UIMainMenu/Buildings/Menu_maoxian");
-        Assert.True(server.WaitSent("CGAskEnterBattle", "m_nBattleType=1 m_nLevelID=1 m_bPromoted=0 m_OpptGuid=0 m_TileIndex=0 m_Difficulty=0"));
-        BattleManager bm = Singleton<BattleManager>.Instance;
-        Assert.Equal(300, bm.dropGold);                 // row 11's gold, not level 1's 600
-        Assert.Equal(102, bm.seq2resDict[11]);          // its enemy row 3 (level 1's starts with 101)
-    }
-
-    [Fact]
-    public void TheArenaTipShowsTheEndReplysDiamondsAndThePlatinumGroupForRankFifty()
-    {
-        Enter("Arena", "UIMainMenu/Buildings/Menu_jingjichang");
-        GiveUp();
-        Assert.True(StandIn.Pump(() => Singleton<PopupManager>.Instance.getCurrentPopup() is UIArenaHighRank, 2500, 2, true));
-        UIArenaHighRank tip = (UIArenaHighRank)Singleton<PopupManager>.Instance.getCurrentPopup();
-        Assert.Equal("30", tip.lblDiamondCount.text);
-        Assert.Equal("Platinum(30)", tip.lblGroup.text);
     }
 
     // The hero walks up the middle to the enemy HQ (at z 46) and strikes it down; its shots cost the
@@ -126,18 +97,6 @@ public class BattleModesTests : System.IDisposable
         EngineLoop.Frames((int)(HeroTemplate.SkillDuration * 30) - 5);
         Assert.Equal(before, blows);
         Assert.True(StandIn.Pump(() => blows > before, 120, 2, true));
-    }
-
-    [Fact]
-    public void TheTowersFloorFourIsGrantedAndEndsAsFloorFour()
-    {
-        LogIn();
-        Singleton<PlayerProfile>.Instance.m_VIPLevel = 4;   // auto pass to floor 4
-        Tap("UIMainMenu/Buildings/Menu_tower");
-        ((UIConfirmAutoFight)Singleton<PopupManager>.Instance.getCurrentPopup()).OnConfirm();
-        Assert.True(StandIn.Pump(() => Singleton<BattleManager>.Instance.levelID == 4 && InBattle(), 3000, 2, true));
-        GiveUp();
-        Assert.True(server.WaitSent("CGAskEndBattle", "m_nBattleType=7 m_nLevelID=4"));
     }
 
     public void Dispose()

@@ -88,6 +88,8 @@ public class BattleStartTests : System.IDisposable
         Tap("UIMainMenu/Buildings/Menu_maoxian");
         Assert.True(StandIn.Pump(() => Application.loadedLevelName == "02_Level_grotto" && InBattleScene(), 2500, 2, true));
         Assert.Contains("m_nBattleType=1 m_nLevelID=1 m_bPromoted=0 m_OpptGuid=0 m_TileIndex=0 m_Difficulty=0", Asked("CGAskEnterBattle"));
+        Assert.Equal(300, Singleton<BattleManager>.Instance.dropGold);         // trial row 11's gold, not level 1's 600
+        Assert.Equal(102, Singleton<BattleManager>.Instance.seq2resDict[11]);  // its enemy row 3 (level 1's starts with 101)
 
         ssGameWorld first = ssGameWorld.Instance;
         Pause().OnReplay();
@@ -112,6 +114,9 @@ public class BattleStartTests : System.IDisposable
 
         Pause().OnExit();
         Assert.True(StandIn.Pump(() => Popups.getCurrentPopup() is UIArenaHighRank, 2500, 2, true));
+        UIArenaHighRank tip = (UIArenaHighRank)Popups.getCurrentPopup();
+        Assert.Equal("30", tip.lblDiamondCount.text);               // the end reply's diamonds
+        Assert.Equal("Platinum(30)", tip.lblGroup.text);            // rank 50's group
         Assert.Contains("m_isWin=0 m_nBattleType=3", Asked("CGAskEndBattle"));
         Assert.Contains("m_oppositeGuid=10002", Asked("CGAskEndBattle"));
         Popups.getCurrentPopup().SendMessage("OnOk");
@@ -150,6 +155,7 @@ public class BattleStartTests : System.IDisposable
         Assert.False(pause.btnReply.activeSelf);
         pause.OnExit();
         Assert.True(StandIn.Pump(() => Asked("CGAskEndBattle") != null && Application.loadedLevelName == "MenuScene" && Singleton<HundredTowerManager>.Instance.TowerPassed == 4, 2500, 2, true));
+        Assert.Contains("m_nBattleType=7 m_nLevelID=4", Asked("CGAskEndBattle"));
 
         Tap("UIMainMenu/Buildings/Menu_tower");
         Assert.True(StandIn.Pump(() => Object.FindObjectOfType(typeof(MenuPopUp)) != null, 2500, 2, true));

@@ -908,7 +908,7 @@ public class BattleTests : System.IDisposable
         return lane.wayPoints;
     }
 
-    // A blood battle's two lanes as the scene holds them: the player's barracks spawner sends its
+    // A blood battle's two lanes (built here at x -30 and 30, with a barrack): the player's spawner sends its
     // waves up lane B (stats from MOBADynamicData), special ones once the enemy barrack it is linked to
     // falls; the player's HQ sees lane A fall behind a pushed lane B and sends its AI heroes to lane A's
     // front line.

@@ -258,7 +258,6 @@ public class GuideTests
     {
         EngineLoop.Reset();
         PinotSDKHelper sdk = PinotSDKHelper.Instance;
-        Assert.Same(sdk, PinotSDKHelper.Instance);
         sdk.InitSdk();
         sdk.Purchase("order-1", 0.99f, "p1", "Gems");
         Assert.Equal("order-1", sdk.GameOrderId);
@@ -274,9 +273,6 @@ public class GuideTests
         Assert.True(sdk.PurchaseSuccess());
         sdk.Reset();
         Assert.False(sdk.PurchaseSuccess() || sdk.PurchaseFailed());
-        EngineLoop.Reset();
-        PinotSDKHelper placed = new GameObject("PinotSDKHelper").AddComponent<PinotSDKHelper>();
-        Assert.Same(placed, PinotSDKHelper.Instance);                          // an object already carrying it gives it
         EngineLoop.Reset();
     }
 

@@ -91,26 +91,6 @@ public class LoginFailureTests : IDisposable
     }
 
     [Fact]
-    public void AStaminaClaimIsAnsweredForItsTaskAndItsRewardIsNamed()
-    {
-        LogInWithTheSample();
-        UICamera.Tap(EngineLoop.FindByPath("UIRoot/MainMenu/IconStrip/IconTask"));
-        EngineLoop.Frame();
-        UICamera.Tap(EngineLoop.FindByPath("UIRoot/MainMenu/IconStrip/IconTask/Selected/Lmeirirenwu"));
-        EngineLoop.Frame();
-        UIDailyTask tasks = (UIDailyTask)Singleton<PopupManager>.Instance.getCurrentPopup();
-        Func<string, bool> shown = id => tasks.taskGrid.GetComponentsInChildren<TaskItem>().Any(r => r.name.EndsWith(")" + id));
-        Assert.True(shown("10001") && shown("01"));
-
-        tasks.taskGrid.GetComponentsInChildren<TaskItem>().First(r => r.name.EndsWith(")10001")).gameObject.SendMessage("OnCollect");
-        Assert.True(Pump(() => !shown("10001")));
-        Assert.True(shown("01"));
-        lock (good.Requests) Assert.Contains(good.Requests, r => r.StartsWith("CGMissionSubmit m_type=7 m_taskID=1 "));
-        MenuPopUp reward = UnityEngine.Object.FindObjectOfType<MenuPopUp>();
-        Assert.Contains(Localization.Get("UI_TEXT_PHYSICAL") + " x50", reward.Text);
-    }
-
-    [Fact]
     public void ANameInAReplyLineFillsItsSlotAndIsShown()
     {
         LogInWithTheSample();

@@ -7,8 +7,9 @@ using static StandIn;
 using static UnityEngine.EngineLoop;
 
 // The player's data that the first commit reads (issue 24): the money, the cheers used, the daily tasks and
-// the heroes' energy come with the enter-scene reply, the bag is asked on entering; each job from the menu,
-// logged in through the stand-in server on the sample reply file or a copy of it.
+// the heroes' energy come with the enter-scene reply, the bag is asked on entering (those two are tested in
+// StoreEventsTests' rest room); each job from the menu, logged in through the stand-in server on the sample
+// reply file or a copy of it.
 public class PlayerDataTests : IDisposable
 {
     StandInServer server;
@@ -101,8 +102,8 @@ public class PlayerDataTests : IDisposable
         return UnityEngine.Object.FindObjectOfType<UIDailyTask>().taskGrid.GetComponentsInChildren<TaskItem>().FirstOrDefault(r => r.name.EndsWith(")" + id));
     }
 
-    /// The daily list shows the reply's progress; the stamina gift claimed is not offered again when the tab
-    /// is reopened (the next gift is).
+    /// The daily list shows the reply's progress; the stamina gift claimed is asked for its task, its reward
+    /// named, and it is not offered again when the tab is reopened (the next gift is).
     [Fact]
     public void DailyProgressShowsAndAClaimedStaminaGiftStaysClaimed()
     {
@@ -111,6 +112,8 @@ public class PlayerDataTests : IDisposable
         Assert.Equal("2/3", Row("02").lblProgress.text);
         Row("10001").OnCollect();
         Assert.True(Pump(() => Row("10001") == null));
+        Assert.True(server.WaitSent("CGMissionSubmit", "m_type=7 m_taskID=1 "));
+        Assert.Contains(Localization.Get("UI_TEXT_PHYSICAL") + " x50", UnityEngine.Object.FindObjectOfType<MenuPopUp>().Text);
 
         TaskTab("Lrenwu");
         TaskTab("Lmeirirenwu");
@@ -126,30 +129,5 @@ public class PlayerDataTests : IDisposable
         TaskTab("Lmeirirenwu");
         Assert.Equal("0/1", Row("10001").lblProgress.text);
         Assert.False(Row("10001").btnCollect.activeSelf);
-    }
-
-    /// Hero 1 rests with the reply's 40 energy, which rises while the panel is open; the bag's three potions
-    /// (asked on entering) heal it, and the item-buy popup counts them.
-    [Fact]
-    public void RestRoomShowsTheRepliesEnergyRisingAndUsesTheBagsPotions()
-    {
-        LogIn(Sample);
-        Assert.True(server.WaitSent("CGAskMyBagList"));
-        Assert.True(Pump(() => CDataPool.GetMe().UserBag_GetItemByID(2530) != null));
-        UICamera.Tap(FindByPath("UIRoot/MainMenu/SecondMenu/BtnHero"));
-        Assert.True(Pump(() => Popups.getCurrentPopup() is UIHeroInfo));
-        Transform rooms = ((UIHeroInfo)Popups.getCurrentPopup()).healthPart.transform;
-        Frame();
-        UICamera.Tap(rooms.Find("Room0").gameObject);
-        Assert.True(Pump(() => rooms.Find("Room0").GetComponent<UILabel>().text == "40/100"));
-        Assert.True(Pump(() => rooms.Find("Room0").GetComponent<UILabel>().text == "41/100", 200, 0));
-        UICamera.Tap(rooms.Find("BtnUseItem").gameObject);
-        Assert.True(server.WaitSent("CGManipulateHero", "m_type=14", "m_Item=[{m_ItemID=2530 m_ItemCount=3}]"));
-        Popups.ClearAllPopups();
-
-        UICamera.Tap(FindByPath("UIRoot/MainMenu/IconStrip/IconShop"));
-        Assert.True(Pump(() => FindByPath("UIRoot/UIStore(Clone)/grid/Item1") != null));
-        UICamera.Tap(FindByPath("UIRoot/UIStore(Clone)/grid/Item1"));
-        Assert.Equal("3", Assert.IsType<UIItemBuy>(Popups.getCurrentPopup()).lblOwnNum.text);
     }
 }

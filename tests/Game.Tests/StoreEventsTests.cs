@@ -125,10 +125,11 @@ public class StoreEventsTests : IDisposable
     [Fact]
     public void HeroScreensRestRoomTakesTheHeroInTicksItsEnergyAndRestsIt()
     {
-        // The login's first hero, recovering one energy a second.
+        // The login's first hero, with the reply's 40 of 100 energy, recovering one a second; the bag's three
+        // small potions (10 energy each), asked on entering.
         HeroProfile hero = Singleton<PlayerProfile>.Instance.getHeroProfile(1);
-        hero.energy = 1;
-        hero.energyRecoverSpeed = 1;
+        Assert.True(server.WaitSent("CGAskMyBagList"));
+        Assert.True(Pump(() => CDataPool.GetMe().UserBag_GetItemByID(2530) != null));
         UICamera.Tap(Find("UIRoot/MainMenu/SecondMenu/BtnHero"));
         Assert.True(Pump(() => Popups.getCurrentPopup() is UIHeroInfo));
         UIHeroInfo screen = (UIHeroInfo)Popups.getCurrentPopup();
@@ -139,16 +140,11 @@ public class StoreEventsTests : IDisposable
         UICamera.Tap(rooms.Find("Room0").gameObject);
         Assert.True(server.WaitSent("CGManipulateHero", "m_HeroID=1 m_type=17"));
         Assert.True(Pump(() => Singleton<EnergyManager>.Instance.IsHeroInRestRoom(hero)));
-        int max = Singleton<EnergyManager>.Instance.GetHeroEneryMax(hero);
-        Assert.Equal("1/" + max, rooms.Find("Room0").GetComponent<UILabel>().text);
+        Assert.Equal("40/100", rooms.Find("Room0").GetComponent<UILabel>().text);
         // Opening the panel started the heroes' energy count.
-        EngineLoop.Frames((int)(3 / Time.deltaTime));
-        Assert.True(hero.energy > 1);
+        Assert.True(Pump(() => rooms.Find("Room0").GetComponent<UILabel>().text == "41/100", 200, 0));
 
-        // Three small potions (10 energy each) in the bag: the shown hero, far from full, takes all three.
-        _BAG_ITEM potions = new _BAG_ITEM { m_ItemTableIndex = 2530, m_Count = 3 };
-        potions.m_ItemID.m_Serial = 2530;
-        CDataPool.GetMe().UserBag_SetItem(0, potions);
+        // The shown hero, far from full, takes all three potions.
         UICamera.Tap(rooms.Find("BtnUseItem").gameObject);
         Assert.True(server.WaitSent("CGManipulateHero", "m_HeroID=1 m_type=14", "m_nItemCount=1 m_heroCount=0 m_Item=[{m_ItemID=2530 m_ItemCount=3}]"));
 
@@ -156,6 +152,13 @@ public class StoreEventsTests : IDisposable
         Assert.True(server.WaitSent("CGManipulateHero", "m_type=19"));
         UICamera.Tap(rooms.Find("Room0").gameObject);
         Assert.True(Pump(() => !Singleton<EnergyManager>.Instance.IsHeroInRestRoom(hero)));
+
+        // The store's item-buy popup counts the same potions.
+        Popups.ClearAllPopups();
+        UICamera.Tap(Find("UIRoot/MainMenu/IconStrip/IconShop"));
+        Assert.True(Pump(() => Find("UIRoot/UIStore(Clone)/grid/Item1") != null));
+        UICamera.Tap(Find("UIRoot/UIStore(Clone)/grid/Item1"));
+        Assert.Equal("3", Assert.IsType<UIItemBuy>(Popups.getCurrentPopup()).lblOwnNum.text);
     }
 
     [Fact]

@@ -50,11 +50,13 @@ public class TabsListsTests : IDisposable
     }
 
     [Fact]
-    public void ReportAndMailboxTabsShowTheTappedTabsBodyOnly()
+    public void ReportAndMailboxOpenOnTheirFirstTabAndShowTheTappedTabsBodyOnly()
     {
         SearchOnTheMap();
         Find("WorldMenu/UIWorldHUD").SendMessage("OnReportMessageClicked");
         EngineLoop.Frame();
+        // It opens on the first tab's body, no tab tapped; the tapped tab's body replaces it.
+        Assert.True(Shown("UIRoot/WorldReportMessage(Clone)/contentSlot/content/defencePrefab(Clone)"));
         Tap("UIRoot/WorldReportMessage(Clone)/tabMessageSlot");
         Assert.True(Shown("UIRoot/WorldReportMessage(Clone)/contentSlot/content/messagePrefab(Clone)"));
         Assert.False(Shown("UIRoot/WorldReportMessage(Clone)/contentSlot/content/defencePrefab(Clone)"));
@@ -65,6 +67,9 @@ public class TabsListsTests : IDisposable
         const string logs = "UIRoot/WorldBattleLogPopup(Clone)/";
         Assert.True(Pump(() => Shown(logs + "scrollViewBattle/wrapBattle/Log_0000")));
         Assert.False(Shown(logs + "scrollViewActivity"));
+        WorldBattleLogPopup popup = Find("UIRoot/WorldBattleLogPopup(Clone)").GetComponent<WorldBattleLogPopup>();
+        Assert.Equal(Localization.Get("UI_LOG_EDIT"), popup.labelEdit.text);      // not editing: no select-all or delete
+        Assert.False(popup.btnSelectAll.gameObject.activeSelf || popup.btnDelete.gameObject.activeSelf);
         Tap(logs + "tabActivity");
         Assert.True(Shown(logs + "scrollViewActivity/wrapActivity/Log_0000"));
         Assert.False(Shown(logs + "scrollViewBattle"));

@@ -514,24 +514,6 @@ public partial class UiWorldTests : IDisposable
     }
 
     [Fact]
-    public void ReportMessageShowsTheBodyOfTheActiveTab()
-    {
-        WorldReportMessage popup = Open<WorldReportMessage>(PopupTypes.ePT_WorldReportMessage);
-        EngineLoop.Frame();
-        popup.tabDefence.SetActive(false);
-        popup.OnTabClicked();
-        Assert.True(popup.content.GetComponentInChildren<WorldAttackReport>(true).gameObject.activeSelf);
-        Assert.False(popup.content.GetComponentInChildren<WorldDefenceReport>(true).gameObject.activeSelf);
-        popup.tabAttack.SetActive(false);
-        popup.Refresh();
-        Assert.True(popup.content.GetComponentInChildren<WorldMessage>(true).gameObject.activeSelf);
-        Assert.False(popup.content.GetComponentInChildren<WorldAttackReport>(true).gameObject.activeSelf);
-        popup.tabMessage.SetActive(false);
-        popup.OnTabClicked();
-        Assert.True(popup.content.GetComponentInChildren<WorldMessage>(true).gameObject.activeSelf);
-    }
-
-    [Fact]
     public void PlunderPopupSpeedsUpAMarchAndRecallsIt()
     {
         Start("");
