@@ -116,7 +116,7 @@ public class StandInServer
                     ushort seq = BitConverter.ToUInt16(head, 6);
                     uint len = (uint)Packet.GET_PACKET_LEN(BitConverter.ToInt32(head, 8));
                     if (input.Length() < 12 + len) break;
-                    Decrypt(input, 12 + len);
+                    Crypt(input.GetBuff(), input.GetBuffLen(), input.GetHead(), 12 + len, BaseType.CLIENT_TO_LOGIN_KEY);
                     Packet request = m_Factories.CreatePacket(id);
                     if (request == null)
                     {
@@ -139,18 +139,17 @@ public class StandInServer
         client.Close();
     }
 
-    static void Decrypt(SocketInputStream input, uint len)
+    static void Crypt(byte[] buff, uint buffLen, uint start, uint len, byte[] key)
     {
-        uint head = input.GetHead();
-        uint top = input.GetBuffLen() - head;
+        uint top = buffLen - start;
         if (len <= top)
         {
-            BaseType.ENCRYPT(input.GetBuff(), (int)head, (int)len, BaseType.CLIENT_TO_LOGIN_KEY, 0);
+            BaseType.ENCRYPT(buff, (int)start, (int)len, key, 0);
         }
         else
         {
-            BaseType.ENCRYPT(input.GetBuff(), (int)head, (int)top, BaseType.CLIENT_TO_LOGIN_KEY, 0);
-            BaseType.ENCRYPT(input.GetBuff(), 0, (int)(len - top), BaseType.CLIENT_TO_LOGIN_KEY, (int)top);
+            BaseType.ENCRYPT(buff, (int)start, (int)top, key, 0);
+            BaseType.ENCRYPT(buff, 0, (int)(len - top), key, (int)top);
         }
     }
 
@@ -186,17 +185,7 @@ public class StandInServer
         output.WriteUInt16(p.GetPacketSequence());
         output.WriteInt32(packed);
         p.Write(output);
-        uint len = 12 + p.GetPacketSize();
-        uint top = output.GetBuffLen() - start;
-        if (len <= top)
-        {
-            BaseType.ENCRYPT(output.GetBuffer(), (int)start, (int)len, BaseType.LOGIN_TO_CLIENT_KEY, 0);
-        }
-        else
-        {
-            BaseType.ENCRYPT(output.GetBuffer(), (int)start, (int)top, BaseType.LOGIN_TO_CLIENT_KEY, 0);
-            BaseType.ENCRYPT(output.GetBuffer(), 0, (int)(len - top), BaseType.LOGIN_TO_CLIENT_KEY, (int)top);
-        }
+        Crypt(output.GetBuffer(), output.GetBuffLen(), start, 12 + p.GetPacketSize(), BaseType.LOGIN_TO_CLIENT_KEY);
     }
 
     void Print(string line)
