@@ -164,7 +164,8 @@ public class StandInServer
             Packet reply = (Packet)Activator.CreateInstance(m_PacketTypes[r.Packet]);
             foreach (KeyValuePair<string, string> f in r.Fields)
             {
-                SetField(reply, f.Key, f.Value.Replace("$PORT", Port.ToString()));
+                FieldInfo asked = request.GetType().GetField(f.Value.TrimStart('$'), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                SetField(reply, f.Key, f.Value.StartsWith("$") && asked != null ? Show(asked.GetValue(request)) : f.Value.Replace("$PORT", Port.ToString()));
             }
             reply.SetPacketSequence(seq);
             Send(reply, output);

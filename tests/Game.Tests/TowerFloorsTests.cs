@@ -33,16 +33,13 @@ public class TowerFloorsTests : System.IDisposable
     {
         FrameUtil.Clear();
         StandIn.StartGame();
-        server = StandIn.LogInWith(StandIn.Sample.Replace("CGEnterScene -> GCTowerInfo m_LastLevel=14", "CGEnterScene -> GCTowerInfo m_Progress=9 m_LastLevel=14") +
-            "CGAskEnterBattle m_nBattleType=7 m_nLevelID=10 -> GCRetEnterBattle m_Result=0 m_BattleLevel=10 m_DropItemCount=0\n" +
-            "CGAskEnterBattle m_nBattleType=7 m_nLevelID=10 -> GCTowerInfo m_Progress=10 m_LastLevel=14\n" +
-            "CGAskEnterBattle m_nBattleType=7 m_nLevelID=11 -> GCRetEnterBattle m_Result=0 m_BattleLevel=11 m_DropItemCount=0\n");
+        server = StandIn.LogInWith(StandIn.Sample.Replace("CGEnterScene -> GCTowerInfo m_LastLevel=14", "CGEnterScene -> GCTowerInfo m_Progress=9 m_LastLevel=14"));
         Assert.True(StandIn.Pump(() => EngineLoop.FindByPath("UIRoot/MainMenu/BtnBattle") != null, 2500, 2, true));
 
         Tap("UIMainMenu/Buildings/Menu_tower");
         Assert.True(StandIn.Pump(() => Object.FindObjectOfType(typeof(MenuPopUp)) != null && Singleton<HundredTowerManager>.Instance.TowerPassed == 10, 2500, 2, true));
         Assert.Contains("m_nBattleType=7 m_nLevelID=10", Asked("CGAskEnterBattle"));
-        Assert.EndsWith(" x30", EngineLoop.FindByPath("UIRoot/MenuPopUp(Clone)/lblText").GetComponent<UILabel>().text);   // floor 10's row: 30 crystals
+        Assert.Contains("Tower Coins x30", EngineLoop.FindByPath("UIRoot/MenuPopUp(Clone)/lblText").GetComponent<UILabel>().text);   // floor 10's row: 30 crystals
         Singleton<PopupManager>.Instance.ClearAllPopups();
 
         Tap("UIMainMenu/Buildings/Menu_tower");
