@@ -155,6 +155,7 @@ public class WorldMapHex : MonoBehaviour
     public void focusTile(int x, int y, bool animated)
     {
         cameraPos = getPositionWithCoord(x, y);
+        FindObjectOfType<WorldMenu>().showHUDCoord(x, y);
     }
 
     public Vector3 getCameraWorldPos()
