@@ -1,8 +1,9 @@
 // The popup prefabs' contents that the menu's and the world map's screens read (no prefab files): the
-// hero screen's equipment slots and stars, the summon screen's gold and diamond summons (the shipped SummonConfigData rows), the guild manage screen's
+// hero screen's equipment slots and stars, the summon screen's gold and diamond summons (the shipped SummonConfigData rows) and its pool
+// preview's five tabs (heroes, souls, equipment, reels, consumables), the guild manage screen's
 // dismiss button (the captain's, on its settings tab), the map guide movie's six tabs with their movies and the
 // carnival's day and sub tabs (the shipped FreshmanCarnival rows: two days, two sub types) and the ranking row's
-// highlight, hidden until the row is the player's own. The tabs of the carnival, the reports and messages and the
+// highlight, hidden until the row is the player's own. The tabs of the pool preview, the carnival, the reports and messages and the
 // battle-log mailbox (its lists in their scroll views) form a toggle group each, whose change calls the popup's handler.
 using UnityEngine;
 
@@ -21,6 +22,30 @@ public static class MenuPrefabs
         GameObject summon = Resources.Load<GameObject>("GUI/Popups/UISummon");
         Summon(summon, "GoldSummon", 101, 102, 5);
         Summon(summon, "DiamondSummon", 201, 202, 1);
+        UISummonItemPreview preview = Resources.Load<GameObject>("GUI/Popups/UISummonItemPreview").GetComponent<UISummonItemPreview>();
+        preview.uiToggles = System.Array.ConvertAll(new[] { "TabHero", "TabSoul", "TabEquip", "TabReel", "TabConsum" },
+            n => { GameObject tab = Part(preview.gameObject, n); tab.transform.parent = preview.tabGrid.transform; return tab.GetComponent<UIToggle>(); });
+        Tabs(preview, preview.uiToggles, p => new GameObject[0], 6, p => p.OnTabClick());
+        preview.uiToggles[0].value = false; // none starts on: the preview picks its first tab (souls when the pool holds no hero)
+        SummonItemShow reveal = Resources.Load<GameObject>("GUI/Popups/SummonItemShow").GetComponent<SummonItemShow>();
+        reveal.tenThing = new SummonThing[10];
+        reveal.tenName = new UILabel[10];
+        for (int i = 0; i < 10; i++)
+        {
+            reveal.tenThing[i] = Part(reveal.gameObject, "Thing" + i).GetComponent<SummonThing>();
+            reveal.tenName[i] = Part(reveal.gameObject, "Name" + i).GetComponent<UILabel>();
+        }
+        UISummonHeroDetail detail = Resources.Load<GameObject>("GUI/Popups/UISummonHeroDetail").GetComponent<UISummonHeroDetail>();
+        detail.SprStars = new UISprite[5];
+        for (int i = 0; i < detail.SprStars.Length; i++)
+            detail.SprStars[i] = Part(detail.gameObject, "Star" + i).GetComponent<UISprite>();
+        detail.SkillObj = new GameObject[3];
+        for (int i = 0; i < 3; i++)
+        {
+            detail.SkillObj[i] = Part(detail.SkillDetailObj, "Skill" + i);
+            Part(detail.SkillObj[i], "Skill").GetComponent<UITexture>();
+            Part(detail.SkillObj[i], "Name").GetComponent<UILabel>();
+        }
 
         GuildManagePopup manage = Resources.Load<GameObject>("GUI/Popups/GuildManagePopup").GetComponent<GuildManagePopup>();
         manage.conSetting.goDismissBtn.GetComponent<GuildMNGConDismiss>();
