@@ -1,6 +1,6 @@
 // The popup prefabs' contents that the menu's and the world map's screens read (no prefab files): the
 // hero screen's equipment slots and stars, the summon screen's gold and diamond summons (the shipped SummonConfigData rows), the guild manage screen's
-// dismiss button (the captain's, on its settings tab), the map guide movie's six tabs with their movies and the
+// dismiss button (the captain's, on its settings tab) and its roster's header and grid per title (index = m_Title), the map guide movie's six tabs with their movies and the
 // carnival's day and sub tabs (the shipped FreshmanCarnival rows: two days, two sub types) and the ranking row's
 // highlight, hidden until the row is the player's own. The tabs of the carnival, the reports and messages and the
 // battle-log mailbox (its lists in their scroll views) form a toggle group each, whose change calls the popup's handler.
@@ -24,6 +24,19 @@ public static class MenuPrefabs
 
         GuildManagePopup manage = Resources.Load<GameObject>("GUI/Popups/GuildManagePopup").GetComponent<GuildManagePopup>();
         manage.conSetting.goDismissBtn.GetComponent<GuildMNGConDismiss>();
+        GuildMNGConManage roster = manage.conManage;
+        roster.memberTitles = new GuildMemberTitle[5];
+        roster.uiGrids = new UIGrid[5];
+        // The roster hands itself to its rows (ownerManage): the row prefab holds no roster of its own.
+        GuildMemberOnlineItem row = roster.itemPrefab.GetComponent<GuildMemberOnlineItem>();
+        if (row.ownerManage != null) { Object.DestroyImmediate(row.ownerManage.gameObject); row.ownerManage = null; }
+        for (int i = 0; i < roster.uiGrids.Length; i++)
+        {
+            roster.memberTitles[i] = Part(manage.gameObject, "Title" + i).GetComponent<GuildMemberTitle>();
+            roster.memberTitles[i].transform.parent = roster.uiTable.transform;
+            roster.uiGrids[i] = Part(manage.gameObject, "Grid" + i).GetComponent<UIGrid>();
+            roster.uiGrids[i].transform.parent = roster.uiTable.transform;
+        }
 
         UIMapGuideMovie movie = Resources.Load<GameObject>("GUI/Popups/UIMapGuideMovie").GetComponent<UIMapGuideMovie>();
         movie.animPrefabPaths = new[] { "Overview", "Occupy", "Gather", "Fight", "Move", "FinalBattle" };
