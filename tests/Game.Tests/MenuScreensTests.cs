@@ -210,4 +210,22 @@ public class MenuScreensTests : IDisposable
         movie.OnPlayClick();
         Assert.StartsWith("Fight", movie.objMovieContainer.transform.GetChild(0).name);
     }
+
+    // The manage screen's roster as the host's prefab holds it: a header and a grid per title.
+    [Fact]
+    public void ManageScreensRosterGroupsTheMembersByTitleAndAHeaderUnfoldsItsGroup()
+    {
+        Tap("UIRoot/MainMenu/BtnGuild");
+        Assert.True(Pump(() => Singleton<GuildManager>.Instance.memberList.Count == 2));
+        Tap("UIRoot/MainMenu/SecondMenu/ScrollView/Page_SPI_JunTuanGuanLi/TabGuildManage");
+        GuildMNGConManage roster = Assert.IsType<GuildManagePopup>(Singleton<PopupManager>.Instance.getCurrentPopup()).conManage;
+        Assert.Equal(new[] { "1", "0", "0", "0", "1" }, Array.ConvertAll(roster.memberTitles, t => t.labelCount.text));
+        Assert.False(roster.uiGrids[4].gameObject.activeSelf);
+
+        Tap("UIRoot/GuildManagePopup(Clone)/conManage/uiTable/Title4");
+        GuildMemberOnlineItem captain = Assert.Single(roster.uiGrids[4].GetComponentsInChildren<GuildMemberOnlineItem>());
+        Assert.Equal("Member_5_80", captain.name);
+        Assert.Equal("Tester", captain.labelName.text);
+        Assert.Same(roster, captain.ownerManage);
+    }
 }
