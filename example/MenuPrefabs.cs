@@ -3,7 +3,7 @@
 // preview's five tabs (heroes, souls, equipment, reels, consumables), the guild manage screen's
 // dismiss button (the captain's, on its settings tab) and its roster's header and grid per title (index = m_Title), the map guide movie's six tabs with their movies and the
 // carnival's day and sub tabs (the shipped FreshmanCarnival rows: two days, two sub types) and the ranking row's
-// highlight, hidden until the row is the player's own. The tabs of the pool preview, the carnival, the reports and messages and the
+// highlight, hidden until the row is the player's own, and the plunder popup's Use and Buy buttons. The tabs of the pool preview, the carnival, the reports and messages and the
 // battle-log mailbox (its lists in their scroll views) form a toggle group each, whose change calls the popup's handler.
 using UnityEngine;
 
@@ -95,6 +95,31 @@ public static class MenuPrefabs
 
         Ranking ranking = Resources.Load<GameObject>("GUI/Popups/Ranking").GetComponent<Ranking>();
         ranking.rankPrefab.GetComponent<TopArenaRankItem>().sprSelfHigh.gameObject.SetActive(false);
+
+        WorldPlunderPopup plunder = Resources.Load<GameObject>("GUI/Popups/WorldPlunderPopup").GetComponent<WorldPlunderPopup>();
+        PlunderItem(plunder.normalSpeedUpObj, "BtnPrimary", plunder.btnNoramlUse, plunder.btnNormalBuy);
+        PlunderItem(plunder.advanceSpeedUpObj, "BtnAdvance", plunder.btnAdvanceUse, plunder.btnAdvanceBuy);
+        PlunderItem(plunder.retreatObj, "BtnRetreat", plunder.btnRetreatUse, plunder.btnRetreatBuy);
+    }
+
+    /// One item of the plunder popup: its Use and Buy buttons (in its part, under Use and Buy) carry the item's name, which
+    /// the handlers read, and their click calls the handler with the button, as the prefab's button delegates do.
+    static void PlunderItem(GameObject item, string name, UIButton use, UIButton buy)
+    {
+        foreach (UIButton button in new[] { use, buy })
+        {
+            bool isUse = button == use;
+            GameObject holder = Resources.Load<GameObject>("GUI/Popups/WorldPlunderPopup/" + name + "/" + (isUse ? "Use" : "Buy"));
+            holder.transform.parent = item.transform;
+            button.name = name;
+            button.transform.parent = holder.transform;
+            EventDelegate.Set(button.onClick, delegate
+            {
+                GameObject pressed = UIButton.current.gameObject;
+                WorldPlunderPopup popup = pressed.GetComponentInParent<WorldPlunderPopup>();
+                if (isUse) popup.OnUsingClicked(pressed); else popup.OnBuyClicked(pressed);
+            });
+        }
     }
 
     /// The carnival's tabs, each with the parts the carnival looks up by name.

@@ -15,11 +15,11 @@ public partial class UiWorldTests
         return string.Concat(StandIn.Sample.Split('\n').Where(l => requests.Any(r => l.StartsWith(r + " "))).Select(l => l + "\n"));
     }
 
-    /// Logged in with the sample's world replies, on the world map as the menu's fortress opens it.
-    WorldMenu EnterWorldMap()
+    /// Logged in with the sample's world replies (and those of the requests given), on the world map as the menu's fortress opens it.
+    WorldMenu EnterWorldMap(params string[] more)
     {
         host::Program.RegisterScenes();
-        Start(SampleLines("CGAskWorldTileList", "CGAskTileInfo", "CGWorldExpedAct", "CGAskWorldLog", "CGAskThroneHistory", "CGAskPlayerBriefInfo"));
+        Start(SampleLines(new[] { "CGAskWorldTileList", "CGAskTileInfo", "CGWorldExpedAct", "CGAskWorldLog", "CGAskThroneHistory", "CGAskPlayerBriefInfo" }.Concat(more).ToArray()));
         ssGuideMgr.Create();
         EngineLoop.FindByPath("UIMainMenu").SendMessage("OnYaoSaiClick");
         Assert.True(Pump(() => Application.loadedLevelName == "WorldGen" && !ssSceneLoader.IsLoading, 600));
