@@ -165,8 +165,9 @@ public class PopupManager : Singleton<PopupManager>
         if (popup == null)
             return;
         popupList.RemoveAt(popupList.Count - 1);
-        // Detached first so the closed popup is out of the UI at once; Destroy acts at frame end.
+        // Detached and asleep first so the closed popup is out of the UI (its OnDisable run) at once; Destroy acts at frame end.
         popup.transform.parent = null;
+        popup.gameObject.SetActive(false);
         GameObject.Destroy(popup.gameObject);
 
         PopupBase current = getCurrentPopup();
