@@ -143,7 +143,7 @@ public partial class UiWorldTests
     [Fact]
     public void ASentExpeditionMarchesAsALineWhoseTapOpensThePlunderPopup()
     {
-        WorldMenu menu = EnterWorldMap();
+        WorldMenu menu = EnterWorldMap("CGAskMyBagList");
         Singleton<PlayerProfile>.Instance.m_Heroes[3] = new HeroProfile(3, 1);
         SearchHere();
         TapPath("TileContainer/Tile_12_10");
@@ -160,6 +160,15 @@ public partial class UiWorldTests
         TapPath("TileContainer/PlunderLine_4212");
         WorldPlunderPopup plunder = Assert.IsType<WorldPlunderPopup>(Current());
         Assert.Equal(Localization.Get("UI_TEXT_USING_SPEED_UP"), plunder.labelDesc.text);
+
+        // Its item buttons, as its prefab wires them: Use on the sample bag's speed-up, Buy on the one the bag lacks.
+        const string popup = "UIRoot/WorldPlunderPopup(Clone)/";
+        TapPath(popup + "advanceSpeedUpObjSlot/advanceSpeedUpObj/Use/BtnAdvance");
+        Assert.True(WaitSent("CGWorldExpedAct", 2));
+        Assert.StartsWith("CGWorldExpedAct m_Type=" + (int)WORLD_EXPEDITION_ACT.WORLD_EXPEDITION_SPEEDUP_ADVANCE + " m_TileIndex=4212", Sent().Last());
+        Assert.False(EngineLoop.FindByPath(popup + "normalSpeedUpObjSlot/normalSpeedUpObj/Use/BtnPrimary").activeSelf);
+        TapPath(popup + "normalSpeedUpObjSlot/normalSpeedUpObj/Buy/BtnPrimary");
+        Assert.Equal(PopupTypes.ePT_WorldAovidBuy, Current().getType());
     }
 
     [Fact]
