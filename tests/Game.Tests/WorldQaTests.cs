@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static StandIn;
 
-// The world map as a player ran it (QA): the castle's distance shows with its arrow only.
+// The world map as a player ran it (QA): the castle's distance shows with its arrow only; back to castle shows its coordinate in the HUD.
 public partial class UiWorldTests
 {
     [Fact]
@@ -16,5 +16,17 @@ public partial class UiWorldTests
         Send("WorldMenu/UIWorldHUD", "OnBack2CastleClicked");
         Assert.True(Pump(() => menu.getCurrInfoPanel() is WorldInfoPanelBig));
         Assert.False(menu.labelDistance.gameObject.activeInHierarchy);
+    }
+
+    [Fact]
+    public void BackToCastleAfterATileTapShowsTheCastlesCoordinateInTheHud()
+    {
+        WorldMenu menu = EnterWorldMap();
+        SearchHere();
+        TapPath("TileContainer/Tile_12_10");
+        Assert.True(Pump(() => menu.getCurrInfoPanel() is WorldInfoPanelSmall));
+        Send("WorldMenu/UIWorldHUD", "OnBack2CastleClicked");
+        Assert.True(Pump(() => menu.getCurrInfoPanel() is WorldInfoPanelBig));
+        Assert.Equal("<10,10>", EngineLoop.FindByPath("WorldMenu/UIWorldHUD").GetComponent<WorldHUD>().labelCoord.text);
     }
 }

@@ -7,11 +7,11 @@ using static StandIn;
 
 // The summon screen's pool preview and ten-summon reveal as the host holds them (its prefabs' tabs and ten
 // slots), from the menu after the login with the sample reply file.
-public class GapsMenuSummonTests : IDisposable
+public class SummonRevealTests : IDisposable
 {
     StandInServer server;
 
-    public GapsMenuSummonTests()
+    public SummonRevealTests()
     {
         StandIn.StartGame(typeof(PopupManager), typeof(PlayerProfile), typeof(SummonInfo), typeof(CDataPool));
         server = StandIn.LogInWith(StandIn.Sample);

@@ -4,11 +4,12 @@ using UnityEngine;
 using Xunit;
 using static StandIn;
 
-public class GapsNetTests : IDisposable
+// A request whose answer never comes, as a player meets it: the retry prompt, whose OK logs in again and asks once more.
+public class RetryTests : IDisposable
 {
     StandInServer server;
 
-    public GapsNetTests()
+    public RetryTests()
     {
         StandIn.StartGame();
     }
