@@ -109,8 +109,7 @@ public static class MenuPrefabs
         foreach (UIButton button in new[] { use, buy })
         {
             bool isUse = button == use;
-            GameObject holder = Resources.Load<GameObject>("GUI/Popups/WorldPlunderPopup/" + name + "/" + (isUse ? "Use" : "Buy"));
-            holder.transform.parent = item.transform;
+            GameObject holder = Part(item, isUse ? "Use" : "Buy");
             button.name = name;
             button.transform.parent = holder.transform;
             EventDelegate.Set(button.onClick, delegate

@@ -164,8 +164,9 @@ public class StandInServer
             Packet reply = (Packet)Activator.CreateInstance(m_PacketTypes[r.Packet]);
             foreach (KeyValuePair<string, string> f in r.Fields)
             {
-                FieldInfo asked = request.GetType().GetField(f.Value.TrimStart('$'), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                SetField(reply, f.Key, f.Value.StartsWith("$") && asked != null ? Show(asked.GetValue(request)) : f.Value.Replace("$PORT", Port.ToString()));
+                string value = f.Value.Replace("$PORT", Port.ToString());
+                FieldInfo asked = value.StartsWith("$") ? request.GetType().GetField(value.Substring(1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) : null;
+                SetField(reply, f.Key, asked != null ? Show(asked.GetValue(request)) : value);
             }
             reply.SetPacketSequence(seq);
             Send(reply, output);
