@@ -25,7 +25,6 @@ public class BattleInsideTests : System.IDisposable
         StandIn.StartGame();
         server = StandIn.LogInWith(StandIn.Sample);
         Assert.True(StandIn.Pump(() => EngineLoop.FindByPath("UIRoot/MainMenu/BtnBattle") != null, 2500, 2, true));
-        Singleton<BattleManager>.Instance.endAsked = Singleton<BattleManager>.Instance.InBattle = false;
         UICamera.Tap(EngineLoop.FindByPath("UIRoot/MainMenu/BtnBattle"));
         EngineLoop.Frames(40);
         UICamera.Tap(EngineLoop.FindByPath("UIRoot/DungeonSelectNew(Clone)/Level1"));

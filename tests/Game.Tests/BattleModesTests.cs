@@ -24,7 +24,7 @@ public class BattleModesTests : System.IDisposable
     void LogIn()
     {
         FrameUtil.Clear();
-        StandIn.StartGame(typeof(PlayerProfile), typeof(BattleManager));
+        StandIn.StartGame(typeof(PlayerProfile));
         server = StandIn.LogInWith(StandIn.Sample);
         Assert.True(StandIn.Pump(() => EngineLoop.FindByPath("UIRoot/MainMenu/BtnBattle") != null, 2500, 2, true));
     }

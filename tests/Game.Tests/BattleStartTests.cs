@@ -22,8 +22,6 @@ public class BattleStartTests : System.IDisposable
         StandIn.StartGame();
         server = StandIn.LogInWith(StandIn.Sample);
         Assert.True(StandIn.Pump(() => GameProcedure.GetActiveProcedure() == GameProcedure.s_pProcWorld && EngineLoop.FindByPath("UIRoot/MainMenu/BtnBattle") != null, 2500, 2, true));
-        BattleManager bm = Singleton<BattleManager>.Instance;
-        bm.endAsked = bm.InBattle = false;
     }
 
     public void Dispose()

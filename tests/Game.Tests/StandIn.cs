@@ -44,11 +44,12 @@ static class StandIn
     }
 
     /// The game started afresh as the host starts it: the engine's objects gone, these singletons (Singleton<T>'s,
-    /// or CDataPool) new at their next use, the host's scenes registered, the root object's first frames run.
+    /// or CDataPool) new at their next use, and the battle manager always (a test that ends on an unanswered
+    /// end of battle leaves it waiting for that answer), the host's scenes registered, the root object's first frames run.
     public static void StartGame(params Type[] fresh)
     {
         EngineLoop.Reset();
-        foreach (Type t in fresh)
+        foreach (Type t in fresh.Append(typeof(BattleManager)))
             (t == typeof(CDataPool) ? t.GetField("s_pMe", BindingFlags.NonPublic | BindingFlags.Static)
                 : typeof(Singleton<>).MakeGenericType(t).GetField("s_Instance", BindingFlags.NonPublic | BindingFlags.Static)).SetValue(null, null);
         host::Program.RegisterScenes();
