@@ -186,8 +186,50 @@ public class StandInServer
         output.WriteUInt32(0);
         output.WriteUInt16(p.GetPacketSequence());
         output.WriteInt32(packed);
-        p.Write(output);
+        if (p is GCThroneInfo throne) WriteThrone(throne, output);
+        else if (p is GCRetWorldMsg msgs) WriteWorldMsg(msgs, output);
+        else p.Write(output);
         Crypt(output.GetBuffer(), output.GetBuffLen(), start, 12 + p.GetPacketSize(), BaseType.LOGIN_TO_CLIENT_KEY);
+    }
+
+    // The throne war's state and the world messages are packets the client only reads (their Write writes
+    // nothing): their bodies are written here in the order their Read reads them.
+    static void WriteThrone(GCThroneInfo t, SocketOutputStream o)
+    {
+        o.WriteUInt32(t.m_Round);
+        o.WriteUInt32((uint)t.m_State);
+        o.WriteUInt32(t.m_StateRemain);
+        if (t.m_State < THRONEWAR_STATE_TYPE.THRONEWAR_STATE_VOLTING || t.m_State > THRONEWAR_STATE_TYPE.THRONEWAR_STATE_PASSED) return;
+        t.m_King.Write(o);
+        if (t.m_State == THRONEWAR_STATE_TYPE.THRONEWAR_STATE_VOLTING) return;
+        o.WriteUInt8(t.m_AssignmentCount);
+        for (int i = 0; i < t.m_AssignmentCount; i++) t.m_Assignments[i].Write(o);
+        o.WriteUInt8(t.m_GiftCount);
+        for (int i = 0; i < t.m_GiftCount; i++) t.m_Gifts[i].Write(o);
+        t.m_Mine.Write(o);
+    }
+
+    static void WriteWorldMsg(GCRetWorldMsg w, SocketOutputStream o)
+    {
+        o.WriteUInt8(w.GetType());
+        o.WriteUInt8(w.GetMsgNum());
+        for (int i = 0; i < w.GetMsgNum(); i++)
+        {
+            WORLD_MSG_INFO m = w.GetMsgArray()[i];
+            o.WriteUInt8(m.m_Type);
+            o.WriteUInt8(m.m_bRead);
+            o.WriteInt64(m.m_Guid);
+            o.WriteUInt8(m.m_NameLen);
+            o.Write(m.m_Name, m.m_NameLen);
+            o.WriteUInt8(m.m_GuildBriefLen);
+            o.Write(m.m_GuildBriefName, m.m_GuildBriefLen);
+            o.WriteUInt32(m.m_Time);
+            o.WriteUInt8(m.m_Level);
+            o.WriteUInt8(m.m_Icon);
+            o.WriteUInt8(m.m_IconCase);
+            o.WriteUInt8(m.m_MsgLen);
+            o.Write(m.m_Msg, m.m_MsgLen);
+        }
     }
 
     void Print(string line)
@@ -277,7 +319,7 @@ public class StandInServer
             if (f != null) f.SetValue(cur, next);
             return cur;
         }
-        Array arr = (Array)next;
+        Array arr = (Array)next ?? Array.CreateInstance(f.FieldType.GetElementType(), 0);   // an array the packet makes only on reading
         Type et = arr.GetType().GetElementType();
         if (index >= arr.Length)
         {

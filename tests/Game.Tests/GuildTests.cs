@@ -262,4 +262,16 @@ public partial class UiWorldTests
         new GCInvite { m_Type = ACTION_INVITE.REFUSE_INVITE_REPLY }.Execute();
         Assert.Equal(string.Format(Localization.Get("Invite_RefuseMsg"), ""), Prompt());
     }
+
+    [Fact]
+    public void ThroneWarTheServerSendsLocksTheGuildsDismissal()
+    {
+        Start(Sample.Split('\n').Single(l => l.StartsWith("CGEnterScene -> GCThroneInfo")).Replace("THRONEWAR_STATE_MANAGE", "THRONEWAR_STATE_FIGHT_OUTER") + "\n");
+        Assert.True(Pump(() => Singleton<KingManager>.Instance.NotOpGuild(), checkFirst: true));
+        Assert.Equal(Localization.Get("UI_THRONEWAR_STATE_2"), Singleton<KingManager>.Instance.GetStateDesc());
+        Assert.InRange(Singleton<KingManager>.Instance.GetCurrentStateLeftTime(), 3500, 3600);
+        new GameObject("Dismiss").AddComponent<GuildMNGConDismiss>().OnDismiss();
+        Assert.Equal(Localization.Get("UI_KING_WAR_GUILD_LOCKED"), Prompt());
+        Assert.Equal(0, MessageBoxes());    // no dismissal to confirm, nothing sent
+    }
 }

@@ -19,7 +19,7 @@ public class MenuScreensTests : IDisposable
 
     public MenuScreensTests()
     {
-        StandIn.StartGame(typeof(PopupManager), typeof(GuildManager), typeof(PlayerProfile), typeof(KingManager), typeof(SummonInfo), typeof(CDataPool));
+        StandIn.StartGame(typeof(PopupManager), typeof(GuildManager), typeof(PlayerProfile), typeof(KingManager), typeof(SummonInfo), typeof(WorldMsgManager), typeof(CDataPool));
         VariableSystem.str_account_name = "tester";
         server = StandIn.LogInWith(StandIn.Sample);
         Assert.True(Pump(() => Application.loadedLevelName == "MenuScene" && Find("UIRoot/MainMenu/BtnGuild") != null));
@@ -133,7 +133,6 @@ public class MenuScreensTests : IDisposable
         Assert.True(Pump(() => Current<UIFriend>() != null));
         UIFriend friends = Current<UIFriend>();
         Assert.NotNull(friends.gridFriend.transform.Find("Card_10002"));
-        Assert.Null(friends.gridRecent.transform.Find("Card_10002"));    // no conversation with him yet
 
         friends.OnFindPlayerClick();
         WorldGetPlayerNamePopup lookup = Assert.IsType<WorldGetPlayerNamePopup>(Current<PopupBase>());
@@ -146,6 +145,21 @@ public class MenuScreensTests : IDisposable
         card.OnClickShowPlayerSocialInfo();
         UIPlayerSocialInfo social = Assert.IsType<UIPlayerSocialInfo>(Current<PopupBase>());
         Assert.True(Pump(() => social.lblLevel.text == "20"));
+    }
+
+    [Fact]
+    public void AFriendsMessagesFromTheServerShowOnHisRecentCardUnreadUntilItIsTapped()
+    {
+        Assert.True(Pump(() => Singleton<WorldMsgManager>.Instance.HasUnreadMsg(10002), checkFirst: true));
+        Tap("UIRoot/MainMenu/IconStrip/IconFriend");
+        Assert.True(Pump(() => Current<UIFriend>() != null));
+        FriendCardItem card = Current<UIFriend>().gridRecent.transform.Find("Card_10002").GetComponent<FriendCardItem>();
+        Assert.Equal("Congratulat...", card.lblLastMsg.text);
+        Assert.True(Pump(() => card.sprNotify.gameObject.activeSelf, checkFirst: true));
+        card.OnClickMsg();
+        EngineLoop.Frame();
+        Assert.False(card.sprNotify.gameObject.activeSelf);
+        Assert.Equal("Kim: Hello!\nKim: Congratulations!\n", Current<UIFriend>().lblMsgs.text);
     }
 
     [Fact]
