@@ -109,7 +109,8 @@ static class Program
 /// (tagged "TileContainer") and the scene's root WorldMenu with its HUD child "UIWorldHUD" (blank widgets) and
 /// its "WorldUI" (by which a guild invite knows the map is open), the castle distance label on the castle arrow (shown with it);
 /// its info panels' slide tweens report their end to the menu. The battle-log mailbox the HUD opens holds
-/// five row slots in each of its lists, as its prefab would.
+/// five row slots in each of its lists, as its prefab would. The HUD holds the barrage (`UIBarrage`): its lanes
+/// (`Barrage`, 64 high, of `BarrageSlot`s moving 300 a second) and its send button, which opens `SendBarrage`.
 class WorldGenScene : MonoBehaviour
 {
     void Awake()
@@ -124,12 +125,21 @@ class WorldGenScene : MonoBehaviour
         GameObject menu = Resources.Load<GameObject>("WorldMenu");
         if (menu.transform.Find("UIWorldHUD") == null)
             Resources.Load<GameObject>("UIWorldHUD").transform.parent = menu.transform;
+        UIBarrage barrage = Resources.Load<UIBarrage>("UIBarrage");
+        barrage.transform.parent = Resources.Load<GameObject>("UIWorldHUD").transform;
+        barrage.prefab = Resources.Load<GameObject>("Barrage");
+        Barrage lanes = barrage.prefab.GetComponent<Barrage>();
+        lanes.slotHeight = 64;
+        lanes.moveSpeed = 300f;
+        lanes.prefab = Resources.Load<GameObject>("BarrageSlot");
         WorldMenu prefab = menu.GetComponent<WorldMenu>();
         prefab.labelDistance.transform.parent = prefab.castleGuide.arrow.transform;
         GameObject go = (GameObject)UnityEngine.Object.Instantiate(menu);
         go.name = "WorldMenu";
         UIMainMenu.Child(go, "WorldUI");
         WorldMenu worldMenu = go.GetComponent<WorldMenu>();
+        barrage = go.GetComponentInChildren<UIBarrage>();
+        EventDelegate.Set(barrage.btnSend.onClick, barrage.OnSendBarrageClicked);
         foreach (WorldInfoPanel panel in new WorldInfoPanel[] { worldMenu.bigInfoPanel, worldMenu.smallInfoPanel })
             panel.GetComponent<TweenPosition>().onFinished.Add(new EventDelegate(worldMenu.onTweenFinished));
         WorldBattleLogPopup logs = Resources.Load<GameObject>("GUI/Popups/WorldBattleLogPopup").GetComponent<WorldBattleLogPopup>();

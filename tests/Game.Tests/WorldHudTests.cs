@@ -210,6 +210,34 @@ public partial class UiWorldTests
         Assert.NotEqual(auto, bm.MobaAutoMode);
     }
 
+    // The HUD's barrage: its send button opens SendBarrage over the unblurred map; the line goes out as a
+    // barrage CGChat, banned word starred, scrolls along a lane framed as the player's own, and the button
+    // takes no tap until TIME_SPAN_TO_SEND_BARRAGE has passed.
+    [Fact]
+    public void TheHudsBarrageSendsALineThatScrollsAsThePlayersOwn()
+    {
+        Fresh<ChatManager>();
+        EnterWorldMap();
+        const string hud = "WorldMenu/UIWorldHUD/UIBarrage";
+        TapPath(hud + "/btnSend");
+        SendBarrage popup = Assert.IsType<SendBarrage>(Current());
+        EngineLoop.Frames(1);
+        Assert.False(Camera.main.GetComponent<BlurEffect>().enabled);
+        popup.inputChat.value = "cheat!";
+        popup.OnSubmitMessage();
+        Assert.True(WaitSent("CGChat"));
+        Assert.StartsWith("CGChat m_ChatType=" + (int)ENUM_CHAT_TYPE.CHAT_TYPE_BARRAG + " ", Sent().Last());
+        Assert.Contains("m_Contex=\"*****!\"", Sent().Last());
+        UILabel own = null;
+        Assert.True(Pump(() => (own = EngineLoop.FindByPath(hud).GetComponentsInChildren<UILabel>().FirstOrDefault(l => l.text == "*****!")) != null));
+        Assert.NotNull(own.GetComponentInChildren<UISprite>());
+        TapPath(hud + "/btnSend");
+        Assert.Null(Current());
+        Assert.True(Pump(() => EngineLoop.FindByPath(hud + "/btnSend").GetComponent<UIButton>().isEnabled, 200, 0));
+        TapPath(hud + "/btnSend");
+        Assert.IsType<SendBarrage>(Current());
+    }
+
     [Fact]
     public void AGuildInviteTheServerPushesOpensOnTheWorldMap()
     {
