@@ -15,6 +15,12 @@ public static class BattleScenes
             EngineLoop.RegisterScene(scene, typeof(LevelLayout));
         EngineLoop.RegisterScene("Arena", typeof(ArenaLayout));
         EngineLoop.RegisterScene("Bloodwar", typeof(BloodLayout));
+        // The combo reward's prefab: its thresholds (a combo of 3 hits, of 6) and attack bonuses.
+        Resources.Load<GameObject>("Objects/BattleObject/BattleComboReward").GetComponent<BattleComboReward>().levelTable = new[]
+        {
+            new ComboLevelTable { standardLine = 3, attackIncreseFactor = 0.1f },
+            new ComboLevelTable { standardLine = 6, attackIncreseFactor = 0.2f },
+        };
     }
 
     /// The world of a battle scene: camera, HUD and joystick, then the world object with its managers.

@@ -70,7 +70,8 @@ public static class GuideScenes
     }
 
     /// The in-game HUD under ViewInGame, "HUDBattle": its top panels, hero and boss heads, and the
-    /// attack and skill buttons wired to its press handlers. The old HUD had its panels straight
+    /// attack and skill buttons wired to its press handlers (a long press on a skill button shows its
+    /// description panel), and ViewInGame's combo reward note. The old HUD had its panels straight
     /// under it, the later one under anchors.
     public static BattleHUD Hud(bool anchored)
     {
@@ -88,6 +89,16 @@ public static class GuideScenes
         UIEventListener.Get(hud.skill0Btn.gameObject).onPress = (b, down) => { if (down) hud.OnSkill0Press(); else hud.OnSkill0Release(); };
         hud.skill1Btn = Child(buttons, "BtnSkill1").AddComponent<ControlPanel>();
         UIEventListener.Get(hud.skill1Btn.gameObject).onPress = (b, down) => { if (down) hud.OnSkill1Press(); else hud.OnSkill1Release(); };
+        // Holding a skill button shows the player hero's skill in the description panel (hidden until then).
+        IntroduceDetail detail = Child(buttons, "IntroduceDetail").AddComponent<IntroduceDetail>();
+        detail.lblName = Child(detail.transform, "LblName").AddComponent<UILabel>();
+        detail.lblDesc = Child(detail.transform, "LblDesc").AddComponent<UILabel>();
+        detail.gameObject.SetActive(false);
+        hud.skill0Btn.gameObject.AddComponent<SkillIntroduce>().introduceDetail = hud.skill1Btn.gameObject.AddComponent<SkillIntroduce>().introduceDetail = detail;
+        // The combo reward's note (shown while the combo's bonus is on).
+        ComboAdded combo = go.transform.parent.gameObject.AddComponent<ComboAdded>();
+        combo.rewardLabel = Child(go.transform.parent, "ComboReward").AddComponent<UILabel>();
+        combo.rewardLabel.gameObject.SetActive(false);
         UIEventListener.Get(Child(go.transform, anchored ? "TopLeftAnchor/TopLeft/BtnPause" : "TopLeft/BtnPause")).onClick = b => hud.OnPauseClick();
         return hud;
     }

@@ -1,5 +1,5 @@
 // The host: does what the Unity player does for this game. It creates the root object, registers the scenes'
-// root classes, runs frames, then reads typed commands (tap, hold, drag, send, type, show, frames, quit) from stdin.
+// root classes, runs frames, then reads typed commands (tap, hold, press, drag, send, type, show, frames, quit) from stdin.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -48,6 +48,10 @@ static class Program
                 if (w.Length == 3 && float.TryParse(w[1], out float x) && float.TryParse(w[2], out float y)) UICamera.Tap(new Vector3(x, y, 0f));
                 else if (go == null) Console.WriteLine("no object " + path);
                 else Tap(go);
+                break;
+            case "press":   // the finger stays down (send <path> OnPress lifts it)
+                if (go == null) Console.WriteLine("no object " + path);
+                else UICamera.Notify(go, "OnPress", true);
                 break;
             case "send":
                 if (go == null || w.Length < 3) Console.WriteLine("usage: send <path> <handler>");

@@ -43,6 +43,7 @@ public class Battle : MonoBehaviour
             }
             slot++;
         }
+        _ = BattleComboReward.Instance;    // made now: its Init gives the standing heroes the combo's bonus
     }
 
     /// <summary>

@@ -6,8 +6,8 @@ using System.Collections.Generic;
 /// every attackInterval seconds while the combo lasts (the hero hears "OnComboSubAttackEnd" after each blow,
 /// OnAttackEnd when the combo runs out and OnSkillEnd when a skill item ends; a skill ends the combo, so
 /// no blow lands while it runs); each hit carries the hero's physical attack and its hurt delegates
-/// (passives, combo reward). StartSkill spawns the slot's skill item, aimed by direction, position or
-/// target, and starts the slot's cooldown.
+/// (passives, combo reward) and counts in the hit combo (ssComboMgr). StartSkill spawns the slot's skill
+/// item, aimed by direction, position or target, and starts the slot's cooldown.
 /// </summary>
 public class PlayerAttackController : MonoBehaviour
 {
@@ -147,6 +147,7 @@ public class PlayerAttackController : MonoBehaviour
         AI ai = best.GetComponentInChildren<AI>();
         GameObject receiver = ai != null ? ai.gameObject : best;
         receiver.SendMessage("OnHurt", info, SendMessageOptions.DontRequireReceiver);
+        ssComboMgr.Instance.AddCombo(gameObject);
         notifyAttackEnd();
         SendMessage("OnComboSubAttackEnd", SendMessageOptions.DontRequireReceiver);
     }

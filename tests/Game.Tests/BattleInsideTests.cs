@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -181,5 +182,40 @@ public class BattleInsideTests : System.IDisposable
         Assert.True(StandIn.Pump(() => { KillZone(zone); return !blocker.enabled; }, 200, 2, true));
         UICamera.Drag(new Vector2(200f, 200f), new Vector2(0f, 100f), 90);
         Assert.True(hero.transform.position.z > blocker.transform.position.z);
+    }
+
+    [Fact]
+    public void AComboPastAThresholdShowsTheRewardAndTheNextBlowHitsHarder()
+    {
+        Hero hero = EnterLevel();
+        MonsterOfZoneOne(hero);
+        System.Func<float> zoneHealth = () => Zone(1).spawned.Sum(m => m.GetComponent<SpawnObject>().SpawnedHealth.health);
+        GameObject attack = GameObject.Find(Buttons + "BtnAttack");
+        UILabel note = GameObject.Find("ViewInGame").GetComponent<ComboAdded>().rewardLabel;
+        float hp = zoneHealth();
+        UICamera.Notify(attack, "OnPress", true);                           // held: an attack combo of three blows
+        Assert.True(StandIn.Pump(() => zoneHealth() < hp, 30, 2, true));
+        float first = hp - zoneHealth();
+        Assert.False(note.gameObject.activeSelf);
+        Assert.True(StandIn.Pump(() => note.gameObject.activeSelf, 90, 2, true));   // the third blow: threshold 3
+        Assert.Equal("+10%", note.text);
+        UICamera.Notify(attack, "OnPress", false);
+        hp = zoneHealth();
+        UICamera.Notify(attack, "OnPress", true);                           // the next blow, the hit combo's fourth
+        Assert.True(StandIn.Pump(() => zoneHealth() < hp, 60, 2, true));
+        Assert.Equal(first * 1.1f, hp - zoneHealth(), 2);
+    }
+
+    [Fact]
+    public void HoldingASkillButtonShowsTheHerosSkillUntilReleased()
+    {
+        EnterLevel();
+        GameObject button = GameObject.Find(Buttons + "BtnSkill0");
+        IntroduceDetail detail = button.GetComponent<SkillIntroduce>().introduceDetail;
+        UICamera.Notify(button, "OnPress", true);
+        Assert.True(StandIn.Pump(() => detail.gameObject.activeSelf, 60, 2, true));
+        Assert.Equal("Shield Bash", detail.lblName.text);                  // hero 1's skill 2 (SkillName_12)
+        UICamera.Notify(button, "OnPress", false);
+        Assert.False(detail.gameObject.activeSelf);
     }
 }
