@@ -206,7 +206,8 @@ public class ArenaLayout : MonoBehaviour
 /// The blood copy's scene: world (blood play) with the blood battle's manager, the two HQs (the
 /// player's at z -6, the enemy's at z 46), the heroes' spawn point between them (z 20) and the two lanes
 /// beside it (x -15 and 15), each with a spawn point at either end that sends its side's soldier waves
-/// up the lane to the other HQ (three soldiers a wave for the enemy, two for the player); the HUD's wave label.
+/// up the lane to the other HQ (three soldiers a wave for the enemy, two for the player) and, behind it, that
+/// side's barrack, whose fall turns the other side's waves of the lane into special soldiers; the HUD's wave label.
 public class BloodLayout : MonoBehaviour
 {
     void Awake()
@@ -218,7 +219,8 @@ public class BloodLayout : MonoBehaviour
         HQ_Blood own = HQ("HQ_Player", "Player", new Vector3(0f, 0f, -6f));
         HQ_Blood enemy = HQ("HQ_Enemy", "Enemies", new Vector3(0f, 0f, 46f));
         GameObject[] soldiers = { MonsterTemplate.Prepare(1), MonsterTemplate.Prepare(2) };
-        foreach (GameObject soldier in soldiers)
+        GameObject special = MonsterTemplate.Prepare(3);
+        foreach (GameObject soldier in new[] { soldiers[0], soldiers[1], special })
         {
             if (soldier.GetComponent<ssEnemyPool>() == null)
                 soldier.AddComponent<ssEnemyPool>();
@@ -231,8 +233,8 @@ public class BloodLayout : MonoBehaviour
             Transform start = Point(lane.transform, "Start", new Vector3(x, 0f, -2f), Vector3.forward);
             Transform end = Point(lane.transform, "End", new Vector3(x, 0f, 42f), Vector3.back);
             lane.wayPoints = new[] { start, end };
-            Spawner(start, "Player", new[] { start, end, enemy.transform }, soldiers);
-            Spawner(end, "Enemies", new[] { end, start, own.transform }, new[] { soldiers[0], soldiers[1], soldiers[0] });
+            Barrack(end, "Enemies", Spawner(start, "Player", new[] { start, end, enemy.transform }, soldiers, special));
+            Barrack(start, "Player", Spawner(end, "Enemies", new[] { end, start, own.transform }, new[] { soldiers[0], soldiers[1], soldiers[0] }, special));
         }
         own.lanes = enemy.lanes = lanes;
         own.gameObject.SetActive(true);
@@ -282,8 +284,9 @@ public class BloodLayout : MonoBehaviour
         return t;
     }
 
-    /// A side's spawn point at a lane's end: its waves (one soldier of each template) walk the path.
-    static void Spawner(Transform at, string layer, Transform[] path, GameObject[] soldiers)
+    /// A side's spawn point at a lane's end: its waves (one soldier of each template, or as many special
+    /// ones once the other side's barrack of the lane has fallen) walk the path.
+    static MobaEnemySpawner Spawner(Transform at, string layer, Transform[] path, GameObject[] soldiers, GameObject special)
     {
         GameObject go = new GameObject("SpawnPoint_" + layer);
         go.SetActive(false);
@@ -294,6 +297,31 @@ public class BloodLayout : MonoBehaviour
         MobaEnemySpawner spawner = go.AddComponent<MobaEnemySpawner>();
         spawner.path = path;
         spawner.normalSoldiers.templates = soldiers;
+        spawner.specialSoldiers.templates = System.Array.ConvertAll(soldiers, s => special);
         go.SetActive(true);
+        return spawner;
+    }
+
+    /// A side's barrack two steps behind its spawn point, with its health (1000) and health bar; its fall
+    /// sends the other side's special soldiers up the lane (from the spawner given).
+    static void Barrack(Transform at, string layer, MobaEnemySpawner spawner)
+    {
+        GameObject go = new GameObject("Barrack_" + layer);
+        go.SetActive(false);
+        go.transform.parent = at;
+        go.transform.position = at.position - at.forward * 2f;
+        go.layer = LayerMask.NameToLayer(layer);
+        go.AddComponent<CapsuleCollider>().radius = 1.5f;
+        go.AddComponent<Health>();
+        go.AddComponent<NavMeshObstacle>().carving = true;
+        Barrack barrack = go.AddComponent<Barrack>();
+        barrack.relativeSpawner = spawner;
+        barrack.wholeBuilding = Point(go.transform, "Whole", go.transform.position, Vector3.forward).gameObject;
+        barrack.wbRenderer = barrack.wholeBuilding.AddComponent<MeshRenderer>();
+        barrack.crushBuilding = Point(go.transform, "Crush", go.transform.position, Vector3.forward).gameObject;
+        barrack.crushBuilding.SetActive(false);
+        barrack.vfxDamage = barrack.vfxBomb = barrack.vfxShouji1 = barrack.vfxShouji2 = Point(go.transform, "Fx", go.transform.position, Vector3.forward).gameObject.AddComponent<ParticleSystem>();
+        go.SetActive(true);
+        barrack.initHP(1000);
     }
 }

@@ -66,6 +66,24 @@ public class BattleModesTests : System.IDisposable
         Assert.True(server.WaitSent("CGAskEndBattle", "m_isWin=0 m_nBattleType=4"));
     }
 
+    // Once the lanes' first waves meet mid-lane (soldiers hurt), the hero walks up the right lane behind
+    // them to the enemy's barrack (z 44, behind its spawn point) and strikes it down before the next
+    // wave: it lies in rubble, and the player's waves up that lane (not the left one's) are the special
+    // soldiers (Monster_3).
+    [Fact]
+    public void TheEnemyBarrackOfALaneFallsAndThatLaneSendsTheSpecialSoldiers()
+    {
+        Enter("Bloodwar", "UIMainMenu/Buildings/Menu_Bloodwar");
+        Hero hero = ssGameWorld.Instance.GetPlayerHero(0);
+        Barrack barrack = GameObject.Find("LaneRight/End/Barrack_Enemies").GetComponent<Barrack>();
+        Assert.True(StandIn.Pump(() => System.Array.Exists(Object.FindObjectsOfType(typeof(Health)), h => ((Health)h).health < ((Health)h).maxHealth), 600, 2));
+        Assert.True(StandIn.Pump(() => { UICamera.Drag(new Vector2(200f, 200f), new Vector2(62f, 100f), 30); return hero.transform.position.z > 40f; }, 10, 2));
+        GameObject attack = EngineLoop.FindByPath("ViewInGame/HUDBattle/BottomRightAnchor/BottomRight/BtnAttack");
+        Assert.True(StandIn.Pump(() => { UICamera.Hold(attack, 60); return barrack.crushBuilding.activeSelf; }, 30, 2));
+        Assert.False(GameObject.Find("LaneLeft/Start/SpawnPoint_Player").GetComponent<MobaEnemySpawner>().IsUsingSpecial);
+        Assert.True(StandIn.Pump(() => System.Array.Exists(Object.FindObjectsOfType(typeof(AI)), o => ((AI)o).transform.parent.name == "Monster_3(Clone)" && ((AI)o).transform.parent.gameObject.layer == LayerMask.NameToLayer("Player")), 1500, 2));
+    }
+
     // Level 1's boss, its skills spent, strikes the hero with its combo; a skill made ready starts at
     // the next blow's end and ends the combo: no blow lands while the skill runs, the next ones after.
     [Fact]
