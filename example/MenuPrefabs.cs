@@ -1,5 +1,5 @@
 // The popup prefabs' contents that the menu's and the world map's screens read (no prefab files): the
-// hero screen's equipment slots and stars, the summon screen's gold and diamond summons (the shipped SummonConfigData rows) and its pool
+// hero screen's equipment slots and stars, its skill icons and rows (each row's icon held shows its tip), the universal soul exchange's buttons, the summon screen's gold and diamond summons (the shipped SummonConfigData rows) and its pool
 // preview's five tabs (heroes, souls, equipment, reels, consumables), the guild manage screen's
 // dismiss button (the captain's, on its settings tab) and its roster's header and grid per title (index = m_Title), the map guide movie's six tabs with their movies and the
 // carnival's day and sub tabs (the shipped FreshmanCarnival rows: two days, two sub types) and the ranking row's
@@ -18,6 +18,21 @@ public static class MenuPrefabs
         hero.sprStars = new UISprite[5];
         for (int i = 0; i < hero.sprStars.Length; i++)
             hero.sprStars[i] = Part(hero.gameObject, "Star" + i).GetComponent<UISprite>();
+        UIHeroInfo heroInfo = hero.GetComponentInParent<UIHeroInfo>();
+        heroInfo.skillToggles = new SkillToggle[4];
+        heroInfo.skillRows = new SkillContainer[4];
+        for (int i = 0; i < 4; i++)
+        {
+            heroInfo.skillToggles[i] = Part(heroInfo.gameObject, "SkillIcon" + (i + 1)).GetComponent<SkillToggle>();
+            SkillContainer skill = heroInfo.skillRows[i] = Part(heroInfo.gameObject, "Skill" + (i + 1)).GetComponent<SkillContainer>();
+            // Holding the icon tells the row; the description's frame sits in a tip, hidden until then; a locked row shows its lock.
+            skill.skillIcon.GetComponent<SkillIconPressed>();
+            GameObject tip = Part(skill.gameObject, "Tip");
+            skill.tipFrame.transform.parent = skill.labelDesc.transform.parent = tip.transform;
+            tip.SetActive(false);
+            Part(skill.gameObject, "Lock");
+            Part(skill.gameObject, "Label Lock").GetComponent<UILabel>();
+        }
 
         GameObject summon = Resources.Load<GameObject>("GUI/Popups/UISummon");
         Summon(summon, "GoldSummon", 101, 102, 5);
@@ -100,6 +115,13 @@ public static class MenuPrefabs
         PlunderItem(plunder.normalSpeedUpObj, "BtnPrimary", plunder.btnNoramlUse, plunder.btnNormalBuy);
         PlunderItem(plunder.advanceSpeedUpObj, "BtnAdvance", plunder.btnAdvanceUse, plunder.btnAdvanceBuy);
         PlunderItem(plunder.retreatObj, "BtnRetreat", plunder.btnRetreatUse, plunder.btnRetreatBuy);
+
+        // The universal soul exchange's buttons call its handlers; the ten-times button's label shows the count.
+        UIUniversalSoulChange soul = Resources.Load<GameObject>("GUI/Popups/UIUniversalSoulChange").GetComponent<UIUniversalSoulChange>();
+        SoulButton(soul.btnChangeSoul, s => s.OnCompound());
+        SoulButton(soul.btnOnce, s => s.OnExchangeOne());
+        SoulButton(soul.btnTen, s => s.OnExchangeTen());
+        Part(soul.gameObject, "LabelEquip").GetComponent<UILabel>().transform.parent = soul.btnTen.transform;
     }
 
     /// One item of the plunder popup: its Use and Buy buttons (in its part, under Use and Buy) carry the item's name, which
@@ -119,6 +141,11 @@ public static class MenuPrefabs
                 if (isUse) popup.OnUsingClicked(pressed); else popup.OnBuyClicked(pressed);
             });
         }
+    }
+
+    static void SoulButton(UIButton button, System.Action<UIUniversalSoulChange> handler)
+    {
+        EventDelegate.Set(button.onClick, delegate { handler(UIButton.current.GetComponentInParent<UIUniversalSoulChange>()); });
     }
 
     /// The carnival's tabs, each with the parts the carnival looks up by name.

@@ -526,6 +526,7 @@ public class BattleTests : System.IDisposable
         player.m_Heroes[5] = Profile(5, 100, 10);
         player.SelectedHeroId = 5;
         player.m_SkillPoint = 0;
+        player.m_Gold = 20000;
         SkillContainer row = Resources.Load<GameObject>("SkillContainer").GetComponent<SkillContainer>();
         row.setInfo(51, 1, 5, 1, 10, string.Empty);
         System.Collections.Generic.Queue<Packet> queue = StandIn.Sent();

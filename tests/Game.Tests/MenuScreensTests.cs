@@ -228,4 +228,63 @@ public class MenuScreensTests : IDisposable
         Assert.Equal("Tester", captain.labelName.text);
         Assert.Same(roster, captain.ownerManage);
     }
+
+    // The hero screen's skill icons and rows (issue 36): the shown hero's four slots; a skill's upgrade needs the gold
+    // (a player short of it is told so), then a skill point, and is asked for the hero shown.
+    [Fact]
+    public void HeroScreenShowsTheHerosSkillsAndAnUpgradeIsAskedWithGoldAndASkillPoint()
+    {
+        Tap("UIRoot/MainMenu/SecondMenu/BtnHero");
+        Assert.True(Pump(() => Current<UIHeroInfo>() != null));
+        UIHeroInfo screen = Current<UIHeroInfo>();
+        SkillContainer bash = screen.skillRows[1];
+        Assert.Equal(new[] { "Shield Bash", "Lv.1", "1200" }, new[] { bash.skillName.text, bash.skillLevel.text, bash.labelCost.text });
+        Assert.True(screen.skillToggles[3].isLocked);
+        Assert.Equal("Unlocks at purple grade", Find("UIRoot/UIHeroInfo(Clone)/Skill4/Label Lock").GetComponent<UILabel>().text);
+        GameObject tip = bash.tipFrame.transform.parent.gameObject;
+        bash.skillIcon.SendMessage("OnPress", true);
+        Assert.True(Pump(() => tip.activeSelf));
+        bash.skillIcon.SendMessage("OnPress", false);
+        Assert.False(tip.activeSelf);
+
+        PlayerProfile player = Singleton<PlayerProfile>.Instance;
+        foreach (var (gold, points, prompt) in new[] { (500u, 10u, "Not enough gold."), (20000u, 0u, "Not enough skill points.") })
+        {
+            player.m_Gold = gold;
+            player.m_SkillPoint = points;
+            bash.OnUpgrade();
+            EngineLoop.Frame();
+            Assert.Equal(prompt, Find("UIRoot/UIPromptBox(Clone)/labelContain").GetComponent<UILabel>().text);
+        }
+        player.m_SkillPoint = 10;
+        bash.OnUpgrade();
+        Assert.True(server.WaitSent("CGManipulateHero", "m_HeroID=1 m_type=7 m_index=2"));
+        lock (server.Requests) Assert.Single(server.Requests, r => r.Contains("m_type=7"));
+    }
+
+    // The universal soul exchange from the hero screen (issue 36): its buttons are off while the bag holds none; with
+    // fragments the compound is asked and its answer shows the souls got, with souls the hero's pieces are asked.
+    [Fact]
+    public void HeroScreenOpensTheSoulCompoundAndTheExchangeIntoTheHerosPieces()
+    {
+        const string soul = "UIRoot/UIUniversalSoulChange(Clone)";
+        Tap("UIRoot/MainMenu/SecondMenu/BtnHero");
+        Assert.True(Pump(() => Current<UIHeroInfo>() != null));
+        Find("UIRoot/UIHeroInfo(Clone)").SendMessage("OnSoulCompoundClick");
+        Tap(soul + "/btnChangeSoul");
+        Find(soul).SendMessage("OnCancel");
+        CDataPool.GetMe().UserBag_SetItem(2, new _BAG_ITEM { m_ItemTableIndex = 12599, m_Count = 25 });
+        CDataPool.GetMe().UserBag_SetItem(3, new _BAG_ITEM { m_ItemTableIndex = 2599, m_Count = 12 });
+        Find("UIRoot/UIHeroInfo(Clone)").SendMessage("OnSoulCompoundClick");
+        Tap(soul + "/btnChangeSoul");
+        Assert.True(server.WaitSent("CGExchangeAction", "m_nType=1 m_nID=2599 m_nCount=2"));
+        Assert.True(Pump(() => Find("UIRoot/MenuPopUp(Clone)/lblText")?.GetComponent<UILabel>().text == "You got:\nUniversal Soul Stone x2"));
+        ConfirmMessageBox();
+        Find(soul).SendMessage("OnCancel");
+        EngineLoop.Frame();
+        Find("UIRoot/UIHeroInfo(Clone)").SendMessage("OnSoulExchangeClick");
+        Tap(soul + "/btnTen");
+        Assert.True(server.WaitSent("CGExchangeAction", "m_nType=2 m_nID=3001 m_nCount=10"));
+        lock (server.Requests) Assert.Equal(2, server.Requests.Count(r => r.StartsWith("CGExchangeAction")));
+    }
 }
