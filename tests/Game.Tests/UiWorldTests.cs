@@ -34,7 +34,7 @@ public partial class UiWorldTests : IDisposable
         EngineLoop.Reset();
     }
 
-    static void Fresh<T>() where T : class, new()
+    internal static void Fresh<T>() where T : class, new()
     {
         typeof(Singleton<T>).GetField("s_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
     }
