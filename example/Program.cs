@@ -30,7 +30,7 @@ static class Program
     internal static void RegisterScenes()
     {
         EngineLoop.RegisterScene("Loading", typeof(LoadingSceneController));
-        EngineLoop.RegisterScene("MenuScene", typeof(UIMainMenu));
+        EngineLoop.RegisterScene("MenuScene", typeof(UIMainMenu), typeof(MenuSceneCamera));
         EngineLoop.RegisterScene("WorldGen", typeof(WorldGenScene));
         BattleScenes.Register();
         GuideScenes.Register();
@@ -93,7 +93,7 @@ static class Program
         foreach (Transform child in t) Show(child, path + "/" + child.name);
     }
 
-    /// What the screen shows on an object (its label text, its sprite), after its path.
+    /// What the screen shows on an object (its label text, its sprite; where a building's name plate stands), after its path.
     static string Describe(GameObject go)
     {
         string s = "";
@@ -101,6 +101,7 @@ static class Program
         if (label != null) s += " \"" + label.text.Replace("\n", "\\n") + "\"";
         UISprite sprite = go.GetComponents<UISprite>().FirstOrDefault();
         if (sprite != null && sprite.spriteName != "") s += " [" + sprite.spriteName + "]";
+        if (go.GetComponents<MainMenuBuildingName>().Any()) s += " at " + Mathf.Round(go.transform.localPosition.x) + "," + Mathf.Round(go.transform.localPosition.y);
         return s;
     }
 }

@@ -52,6 +52,8 @@ public class UIMainMenu : MonoBehaviour
     void Start()
     {
         GameObject rootObj = GameObject.FindGameObjectWithTag("UIRoot");
+        // A new town: the scene camera's MenuSceneCameraMove finds its pivot again, as after a grade up.
+        Singleton<PlayerProfile>.Instance.IsGradeUp = true;
         UIRoot root = rootObj != null ? rootObj.GetComponent<UIRoot>() : null;
 
         GameObject town = Child(gameObject, "Buildings");

@@ -54,7 +54,7 @@ public class UICamera : MonoBehaviour
 
     /// <summary>
     /// The host's tap on a screen point where no object takes it: the mouse goes down there for one
-    /// frame and up the next, as scripts reading Input see a tap.
+    /// frame and up the next, as scripts reading Input see a tap (and FingerGestures its tap).
     /// </summary>
     public static void Tap(Vector3 screenPos)
     {
@@ -62,21 +62,26 @@ public class UICamera : MonoBehaviour
         Input.SetMouseButton(0, true);
         EngineLoop.Frame();
         Input.SetMouseButton(0, false);
+        FingerGestures.RaiseTap(screenPos, 1);
         EngineLoop.Frame();
         Input.SetMouseButton(0, false);
     }
 
     /// <summary>
     /// The host's hold-and-drag: a finger goes down at a screen point for one frame, moves by the
-    /// drag and is held there for the frames given, then lifts (as scripts reading Input's touches see).
+    /// drag and is held there for the frames given, then lifts (as scripts reading Input's touches see;
+    /// FingerGestures sees the drag begin, move once by the drag and end).
     /// </summary>
     public static void Drag(Vector2 from, Vector2 by, int frames)
     {
         Input.SetTouches(new Touch { fingerId = 0, position = from, phase = TouchPhase.Began });
         EngineLoop.Frame();
         Input.SetTouches(new Touch { fingerId = 0, position = from + by, deltaPosition = by, phase = TouchPhase.Moved });
+        FingerGestures.RaiseDragBegin(from, from);
+        FingerGestures.RaiseDragMove(from + by, by);
         EngineLoop.Frames(frames);
         Input.SetTouches(new Touch { fingerId = 0, position = from + by, phase = TouchPhase.Ended });
+        FingerGestures.RaiseDragEnd(from + by);
         EngineLoop.Frame();
         Input.SetTouches();
     }

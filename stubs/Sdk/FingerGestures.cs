@@ -1,5 +1,5 @@
-// Stand-in for the FingerGestures input library: the gesture events the menu camera listens to. The
-// host raises them (Raise*); nothing is recognised from raw touches.
+// Stand-in for the FingerGestures input library: the gesture events the menu camera listens to. The host's
+// `tap x y` raises the tap and its `drag` the drag (UICamera.Tap/Drag call Raise*); no finger moves are raised.
 using UnityEngine;
 
 public static class FingerGestures

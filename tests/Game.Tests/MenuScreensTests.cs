@@ -158,6 +158,21 @@ public class MenuScreensTests : IDisposable
         Assert.Equal("7500/10000", Current<UIBossInfo>().hpLabel.text);
     }
 
+    // The menu's camera (issue 36): a drag turns the town's camera a tenth of a degree a pixel, up to its limit of
+    // 30, and the buildings' name plates slide with the town; a building still takes its tap.
+    [Fact]
+    public void DragTurnsTheMenuCameraWithinItsLimitAndThePlatesFollow()
+    {
+        Transform camera = Find("MenuSceneCamera").transform, plate = Find("UIRoot/Name_Menu_hexin").transform;
+        UICamera.Drag(new Vector2(600f, 300f), new Vector2(100f, 0f), 5);
+        Assert.Equal(10f, camera.eulerAngles.y, 2);
+        Assert.Equal(-98f, plate.localPosition.x, 0);
+        UICamera.Drag(new Vector2(600f, 300f), new Vector2(400f, 0f), 5);
+        Assert.Equal(30f, camera.eulerAngles.y, 2);
+        Tap("UIMainMenu/Buildings/Menu_dianfeng");
+        Assert.True(server.WaitSent("CGAskBossInfo BossType=0"));
+    }
+
     [Fact]
     public void HeroButtonShowsTheFirstOwnedHero()
     {
