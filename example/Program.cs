@@ -1,5 +1,5 @@
 // The host: does what the Unity player does for this game. It creates the root object, registers the scenes'
-// root classes, runs frames, then reads typed commands (tap, hold, press, drag, send, type, show, frames, quit) from stdin.
+// root classes, runs frames, then reads typed commands (tap, hold, press, drag, send, type, show, frames, sleep, quit) from stdin.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -30,7 +30,7 @@ static class Program
     internal static void RegisterScenes()
     {
         EngineLoop.RegisterScene("Loading", typeof(LoadingSceneController));
-        EngineLoop.RegisterScene("MenuScene", typeof(UIMainMenu));
+        EngineLoop.RegisterScene("MenuScene", typeof(UIMainMenu), typeof(MenuSceneCamera));
         EngineLoop.RegisterScene("WorldGen", typeof(WorldGenScene));
         BattleScenes.Register();
         GuideScenes.Register();
@@ -98,7 +98,7 @@ static class Program
         foreach (Transform child in t) Show(child, path + "/" + child.name);
     }
 
-    /// What the screen shows on an object (its label text, its sprite), after its path.
+    /// What the screen shows on an object (its label text, its sprite; where a building's name plate stands), after its path.
     static string Describe(GameObject go)
     {
         string s = "";
@@ -106,6 +106,7 @@ static class Program
         if (label != null) s += " \"" + label.text.Replace("\n", "\\n") + "\"";
         UISprite sprite = go.GetComponents<UISprite>().FirstOrDefault();
         if (sprite != null && sprite.spriteName != "") s += " [" + sprite.spriteName + "]";
+        if (go.GetComponents<MainMenuBuildingName>().Any()) s += " at " + Mathf.Round(go.transform.localPosition.x) + "," + Mathf.Round(go.transform.localPosition.y);
         return s;
     }
 }
