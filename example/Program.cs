@@ -74,7 +74,7 @@ static class Program
             case "show": Show(); break;
             case "frames": EngineLoop.Frames(w.Length > 1 && int.TryParse(w[1], out int n) ? n : 1); break;
             case "sleep": System.Threading.Thread.Sleep((int)(1000 * (w.Length > 1 && float.TryParse(w[1], out float s) ? s : 1))); break;
-            default: Console.WriteLine("commands: tap <path> | tap <x> <y> | hold <path> <frames> | drag <x> <y> <dx> <dy> <frames> | send <path> <handler> | type <path> <text> | show | frames <n> | sleep <seconds> | quit"); break;
+            default: Console.WriteLine("commands: tap <path> | tap <x> <y> | hold <path> <frames> | press <path> | drag <x> <y> <dx> <dy> <frames> | send <path> <handler> | type <path> <text> | show | frames <n> | sleep <seconds> | quit"); break;
         }
     }
 
