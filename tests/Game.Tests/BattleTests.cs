@@ -849,7 +849,7 @@ public class BattleTests : System.IDisposable
         GameObject root = new GameObject("UI Root");
         root.tag = "UIRoot";
         root.AddComponent<UIRoot>();
-        UiWorldTests.Fresh<ChatManager>();   // no line sent yet (an earlier test's send time would hold the button)
+        StandIn.Fresh(typeof(ChatManager));   // no line sent yet (an earlier test's send time would hold the button)
         ChatManager chat = Singleton<ChatManager>.Instance;
         foreach (CHAT_MSG_INFO m in chat.GetUnBarragedList())
             m.barrageCount++;

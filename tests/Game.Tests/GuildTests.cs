@@ -10,9 +10,9 @@ public partial class UiWorldTests
     /// FriendManager is internal to the game: reached by its type's name.
     static object Friends(bool fresh = false)
     {
-        System.Type singleton = typeof(Singleton<>).MakeGenericType(typeof(UIFriend).Assembly.GetType("FriendManager"));
-        if (fresh) singleton.GetField("s_Instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-        return singleton.GetProperty("Instance").GetValue(null);
+        System.Type manager = typeof(UIFriend).Assembly.GetType("FriendManager");
+        if (fresh) Fresh(manager);
+        return typeof(Singleton<>).MakeGenericType(manager).GetProperty("Instance").GetValue(null);
     }
 
     static bool IsFriend(long guid)
@@ -102,7 +102,7 @@ public partial class UiWorldTests
     [Fact]
     public void GuildBossRemindersPopOnceEachOnTheMainMenu()
     {
-        Fresh<GuildBossReminderManager>();
+        Fresh(typeof(GuildBossReminderManager));
         StartAtMenu("CGEnterScene -> GCMyGuildInfo m_GuildID=5 m_Position=4 m_BossIndex=-1\n");
         Assert.True(Pump(() => Singleton<GuildManager>.Instance.m_GuildID == 5));
         EngineLoop.Frames(3);
@@ -196,7 +196,7 @@ public partial class UiWorldTests
     [Fact]
     public void DonateSlotsRollFromTheTableAndOnlyAUsedOrClosedSlotRollsAgain()
     {
-        Fresh<GuildDonateManager>();
+        Fresh(typeof(GuildDonateManager));
         GuildDonateManager donate = Singleton<GuildDonateManager>.Instance;
         Assert.Null(donate.GetTechDonateData(3));    // no such tech in the table
         TechDonateData tech = donate.GetNewTechDonateData(1, 0);

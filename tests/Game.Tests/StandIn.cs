@@ -49,12 +49,18 @@ static class StandIn
     public static void StartGame(params Type[] fresh)
     {
         EngineLoop.Reset();
-        foreach (Type t in fresh.Append(typeof(BattleManager)))
-            (t == typeof(CDataPool) ? t.GetField("s_pMe", BindingFlags.NonPublic | BindingFlags.Static)
-                : typeof(Singleton<>).MakeGenericType(t).GetField("s_Instance", BindingFlags.NonPublic | BindingFlags.Static)).SetValue(null, null);
+        Fresh(fresh.Append(typeof(BattleManager)).ToArray());
         host::Program.RegisterScenes();
         new GameObject("GameWorld").AddComponent<ssGame>();
         EngineLoop.Frames(2);
+    }
+
+    /// These singletons (Singleton<T>'s, or CDataPool) new at their next use.
+    public static void Fresh(params Type[] types)
+    {
+        foreach (Type t in types)
+            (t == typeof(CDataPool) ? t.GetField("s_pMe", BindingFlags.NonPublic | BindingFlags.Static)
+                : typeof(Singleton<>).MakeGenericType(t).GetField("s_Instance", BindingFlags.NonPublic | BindingFlags.Static)).SetValue(null, null);
     }
 
     /// The started game logs in to server 1 through a stand-in server with these replies; pump until it is in.

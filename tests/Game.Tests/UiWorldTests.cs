@@ -19,8 +19,7 @@ public partial class UiWorldTests : IDisposable
     public UiWorldTests()
     {
         EngineLoop.Reset();
-        Fresh<PopupManager>(); Fresh<GuildManager>(); Fresh<KingManager>(); Fresh<PlayerProfile>(); Fresh<WorldMsgManager>();
-        typeof(CDataPool).GetField("s_pMe", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        Fresh(typeof(PopupManager), typeof(GuildManager), typeof(KingManager), typeof(PlayerProfile), typeof(WorldMsgManager), typeof(CDataPool));
         new GameObject("GameWorld").AddComponent<ssGame>();
         new GameObject("UI Root") { tag = "UIRoot" }.AddComponent<UIRoot>();
         EngineLoop.Frames(2);
@@ -32,11 +31,6 @@ public partial class UiWorldTests : IDisposable
         if (server != null) server.Stop();
         typeof(ssSceneLoader).GetField("bLoading", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         EngineLoop.Reset();
-    }
-
-    internal static void Fresh<T>() where T : class, new()
-    {
-        typeof(Singleton<T>).GetField("s_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
     }
 
     /// Logs in through the stand-in server, which then also answers with the given replies.
@@ -232,7 +226,7 @@ public partial class UiWorldTests : IDisposable
         dismiss.OnDismiss();
         Assert.Equal(Localization.Get("UI_KING_WAR_GUILD_LOCKED"), Prompt());
         Assert.Null(MessageBox());
-        Fresh<KingManager>();
+        Fresh(typeof(KingManager));
         dismiss.OnDismiss();
         MenuPopUp ask = EngineLoop.AllObjects.SelectMany(o => o.GetComponents<MenuPopUp>()).Last();
         Assert.Equal(Localization.Get("GUILD_DISMISS_MAKE_SURE"), ask.Text);

@@ -216,7 +216,7 @@ public partial class UiWorldTests
     [Fact]
     public void TheHudsBarrageSendsALineThatScrollsAsThePlayersOwn()
     {
-        Fresh<ChatManager>();
+        Fresh(typeof(ChatManager));
         EnterWorldMap();
         const string hud = "WorldMenu/UIWorldHUD/UIBarrage";
         TapPath(hud + "/btnSend");
