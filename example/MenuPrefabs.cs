@@ -116,8 +116,13 @@ public static class MenuPrefabs
         PlunderItem(plunder.advanceSpeedUpObj, "BtnAdvance", plunder.btnAdvanceUse, plunder.btnAdvanceBuy);
         PlunderItem(plunder.retreatObj, "BtnRetreat", plunder.btnRetreatUse, plunder.btnRetreatBuy);
 
-        // The universal soul exchange's buttons call its handlers; the ten-times button's label shows the count.
+        // The universal soul exchange's buttons call its handlers; the ten-times button's label shows the count. Each mode's
+        // parts sit in that mode's object, so the other mode's are hidden.
         UIUniversalSoulChange soul = Resources.Load<GameObject>("GUI/Popups/UIUniversalSoulChange").GetComponent<UIUniversalSoulChange>();
+        foreach (Component part in new Component[] { soul.btnChangeSoul, soul.lblChangeSoulTip })
+            part.transform.parent = soul.soulFrag2Soul.transform;
+        foreach (Component part in new Component[] { soul.progress, soul.lblProgressTip, soul.btnOnce, soul.btnTen })
+            part.transform.parent = soul.soul2HeroSoul.transform;
         SoulButton(soul.btnChangeSoul, s => s.OnCompound());
         SoulButton(soul.btnOnce, s => s.OnExchangeOne());
         SoulButton(soul.btnTen, s => s.OnExchangeTen());

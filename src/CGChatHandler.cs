@@ -1,7 +1,7 @@
 using Network;
 
 /// <summary>
-/// Outgoing request; the reply is handled elsewhere.
+/// Outgoing request; a line the server relays comes back as one, and is kept as received.
 /// </summary>
 public class CGChatHandler
 {
@@ -10,6 +10,8 @@ public class CGChatHandler
 	}
 	public static uint Execute( CGChat pPacket )
 	{
+		byte[] contex = pPacket.GetContex();
+		Singleton<ChatManager>.Instance.AddMessage((ENUM_CHAT_TYPE)pPacket.GetChatType(), StringUtility.UTF8BytesToString(ref contex), false);
 		return PACKET_EXE.PACKET_EXE_CONTINUE;
 	}
 }

@@ -176,6 +176,7 @@ public class SkillContainer : MonoBehaviour {
 		if(this.level < this.maxLevel){
 			++this.level;
 		}
+		skillLevel.text = "Lv."+level;
 		this.refresh();
 	}
 	

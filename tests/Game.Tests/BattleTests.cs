@@ -516,33 +516,6 @@ public class BattleTests : System.IDisposable
     }
 
     [Fact]
-    public void SkillUpgradeIsRefusedWithoutSkillPointsAndAskedWithThem()
-    {
-        Begin();
-        GameObject root = new GameObject("UI Root");
-        root.tag = "UIRoot";
-        root.AddComponent<UIRoot>();
-        PlayerProfile player = Singleton<PlayerProfile>.Instance;
-        player.m_Heroes[5] = Profile(5, 100, 10);
-        player.SelectedHeroId = 5;
-        player.m_SkillPoint = 0;
-        player.m_Gold = 20000;
-        SkillContainer row = Resources.Load<GameObject>("SkillContainer").GetComponent<SkillContainer>();
-        row.setInfo(51, 1, 5, 1, 10, string.Empty);
-        System.Collections.Generic.Queue<Packet> queue = StandIn.Sent();
-        int sent = queue.Count;
-        row.OnUpgrade();
-        PromptBox box = root.GetComponentInChildren<PromptBox>();
-        Assert.Equal(Localization.Get("POPUP_SKILL_TEXT_NOT_ENOUGH_SKILLPOINTS"), box.labelContain.text);
-        Assert.Equal(sent, queue.Count);
-        player.m_SkillPoint = 1;
-        row.OnUpgrade();
-        Assert.True(queue.Count == sent + 1 && queue.ToArray()[sent] is CGManipulateHero);
-        player.m_Heroes.Remove(5);
-        queue.Clear();
-    }
-
-    [Fact]
     public void BloodCopyAndWorldBossRequestsAreSent()
     {
         Begin();
@@ -886,7 +859,7 @@ public class BattleTests : System.IDisposable
         Assert.False(hud.btnSend.isEnabled);
         UILabel own = null;
         Assert.True(RunUntil(() => (own = System.Array.Find(hud.GetComponentsInChildren<UILabel>(), l => l.text == "no ***** here")) != null, 20));
-        Assert.NotNull(own.GetComponentInChildren<UISprite>());
+        Assert.NotNull(own.transform.Find("framPrefab(Clone)"));
         Assert.True(RunUntil(() => hud.btnSend.isEnabled, 200));
     }
 

@@ -259,7 +259,8 @@ public class MenuScreensTests : IDisposable
     }
 
     // The hero screen's skill icons and rows (issue 36): the shown hero's four slots; a skill's upgrade needs the gold
-    // (a player short of it is told so), then a skill point, and is asked for the hero shown.
+    // (a player short of it is told so), then a skill point, then the hero level the next skill level asks, and is
+    // asked for the hero shown; the answer raises the skill in the hero's data, its row and its icon (issue 39).
     [Fact]
     public void HeroScreenShowsTheHerosSkillsAndAnUpgradeIsAskedWithGoldAndASkillPoint()
     {
@@ -277,17 +278,23 @@ public class MenuScreensTests : IDisposable
         Assert.False(tip.activeSelf);
 
         PlayerProfile player = Singleton<PlayerProfile>.Instance;
-        foreach (var (gold, points, prompt) in new[] { (500u, 10u, "Not enough gold."), (20000u, 0u, "Not enough skill points.") })
+        HeroProfile hero = player.getHeroProfile(1);
+        foreach (var (gold, points, level, prompt) in new[] { (500u, 10u, 12, "Not enough gold."), (20000u, 0u, 12, "Not enough skill points."),
+            (20000u, 10u, 2, "The hero's level is too low,needs Lv.3.") })
         {
             player.m_Gold = gold;
             player.m_SkillPoint = points;
+            hero.level = level;
             bash.OnUpgrade();
             EngineLoop.Frame();
             Assert.Equal(prompt, Find("UIRoot/UIPromptBox(Clone)/labelContain").GetComponent<UILabel>().text);
         }
-        player.m_SkillPoint = 10;
+        hero.level = 12;
         bash.OnUpgrade();
         Assert.True(server.WaitSent("CGManipulateHero", "m_HeroID=1 m_type=7 m_index=2"));
+        Assert.True(Pump(() => bash.skillLevel.text == "Lv.2"));
+        Assert.Equal(new[] { "2400", "2" }, new[] { bash.labelCost.text, screen.skillToggles[1].lblLevel.text });
+        Assert.Equal(2, hero.skillDict[2]);
         lock (server.Requests) Assert.Single(server.Requests, r => r.Contains("m_type=7"));
     }
 
@@ -300,19 +307,22 @@ public class MenuScreensTests : IDisposable
         Tap("UIRoot/MainMenu/SecondMenu/BtnHero");
         Assert.True(Pump(() => Current<UIHeroInfo>() != null));
         Find("UIRoot/UIHeroInfo(Clone)").SendMessage("OnSoulCompoundClick");
-        Tap(soul + "/btnChangeSoul");
+        Tap(soul + "/soulFrag2SoulSlot/soulFrag2Soul/btnChangeSoul");
         Find(soul).SendMessage("OnCancel");
         CDataPool.GetMe().UserBag_SetItem(2, new _BAG_ITEM { m_ItemTableIndex = 12599, m_Count = 25 });
         CDataPool.GetMe().UserBag_SetItem(3, new _BAG_ITEM { m_ItemTableIndex = 2599, m_Count = 12 });
         Find("UIRoot/UIHeroInfo(Clone)").SendMessage("OnSoulCompoundClick");
-        Tap(soul + "/btnChangeSoul");
+        UIUniversalSoulChange change = Find(soul).GetComponent<UIUniversalSoulChange>();
+        Assert.False(change.btnOnce.gameObject.activeInHierarchy || change.btnTen.gameObject.activeInHierarchy);
+        Tap(soul + "/soulFrag2SoulSlot/soulFrag2Soul/btnChangeSoul");
         Assert.True(server.WaitSent("CGExchangeAction", "m_nType=1 m_nID=2599 m_nCount=2"));
         Assert.True(Pump(() => Find("UIRoot/MenuPopUp(Clone)/lblText")?.GetComponent<UILabel>().text == "You got:\nUniversal Soul Stone x2"));
         ConfirmMessageBox();
         Find(soul).SendMessage("OnCancel");
         EngineLoop.Frame();
         Find("UIRoot/UIHeroInfo(Clone)").SendMessage("OnSoulExchangeClick");
-        Tap(soul + "/btnTen");
+        Assert.False(Find(soul).GetComponent<UIUniversalSoulChange>().btnChangeSoul.gameObject.activeInHierarchy);
+        Tap(soul + "/soul2HeroSoulSlot/soul2HeroSoul/btnTen");
         Assert.True(server.WaitSent("CGExchangeAction", "m_nType=2 m_nID=3001 m_nCount=10"));
         lock (server.Requests) Assert.Equal(2, server.Requests.Count(r => r.StartsWith("CGExchangeAction")));
     }

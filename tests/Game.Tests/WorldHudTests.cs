@@ -210,15 +210,19 @@ public partial class UiWorldTests
         Assert.NotEqual(auto, bm.MobaAutoMode);
     }
 
-    // The HUD's barrage: its send button opens SendBarrage over the unblurred map; the line goes out as a
-    // barrage CGChat, banned word starred, scrolls along a lane framed as the player's own, and the button
-    // takes no tap until TIME_SPAN_TO_SEND_BARRAGE has passed.
+    // The HUD's barrage: another player's line the server relayed at login scrolls unframed; the send button
+    // opens SendBarrage over the unblurred map; the line goes out as a barrage CGChat, banned word starred,
+    // scrolls along a lane framed as the player's own, and the button takes no tap until
+    // TIME_SPAN_TO_SEND_BARRAGE has passed.
     [Fact]
     public void TheHudsBarrageSendsALineThatScrollsAsThePlayersOwn()
     {
         Fresh(typeof(ChatManager));
-        EnterWorldMap();
+        EnterWorldMap("CGEnterScene -> CGChat");
         const string hud = "WorldMenu/UIWorldHUD/UIBarrage";
+        UILabel relayed = null;
+        Assert.True(Pump(() => (relayed = EngineLoop.FindByPath(hud).GetComponentsInChildren<UILabel>().FirstOrDefault(l => l.text == "Onward!")) != null));
+        Assert.Equal(0, relayed.transform.childCount);
         TapPath(hud + "/btnSend");
         SendBarrage popup = Assert.IsType<SendBarrage>(Current());
         EngineLoop.Frames(1);
@@ -230,7 +234,7 @@ public partial class UiWorldTests
         Assert.Contains("m_Contex=\"*****!\"", Sent().Last());
         UILabel own = null;
         Assert.True(Pump(() => (own = EngineLoop.FindByPath(hud).GetComponentsInChildren<UILabel>().FirstOrDefault(l => l.text == "*****!")) != null));
-        Assert.NotNull(own.GetComponentInChildren<UISprite>());
+        Assert.NotNull(own.transform.Find("framPrefab(Clone)"));
         TapPath(hud + "/btnSend");
         Assert.Null(Current());
         Assert.True(Pump(() => EngineLoop.FindByPath(hud + "/btnSend").GetComponent<UIButton>().isEnabled, 200, 0));
