@@ -115,8 +115,8 @@ static class Program
 /// (tagged "TileContainer") and the scene's root WorldMenu with its HUD child "UIWorldHUD" (blank widgets) and
 /// its "WorldUI" (by which a guild invite knows the map is open), the castle distance label on the castle arrow (shown with it);
 /// its info panels' slide tweens report their end to the menu. The battle-log mailbox the HUD opens holds
-/// five row slots in each of its lists, as its prefab would. The HUD holds the barrage (`UIBarrage`): its lanes
-/// (`Barrage`, 64 high, of `BarrageSlot`s moving 300 a second) and its send button, which opens `SendBarrage`.
+/// five row slots in each of its lists, as its prefab would. The HUD holds the barrage (`UIBarrage`, its lanes
+/// from BarragePrefab) and its send button, which opens `SendBarrage`.
 class WorldGenScene : MonoBehaviour
 {
     void Awake()
@@ -131,20 +131,14 @@ class WorldGenScene : MonoBehaviour
         GameObject menu = Resources.Load<GameObject>("WorldMenu");
         if (menu.transform.Find("UIWorldHUD") == null)
             Resources.Load<GameObject>("UIWorldHUD").transform.parent = menu.transform;
-        UIBarrage barrage = Resources.Load<UIBarrage>("UIBarrage");
-        barrage.transform.parent = Resources.Load<GameObject>("UIWorldHUD").transform;
-        barrage.prefab = Resources.Load<GameObject>("Barrage");
-        Barrage lanes = barrage.prefab.GetComponent<Barrage>();
-        lanes.slotHeight = 64;
-        lanes.moveSpeed = 300f;
-        lanes.prefab = Resources.Load<GameObject>("BarrageSlot");
+        BarragePrefab().transform.parent = Resources.Load<GameObject>("UIWorldHUD").transform;
         WorldMenu prefab = menu.GetComponent<WorldMenu>();
         prefab.labelDistance.transform.parent = prefab.castleGuide.arrow.transform;
         GameObject go = (GameObject)UnityEngine.Object.Instantiate(menu);
         go.name = "WorldMenu";
         UIMainMenu.Child(go, "WorldUI");
         WorldMenu worldMenu = go.GetComponent<WorldMenu>();
-        barrage = go.GetComponentInChildren<UIBarrage>();
+        UIBarrage barrage = go.GetComponentInChildren<UIBarrage>();
         EventDelegate.Set(barrage.btnSend.onClick, barrage.OnSendBarrageClicked);
         foreach (WorldInfoPanel panel in new WorldInfoPanel[] { worldMenu.bigInfoPanel, worldMenu.smallInfoPanel })
             panel.GetComponent<TweenPosition>().onFinished.Add(new EventDelegate(worldMenu.onTweenFinished));
@@ -152,5 +146,17 @@ class WorldGenScene : MonoBehaviour
         foreach (UIWrapContent wrap in new UIWrapContent[] { logs.wrapBattle, logs.wrapMonster, logs.wrapCollect, logs.wrapActivity })
             for (int i = wrap.transform.childCount; i < 5; i++)
                 NGUITools.AddChild(wrap.gameObject, Resources.Load<GameObject>("WorldBattleLogItem"));
+    }
+
+    /// The barrage's prefab: its lanes (`Barrage`, 64 high, of `BarrageSlot`s moving 300 a second).
+    internal static UIBarrage BarragePrefab()
+    {
+        UIBarrage barrage = Resources.Load<UIBarrage>("UIBarrage");
+        barrage.prefab = Resources.Load<GameObject>("Barrage");
+        Barrage lanes = barrage.prefab.GetComponent<Barrage>();
+        lanes.slotHeight = 64;
+        lanes.moveSpeed = 300f;
+        lanes.prefab = Resources.Load<GameObject>("BarrageSlot");
+        return barrage;
     }
 }

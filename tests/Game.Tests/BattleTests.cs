@@ -810,7 +810,7 @@ public class BattleTests : System.IDisposable
         Assert.Equal(80f, c.charProperty.GetValue(HeroAttrType.eHAT_PATK), 3);
     }
 
-    // The battle HUD's barrage (its prefabs as the HUD holds them): unshown chat lines go one per
+    // The barrage (its prefab as the host's world map HUD holds it): unshown chat lines go one per
     // refresh into free lanes that scroll left and drop them past the edge; the send popup's line goes
     // out as a CGChat barrage with banned words starred, comes back framed as the player's own, and
     // locks the send button for TIME_SPAN_TO_SEND_BARRAGE.
@@ -826,12 +826,7 @@ public class BattleTests : System.IDisposable
         ChatManager chat = Singleton<ChatManager>.Instance;
         foreach (CHAT_MSG_INFO m in chat.GetUnBarragedList())
             m.barrageCount++;
-        Barrage lanes = Resources.Load<Barrage>("Barrage");
-        lanes.slotHeight = 64;
-        lanes.moveSpeed = 300f;
-        lanes.prefab = Resources.Load<GameObject>("BarrageSlot");
-        Resources.Load<UIBarrage>("UIBarrage").prefab = lanes.gameObject;
-        UIBarrage hud = ((GameObject)Object.Instantiate(Resources.Load<GameObject>("UIBarrage"))).GetComponent<UIBarrage>();
+        UIBarrage hud = ((GameObject)Object.Instantiate(host::WorldGenScene.BarragePrefab().gameObject)).GetComponent<UIBarrage>();
         CHAT_MSG_INFO first = chat.AddMessage(ENUM_CHAT_TYPE.CHAT_TYPE_BARRAG, "first", false);
         CHAT_MSG_INFO second = chat.AddMessage(ENUM_CHAT_TYPE.CHAT_TYPE_BARRAG, "second", false);
         EngineLoop.Frames(2);
