@@ -63,16 +63,16 @@ public class AvoidOverlap
         /*
          * tan值大于0，角度在1和2象限之间
          */
-        if (tan > 0 && fDir_X < 0)
+        if (tan >= 0 && fDir_X < 0)
         {
-            tan += (float)Mathf.PI / 2;
+            tan = (float)Mathf.PI - tan;
         }
         else if (tan < 0 && fDir_X < 0)
         {
             /*
              * tan小于0，角度在3和4象限之间
              */
-            tan -= (float)Mathf.PI / 2;
+            tan = -(float)Mathf.PI - tan;
         }
 
         if (tan < 0)
