@@ -148,6 +148,7 @@ public class Blocker : MonoBehaviour
                 // Alpha rises linearly from 0 to 1 over fadeInTime, e.g. 1.5 s into a 3 s fade
                 // gives 0.5.
                 color.a = (fadeInTime - curFadeTime) / fadeInTime;
+                mat.color = color;
             }
         }
     }
