@@ -86,7 +86,7 @@ public class BloodCopyProfile
     /// </summary>
     public BLOOD_COPY_INFO GetCopyInfo(byte difficulty)
     {
-        if (difficulty <= 0 || difficulty >= 5)
+        if (difficulty <= 0 || difficulty >= 5 || m_CopyInfo == null)
         {
             return null;
         }
