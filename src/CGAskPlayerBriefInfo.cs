@@ -67,12 +67,13 @@ public class CGAskPlayerBriefInfo : Packet
         if (!string.IsNullOrEmpty(name))
         {
             byte[] tempByte = StringUtility.StringToUTF8Bytes(name);
-            m_NameLength = (byte)tempByte.Length;
-            // Clamped to the 40-byte m_Name buffer.
-            if (m_NameLength > 40)
-                m_NameLength = 40;
-            System.Buffer.BlockCopy(tempByte, 0, m_Name, 0, m_NameLength);
-            m_Name[m_NameLength - 1] = 0;
+            // The name and its closing zero, clamped to the 40-byte m_Name buffer.
+            int len = tempByte.Length + 1;
+            if (len > 40)
+                len = 40;
+            System.Buffer.BlockCopy(tempByte, 0, m_Name, 0, len - 1);
+            m_Name[len - 1] = 0;
+            m_NameLength = (byte)len;
         }
     }
 };
