@@ -303,20 +303,20 @@ public class CGChat : Packet
 	}
 
 	/// <summary>
-	/// Copies at most 256 bytes and overwrites the last copied byte with 0, so the stored size
+	/// Copies at most 255 bytes and overwrites the last copied byte with 0, so the stored size
 	/// counts that terminator: a 5-byte array keeps bytes 0 to 3, sets byte 4 to 0 and stores size
 	/// 5.
 	/// </summary>
 	public void SetContex (byte[] pContex)
 	{
 		int len = pContex.Length;
-		if (len > 256) {
-			len = 256;
+		if (len > 255) {
+			len = 255;
 		}
 		Buffer.BlockCopy (pContex, 0, m_Contex, 0, len);
 		// An empty array makes len - 1 equal -1, so this index throws.
 		m_Contex [len - 1] = 0;
-		// A full 256-byte array wraps to a stored size of 0 here.
+		// The stored size is at most 255, so it fits the length byte.
 		m_ContexSize = (byte)len;
 	}
 
