@@ -90,7 +90,11 @@ internal class CUDPSocket_Impl
         {
             String msg = se.ToString();
             int code = se.ErrorCode;
-            // After a failure the socket is dropped and hostFrom is set to null, so callers must
+            if (se.SocketErrorCode == SocketError.WouldBlock)
+            {
+                return -1;
+            }
+            // After any other failure the socket is dropped and hostFrom is set to null, so callers must
             // check for -1 before they use hostFrom.
             socket = null;
             hostFrom = null;
