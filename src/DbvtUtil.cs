@@ -370,7 +370,7 @@ public static class DbvtUtil
                     Vector3 x = leaves[i].volume.Center() - org;
                     for (int j = 0; j < 3; j++)
                     {
-                        splitcount[j, (Vector3.Dot(x, axis[j]) > 0 ? 1 : 0)]++;
+                        splitcount[j, (Vector3.Dot(x, axis[j]) >= 0 ? 1 : 0)]++;
                     }
                 }
                 for (int i = 0; i < 3; i++)
