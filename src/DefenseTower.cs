@@ -261,6 +261,7 @@ public class DefenseTower : SyncController
 	    		{
 	    			crushBuilding.SetActive(false);
 	    			partsBuilding.SetActive(true);
+	    			FrameUtil.unregisterSyncController(this);
 	    		}
 	    	}
 		}
@@ -636,8 +637,10 @@ public class DefenseTower : SyncController
 			}
 			detectRangeObject.SetActive(false);
 			warningRangeObject.SetActive(false);
-			// Leaves the sync loop and broadphase so a dead tower stops updating and colliding.
-			FrameUtil.unregisterSyncController(this);
+			// Leaves the broadphase so a dead tower stops colliding; the sync loop is left once the
+			// crush model's animation has been swapped for the parts model.
+			if(crushBuilding == null || crushBuilding.GetComponent<Animator>() == null)
+				FrameUtil.unregisterSyncController(this);
 			if(broadphaseProxy != null)
 			{
 				ssGameWorld.Instance.dbvtBroadphase.destroyProxy(broadphaseProxy);
