@@ -411,6 +411,8 @@ public class EnergyManager : Singleton<EnergyManager>
     {
         // Only the last packet sent uses the handler that closes the loading UI; the earlier ones
         // leave it open.
+        if (heroNeedItems.Count == 0)
+            return;
         int packageLeft = heroNeedItems.Count;
         foreach (KeyValuePair<int, Dictionary<int, int>> heroItem in heroNeedItems)
         {
