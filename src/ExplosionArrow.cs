@@ -137,8 +137,8 @@ public class ExplosionArrow : RangedWeapon
                 sendHurt(targetObj);
             }
 
-            // A combo is added for every object in the blast, even ones that filterTarget rejects.
-            if (LauncherType == LauncherType.LauncherType_Player && ReleasedByPlayer)
+            // A combo is added for every object in the blast that filterTarget accepts.
+            if (targetObj != null && LauncherType == LauncherType.LauncherType_Player && ReleasedByPlayer)
             {
                 ssComboMgr.Instance.AddCombo(releaser);
             }
