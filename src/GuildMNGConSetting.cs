@@ -73,6 +73,10 @@ public class GuildMNGConSetting : MonoBehaviour {
 			GuildLogoChangedParam logoParam = param as GuildLogoChangedParam;
 			// The local logo is set before the server answers and is not rolled back on failure.
 			Singleton<GuildManager>.Instance.GuildInfo.m_LogoID = (byte)logoParam.logoID;
+			for (uint i = 0; i < iconToggles.Length; ++i)
+			{
+				iconToggles[i].value = (i+1 == Singleton<GuildManager>.Instance.GuildInfo.m_LogoID);
+			}
 			CGManipulateGuild send = new CGManipulateGuild();
 			send.SetType(ENUM_MANIPULATEGUILD.MANIPULATEGUILD_CHANGE_LOGO);
 			// A successful reply continues into saveLevel, so picking a logo also resends the join
