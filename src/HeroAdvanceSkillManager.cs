@@ -33,13 +33,16 @@ public class HeroAdvanceSkillManager : MonoBehaviour {
 	    {
             instance.gameObject.SetActive(false);
             Destroy(instance);
-            instance = this;
         }
+        instance = this;
 	}
 
     void OnDestroy()
     {
-        instance = null;
+        if (instance == this)
+        {
+            instance = null;
+        }
     }
 
     public void AddHero(Hero hero)
