@@ -381,7 +381,10 @@ public class HeroBaseInfo : MonoBehaviour {
 			EquipProfile temp = heroProfile.getEquipProf(i);
 			if(temp == null || !temp.owned)
 			{
-				lackEquips.Add(temp);
+				if (temp != null)
+				{
+					lackEquips.Add(temp);
+				}
 				tempEquipSlotIndex.Add(i);
 			}
 		}
