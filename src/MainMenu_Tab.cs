@@ -130,7 +130,7 @@ public class MainMenu_Tab : MonoBehaviour
 				return;
 			}
 
-			if (popupType == PopupTypes.ePT_None)
+			if (popupType == PopupTypes.ePT_None && relateEntryObj == null)
 			{
 				PromptManager.Instance.showPrompt(Localization.Get("POPUP_NOT_FINISH"));
 			}
