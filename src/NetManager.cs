@@ -406,7 +406,10 @@ public class NetManager : MonoBehaviour
 
     public void HandleNetworkError(CSMsgResult result, int errorCode = 0, bool showTips = true)
     {
-		lastRetryPacket = null;
+		if (!retryPrompted)
+		{
+			lastRetryPacket = null;
+		}
 
         // Check Msg
         int Length = kCSMsgCallArrayLength;
