@@ -437,7 +437,7 @@ public class BloodMissionData :tsf4g_csharp_interface
 			return iRet;
 		// The prefix is read from the wire, so it is checked against the bytes left before it
 		// sizes any read or index.
-		if ((int)used_1 > srcBuf.getLeftSize())
+		if (used_1 > (uint)srcBuf.getLeftSize())
 		{
 			return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}
