@@ -305,7 +305,7 @@ namespace RESINFO
             // The length prefix must be checked against the bytes left before any string data is
             // read. A prefix claiming more than the remaining input fails here instead of reading
             // past the end.
-            if ((int)len1 > srcBuf.getLeftSize())
+            if (len1 > (uint)srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -354,7 +354,7 @@ namespace RESINFO
                 return terr;
             }
 
-            if ((int)len2 > srcBuf.getLeftSize())
+            if (len2 > (uint)srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -394,7 +394,7 @@ namespace RESINFO
                 return terr;
             }
 
-            if ((int)len3 > srcBuf.getLeftSize())
+            if (len3 > (uint)srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -434,7 +434,7 @@ namespace RESINFO
                 return terr;
             }
 
-            if ((int)len4 > srcBuf.getLeftSize())
+            if (len4 > (uint)srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -474,7 +474,7 @@ namespace RESINFO
                 return terr;
             }
 
-            if ((int)len5 > srcBuf.getLeftSize())
+            if (len5 > (uint)srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
