@@ -494,7 +494,7 @@ namespace RESINFO
             }
             for (int i = 0; i < 4; i++)
             {
-                error = destBuf.sprintf("{0:d}", new object[] { this.BuffIDs[i] });
+                error = destBuf.sprintf(" {0:d}", new object[] { this.BuffIDs[i] });
                 if (error != TdrError.ErrorType.TDR_NO_ERROR)
                 {
                     return error;
