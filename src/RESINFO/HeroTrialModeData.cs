@@ -116,7 +116,7 @@ namespace RESINFO
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet) return iRet;
 			// The prefix is checked against the bytes left in the buffer and the field capacity
 			// before reading, so a corrupt count cannot read past either.
-			if ((int)countszLevelDesc > srcBuf.getLeftSize()) return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+			if ((long)countszLevelDesc > srcBuf.getLeftSize()) return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			if ((int)countszLevelDesc > this.szLevelDesc.GetLength(0)) return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			// A count of zero cannot hold even the terminating zero, and would also make the index
 			// below negative.
@@ -134,7 +134,7 @@ namespace RESINFO
 			uint countszSuggestHero = 0;
 			iRet = srcBuf.readUInt32(ref countszSuggestHero);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet) return iRet;
-			if ((int)countszSuggestHero > srcBuf.getLeftSize()) return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+			if ((long)countszSuggestHero > srcBuf.getLeftSize()) return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			if ((int)countszSuggestHero > this.szSuggestHero.GetLength(0)) return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			if (1 > countszSuggestHero) return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
 			iRet = srcBuf.readCString(ref this.szSuggestHero, (int) countszSuggestHero);
