@@ -735,9 +735,9 @@ namespace RESINFO
             {
                 return nONE;
             }
-            // The cast to int makes a prefix of 0x80000000 or more negative. Such a value passes
-            // both upper-bound checks and is then rejected by the check for at least 1.
-            if (((int) num) > srcBuf.getLeftSize())
+            // The prefix is widened to long before the first comparison, so a prefix of 0x80000000
+            // or more fails the check against the unread input.
+            if (((long) num) > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -780,7 +780,7 @@ namespace RESINFO
             {
                 return nONE;
             }
-            if (((int) num3) > srcBuf.getLeftSize())
+            if (((long) num3) > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -818,7 +818,7 @@ namespace RESINFO
             {
                 return nONE;
             }
-            if (((int) num5) > srcBuf.getLeftSize())
+            if (((long) num5) > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
