@@ -282,7 +282,7 @@ namespace RESINFO
             // The length prefix counts the terminating zero byte, so a 10-character string arrives
             // as size 11. Checking it against the bytes left prevents reading past the end of the
             // buffer.
-            if ((int)szDescription_size > srcBuf.getLeftSize())
+            if (szDescription_size > (UInt32)srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -343,7 +343,7 @@ namespace RESINFO
             {
                 return ret;
             }
-            if ((int)szCondition_size > srcBuf.getLeftSize())
+            if (szCondition_size > (UInt32)srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
