@@ -202,7 +202,7 @@ namespace RESINFO
             }
             // The prefix is checked against the remaining input before reading, so a corrupt or
             // truncated length fails with a short-buffer error instead of reading past the data.
-            if ((int)length > srcBuf.getLeftSize())
+            if (length > (uint)srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
