@@ -166,11 +166,11 @@ namespace RESINFO
     		// The declared size is checked against the remaining input and the field capacity
     		// before any bytes are copied. A prefix of 0 is rejected because even an empty string
     		// carries its terminator.
-    		if ((int)szURLSize > srcBuf.getLeftSize())
+    		if ((long)szURLSize > srcBuf.getLeftSize())
     		{
     			return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     		}
-    		if ((int)szURLSize > szURL.GetLength(0))
+    		if ((long)szURLSize > szURL.GetLength(0))
     		{
     			return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
     		}
