@@ -218,7 +218,7 @@ namespace RESINFO
 
 			// Checked before reading so a corrupt or hostile length cannot read past the supplied
 			// buffer.
-			if ((int)iSzServerNameActualSize > srcBuf.getLeftSize())
+			if (iSzServerNameActualSize > (uint)srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -265,7 +265,7 @@ namespace RESINFO
 			}
 
 			// Same bounds checks as for the name, applied to the IP field's prefix.
-			if ((int)iSzServerIpActualSize > srcBuf.getLeftSize())
+			if (iSzServerIpActualSize > (uint)srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
