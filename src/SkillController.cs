@@ -492,6 +492,7 @@ public class SkillController : MonoBehaviour
             if (isAssist && !flag && flag3)
             {
                 result = ((Component)val).transform;
+                num3 = (((Component)val).transform.position - vector5).sqrMagnitude;
                 flag = true;
                 continue;
             }
