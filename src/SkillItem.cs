@@ -474,6 +474,11 @@ public class SkillModule_Charm : Skill_Module
         base.BeginModule(timeLength);
 
         Init();
+        if (!targetTrans || motor == null)
+        {
+            isBegin = false;
+            return;
+        }
         // The target's speed is scaled and its pending motion cleared, so only the pull set in
         // SpecialUpdate drives it.
         motor.speedCoef = speedCeof;
