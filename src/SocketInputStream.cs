@@ -333,6 +333,10 @@ public class SocketInputStream
                     try
                     {
                         readed_tmp = m_pSocket.receive(m_Buffer, m_Tail, len_left);
+                        if (readed_tmp == 0)
+                        {
+                            return -2;
+                        }
                     }
                     catch( SocketException se )
                     {
@@ -372,6 +376,7 @@ public class SocketInputStream
                             if (!Resize((int)nBytePending + 1))	return 0;
                         }
 
+                        readed_tmp = 0;
                         try
                         {
                             readed_tmp = m_pSocket.receive(m_Buffer, m_Tail, nBytePending);
@@ -473,6 +478,7 @@ public class SocketInputStream
                                 if (!Resize((int)nBytePending + 1))	return 0;
                             }
 
+                            readed_tmp = 0;
                             try
                             {
                                 readed_tmp = m_pSocket.receive(m_Buffer, m_Tail, nBytePending);
@@ -547,6 +553,7 @@ public class SocketInputStream
                         if (!Resize((int)nBytePending + 1))	return 0;
                     }
 
+                    readed_tmp = 0;
                     try
                     {
                         readed_tmp = m_pSocket.receive(m_Buffer, m_Tail, nBytePending);
