@@ -176,6 +176,10 @@ public class SocketOutputStream
                         }
                         return -3;
                     }
+                    else
+                    {
+                        return -3;
+                    }
                 }
 
                 wrote += wrote_tmp;
@@ -209,6 +213,10 @@ public class SocketOutputStream
                         }
                         return -4;
                     }
+                    else
+                    {
+                        return -4;
+                    }
                 }
 
                 wrote += wrote_tmp;
@@ -238,6 +246,10 @@ public class SocketOutputStream
                         {
                             m_Head += wrote_tmp;
                         }
+                        return -5;
+                    }
+                    else
+                    {
                         return -5;
                     }
                 }
