@@ -39,6 +39,11 @@ public class Spring : SyncController
         removeObjs.Clear();
         foreach (GameObject g in heroObjs)
         {
+            if (g == null)
+            {
+                removeObjs.Add(g);
+                continue;
+            }
             Vector3 dis = g.transform.localPosition - transform.localPosition;
             if (dis.magnitude > radius)
             {
