@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -31,6 +32,7 @@ public class SummonItem : MonoBehaviour
     private bool needSummonAnim = false;
     private int periodNumber = 0;
     private int couter = 0;
+    private HashSet<int> visitedDropIds = new HashSet<int>();
     private bool isFirstDiamondSummonTen = false;
 
     // Use this for initialization
@@ -95,13 +97,13 @@ public class SummonItem : MonoBehaviour
 
     /// <summary>
     /// Walks nested drop tables depth first and returns true on the first hero entry. couter is
-    /// never reset, so it caps the total calls across this object's lifetime and also stops endless
-    /// recursion on a drop table that refers back to itself.
+    /// never reset, so it caps the total calls across this object's lifetime; a drop table already
+    /// visited is not walked again, which stops recursion on a table that refers back to itself.
     /// </summary>
     private bool RecurseDropItem(int id)
     {
         couter++;
-        if (couter > 9999999)
+        if (couter > 9999999 || !visitedDropIds.Add(id))
         {
             return false;
         }
