@@ -124,9 +124,8 @@ public class TaskProfile
         {
             RESINFO.DailyTaskData Info = Singleton<ProfileHelper>.Instance.GetDailyTask(i);
 
-            // Info is dereferenced without a null check, so GetDailyTask must return an object for
-            // every index from 0 to 63.
-            if (Info.iID <= 0)
+            // Indexes with no table row are skipped, like rows whose id is not positive.
+            if (Info == null || Info.iID <= 0)
             {
                 continue;
             }
