@@ -84,8 +84,12 @@ public class TopArenaRankItem : MonoBehaviour
     private void GameResponseAskRankDetail(CSMsgResult result, Packet msg)
     {
         MenuLoading.ReleaseObject();
-        // Assumes the reply is always a GCRetDetailInfo; any other packet gives null and throws.
+        // A failed reply or any packet other than a GCRetDetailInfo gives null and shows nothing.
         GCRetDetailInfo ackMsg = msg as GCRetDetailInfo;
+        if (ackMsg == null)
+        {
+            return;
+        }
         TOP_RANK_DETAIL_INFO detailInfo = ackMsg.GetData();
         PopupManager.Instance.showPopup(PopupTypes.ePT_TopArenaPlayerDetail, new TopArenaPlayerDetailParam(rank, detailInfo), false);
     }
