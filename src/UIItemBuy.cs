@@ -74,6 +74,9 @@ public class UIItemBuy : PopupBase
                             // item 3015 shows hero 15.
                             int mobaId = itemId - 3000;
                             HeroGenerator.SetHeroAvatarSprite(ref sprAvatar, mobaId);
+                            sprAvatar.gameObject.SetActive(true);
+                            texSoulStoneMask.gameObject.SetActive(true);
+                            soulStoneFrame.gameObject.SetActive(true);
 
                             sprEquip.gameObject.SetActive(false);
                             equipFrame.gameObject.SetActive(false);
