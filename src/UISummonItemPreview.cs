@@ -40,6 +40,7 @@ public class UISummonItemPreview : PopupBase
     /// while this popup lives.
     /// </summary>
     int couter = 0;
+    HashSet<int> visitedDropIds = new HashSet<int>();
 
     List<int> heroIdList = new List<int>();
     List<int> soulIdList = new List<int>();
@@ -79,13 +80,13 @@ public class UISummonItemPreview : PopupBase
     }
 
     /// <summary>
-    /// Reads the 35 entries of one drop table. After 9,999,999 calls in total it stops, so drop
-    /// tables that refer to one another cannot recurse forever.
+    /// Reads the 35 entries of one drop table. Each table is read at most once and after 9,999,999
+    /// calls in total it stops, so drop tables that refer to one another cannot recurse forever.
     /// </summary>
     void RecurseDropItem(int id)
     {
         ++couter;
-        if (couter > 9999999)
+        if (couter > 9999999 || !visitedDropIds.Add(id))
         {
             return;
         }
