@@ -61,7 +61,10 @@ public class Voiceover : MonoBehaviour
 	
 	void OnDestroy()
 	{
-		instance = null;
+		if (instance == this)
+		{
+			instance = null;
+		}
 	}
 	
 	/// <summary>
