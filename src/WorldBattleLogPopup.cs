@@ -51,6 +51,7 @@ public class WorldBattleLogPopup : PopupBase
     private WORLD_LOG_MAIN_TYPE _logMainType;
 
     private bool isWillGetMore = false;
+    private bool isGetMoreSent = false;
     private bool _editing = false;
 
     public WorldBattleLogPopup()
@@ -117,12 +118,13 @@ public class WorldBattleLogPopup : PopupBase
                     if (activeScrollBar.barSize < 0.4f)
                     {
                         labelGetMore.text = Localization.Get("UI_LOG_GET_MORE");
-                        isWillGetMore = true;
+                        isWillGetMore = !isGetMoreSent;
                     }
                     else
                     {
                         labelGetMore.text = Localization.Get("UI_LOG_UP_GET_MORE");
                         isWillGetMore = false;
+                        isGetMoreSent = false;
                     }
 
                     // The request waits until the drag ends, and the flag is cleared after
@@ -133,12 +135,14 @@ public class WorldBattleLogPopup : PopupBase
                         // the entries after the ones shown.
                         GetMoreLogs(_logMainType, (short)activeList.Count, ASK_TYPE.ASK_TYPE_MAIL);
                         isWillGetMore = false;
+                        isGetMoreSent = true;
                     }
 
                 }
                 else
                 {
                     isWillGetMore = false;
+                    isGetMoreSent = false;
                     labelGetMore.gameObject.SetActive(false);
                 }
             }
