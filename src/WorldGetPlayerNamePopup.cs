@@ -37,9 +37,9 @@ public class WorldGetPlayerNamePopup : PopupBase
     {
         if (inputName.value.Length == 0) return;
 
-        // long.Parse throws on any input that is not a plain integer; only an empty field is
-        // turned away above.
-        long iGUID = long.Parse(inputName.value);
+        // Input that is not a plain integer is turned away here, and an empty field above.
+        long iGUID;
+        if (!long.TryParse(inputName.value, out iGUID)) return;
         CGAskPlayerBriefInfo packet = new CGAskPlayerBriefInfo();
         packet.SetGuid(iGUID);
         NetManager.GetMe().SendCSPacket(packet, OnAskPlayerInfoCallback);
