@@ -623,6 +623,11 @@ public class WorldMenu : MonoBehaviour
         else if (panelState == InfoPanelTweenState.eIPTS_Showing)
         {
             panelState = InfoPanelTweenState.eIPTS_Shown;
+            if (nextTile != null && currTween != null)
+            {
+                panelState = InfoPanelTweenState.eIPTS_Hiding;
+                currTween.PlayReverse();
+            }
         }
     }
 
