@@ -383,7 +383,8 @@ public class ssGameWorld : MonoBehaviour
 				if (aiCtrl != null)
 				{
 					aiCtrl.SendMessage("OnSpotted");
-					aiCtrl.SetExpectPosition(Instance.PlayerHero.transform.position);
+					if (Instance.PlayerHero != null)
+						aiCtrl.SetExpectPosition(Instance.PlayerHero.transform.position);
 				}
 			}
 		}
