@@ -75,7 +75,7 @@ public class ssLoading : MonoBehaviour
 		float fNormalizedTime = 0f;
 		if ( moveIn )
 		{
-			fNormalizedTime = MoveInAnimState.time;
+			fNormalizedTime = MoveInAnimState.normalizedTime;
 			if ( fNormalizedTime >= 1f )
 				return true;
 		}
