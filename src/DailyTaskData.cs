@@ -345,7 +345,7 @@ using tsf4g_tdr_csharp;namespace RESINFO
             // The declared length is cast to int. A prefix above int.MaxValue becomes negative and
             // passes both size checks, but it is then stopped by the zero-length check that
             // follows.
-            if((((int)(iSztitlelen)) > srcBuf.getLeftSize()))
+            if(((iSztitlelen) > srcBuf.getLeftSize()))
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -398,7 +398,7 @@ using tsf4g_tdr_csharp;namespace RESINFO
                 return ret;
             }
             
-            if((((int)(iSzdescriptionlen)) > srcBuf.getLeftSize()))
+            if(((iSzdescriptionlen) > srcBuf.getLeftSize()))
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -135,7 +135,7 @@ using tsf4g_tdr_csharp;namespace RESINFO
                 return ret;
             }
             
-            if((((int)(iSzdeviceidlen)) > srcBuf.getLeftSize()))
+            if(((iSzdeviceidlen) > srcBuf.getLeftSize()))
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -279,7 +279,7 @@ namespace RESINFO {
             }
             // Checks that the declared string fits in the bytes still unread before any copy is
             // made.
-            if ((((int)(cstr_size)) > srcBuf.getLeftSize())) {
+            if (((cstr_size) > srcBuf.getLeftSize())) {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             // The declared size must fit the 93-byte array, terminator included.

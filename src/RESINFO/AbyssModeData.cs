@@ -393,7 +393,7 @@ namespace RESINFO
             }
             // The declared length is checked against the bytes still left before anything is
             // copied, so a damaged prefix fails cleanly instead of reading past the end.
-            if ((int)nszLenInfoEnemyAbiFixData > srcBuf.getLeftSize() )
+            if (nszLenInfoEnemyAbiFixData > srcBuf.getLeftSize() )
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

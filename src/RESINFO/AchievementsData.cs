@@ -831,7 +831,7 @@ namespace RESINFO
 			// Check the declared length against the bytes left before reading. A truncated or
 			// corrupt length then fails with a short-buffer error instead of reading past the
 			// data.
-			if((int)szCondition1TextID_len > srcBuf.getLeftSize())
+			if(szCondition1TextID_len > srcBuf.getLeftSize())
 			{
 			    return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -902,7 +902,7 @@ namespace RESINFO
 				return ret;
 			}
 			
-			if((int)szCondition2TextID_len > srcBuf.getLeftSize())
+			if(szCondition2TextID_len > srcBuf.getLeftSize())
 			{
 			    return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -964,7 +964,7 @@ namespace RESINFO
 				return ret;
 			}
 			
-			if((int)szCondition3TextID_len > srcBuf.getLeftSize())
+			if(szCondition3TextID_len > srcBuf.getLeftSize())
 			{
 			    return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -1026,7 +1026,7 @@ namespace RESINFO
 				return ret;
 			}
 			
-			if((int)szCondition4TextID_len > srcBuf.getLeftSize())
+			if(szCondition4TextID_len > srcBuf.getLeftSize())
 			{
 			    return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -1088,7 +1088,7 @@ namespace RESINFO
 				return ret;
 			}
 			
-			if((int)szCondition5TextID_len > srcBuf.getLeftSize())
+			if(szCondition5TextID_len > srcBuf.getLeftSize())
 			{
 			    return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -1150,7 +1150,7 @@ namespace RESINFO
 				return ret;
 			}
 			
-			if((int)szCondition6TextID_len > srcBuf.getLeftSize())
+			if(szCondition6TextID_len > srcBuf.getLeftSize())
 			{
 			    return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -1212,7 +1212,7 @@ namespace RESINFO
 				return ret;
 			}
 			
-			if((int)szCondition7TextID_len > srcBuf.getLeftSize())
+			if(szCondition7TextID_len > srcBuf.getLeftSize())
 			{
 			    return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -1274,7 +1274,7 @@ namespace RESINFO
 				return ret;
 			}
 			
-			if((int)szCondition8TextID_len > srcBuf.getLeftSize())
+			if(szCondition8TextID_len > srcBuf.getLeftSize())
 			{
 			    return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

@@ -286,7 +286,7 @@ namespace RESINFO {
             if ((tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)) {
                 return iRet;
             }
-            if (((int)szDesclenCurrUsedSize > srcBuf.getLeftSize())) {
+            if ((szDesclenCurrUsedSize > srcBuf.getLeftSize())) {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             if (((int)szDesclenCurrUsedSize > this.szDesc.GetLength(0))) {
@@ -377,7 +377,7 @@ namespace RESINFO {
             if ((tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)) {
                 return iRet;
             }
-            if (((int)szParameter1lenCurrUsedSize > srcBuf.getLeftSize())) {
+            if ((szParameter1lenCurrUsedSize > srcBuf.getLeftSize())) {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             if (((int)szParameter1lenCurrUsedSize > this.szParameter1.GetLength(0))) {

@@ -461,7 +461,7 @@ namespace RESINFO
         
             // The length prefix comes from the input. It is checked against the bytes remaining
             // and against the field's capacity before anything is copied into the fixed array.
-            if ((int)szTitle_len > srcBuf.getLeftSize())
+            if (szTitle_len > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -507,7 +507,7 @@ namespace RESINFO
                 return iRet;
             }
         
-            if ((int)szContent_len > srcBuf.getLeftSize())
+            if (szContent_len > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -546,7 +546,7 @@ namespace RESINFO
                 return iRet;
             }
         
-            if ((int)szTime_len > srcBuf.getLeftSize())
+            if (szTime_len > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -585,7 +585,7 @@ namespace RESINFO
                 return iRet;
             }
         
-            if ((int)szPicture_len > srcBuf.getLeftSize())
+            if (szPicture_len > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -651,7 +651,7 @@ namespace RESINFO
                 return iRet;
             }
         
-            if ((int)szJumpPage_len > srcBuf.getLeftSize())
+            if (szJumpPage_len > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -699,7 +699,7 @@ namespace RESINFO
                 return iRet;
             }
         
-            if ((int)szHelp_len > srcBuf.getLeftSize())
+            if (szHelp_len > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -262,7 +262,7 @@ namespace RESINFO
                 return ret;
             }
             
-            if((((int)(iSzskill3len)) > srcBuf.getLeftSize()))
+            if(((iSzskill3len) > srcBuf.getLeftSize()))
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -301,7 +301,7 @@ namespace RESINFO
                 return ret;
             }
             
-            if((((int)(iSzskill4len)) > srcBuf.getLeftSize()))
+            if(((iSzskill4len) > srcBuf.getLeftSize()))
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -280,7 +280,7 @@ namespace RESINFO {
 
 			// The prefix comes from the data, so it is checked against the bytes actually
 			// remaining before any string read.
-			if (((int)_szIconSize > srcBuf.getLeftSize())) {
+			if ((_szIconSize > srcBuf.getLeftSize())) {
 				return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ ;
 			}
 

@@ -361,7 +361,7 @@ namespace RESINFO
             
             // Both the buffer and the fixed array are checked before reading. A prefix larger than
             // either is refused before any bytes are copied into szLvName.
-            if ((int)byStrSzLen_szLvName > srcBuf.getLeftSize())
+            if (byStrSzLen_szLvName > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -411,7 +411,7 @@ namespace RESINFO
                 return iRet;
             }
             
-            if ((int)byStrSzLen_szDescription > srcBuf.getLeftSize())
+            if (byStrSzLen_szDescription > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -281,7 +281,7 @@ namespace RESINFO
 
 			// The declared length is checked against the bytes left, against the 93-byte array,
 			// and for a minimum of 1, before anything is copied.
-			if (((int)_iCurPackLen_1 > srcBuf.getLeftSize()))
+			if ((_iCurPackLen_1 > srcBuf.getLeftSize()))
 			{
 				return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -326,7 +326,7 @@ namespace RESINFO
 		        return iRet;
 			}
 
-			if (((int)_iCurPackLen_16 > srcBuf.getLeftSize()))
+			if ((_iCurPackLen_16 > srcBuf.getLeftSize()))
 			{
 				return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

@@ -389,7 +389,7 @@ public class EliteLevelConfigData : tsf4g_csharp_interface
         }
         // The prefix is checked against the bytes still unread before it is trusted, so a corrupt
         // prefix fails with a short-buffer error instead of reading past the data.
-        if ((int)(strLenSzName) > srcBuf.getLeftSize()) {
+        if (strLenSzName > srcBuf.getLeftSize()) {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
         // A prefix larger than the 93-byte array is refused before readCString copies into it; the
@@ -429,7 +429,7 @@ public class EliteLevelConfigData : tsf4g_csharp_interface
         if (iRet != TdrError.ErrorType.TDR_NO_ERROR) {
             return iRet;
         }
-        if ((int)(strLenSzLvIcon) > srcBuf.getLeftSize()) {
+        if (strLenSzLvIcon > srcBuf.getLeftSize()) {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
         if ((int)(strLenSzLvIcon) > szLvIcon.GetLength(0)) { 
@@ -459,7 +459,7 @@ public class EliteLevelConfigData : tsf4g_csharp_interface
         if (iRet != TdrError.ErrorType.TDR_NO_ERROR) {
             return iRet;
         }
-        if ((int)(strLenSzMapName) > srcBuf.getLeftSize()) {
+        if (strLenSzMapName > srcBuf.getLeftSize()) {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
         if ((int)(strLenSzMapName) > szMapName.GetLength(0)) { 

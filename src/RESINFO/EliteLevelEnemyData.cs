@@ -519,7 +519,7 @@ namespace RESINFO
 				// Lengths are checked in this order: there must be enough input left, the string
 				// must fit the 93-byte array, and it must be at least 1 byte so there is room for
 				// a terminator. Only then is anything copied into the array.
-				if ((int)metaLenNormal > srcBuf.getLeftSize())
+				if (metaLenNormal > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -564,7 +564,7 @@ namespace RESINFO
 					return terr;	
 				}
 
-				if ((int)metaLenNormal > srcBuf.getLeftSize())
+				if (metaLenNormal > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -605,7 +605,7 @@ namespace RESINFO
 					return terr;	
 				}
 
-				if ((int)metaLenNormal > srcBuf.getLeftSize())
+				if (metaLenNormal > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -654,7 +654,7 @@ namespace RESINFO
 					return terr;	
 				}
 
-				if ((int)metaLenNormal > srcBuf.getLeftSize())
+				if (metaLenNormal > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -695,7 +695,7 @@ namespace RESINFO
 					return terr;	
 				}
 
-				if ((int)metaLenNormal > srcBuf.getLeftSize())
+				if (metaLenNormal > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -736,7 +736,7 @@ namespace RESINFO
 					return terr;	
 				}
 
-				if ((int)metaLenNormal > srcBuf.getLeftSize())
+				if (metaLenNormal > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -783,7 +783,7 @@ namespace RESINFO
 					return terr;	
 				}
 
-				if ((int)metaLenNormal > srcBuf.getLeftSize())
+				if (metaLenNormal > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -824,7 +824,7 @@ namespace RESINFO
 					return terr;	
 				}
 
-				if ((int)metaLenNormal > srcBuf.getLeftSize())
+				if (metaLenNormal > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}
@@ -865,7 +865,7 @@ namespace RESINFO
 					return terr;	
 				}
 
-				if ((int)metaLenNormal > srcBuf.getLeftSize())
+				if (metaLenNormal > srcBuf.getLeftSize())
 				{
 					return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 				}

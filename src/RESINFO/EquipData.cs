@@ -300,7 +300,7 @@ public class EquipData : tsf4g_csharp_interface {
         // against the 93-byte array, then for a minimum of one byte before anything is copied. The
         // (int) cast turns a prefix above int.MaxValue negative, so such a value is not stopped by
         // the first two checks.
-        if((int)szName_PackPackageLen > srcBuf.getLeftSize() ) {
+        if(szName_PackPackageLen > srcBuf.getLeftSize() ) {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
         if( (int)szName_PackPackageLen > szName.GetLength(0)) {

@@ -571,7 +571,7 @@ public class FreshmanCarnival : tsf4g_csharp_interface
         // Both bounds checks come before readCString so that a bad length prefix fails with an
         // error code. The first check catches lengths longer than the data left in the buffer. The
         // second catches lengths longer than the 93-byte field array.
-        if ((int)szTitleUsedSize > srcBuf.getLeftSize())
+        if (szTitleUsedSize > srcBuf.getLeftSize())
         {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
@@ -622,7 +622,7 @@ public class FreshmanCarnival : tsf4g_csharp_interface
             return ret;
         }
 
-        if ((int)szSubTitleUsedSize > srcBuf.getLeftSize())
+        if (szSubTitleUsedSize > srcBuf.getLeftSize())
         {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
@@ -673,7 +673,7 @@ public class FreshmanCarnival : tsf4g_csharp_interface
             return ret;
         }
 
-        if ((int)szDescriptionUsedSize > srcBuf.getLeftSize())
+        if (szDescriptionUsedSize > srcBuf.getLeftSize())
         {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }
@@ -718,7 +718,7 @@ public class FreshmanCarnival : tsf4g_csharp_interface
             return ret;
         }
 
-        if ((int)szDisplayBonusUsedSize > srcBuf.getLeftSize())
+        if (szDisplayBonusUsedSize > srcBuf.getLeftSize())
         {
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }

@@ -208,7 +208,7 @@ namespace RESINFO
 			}
 			// The declared count must fit both the remaining input and the 93-byte array, which
 			// stops a bad prefix from overrunning either.
-			if ((int)szContent_validcount > srcBuf.getLeftSize())
+			if (szContent_validcount > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

@@ -290,7 +290,7 @@ namespace RESINFO {
 			}
 			// The size is read from the stream, so check it against the bytes left before it is
 			// used as a length for reading or indexing.
-			if((int)szDescriptionSize > srcBuf.getLeftSize())
+			if(szDescriptionSize > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
@@ -329,7 +329,7 @@ namespace RESINFO {
 			{
 				return ret;
 			}
-			if((int)szJumpToSize > srcBuf.getLeftSize())
+			if(szJumpToSize > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

@@ -253,7 +253,7 @@ namespace RESINFO
 			{ 
 				return iRet; 
 			} 
-			else if( (int)szFuncitonNameLen > srcBuf.getLeftSize() ) 
+			else if( szFuncitonNameLen > srcBuf.getLeftSize() ) 
 			{ 
 			    return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ; 
 			} 
@@ -294,7 +294,7 @@ namespace RESINFO
 			{ 
 				return iRet; 
 			} 
-			else if( (int)szFuncitonDescLen > srcBuf.getLeftSize() ) 
+			else if( szFuncitonDescLen > srcBuf.getLeftSize() ) 
 			{ 
 			    return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ; 
 			} 
@@ -327,7 +327,7 @@ namespace RESINFO
 			{ 
 				return iRet; 
 			} 
-			else if( (int)szUnlockDescLen > srcBuf.getLeftSize() ) 
+			else if( szUnlockDescLen > srcBuf.getLeftSize() ) 
 			{ 
 			    return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ; 
 			} 
@@ -366,7 +366,7 @@ namespace RESINFO
 			{ 
 				return iRet; 
 			} 
-			else if( (int)szIconLen > srcBuf.getLeftSize() ) 
+			else if( szIconLen > srcBuf.getLeftSize() ) 
 			{ 
 			    return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ; 
 			} 

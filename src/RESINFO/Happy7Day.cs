@@ -463,7 +463,7 @@ namespace RESINFO
                 // input fails as a short buffer rather than reading past it. The cast to int turns
                 // counts of 2^31 and above negative; those pass this test and the next one, then
                 // fail the "1 > lenPos_1" test only if that compare were signed, which it is not.
-                if ((int)lenPos_1 > srcBuf.getLeftSize()) {
+                if (lenPos_1 > srcBuf.getLeftSize()) {
                         return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
                 // The count may not exceed the 93-byte array, so a count of 93 (92 text bytes) is
@@ -507,7 +507,7 @@ namespace RESINFO
                 if (ret != TdrError.ErrorType.TDR_NO_ERROR) {
                         return ret;
                 }
-                if ((int)lenPos_1 > srcBuf.getLeftSize()) {
+                if (lenPos_1 > srcBuf.getLeftSize()) {
                         return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
                 if ((int)lenPos_1 > szSubTitle.GetLength(0)) {
@@ -543,7 +543,7 @@ namespace RESINFO
                 if (ret != TdrError.ErrorType.TDR_NO_ERROR) {
                         return ret;
                 }
-                if ((int)lenPos_1 > srcBuf.getLeftSize()) {
+                if (lenPos_1 > srcBuf.getLeftSize()) {
                         return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
                 if ((int)lenPos_1 > szDescription.GetLength(0)) {
@@ -574,7 +574,7 @@ namespace RESINFO
                 if (ret != TdrError.ErrorType.TDR_NO_ERROR) {
                         return ret;
                 }
-                if ((int)lenPos_1 > srcBuf.getLeftSize()) {
+                if (lenPos_1 > srcBuf.getLeftSize()) {
                         return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
                 }
                 if ((int)lenPos_1 > szDisplayBonus.GetLength(0)) {

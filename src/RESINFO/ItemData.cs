@@ -445,7 +445,7 @@ namespace RESINFO
             
             // The size prefix comes from the input, so it is checked against the bytes left in the
             // buffer before any string bytes are read.
-            if ((int)iStrSize18 > srcBuf.getLeftSize())
+            if (iStrSize18 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -489,7 +489,7 @@ namespace RESINFO
                 return iRet;
             }
             
-            if ((int)iStrSize20 > srcBuf.getLeftSize())
+            if (iStrSize20 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -526,7 +526,7 @@ namespace RESINFO
                 return iRet;
             }
             
-            if ((int)iStrSize22 > srcBuf.getLeftSize())
+            if (iStrSize22 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
@@ -647,7 +647,7 @@ namespace RESINFO
                 return iRet;
             }
             
-            if ((int)iStrSize24 > srcBuf.getLeftSize())
+            if (iStrSize24 > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -165,7 +165,7 @@ public class LoadingTip:tsf4g_csharp_interface
         }
  		// The prefix is checked in this order: enough bytes remain, it fits the 128-byte array,
  		// and it is at least 1 for the terminator.
- 		if ((int)tmpszTipSizeInfoType > srcBuf.getLeftSize())
+ 		if (tmpszTipSizeInfoType > srcBuf.getLeftSize())
 		{
 			return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 		}

@@ -147,7 +147,7 @@ namespace RESINFO
 			// These checks run before readCString, so it never reads past the buffer or beyond the
 			// 93 bytes of szTextID. A length of 0 is refused because the text needs at least its
 			// terminator.
-			if(srcBuf.getLeftSize()<(int)sizeInfo_1)
+			if(srcBuf.getLeftSize()<sizeInfo_1)
 			{
 				return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

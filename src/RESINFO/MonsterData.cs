@@ -210,7 +210,7 @@ namespace RESINFO
 			// The length prefix counts the terminating zero, so a record written by pack for "abc"
 			// carries 4; this check only guarantees the bytes exist before any are copied into
 			// szName.
-			if ((int)nameSize > srcBuf.getLeftSize())
+			if (nameSize > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

@@ -221,7 +221,7 @@ namespace RESINFO
                     
             // The prefix comes from the buffer, so check it against the bytes left before trusting
             // it.
-            if ((int)szMonsterState_sizeinfo > srcBuf.getLeftSize())
+            if (szMonsterState_sizeinfo > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -229,7 +229,7 @@ namespace RESINFO
 			
 			// The declared length must fit in what is left of the buffer. Otherwise the read would
 			// run past the record.
-			if((int)szName_Size > srcBuf.getLeftSize())
+			if(szName_Size > srcBuf.getLeftSize())
 			{
 				return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}

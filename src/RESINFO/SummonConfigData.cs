@@ -208,7 +208,7 @@ namespace RESINFO
             }
             // The length checks run before readCString so a corrupt prefix cannot read past the
             // input or overflow the 93-byte field.
-            if (((int)(iSummonTypeSize) > srcBuf.getLeftSize())) {
+            if ((iSummonTypeSize > srcBuf.getLeftSize())) {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             if (((int)(iSummonTypeSize) > this.szType.GetLength(0))) {
@@ -242,7 +242,7 @@ namespace RESINFO
             if ((_error != TdrError.ErrorType.TDR_NO_ERROR)) {
                 return _error;
             }
-            if (((int)(iSummonDescSize) > srcBuf.getLeftSize())) {
+            if ((iSummonDescSize > srcBuf.getLeftSize())) {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             if (((int)(iSummonDescSize) > this.szDesc.GetLength(0))) {

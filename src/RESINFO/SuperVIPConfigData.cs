@@ -201,7 +201,7 @@ namespace RESINFO
             }
             // All length checks come before the read, so a bad prefix is rejected without touching
             // memory beyond the input or the 93-byte field.
-            if (((int)(szConditionTextSize) > srcBuf.getLeftSize())) {
+            if ((szConditionTextSize > srcBuf.getLeftSize())) {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
             if (((int)(szConditionTextSize) > this.szConditionText.GetLength(0))) {

@@ -230,7 +230,7 @@ namespace RESINFO
 
 
         // Rejects a length larger than the bytes left, before any string bytes are read.
-        if ((int)pkgLen > srcBuf.getLeftSize())
+        if (pkgLen > srcBuf.getLeftSize())
         {                
             return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
         }  

@@ -315,7 +315,7 @@ namespace RESINFO
     		}
     		// Checks run in order: remaining input, then field capacity, then a minimum of 1 for
     		// the terminator, all before any copy into the fixed array.
-    		if ((int)szConditionTextSize > srcBuf.getLeftSize())
+    		if (szConditionTextSize > srcBuf.getLeftSize())
     		{
     			return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     		}
@@ -447,7 +447,7 @@ namespace RESINFO
     		{
     			return iRet;
     		}
-    		if ((int)szConditionIconSize > srcBuf.getLeftSize())
+    		if (szConditionIconSize > srcBuf.getLeftSize())
     		{
     			return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     		}

@@ -199,7 +199,7 @@ namespace RESINFO
                 return ret;
             }
             
-            if ((int) strLen > srcBuf.getLeftSize())
+            if (strLen > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
