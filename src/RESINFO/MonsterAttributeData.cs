@@ -1252,7 +1252,7 @@ public class MonsterAttributeData : tsf4g_csharp_interface
         }
         for (int i_14 = 0; i_14 < 3; i_14++)
         {
-            iRet = destBuf.sprintf("{0:d}", PatternIDs[i_14]);
+            iRet = destBuf.sprintf(" {0:d}", PatternIDs[i_14]);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -1277,7 +1277,7 @@ public class MonsterAttributeData : tsf4g_csharp_interface
         }
         for (int i_15 = 0; i_15 < 3; i_15++)
         {
-            iRet = destBuf.sprintf("{0:d}", ShieldRatios[i_15]);
+            iRet = destBuf.sprintf(" {0:d}", ShieldRatios[i_15]);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;

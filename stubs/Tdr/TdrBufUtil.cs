@@ -32,7 +32,7 @@ namespace tsf4g_tdr_csharp
         public static TdrError.ErrorType printArray(ref TdrVisualBuf buf, int indent, char separator, string name, long count)
         {
             printIndent(ref buf, indent);
-            return buf.sprintf("{0}[{1:d}]: ", name, count);
+            return buf.sprintf("{0}[{1:d}]:", name, count);
         }
 
         /// <summary>A C-string: the UTF-8 text before its first zero byte.</summary>
