@@ -54,7 +54,10 @@ public class BattleComboReward : MonoBehaviour
 
     void OnDestroy()
     {
-        instance = null;
+        if (instance == this)
+        {
+            instance = null;
+        }
     }
 
     public void Init()

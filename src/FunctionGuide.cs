@@ -61,7 +61,10 @@ public class FunctionGuide : MonoBehaviour
 
     void OnDestroy()
     {
-        FunctionGuide.instance = null;
+        if (FunctionGuide.instance == this)
+        {
+            FunctionGuide.instance = null;
+        }
         if (isActive)
         {
             // Writes all 10 slots, for example "1|0|0|0|0|0|0|0|0|0", in the order Start reads

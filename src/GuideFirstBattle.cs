@@ -144,7 +144,10 @@ public class GuideFirstBattle : MonoBehaviour {
 	}
 
 	void OnDestroy() {
-		SingletonInstance = null;
+		if (SingletonInstance == this)
+		{
+			SingletonInstance = null;
+		}
 
 		unregisterGuideCallbacks();
 	}

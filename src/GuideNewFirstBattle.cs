@@ -109,7 +109,10 @@ public class GuideNewFirstBattle : MonoBehaviour
 
     void OnDestroy()
     {
-        SingletonInstance = null;
+        if (SingletonInstance == this)
+        {
+            SingletonInstance = null;
+        }
         unregisterGuideCallbacks();
     }
 

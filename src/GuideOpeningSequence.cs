@@ -82,7 +82,10 @@ public class GuideOpeningSequence : MonoBehaviour
     }
     void OnDestroy()
     {
-        singletonInstance = null;
+        if (singletonInstance == this)
+        {
+            singletonInstance = null;
+        }
         unregisterGuideCallbacks();
     }
 

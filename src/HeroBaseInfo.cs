@@ -60,7 +60,10 @@ public class HeroBaseInfo : MonoBehaviour {
 
     void OnDestroy()
     {
-        instance = null;
+        if (instance == this)
+        {
+            instance = null;
+        }
         unregisterGuideCallback();
     }
 

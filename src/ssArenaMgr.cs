@@ -169,7 +169,10 @@ public class ssArenaMgr : MonoBehaviour
 
     void OnDestroy()
     {
-        SingletonInstance = null;   
+        if (SingletonInstance == this)
+        {
+            SingletonInstance = null;
+        }
     }
 
 	// Use this for initialization
