@@ -214,6 +214,10 @@ public partial class UiWorldTests : IDisposable
         Assert.True(WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_LEVEL_LIMIT", 2));
         Assert.Contains("MANIPULATEGUILD_CHANGE_LOGO m_PlayerGUID=0 m_ParamUint=1 ", Sent()[3]);
         Assert.Equal(1, Singleton<GuildManager>.Instance.GuildInfo.m_LogoID);
+        // The settings' next confirm keeps the picked logo.
+        setting.OnConfirm();
+        Assert.True(WaitSent("CGManipulateGuild m_ManipulateType=MANIPULATEGUILD_CHANGE_LOGO", 3));
+        Assert.Contains("m_ParamUint=1 ", Sent().Last(r => r.Contains("CHANGE_LOGO")));
     }
 
     [Fact]
@@ -490,6 +494,8 @@ public partial class UiWorldTests : IDisposable
         Assert.True(WaitSent("CGAskWorldLog", 2));
         Assert.Contains("m_MainType=0 m_Index=2", Sent().Last(r => r.StartsWith("CGAskWorldLog")));
         Assert.Equal(Localization.Get("UI_LOG_GET_MORE"), popup.labelGetMore.text);
+        EngineLoop.Frames(5);
+        Assert.Equal(2, Sent().Count(r => r.StartsWith("CGAskWorldLog")));
         bar.barSize = 1f;
 
         popup.OnRecevieClick();
@@ -641,6 +647,13 @@ public partial class UiWorldTests : IDisposable
         WorldMenu menu = WorldMapAround(4211);
         Assert.True(Pump(() => WorldMapHex.Instance.getPlayerDomain() != null && WorldMapHex.Instance.getTile(12, 10) != null));
         Assert.Contains("tileIndex=4211 tileRadius=2", Sent()[0]);
+        // A tile tapped while the panel slides in opens once the slide ends; closing it brings back the search.
+        menu.RevengeAtTile(12, 10);
+        EngineLoop.Frame();
+        menu.showTileInfo(DomainTypes.eDT_Self, false, WorldMapHex.Instance.getTile(10, 10));
+        Assert.True(Pump(() => menu.getCurrInfoPanel().labelCoord.text == "<10,10>"));
+        menu.hideInfoPanels();
+        Assert.True(Pump(() => menu.searchCanBeShowing()));
 
         menu.RevengeAtTile(12, 10);
         Assert.True(Pump(() => menu.getCurrInfoPanel() != null));
