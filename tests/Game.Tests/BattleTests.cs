@@ -856,6 +856,16 @@ public class BattleTests : System.IDisposable
         Assert.True(RunUntil(() => (own = System.Array.Find(hud.GetComponentsInChildren<UILabel>(), l => l.text == "no ***** here")) != null, 20));
         Assert.NotNull(own.transform.Find("framPrefab(Clone)"));
         Assert.True(RunUntil(() => hud.btnSend.isEnabled, 200));
+
+        // A line of 255 bytes or more goes out cut to 254 and its closing zero.
+        hud.OnSendBarrageClicked();
+        popup = (SendBarrage)Singleton<PopupManager>.Instance.getCurrentPopup();
+        popup.inputChat.value = new string('a', 300);
+        popup.OnSubmitMessage();
+        packet = (CGChat)StandIn.Sent().Dequeue();
+        text = packet.GetContex();
+        Assert.Equal(255, packet.GetContexSize());
+        Assert.Equal(new string('a', 254), StringUtility.UTF8BytesToString(ref text));
     }
 
     static T Building<T>(string name, string layer, Vector3 pos) where T : Component
