@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static StandIn;
 
-// Guild and social, second part (issue 7): member-row worship and card, the guild boss preview, the guild
+// Guild and social: member-row worship and card, the guild boss preview, the guild
 // state the server sends and the managers the game ticks, friends and guild invites; then their rules.
 public partial class UiWorldTests
 {

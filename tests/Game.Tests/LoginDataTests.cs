@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// The player's data at login (issue 16): the enter-scene reply fills PlayerProfile, and the screens read it.
+/// The player's data at login: the enter-scene reply fills PlayerProfile, and the screens read it.
 public class LoginDataTests
 {
     /// The started game logs in through the stand-in server with the given replies; true once in the world procedure and the scene.

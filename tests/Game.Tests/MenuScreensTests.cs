@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 using static StandIn;
 
-// The menu's screens from their openers (issue 17): the player logs in to the host's menu scene through the
+// The menu's screens from their openers: the player logs in to the host's menu scene through the
 // stand-in server answering with the sample reply file, then taps what a player taps (the host's tap/send);
 // nothing on the way may throw.
 public class MenuScreensTests : IDisposable
@@ -172,7 +172,7 @@ public class MenuScreensTests : IDisposable
         Assert.Equal("7500/10000", Current<UIBossInfo>().hpLabel.text);
     }
 
-    // The menu's camera (issue 36): a drag turns the town's camera a tenth of a degree a pixel, up to its limit of
+    // The menu's camera: a drag turns the town's camera a tenth of a degree a pixel, up to its limit of
     // 30, and the buildings' name plates slide with the town; a building still takes its tap.
     [Fact]
     public void DragTurnsTheMenuCameraWithinItsLimitAndThePlatesFollow()
@@ -258,9 +258,9 @@ public class MenuScreensTests : IDisposable
         Assert.Same(roster, captain.ownerManage);
     }
 
-    // The hero screen's skill icons and rows (issue 36): the shown hero's four slots; a skill's upgrade needs the gold
+    // The hero screen's skill icons and rows: the shown hero's four slots; a skill's upgrade needs the gold
     // (a player short of it is told so), then a skill point, then the hero level the next skill level asks, and is
-    // asked for the hero shown; the answer raises the skill in the hero's data, its row and its icon (issue 39).
+    // asked for the hero shown; the answer raises the skill in the hero's data, its row and its icon.
     [Fact]
     public void HeroScreenShowsTheHerosSkillsAndAnUpgradeIsAskedWithGoldAndASkillPoint()
     {
@@ -298,7 +298,7 @@ public class MenuScreensTests : IDisposable
         lock (server.Requests) Assert.Single(server.Requests, r => r.Contains("m_type=7"));
     }
 
-    // The universal soul exchange from the hero screen (issue 36): its buttons are off while the bag holds none; with
+    // The universal soul exchange from the hero screen: its buttons are off while the bag holds none; with
     // fragments the compound is asked and its answer shows the souls got, with souls the hero's pieces are asked.
     [Fact]
     public void HeroScreenOpensTheSoulCompoundAndTheExchangeIntoTheHerosPieces()

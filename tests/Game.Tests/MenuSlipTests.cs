@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static StandIn;
 
-// Slips seen in use on the menu (issue 25): the rest room, the summon's guide step, the ranking rows, the
+// Slips seen in use on the menu: the rest room, the summon's guide step, the ranking rows, the
 // new-feature dot and the function locks, each from its opener through the stand-in server.
 public class MenuSlipTests : IDisposable
 {

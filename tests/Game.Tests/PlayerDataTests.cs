@@ -6,7 +6,7 @@ using Xunit;
 using static StandIn;
 using static UnityEngine.EngineLoop;
 
-// The player's data that the first commit reads (issue 24): the money, the cheers used, the daily tasks and
+// The player's data that the first commit reads: the money, the cheers used, the daily tasks and
 // the heroes' energy come with the enter-scene reply, the bag is asked on entering (those two are tested in
 // StoreEventsTests' rest room); each job from the menu, logged in through the stand-in server on the sample
 // reply file or a copy of it.

@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 using static StandIn;
 
-// Store, events, rest room, ranking, clan craft and the guild's popups (issue 19): each job from its opener,
+// Store, events, rest room, ranking, clan craft and the guild's popups: each job from its opener,
 // logged in through the stand-in server on the sample reply file, its requests reaching the server.
 public class StoreEventsTests : IDisposable
 {

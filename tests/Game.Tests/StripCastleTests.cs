@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// The icon strip's background and the tutorial map's castle (issue 30).
+// The icon strip's background and the tutorial map's castle.
 public class StripCastleTests
 {
     static GameObject Find(string path) { return EngineLoop.FindByPath(path); }

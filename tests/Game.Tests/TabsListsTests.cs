@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 using static StandIn;
 
-// Tabs and lists (issue 25): the tabs of the reports, the battle-log mailbox and the carnival switch what they
+// Tabs and lists: the tabs of the reports, the battle-log mailbox and the carnival switch what they
 // show; the guild's members, the castle panel and the march rows follow the server's latest replies. The
 // player logs in to the host's menu through the stand-in server on the sample reply file.
 public class TabsListsTests : IDisposable

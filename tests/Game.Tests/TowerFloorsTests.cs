@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// The hundred tower past its first floors (issue 30): the building offers the floor after the one the
+// The hundred tower past its first floors: the building offers the floor after the one the
 // tower's state says passed, a chest floor (every fifth) opened, a battle floor asked and fought.
 public class TowerFloorsTests : System.IDisposable
 {

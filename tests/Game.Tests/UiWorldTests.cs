@@ -8,7 +8,7 @@ using UnityEngine;
 using Xunit;
 using static StandIn;
 
-// Guild, social, world-map, battle-log and arena-row screens (issues 7, 8): each job through its popup or
+// Guild, social, world-map, battle-log and arena-row screens: each job through its popup or
 // scene, its request reaching the stand-in server, and the reply shown; then the rules the jobs rest on.
 public partial class UiWorldTests : IDisposable
 {
@@ -92,7 +92,7 @@ public partial class UiWorldTests : IDisposable
         return parent.GetComponentsInChildren<T>(true).ToList();
     }
 
-    // ---- issue 7: guild and social ----
+    // ---- guild and social ----
 
     [Fact]
     public void GuildListBrowsesAndSearchOnlyTakesAFourByteShortName()
@@ -298,7 +298,7 @@ public partial class UiWorldTests : IDisposable
         Assert.Equal(BattleEndFrom.eBEF_Arena, Singleton<BattleManager>.Instance.battleEndFrom);
     }
 
-    // ---- issue 8: world map, battle logs, throne, arena ----
+    // ---- world map, battle logs, throne, arena ----
 
     [Fact]
     public void BattleLogMailboxSortsTheLogsIntoTabsNewestFirst()

@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 using static StandIn;
 
-// The world map's openers (issue 17): the HUD's popups, a tile tap and its info panel's buttons, the new
+// The world map's openers: the HUD's popups, a tile tap and its info panel's buttons, the new
 // defenders, a march line, a jump, back to castle, the castle panel; the auto toggle in the hero trial (no MOBA).
 public partial class UiWorldTests
 {
