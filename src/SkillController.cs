@@ -108,17 +108,17 @@ public class SkillController : MonoBehaviour
             sphereCollider = base.gameObject.GetComponent<SphereCollider>();
             uiSprite = base.gameObject.GetComponent<UISprite>();
         }
-        Vector3 vector = uiCamera.WorldToScreenPoint(base.transform.position);
-        Vector3 vector2 = screenPos - vector;
-        float sqrMagnitude = vector2.sqrMagnitude;
+        Vector3 buttonScreenPos = uiCamera.WorldToScreenPoint(base.transform.position);
+        Vector3 dragOffset = screenPos - buttonScreenPos;
+        float sqrMagnitude = dragOffset.sqrMagnitude;
         // Squared lengths are compared to skip a square root.
-        float num = sphereCollider.radius * sphereCollider.radius * uiScale * uiScale;
-        isOutOfRange = (sqrMagnitude > num);
+        float maxSqrDistance = sphereCollider.radius * sphereCollider.radius * uiScale * uiScale;
+        isOutOfRange = (sqrMagnitude > maxSqrDistance);
         if (isOutOfRange)
         {
-            vector2.Normalize();
-            vector2 *= (sphereCollider.radius * uiScale);
-            screenPos = vector + vector2;
+            dragOffset.Normalize();
+            dragOffset *= (sphereCollider.radius * uiScale);
+            screenPos = buttonScreenPos + dragOffset;
             uiSprite.color = Color.red;
         }
         else
@@ -192,22 +192,22 @@ public class SkillController : MonoBehaviour
     /// </summary>
     private Vector3 GetTouchPositionHW()
     {
-        bool flag = false;
+        bool found = false;
         Vector3 result = default(Vector3);
         Joystick joystick = ssGameWorld.Instance.GetJoystick();
-        int num = -1;
+        int joystickFingerId = -1;
         if ((Object)joystick != (Object)null)
         {
-            num = joystick.lastFingerId;
+            joystickFingerId = joystick.lastFingerId;
         }
         for (int i = 0; i < Input.touchCount; i++)
         {
             Touch touch = Input.GetTouch(i);
             if (touch.fingerId == fingerId)
             {
-                if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled && touch.fingerId != num)
+                if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled && touch.fingerId != joystickFingerId)
                 {
-                    flag = true;
+                    found = true;
                     result.x = touch.position.x;
                     result.y = touch.position.y;
                 }
@@ -216,7 +216,7 @@ public class SkillController : MonoBehaviour
                 break;
             }
         }
-        if (!flag)
+        if (!found)
         {
             fingerId = -1;
             for (int j = 0; j < Input.touchCount; j++)
@@ -224,7 +224,7 @@ public class SkillController : MonoBehaviour
                 Touch touch2 = Input.GetTouch(j);
                 if (touch2.phase != TouchPhase.Ended && touch2.phase != TouchPhase.Canceled)
                 {
-                    if (touch2.fingerId != num)
+                    if (touch2.fingerId != joystickFingerId)
                     {
                         fingerId = touch2.fingerId;
                     }
@@ -337,31 +337,30 @@ public class SkillController : MonoBehaviour
             {
                 layerName = "Enemies";
             }
-            Collider[] array = Physics.OverlapSphere(((Component)releaser).transform.position, skillInfo.SkillControlRange, 1 << LayerMask.NameToLayer(layerName));
+            Collider[] colliders = Physics.OverlapSphere(((Component)releaser).transform.position, skillInfo.SkillControlRange, 1 << LayerMask.NameToLayer(layerName));
             // Starting at range squared means only colliders strictly inside the range can win.
-            float num = skillInfo.SkillControlRange * skillInfo.SkillControlRange;
-            Collider[] array2 = array;
-            foreach (Collider val in array2)
+            float nearestSqrDistance = skillInfo.SkillControlRange * skillInfo.SkillControlRange;
+            foreach (Collider candidate in colliders)
             {
-                bool flag = false;
-                AI aI = ((Component)((Component)val).transform).GetComponentInChildren<AI>();
-                Hero hero = ((Component)((Component)val).transform).GetComponent<Hero>();
-                if ((Object)aI != (Object)null || (Object)hero != (Object)null)
+                bool isLiveTarget = false;
+                AI ai = ((Component)((Component)candidate).transform).GetComponentInChildren<AI>();
+                Hero hero = ((Component)((Component)candidate).transform).GetComponent<Hero>();
+                if ((Object)ai != (Object)null || (Object)hero != (Object)null)
                 {
-                    Health componentInChildren = ((Component)((Component)val).transform).GetComponentInChildren<Health>();
-                    if ((Object)componentInChildren != (Object)null && !componentInChildren.dead)
+                    Health health = ((Component)((Component)candidate).transform).GetComponentInChildren<Health>();
+                    if ((Object)health != (Object)null && !health.dead)
                     {
-                        flag = true;
+                        isLiveTarget = true;
                     }
                 }
-                if (flag)
+                if (isLiveTarget)
                 {
-                    Vector3 vector = ((Component)val).transform.position - ((Component)releaser).transform.position;
-                    float sqrMagnitude = vector.sqrMagnitude;
-                    if (sqrMagnitude < num)
+                    Vector3 offset = ((Component)candidate).transform.position - ((Component)releaser).transform.position;
+                    float sqrMagnitude = offset.sqrMagnitude;
+                    if (sqrMagnitude < nearestSqrDistance)
                     {
-                        targetTrans = ((Component)val).transform;
-                        num = sqrMagnitude;
+                        targetTrans = ((Component)candidate).transform;
+                        nearestSqrDistance = sqrMagnitude;
                     }
                 }
             }
@@ -423,13 +422,13 @@ public class SkillController : MonoBehaviour
     private void TargetControl(Vector3 touchPos)
     {
         bool isAssist = Singleton<BattleManager>.Instance.battleType == BattleType.BATTLE_NORMAL && ssGameWorld.Instance.gameplayType == GamePlayType.NORMAL;
-        Transform transform = SearchNearestEnemyByTouchPos(touchPos, isAssist);
-        if ((Object)transform != (Object)null)
+        Transform target = SearchNearestEnemyByTouchPos(touchPos, isAssist);
+        if ((Object)target != (Object)null)
         {
             ((Component)skillSocket).gameObject.SetActive(true);
-            skillSocket.Position(transform.position);
-            targetTrans = transform;
-            faceDir = transform.position - ((Component)releaser).transform.position;
+            skillSocket.Position(target.position);
+            targetTrans = target;
+            faceDir = target.position - ((Component)releaser).transform.position;
         }
         else
         {
@@ -445,68 +444,67 @@ public class SkillController : MonoBehaviour
     /// </summary>
     private Transform SearchNearestEnemyByTouchPos(Vector3 touchPos, bool isAssist)
     {
-        float num = skillInfo.SkillControlRange;
+        float searchRadius = skillInfo.SkillControlRange;
         // Assisted aim falls back to a 4-unit search radius when the skill has almost no range.
-        if (isAssist && num < 0.1f)
+        if (isAssist && searchRadius < 0.1f)
         {
-            num = 4f;
+            searchRadius = 4f;
         }
-        Vector3 vector = uiCamera.WorldToScreenPoint(base.transform.position);
-        Vector3 vector2 = touchPos - vector;
-        Vector3 vector3 = vector2.x * screenRight + vector2.y * screenForward;
-        vector3.Normalize();
-        float num2 = sphereCollider.radius * uiScale;
-        Vector3 vector4 = vector3 * num * (vector2.magnitude / num2);
-        Vector3 vector5 = ((Component)releaser).transform.position + vector4;
+        Vector3 buttonScreenPos = uiCamera.WorldToScreenPoint(base.transform.position);
+        Vector3 dragOffset = touchPos - buttonScreenPos;
+        Vector3 dragDir = dragOffset.x * screenRight + dragOffset.y * screenForward;
+        dragDir.Normalize();
+        float ringRadius = sphereCollider.radius * uiScale;
+        Vector3 aimOffset = dragDir * searchRadius * (dragOffset.magnitude / ringRadius);
+        Vector3 aimPoint = ((Component)releaser).transform.position + aimOffset;
         string layerName = "Player";
         if (((Component)releaser).gameObject.layer == LayerMask.NameToLayer("Player"))
         {
             layerName = "Enemies";
         }
-        Collider[] array = Physics.OverlapSphere(((Component)releaser).transform.position, num, 1 << LayerMask.NameToLayer(layerName));
+        Collider[] colliders = Physics.OverlapSphere(((Component)releaser).transform.position, searchRadius, 1 << LayerMask.NameToLayer(layerName));
         Transform result = null;
         // Accepts candidates up to twice the range from the aim point.
-        float num3 = num * num * 4f;
-        bool flag = false;
-        Collider[] array2 = array;
-        foreach (Collider val in array2)
+        float nearestSqrDistance = searchRadius * searchRadius * 4f;
+        bool nearestIsHero = false;
+        foreach (Collider candidate in colliders)
         {
-            bool flag2 = false;
-            AI aI = ((Component)((Component)val).transform).GetComponentInChildren<AI>();
-            Hero hero = ((Component)((Component)val).transform).GetComponent<Hero>();
-            if ((Object)aI != (Object)null || (Object)hero != (Object)null)
+            bool isLiveTarget = false;
+            AI ai = ((Component)((Component)candidate).transform).GetComponentInChildren<AI>();
+            Hero hero = ((Component)((Component)candidate).transform).GetComponent<Hero>();
+            if ((Object)ai != (Object)null || (Object)hero != (Object)null)
             {
-                Health componentInChildren = ((Component)((Component)val).transform).GetComponentInChildren<Health>();
-                if ((Object)componentInChildren != (Object)null && !componentInChildren.dead)
+                Health health = ((Component)((Component)candidate).transform).GetComponentInChildren<Health>();
+                if ((Object)health != (Object)null && !health.dead)
                 {
-                    flag2 = true;
+                    isLiveTarget = true;
                 }
             }
-            if (!flag2)
+            if (!isLiveTarget)
             {
                 continue;
             }
-            bool flag3 = (Object)hero != (Object)null;
+            bool isHero = (Object)hero != (Object)null;
             // With assist, heroes win: the first live hero is taken unconditionally and later
             // non-heroes are skipped, so only other heroes nearer the aim point replace it.
-            if (isAssist && !flag && flag3)
+            if (isAssist && !nearestIsHero && isHero)
             {
-                result = ((Component)val).transform;
-                num3 = (((Component)val).transform.position - vector5).sqrMagnitude;
-                flag = true;
+                result = ((Component)candidate).transform;
+                nearestSqrDistance = (((Component)candidate).transform.position - aimPoint).sqrMagnitude;
+                nearestIsHero = true;
                 continue;
             }
-            if (isAssist && flag && !flag3)
+            if (isAssist && nearestIsHero && !isHero)
             {
                 continue;
             }
-            Vector3 vector6 = ((Component)val).transform.position - vector5;
-            float sqrMagnitude = vector6.sqrMagnitude;
-            if (sqrMagnitude < num3)
+            Vector3 offsetFromAimPoint = ((Component)candidate).transform.position - aimPoint;
+            float sqrMagnitude = offsetFromAimPoint.sqrMagnitude;
+            if (sqrMagnitude < nearestSqrDistance)
             {
-                result = ((Component)val).transform;
-                num3 = sqrMagnitude;
-                flag = ((Object)hero != (Object)null);
+                result = ((Component)candidate).transform;
+                nearestSqrDistance = sqrMagnitude;
+                nearestIsHero = ((Object)hero != (Object)null);
             }
         }
         return result;
@@ -518,57 +516,57 @@ public class SkillController : MonoBehaviour
     /// </summary>
     private void DirectionControl_NormalBattle(Vector3 touchPos)
     {
-        Transform transform = SearchNearestEnemyByTouchPos(touchPos, true);
-        if ((Object)transform == (Object)null)
+        Transform target = SearchNearestEnemyByTouchPos(touchPos, true);
+        if ((Object)target == (Object)null)
         {
             DirectionControl_Free(touchPos);
             return;
         }
-        Vector3 vector = transform.position - ((Component)releaser).transform.position;
-        vector.y = 0f;
-        vector.Normalize();
-        skillSocket.Rotate(vector);
-        faceDir = vector;
+        Vector3 direction = target.position - ((Component)releaser).transform.position;
+        direction.y = 0f;
+        direction.Normalize();
+        skillSocket.Rotate(direction);
+        faceDir = direction;
     }
 
     private void DirectionControl_Free(Vector3 touchPos)
     {
-        Vector3 vector = uiCamera.WorldToScreenPoint(base.transform.position);
-        Vector3 vector2 = touchPos - vector;
-        Vector3 vector3 = vector2.x * screenRight + vector2.y * screenForward;
-        vector3.Normalize();
-        skillSocket.Rotate(vector3);
-        faceDir = vector3;
+        Vector3 buttonScreenPos = uiCamera.WorldToScreenPoint(base.transform.position);
+        Vector3 dragOffset = touchPos - buttonScreenPos;
+        Vector3 dragDir = dragOffset.x * screenRight + dragOffset.y * screenForward;
+        dragDir.Normalize();
+        skillSocket.Rotate(dragDir);
+        faceDir = dragDir;
     }
 
     private void PositionControl_NormalBattle(Vector3 touchPos)
     {
-        Transform transform = SearchNearestEnemyByTouchPos(touchPos, true);
-        if ((Object)transform == (Object)null)
+        Transform target = SearchNearestEnemyByTouchPos(touchPos, true);
+        if ((Object)target == (Object)null)
         {
             PositionControl_Free(touchPos);
             return;
         }
-        Vector3 position = transform.position;
+        Vector3 position = target.position;
         // The socket's own height is kept so only its ground position jumps to the target.
         position.y = ((Component)skillSocket).transform.position.y;
         skillSocket.Position(position);
-        faceDir = (transform.position - ((Component)releaser).transform.position).normalized;
+        faceDir = (target.position - ((Component)releaser).transform.position).normalized;
         worldPos = ((Component)skillSocket).transform.position;
     }
 
     private void PositionControl_Free(Vector3 touchPos)
     {
-        Vector3 vector = uiCamera.WorldToScreenPoint(base.transform.position);
-        Vector3 vector2 = touchPos - vector;
-        Vector3 vector3 = vector2.x * screenRight + vector2.y * screenForward;
-        vector3.Normalize();
-        float num = sphereCollider.radius * uiScale;
+        Vector3 buttonScreenPos = uiCamera.WorldToScreenPoint(base.transform.position);
+        Vector3 dragOffset = touchPos - buttonScreenPos;
+        Vector3 dragDir = dragOffset.x * screenRight + dragOffset.y * screenForward;
+        dragDir.Normalize();
+        float ringRadius = sphereCollider.radius * uiScale;
         // Offset grows linearly with drag distance up to SkillControlRange at the ring edge; a
         // range of 0 keeps the socket on the releaser.
-        Vector3 vector4 = vector3 * skillInfo.SkillControlRange * (vector2.magnitude / num);
-        skillSocket.PositionByRelative(vector4);
-        faceDir = vector3;
+        Vector3 aimOffset = dragDir * skillInfo.SkillControlRange * (dragOffset.magnitude / ringRadius);
+        skillSocket.PositionByRelative(aimOffset);
+        faceDir = dragDir;
         worldPos = ((Component)skillSocket).transform.position;
     }
 }
