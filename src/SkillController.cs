@@ -42,9 +42,9 @@ public class SkillController : MonoBehaviour
 
     private Vector3 screenRight;
 
-    private bool beginUpdete;
+    private bool beginUpdate;
 
-    private Vector3 orignalTouchPos;
+    private Vector3 originalTouchPos;
 
     private UISprite uiSprite;
 
@@ -148,10 +148,10 @@ public class SkillController : MonoBehaviour
     {
         analogTrans.localPosition = Vector3.zero;
         isOutOfRange = false;
-        GetAvailableFinngerId();
-        beginUpdete = false;
+        GetAvailableFingerId();
+        beginUpdate = false;
         // The start position is recorded so NeedUpdate can ignore small jitter.
-        orignalTouchPos = GetTouchPosition();
+        originalTouchPos = GetTouchPosition();
         uiSprite.color = originalColor;
     }
 
@@ -164,7 +164,7 @@ public class SkillController : MonoBehaviour
     /// Picks a touch that is not the joystick's finger; with several candidates the last one in
     /// touch order wins.
     /// </summary>
-    private void GetAvailableFinngerId()
+    private void GetAvailableFingerId()
     {
         Joystick joystick = ssGameWorld.Instance.GetJoystick();
         int lastFingerId = -1;
@@ -288,12 +288,12 @@ public class SkillController : MonoBehaviour
     /// </summary>
     private bool NeedUpdate()
     {
-        if (!beginUpdete)
+        if (!beginUpdate)
         {
             Vector3 touchPosition = GetTouchPosition();
-            if ((touchPosition - orignalTouchPos).sqrMagnitude > (float)faultTolerantPicDis * (float)faultTolerantPicDis)
+            if ((touchPosition - originalTouchPos).sqrMagnitude > (float)faultTolerantPicDis * (float)faultTolerantPicDis)
             {
-                beginUpdete = true;
+                beginUpdate = true;
                 return true;
             }
             return false;
