@@ -62,7 +62,7 @@ public class SkillController : MonoBehaviour
     {
         get
         {
-            return controlType != SkillControlType.SCT_None && !isOutOfRange && !(controlType == SkillControlType.SCT_Target && (Object)targetTrans == (Object)null);
+            return controlType != SkillControlType.SCT_None && !isOutOfRange && !(controlType == SkillControlType.SCT_Target && targetTrans == null);
         }
     }
 
@@ -78,9 +78,9 @@ public class SkillController : MonoBehaviour
     {
         // Scale factor against a 1136-pixel-wide layout; at 2272 pixels wide the drag radius
         // doubles.
-        uiScale = (float)Screen.width / 1136f;
+        uiScale = Screen.width / 1136f;
         Camera curCamera = ssGameWorld.Instance.CurCamera;
-        mainCameraTransform = ((Component)curCamera).transform.parent;
+        mainCameraTransform = curCamera.transform.parent;
         // Only the camera rig's yaw is kept, so screen up maps to the ground direction the camera
         // faces; pitch is ignored.
         screenSpace = Quaternion.Euler(0f, mainCameraTransform.eulerAngles.y, 0f);
@@ -102,7 +102,7 @@ public class SkillController : MonoBehaviour
     private void CorrectPos(ref Vector3 screenPos)
     {
         // Update can run before Awake has cached these references, so they are fetched again here.
-        if ((Object)uiCamera == (Object)null)
+        if (uiCamera == null)
         {
             uiCamera = ssGameWorld.Instance.uiCamera;
             sphereCollider = base.gameObject.GetComponent<SphereCollider>();
@@ -139,7 +139,7 @@ public class SkillController : MonoBehaviour
         skillInfo = releaser.GetSkillInfo(index);
         if (skillInfo != null && skillInfo.SkillRangeParentName.Length > 0)
         {
-            skillSocket = ((Component)hero.transform.Search(skillInfo.SkillRangeParentName)).GetComponent<SyncRelativeObject>();
+            skillSocket = hero.transform.Search(skillInfo.SkillRangeParentName).GetComponent<SyncRelativeObject>();
         }
         SetToDefaultPlace();
     }
@@ -168,7 +168,7 @@ public class SkillController : MonoBehaviour
     {
         Joystick joystick = ssGameWorld.Instance.GetJoystick();
         int lastFingerId = -1;
-        if ((Object)joystick != (Object)null)
+        if (joystick != null)
         {
             lastFingerId = joystick.lastFingerId;
         }
@@ -196,7 +196,7 @@ public class SkillController : MonoBehaviour
         Vector3 result = default(Vector3);
         Joystick joystick = ssGameWorld.Instance.GetJoystick();
         int joystickFingerId = -1;
-        if ((Object)joystick != (Object)null)
+        if (joystick != null)
         {
             joystickFingerId = joystick.lastFingerId;
         }
@@ -260,7 +260,7 @@ public class SkillController : MonoBehaviour
 
     private void SetToOriginalPlace()
     {
-        if ((Object)skillSocket != (Object)null)
+        if (skillSocket != null)
         {
             skillSocket.SetToOriginal();
         }
@@ -274,10 +274,10 @@ public class SkillController : MonoBehaviour
     {
         Transform targetObj = releaser.GetComponent<PlayerAttackController>().targetObj;
         SetToOriginalPlace();
-        if ((Object)skillSocket != (Object)null)
+        if (skillSocket != null)
         {
-            faceDir = ((Component)skillSocket).transform.forward;
-            worldPos = ((Component)skillSocket).transform.position;
+            faceDir = skillSocket.transform.forward;
+            worldPos = skillSocket.transform.position;
         }
         SetDefaultTarget();
     }
@@ -304,10 +304,10 @@ public class SkillController : MonoBehaviour
     private void UseDefaultData()
     {
         SetToOriginalPlace();
-        if ((Object)skillSocket != (Object)null)
+        if (skillSocket != null)
         {
-            faceDir = ((Component)skillSocket).transform.forward;
-            worldPos = ((Component)skillSocket).transform.position;
+            faceDir = skillSocket.transform.forward;
+            worldPos = skillSocket.transform.position;
         }
         SetDefaultTarget();
     }
@@ -324,57 +324,57 @@ public class SkillController : MonoBehaviour
             return;
         }
         targetTrans = releaser.GetComponent<PlayerAttackController>().targetObj;
-        if ((Object)targetTrans != (Object)null && (targetTrans.position - ((Component)releaser).transform.position).magnitude > skillInfo.SkillControlRange)
+        if (targetTrans != null && (targetTrans.position - releaser.transform.position).magnitude > skillInfo.SkillControlRange)
         {
             targetTrans = null;
         }
-        if ((Object)targetTrans == (Object)null)
+        if (targetTrans == null)
         {
             // The opposing layer is chosen from the releaser's own layer, so enemy casters aim at
             // the player side.
             string layerName = "Player";
-            if (((Component)releaser).gameObject.layer == LayerMask.NameToLayer("Player"))
+            if (releaser.gameObject.layer == LayerMask.NameToLayer("Player"))
             {
                 layerName = "Enemies";
             }
-            Collider[] colliders = Physics.OverlapSphere(((Component)releaser).transform.position, skillInfo.SkillControlRange, 1 << LayerMask.NameToLayer(layerName));
+            Collider[] colliders = Physics.OverlapSphere(releaser.transform.position, skillInfo.SkillControlRange, 1 << LayerMask.NameToLayer(layerName));
             // Starting at range squared means only colliders strictly inside the range can win.
             float nearestSqrDistance = skillInfo.SkillControlRange * skillInfo.SkillControlRange;
             foreach (Collider candidate in colliders)
             {
                 bool isLiveTarget = false;
-                AI ai = ((Component)((Component)candidate).transform).GetComponentInChildren<AI>();
-                Hero hero = ((Component)((Component)candidate).transform).GetComponent<Hero>();
-                if ((Object)ai != (Object)null || (Object)hero != (Object)null)
+                AI ai = candidate.transform.GetComponentInChildren<AI>();
+                Hero hero = candidate.transform.GetComponent<Hero>();
+                if (ai != null || hero != null)
                 {
-                    Health health = ((Component)((Component)candidate).transform).GetComponentInChildren<Health>();
-                    if ((Object)health != (Object)null && !health.dead)
+                    Health health = candidate.transform.GetComponentInChildren<Health>();
+                    if (health != null && !health.dead)
                     {
                         isLiveTarget = true;
                     }
                 }
                 if (isLiveTarget)
                 {
-                    Vector3 offset = ((Component)candidate).transform.position - ((Component)releaser).transform.position;
+                    Vector3 offset = candidate.transform.position - releaser.transform.position;
                     float sqrMagnitude = offset.sqrMagnitude;
                     if (sqrMagnitude < nearestSqrDistance)
                     {
-                        targetTrans = ((Component)candidate).transform;
+                        targetTrans = candidate.transform;
                         nearestSqrDistance = sqrMagnitude;
                     }
                 }
             }
         }
         // skillSocket is used here without a null check, so target skills need a range parent.
-        if ((Object)targetTrans != (Object)null)
+        if (targetTrans != null)
         {
-            ((Component)skillSocket).gameObject.SetActive(true);
+            skillSocket.gameObject.SetActive(true);
             skillSocket.Position(targetTrans.position);
-            faceDir = targetTrans.position - ((Component)releaser).transform.position;
+            faceDir = targetTrans.position - releaser.transform.position;
         }
         else
         {
-            ((Component)skillSocket).gameObject.SetActive(false);
+            skillSocket.gameObject.SetActive(false);
         }
     }
 
@@ -423,16 +423,16 @@ public class SkillController : MonoBehaviour
     {
         bool isAssist = Singleton<BattleManager>.Instance.battleType == BattleType.BATTLE_NORMAL && ssGameWorld.Instance.gameplayType == GamePlayType.NORMAL;
         Transform target = SearchNearestEnemyByTouchPos(touchPos, isAssist);
-        if ((Object)target != (Object)null)
+        if (target != null)
         {
-            ((Component)skillSocket).gameObject.SetActive(true);
+            skillSocket.gameObject.SetActive(true);
             skillSocket.Position(target.position);
             targetTrans = target;
-            faceDir = target.position - ((Component)releaser).transform.position;
+            faceDir = target.position - releaser.transform.position;
         }
         else
         {
-            ((Component)skillSocket).gameObject.SetActive(false);
+            skillSocket.gameObject.SetActive(false);
             targetTrans = null;
         }
     }
@@ -456,13 +456,13 @@ public class SkillController : MonoBehaviour
         dragDir.Normalize();
         float ringRadius = sphereCollider.radius * uiScale;
         Vector3 aimOffset = dragDir * searchRadius * (dragOffset.magnitude / ringRadius);
-        Vector3 aimPoint = ((Component)releaser).transform.position + aimOffset;
+        Vector3 aimPoint = releaser.transform.position + aimOffset;
         string layerName = "Player";
-        if (((Component)releaser).gameObject.layer == LayerMask.NameToLayer("Player"))
+        if (releaser.gameObject.layer == LayerMask.NameToLayer("Player"))
         {
             layerName = "Enemies";
         }
-        Collider[] colliders = Physics.OverlapSphere(((Component)releaser).transform.position, searchRadius, 1 << LayerMask.NameToLayer(layerName));
+        Collider[] colliders = Physics.OverlapSphere(releaser.transform.position, searchRadius, 1 << LayerMask.NameToLayer(layerName));
         Transform result = null;
         // Accepts candidates up to twice the range from the aim point.
         float nearestSqrDistance = searchRadius * searchRadius * 4f;
@@ -470,12 +470,12 @@ public class SkillController : MonoBehaviour
         foreach (Collider candidate in colliders)
         {
             bool isLiveTarget = false;
-            AI ai = ((Component)((Component)candidate).transform).GetComponentInChildren<AI>();
-            Hero hero = ((Component)((Component)candidate).transform).GetComponent<Hero>();
-            if ((Object)ai != (Object)null || (Object)hero != (Object)null)
+            AI ai = candidate.transform.GetComponentInChildren<AI>();
+            Hero hero = candidate.transform.GetComponent<Hero>();
+            if (ai != null || hero != null)
             {
-                Health health = ((Component)((Component)candidate).transform).GetComponentInChildren<Health>();
-                if ((Object)health != (Object)null && !health.dead)
+                Health health = candidate.transform.GetComponentInChildren<Health>();
+                if (health != null && !health.dead)
                 {
                     isLiveTarget = true;
                 }
@@ -484,13 +484,13 @@ public class SkillController : MonoBehaviour
             {
                 continue;
             }
-            bool isHero = (Object)hero != (Object)null;
+            bool isHero = hero != null;
             // With assist, heroes win: the first live hero is taken unconditionally and later
             // non-heroes are skipped, so only other heroes nearer the aim point replace it.
             if (isAssist && !nearestIsHero && isHero)
             {
-                result = ((Component)candidate).transform;
-                nearestSqrDistance = (((Component)candidate).transform.position - aimPoint).sqrMagnitude;
+                result = candidate.transform;
+                nearestSqrDistance = (candidate.transform.position - aimPoint).sqrMagnitude;
                 nearestIsHero = true;
                 continue;
             }
@@ -498,13 +498,13 @@ public class SkillController : MonoBehaviour
             {
                 continue;
             }
-            Vector3 offsetFromAimPoint = ((Component)candidate).transform.position - aimPoint;
+            Vector3 offsetFromAimPoint = candidate.transform.position - aimPoint;
             float sqrMagnitude = offsetFromAimPoint.sqrMagnitude;
             if (sqrMagnitude < nearestSqrDistance)
             {
-                result = ((Component)candidate).transform;
+                result = candidate.transform;
                 nearestSqrDistance = sqrMagnitude;
-                nearestIsHero = ((Object)hero != (Object)null);
+                nearestIsHero = (hero != null);
             }
         }
         return result;
@@ -517,12 +517,12 @@ public class SkillController : MonoBehaviour
     private void DirectionControl_NormalBattle(Vector3 touchPos)
     {
         Transform target = SearchNearestEnemyByTouchPos(touchPos, true);
-        if ((Object)target == (Object)null)
+        if (target == null)
         {
             DirectionControl_Free(touchPos);
             return;
         }
-        Vector3 direction = target.position - ((Component)releaser).transform.position;
+        Vector3 direction = target.position - releaser.transform.position;
         direction.y = 0f;
         direction.Normalize();
         skillSocket.Rotate(direction);
@@ -542,17 +542,17 @@ public class SkillController : MonoBehaviour
     private void PositionControl_NormalBattle(Vector3 touchPos)
     {
         Transform target = SearchNearestEnemyByTouchPos(touchPos, true);
-        if ((Object)target == (Object)null)
+        if (target == null)
         {
             PositionControl_Free(touchPos);
             return;
         }
         Vector3 position = target.position;
         // The socket's own height is kept so only its ground position jumps to the target.
-        position.y = ((Component)skillSocket).transform.position.y;
+        position.y = skillSocket.transform.position.y;
         skillSocket.Position(position);
-        faceDir = (target.position - ((Component)releaser).transform.position).normalized;
-        worldPos = ((Component)skillSocket).transform.position;
+        faceDir = (target.position - releaser.transform.position).normalized;
+        worldPos = skillSocket.transform.position;
     }
 
     private void PositionControl_Free(Vector3 touchPos)
@@ -567,6 +567,6 @@ public class SkillController : MonoBehaviour
         Vector3 aimOffset = dragDir * skillInfo.SkillControlRange * (dragOffset.magnitude / ringRadius);
         skillSocket.PositionByRelative(aimOffset);
         faceDir = dragDir;
-        worldPos = ((Component)skillSocket).transform.position;
+        worldPos = skillSocket.transform.position;
     }
 }
