@@ -49,7 +49,7 @@ public class AvoidOverlap
         int nPosIndex = 0;
         float fDir_X = rMonsterPos.x - rPlayerPos.x; // 怪兽与玩家之间距离的X轴
         float fDir_Z = rMonsterPos.z - rPlayerPos.z; // 怪兽与玩家之间距离的Z轴
-        float fTotalDist = (float)Mathf.Sqrt(fDir_X * fDir_X + fDir_Z * fDir_Z); // 怪兽与玩家之间的距离
+        float fTotalDist = Mathf.Sqrt(fDir_X * fDir_X + fDir_Z * fDir_Z); // 怪兽与玩家之间的距离
         if (fTotalDist < 0.001f)
         {
             return;
@@ -59,34 +59,34 @@ public class AvoidOverlap
         float sin = fDir_X / fTotalDist;
         float cos = fDir_Z / fTotalDist;
 
-        float tan = (float)Mathf.Asin(cos);
+        float tan = Mathf.Asin(cos);
         /*
          * tan值大于0，角度在1和2象限之间
          */
         if (tan >= 0 && fDir_X < 0)
         {
-            tan = (float)Mathf.PI - tan;
+            tan = Mathf.PI - tan;
         }
         else if (tan < 0 && fDir_X < 0)
         {
             /*
              * tan小于0，角度在3和4象限之间
              */
-            tan = -(float)Mathf.PI - tan;
+            tan = -Mathf.PI - tan;
         }
 
         if (tan < 0)
         {
-            tan += 2 * (float)Mathf.PI;
+            tan += 2 * Mathf.PI;
         }
 
         // The search window is plus or minus pi/8 around the bearing, about 5 directions, wrapped
         // into the range 0 to 2*pi. When it crosses 0, the start index ends up greater than the
         // end index.
-        float fPiStepStart = tan - (float)Mathf.PI / 8/* 22.5°*/;
-        fPiStepStart = fPiStepStart > 0 ? fPiStepStart : 2 * (float)Mathf.PI/*360°*/ + fPiStepStart;
-        float fPiStepEnd = tan + (float)Mathf.PI / 8/* 22.5°*/;
-        fPiStepEnd = fPiStepEnd > 2 * (float)Mathf.PI ? fPiStepEnd - 2 * (float)Mathf.PI : fPiStepEnd;
+        float fPiStepStart = tan - Mathf.PI / 8/* 22.5°*/;
+        fPiStepStart = fPiStepStart > 0 ? fPiStepStart : 2 * Mathf.PI/*360°*/ + fPiStepStart;
+        float fPiStepEnd = tan + Mathf.PI / 8/* 22.5°*/;
+        fPiStepEnd = fPiStepEnd > 2 * Mathf.PI ? fPiStepEnd - 2 * Mathf.PI : fPiStepEnd;
 
         nStartIndex = GetIndex(fPiStepStart);
         nEndIndex = GetIndex(fPiStepEnd);
@@ -275,9 +275,9 @@ public class AvoidOverlap
     {
         for (int i = 0; i < (int)PARAM_DEFINE.MAX_FRACTION; i++)
         {
-            m_fSin[i] = (float)Mathf.Sin(i * 2 * (float)Mathf.PI / (int)PARAM_DEFINE.MAX_FRACTION);
+            m_fSin[i] = Mathf.Sin(i * 2 * Mathf.PI / (int)PARAM_DEFINE.MAX_FRACTION);
             // cos is computed as sin(x + pi/2).
-            m_fCos[i] = (float)Mathf.Sin(i * 2 * (float)Mathf.PI / (int)PARAM_DEFINE.MAX_FRACTION + (float)Mathf.PI / 2);
+            m_fCos[i] = Mathf.Sin(i * 2 * Mathf.PI / (int)PARAM_DEFINE.MAX_FRACTION + Mathf.PI / 2);
         }
     }
 
