@@ -56,36 +56,35 @@ public class AvoidOverlap
         }
         // The angle is measured from the bearing to the monster on the XZ plane. Index i lies at
         // angle 2*pi*i/32, with cos on X and sin on Z.
-        float sin = fDir_X / fTotalDist;
         float cos = fDir_Z / fTotalDist;
 
-        float tan = Mathf.Asin(cos);
+        float angle = Mathf.Asin(cos);
         /*
-         * tan值大于0，角度在1和2象限之间
+         * angle值大于0，角度在1和2象限之间
          */
-        if (tan >= 0 && fDir_X < 0)
+        if (angle >= 0 && fDir_X < 0)
         {
-            tan = Mathf.PI - tan;
+            angle = Mathf.PI - angle;
         }
-        else if (tan < 0 && fDir_X < 0)
+        else if (angle < 0 && fDir_X < 0)
         {
             /*
-             * tan小于0，角度在3和4象限之间
+             * angle小于0，角度在3和4象限之间
              */
-            tan = -Mathf.PI - tan;
+            angle = -Mathf.PI - angle;
         }
 
-        if (tan < 0)
+        if (angle < 0)
         {
-            tan += 2 * Mathf.PI;
+            angle += 2 * Mathf.PI;
         }
 
         // The search window is plus or minus pi/8 around the bearing, about 5 directions, wrapped
         // into the range 0 to 2*pi. When it crosses 0, the start index ends up greater than the
         // end index.
-        float fPiStepStart = tan - Mathf.PI / 8/* 22.5°*/;
+        float fPiStepStart = angle - Mathf.PI / 8/* 22.5°*/;
         fPiStepStart = fPiStepStart > 0 ? fPiStepStart : 2 * Mathf.PI/*360°*/ + fPiStepStart;
-        float fPiStepEnd = tan + Mathf.PI / 8/* 22.5°*/;
+        float fPiStepEnd = angle + Mathf.PI / 8/* 22.5°*/;
         fPiStepEnd = fPiStepEnd > 2 * Mathf.PI ? fPiStepEnd - 2 * Mathf.PI : fPiStepEnd;
 
         nStartIndex = GetIndex(fPiStepStart);
@@ -167,7 +166,7 @@ public class AvoidOverlap
         int minIndex = nStartIndex;
         // The search starts from the middle of the window. For example, start 30 and end 2 give
         // (2-30+32)/2 = 2, so minIndex is 0.
-        int tempMid = (nEndIndex - nStartIndex > 0) ? (nEndIndex - nStartIndex) / 2 : (nEndIndex - nStartIndex + 32) / 2;
+        int tempMid = (nEndIndex - nStartIndex > 0) ? (nEndIndex - nStartIndex) / 2 : (nEndIndex - nStartIndex + (int)PARAM_DEFINE.MAX_FRACTION) / 2;
         minIndex += tempMid;
         if (minIndex >= (int)PARAM_DEFINE.MAX_FRACTION)
         {
@@ -179,16 +178,16 @@ public class AvoidOverlap
         bool blSpecial = nStartIndex > nEndIndex;
         if (blSpecial)
         {
-            int indexFisrt = GetMinIndex(0, nEndIndex, ref minIndex, ref nUsedCount);
+            int indexFirst = GetMinIndex(0, nEndIndex, ref minIndex, ref nUsedCount);
             int indexSecond = GetMinIndex(nStartIndex, (int)PARAM_DEFINE.MAX_FRACTION - 1, ref minIndex, ref nUsedCount);
-            if (m_isUsed[indexFisrt] > m_isUsed[indexSecond])
+            if (m_isUsed[indexFirst] > m_isUsed[indexSecond])
             {
                 outPosIndex = indexSecond;
-                m_isUsed[indexFisrt]--;
+                m_isUsed[indexFirst]--;
             }
             else
             {
-                outPosIndex = indexFisrt;
+                outPosIndex = indexFirst;
                 m_isUsed[indexSecond]--;
             }
 
