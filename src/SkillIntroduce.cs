@@ -21,11 +21,11 @@ public class SkillIntroduce : MonoBehaviour
     /// </summary>
     private void Start()
     {
-        if ((Object)introduceDetail == (Object)null)
+        if (introduceDetail == null)
         {
             base.enabled = false;
         }
-        else if (((Object)base.gameObject).name == "BtnSkill0")
+        else if (base.gameObject.name == "BtnSkill0")
         {
             skillIndex = 0;
         }
@@ -45,7 +45,7 @@ public class SkillIntroduce : MonoBehaviour
         if (!isPressing)
         {
             pressTime = 0f;
-            ((Component)introduceDetail).gameObject.SetActive(false);
+            introduceDetail.gameObject.SetActive(false);
         }
     }
 
@@ -54,10 +54,10 @@ public class SkillIntroduce : MonoBehaviour
         if (isPressing)
         {
             pressTime += Time.deltaTime;
-            if (pressTime >= showTime && !((Component)introduceDetail).gameObject.activeSelf)
+            if (pressTime >= showTime && !introduceDetail.gameObject.activeSelf)
             {
                 Hero playerHero = ssGameWorld.Instance.PlayerHero;
-                if ((Object)playerHero != (Object)null)
+                if (playerHero != null)
                 {
                     int index = 0;
                     // Button 0 shows hero skill 2 and button 1 shows skill 1.
@@ -72,7 +72,7 @@ public class SkillIntroduce : MonoBehaviour
                     }
                     introduceDetail.Set(playerHero.playerID, index);
                 }
-                ((Component)introduceDetail).gameObject.SetActive(true);
+                introduceDetail.gameObject.SetActive(true);
             }
         }
     }
