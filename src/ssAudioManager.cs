@@ -88,10 +88,10 @@ public class ssAudioManager
     {
         // The manager object follows the main camera every frame, so the sources attached to it
         // play from the camera's position.
-        GameObject gameObject = GameObject.FindWithTag("MainCamera");
-        if (gameObject != null)
+        GameObject mainCamera = GameObject.FindWithTag("MainCamera");
+        if (mainCamera != null)
         {
-            this.gameObject.transform.position = gameObject.transform.position;
+            gameObject.transform.position = mainCamera.transform.position;
         }
         // Manual loop for looping BGM: fade out over the last 0.5 s, restart by hand before the
         // clip ends, then fade back in. This runs only when bBkSoundLoop is set by the loop load
@@ -301,7 +301,7 @@ public class ssAudioManager
             if (audioS != null)
             {
                 // 20 matches MaxAudioSourceCount, the pool size.
-                for (int i = 0; i < 20; i++)
+                for (int i = 0; i < MaxAudioSourceCount; i++)
                 {
                     if (audioS[i] != null)
                     {
@@ -506,12 +506,12 @@ public class ssAudioManager
         return Instance.PlaySfxAudioClip(clip, loop, SfxVolume * volume);
     }
 
-    private AudioSource PlaySfxAudioClip(AudioClip clip, bool loop, float volumn)
+    private AudioSource PlaySfxAudioClip(AudioClip clip, bool loop, float volume)
     {
         int i = 0;
         // Picks the first empty or idle slot of the 20-slot pool. Slots get an AudioSource
         // component only on first use. When all 20 are busy, no sound plays and null is returned.
-        while (i < 20)
+        while (i < MaxAudioSourceCount)
         {
             if (audioS[i] == null || !audioS[i].isPlaying)
             {
@@ -522,7 +522,7 @@ public class ssAudioManager
                 SuperAudioSource superAudioSource = audioS[i];
                 superAudioSource.clip = clip;
                 superAudioSource.loop = loop;
-                superAudioSource.volume = volumn;
+                superAudioSource.volume = volume;
                 // Pitch is reset because the returned source may have had its pitch changed by an
                 // earlier caller.
                 superAudioSource.pitch = 1.0f;
@@ -545,10 +545,9 @@ public class ssAudioManager
         // objects and are not stopped here.
         AudioSource[] components = instance.gameObject.GetComponents<AudioSource>();
         AudioSource bkSound = ssAudioManager.Instance.BkSound;
-        AudioSource[] array = components;
-        for (int i = 0; i < array.Length; i++)
+        for (int i = 0; i < components.Length; i++)
         {
-            AudioSource audioSource = array[i];
+            AudioSource audioSource = components[i];
             if (audioSource != bkSound && audioSource != null)
             {
                 audioSource.Stop();
@@ -611,14 +610,14 @@ public class ssAudioManager
     private void LoadSound(string path, ResManagerEventDelegate loadClipCompleted)
     {
         TextAsset textAsset = Resources.Load(path) as TextAsset;
-        string[] array = textAsset.text.Split('\n');
+        string[] lines = textAsset.text.Split('\n');
         Resources.UnloadAsset(textAsset);
         int i = 0;
-        int num = array.Length;
-        while (i < num)
+        int lineCount = lines.Length;
+        while (i < lineCount)
         {
-            string text = array[i].Replace("\r", string.Empty).Trim();
-            ssAudioManager.LoadClip("Sounds/" + text, loadClipCompleted, ThreadPriority.Normal);
+            string clipName = lines[i].Replace("\r", string.Empty).Trim();
+            ssAudioManager.LoadClip("Sounds/" + clipName, loadClipCompleted, ThreadPriority.Normal);
             i++;
         }
     }
@@ -648,14 +647,14 @@ public class ssAudioManager
             path += "Low";
         }
         TextAsset textAsset = Resources.Load(path) as TextAsset;
-        string[] array = textAsset.text.Split('\n');
+        string[] lines = textAsset.text.Split('\n');
         Resources.UnloadAsset(textAsset);
         int i = 0;
-        int num = array.Length;
-        while (i < num)
+        int lineCount = lines.Length;
+        while (i < lineCount)
         {
-            string text = array[i].Replace("\r", string.Empty).Trim();
-            ssAudioManager.LoadClip("Sounds/" + text, new ResManagerEventDelegate(OnLoadCharacterVoiceCallback), ThreadPriority.Normal);
+            string clipName = lines[i].Replace("\r", string.Empty).Trim();
+            ssAudioManager.LoadClip("Sounds/" + clipName, new ResManagerEventDelegate(OnLoadCharacterVoiceCallback), ThreadPriority.Normal);
             i++;
         }
     }
@@ -677,14 +676,14 @@ public class ssAudioManager
         {
             return;
         }
-        string[] array = textAsset.text.Split('\n');
+        string[] lines = textAsset.text.Split('\n');
         Resources.UnloadAsset(textAsset);
         int i = 0;
-        int num = array.Length;
-        while (i < num)
+        int lineCount = lines.Length;
+        while (i < lineCount)
         {
-            string text = array[i].Replace("\r", string.Empty).Trim();
-            ssAudioManager.LoadClip("Sounds/" + text, new ResManagerEventDelegate(OnLoadRockFallEffect), ThreadPriority.Normal);
+            string clipName = lines[i].Replace("\r", string.Empty).Trim();
+            ssAudioManager.LoadClip("Sounds/" + clipName, new ResManagerEventDelegate(OnLoadRockFallEffect), ThreadPriority.Normal);
             i++;
         }
     }
@@ -696,29 +695,29 @@ public class ssAudioManager
     public static AudioSource PlayButtonSfx(BtnEffectType type)
     {
         List<AudioClip> btnSfxList = Instance.BtnSfxList;
-        int num = (int)type;
+        int index = (int)type;
         // The enum value is used as an index into BtnSfxList. Values at or past the loaded count
         // play nothing and return null.
-        if (btnSfxList.Count > num && btnSfxList[num] != null)
+        if (btnSfxList.Count > index && btnSfxList[index] != null)
         {
-            return PlaySfx(btnSfxList[num]);
+            return PlaySfx(btnSfxList[index]);
         }
         return null;
     }
 
     public void PrePlayAllVoicesAndEffect()
     {
-        foreach (KeyValuePair<SoundEffectType, List<AudioClip>> current in RandomSoundEffectList)
+        foreach (KeyValuePair<SoundEffectType, List<AudioClip>> entry in RandomSoundEffectList)
         {
-            if (current.Value != null)
+            if (entry.Value != null)
             {
-                foreach (AudioClip current2 in current.Value)
+                foreach (AudioClip clip in entry.Value)
                 {
-                    if (current2 != null)
+                    if (clip != null)
                     {
                         // Every random effect is played once at volume 0. Each of these takes a
                         // pool slot until it finishes.
-                        Instance.PlaySfxAudioClip(current2, false, 0f);
+                        Instance.PlaySfxAudioClip(clip, false, 0f);
                     }
                 }
             }
