@@ -63,49 +63,49 @@ public class Passive_AuraLifeDrain : Passive_Aura
 	{
 		PlayerAttackController playerAttackController = target.GetComponent<PlayerAttackController>();
 		MonsterAttackMoveController monsterAttackMoveController = target.GetComponentInChildren<MonsterAttackMoveController>();
-		Transform transform = null;
+		Transform effectTransform = null;
 		if (playerAttackController != null)
 		{
-			bool flag = false;
+			bool hasLifeDrain = false;
 			// Delegates built from the same method and instance compare equal, so this check keeps
 			// one LifeDrain per target even when the aura is applied repeatedly.
-			foreach (HurtDelegateInfo current in playerAttackController.hurtDelegateInfos)
+			foreach (HurtDelegateInfo info in playerAttackController.hurtDelegateInfos)
 			{
-				if (current.dlg == new HurtDelegate(this.LifeDrain))
+				if (info.dlg == new HurtDelegate(this.LifeDrain))
 				{
-					flag = true;
+					hasLifeDrain = true;
 					break;
 				}
 			}
-			if (!flag)
+			if (!hasLifeDrain)
 			{
-				// transform stays null when the hook already exists, so AddBuffEffect receives
+				// effectTransform stays null when the hook already exists, so AddBuffEffect receives
 				// null on repeat application.
-				transform = playerAttackController.transform;
+				effectTransform = playerAttackController.transform;
 				HurtDelegateInfo item = HurtDelegateInfo.CreateInfo(new HurtDelegate(this.LifeDrain), HurtDelegateType.HDT_AfterDamage);
 				playerAttackController.hurtDelegateInfos.Add(item);
 			}
 		}
 		else if (monsterAttackMoveController != null)
 		{
-			bool flag2 = false;
-			foreach (HurtDelegateInfo current2 in monsterAttackMoveController.hurtDelegateInfo)
+			bool hasLifeDrain = false;
+			foreach (HurtDelegateInfo info in monsterAttackMoveController.hurtDelegateInfo)
 			{
-				if (current2.dlg == new HurtDelegate(this.LifeDrain))
+				if (info.dlg == new HurtDelegate(this.LifeDrain))
 				{
-					flag2 = true;
+					hasLifeDrain = true;
 					break;
 				}
 			}
-			if (!flag2)
+			if (!hasLifeDrain)
 			{
-				transform = monsterAttackMoveController.transform;
-				HurtDelegateInfo item2 = HurtDelegateInfo.CreateInfo(new HurtDelegate(this.LifeDrain), HurtDelegateType.HDT_AfterDamage);
-				monsterAttackMoveController.hurtDelegateInfo.Add(item2);
+				effectTransform = monsterAttackMoveController.transform;
+				HurtDelegateInfo item = HurtDelegateInfo.CreateInfo(new HurtDelegate(this.LifeDrain), HurtDelegateType.HDT_AfterDamage);
+				monsterAttackMoveController.hurtDelegateInfo.Add(item);
 			}
 		}
 		// Runs for every target, including ones with neither controller.
-		base.AddBuffEffect(transform);
+		base.AddBuffEffect(effectTransform);
 		return 1;
 	}
 
@@ -120,13 +120,13 @@ public class Passive_AuraLifeDrain : Passive_Aura
 		Transform effectTransform = null;
 		if (playerAttackController != null)
 		{
-			foreach (HurtDelegateInfo current in playerAttackController.hurtDelegateInfos)
+			foreach (HurtDelegateInfo info in playerAttackController.hurtDelegateInfos)
 			{
 				// Removal stops at the first match, and the break also avoids continuing to
 				// enumerate a list that has just been modified.
-				if (current.dlg == new HurtDelegate(this.LifeDrain))
+				if (info.dlg == new HurtDelegate(this.LifeDrain))
 				{
-					playerAttackController.hurtDelegateInfos.Remove(current);
+					playerAttackController.hurtDelegateInfos.Remove(info);
 					effectTransform = playerAttackController.transform;
 					break;
 				}
@@ -134,11 +134,11 @@ public class Passive_AuraLifeDrain : Passive_Aura
 		}
 		else if (monsterAttackMoveController != null)
 		{
-			foreach (HurtDelegateInfo current2 in monsterAttackMoveController.hurtDelegateInfo)
+			foreach (HurtDelegateInfo info in monsterAttackMoveController.hurtDelegateInfo)
 			{
-				if (current2.dlg == new HurtDelegate(this.LifeDrain))
+				if (info.dlg == new HurtDelegate(this.LifeDrain))
 				{
-					monsterAttackMoveController.hurtDelegateInfo.Remove(current2);
+					monsterAttackMoveController.hurtDelegateInfo.Remove(info);
 					effectTransform = monsterAttackMoveController.transform;
 					break;
 				}
@@ -154,14 +154,14 @@ public class Passive_AuraLifeDrain : Passive_Aura
 		{
 			return;
 		}
-		float num = param.hurtInfo.damageValueInfo.phyAtkValue;
-		num *= this.effectValue;
+		float drain = param.hurtInfo.damageValueInfo.phyAtkValue;
+		drain *= this.effectValue;
 		// The cast truncates toward zero, so shares below one point heal nothing.
-		int num2 = (int)num;
+		int healAmount = (int)drain;
 		Health health = this.GetHealth(param.sender);
-		if (health != null && num2 > 0)
+		if (health != null && healAmount > 0)
 		{
-			health.Recover(num2);
+			health.Recover(healAmount);
 		}
 	}
 
