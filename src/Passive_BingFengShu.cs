@@ -83,18 +83,18 @@ public class Passive_BingFengShu : PassiveSkill
 	private bool IsObjectFreezing(GameObject obj)
 	{
 		// Heroes are checked first; only non-heroes fall back to the monster controller.
-		Hero component = obj.GetComponent<Hero>();
-		if (component != null)
+		Hero hero = obj.GetComponent<Hero>();
+		if (hero != null)
 		{
-			if (component.heroControlledState.ContType == ControlledType.CT_Freeze)
+			if (hero.heroControlledState.ContType == ControlledType.CT_Freeze)
 			{
 				return true;
 			}
 		}
 		else
 		{
-			MonsterControlledMoveController componentInChildren = obj.GetComponentInChildren<MonsterControlledMoveController>();
-			if (componentInChildren != null && componentInChildren.ContType == ControlledType.CT_Freeze)
+			MonsterControlledMoveController monsterController = obj.GetComponentInChildren<MonsterControlledMoveController>();
+			if (monsterController != null && monsterController.ContType == ControlledType.CT_Freeze)
 			{
 				return true;
 			}
