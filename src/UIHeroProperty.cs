@@ -57,22 +57,22 @@ public class UIHeroProperty : PopupBase
 
 	private void AddHeroProperty(HeroAttrType attrType, GameObject parentObj, List<GameObject> objList)
 	{
-		GameObject gameObject = NGUITools.AddChild(parentObj, this.objPrefab);
-		PropertyItem component = gameObject.GetComponent<PropertyItem>();
+		GameObject row = NGUITools.AddChild(parentObj, this.objPrefab);
+		PropertyItem item = row.GetComponent<PropertyItem>();
 		// Rows whose context cannot be set stay in the list but hidden, so the grid skips them.
-		if (!component.SetContext(attrType, this.heroProfile))
+		if (!item.SetContext(attrType, this.heroProfile))
 		{
-			gameObject.SetActive(false);
+			row.SetActive(false);
 		}
-		objList.Add(gameObject);
+		objList.Add(row);
 	}
 
 	private void AddHeroProperty(string propName, float propValue, GameObject parentObj, List<GameObject> objList)
 	{
-		GameObject gameObject = NGUITools.AddChild(parentObj, this.objPrefab);
-		PropertyItem component = gameObject.GetComponent<PropertyItem>();
-		component.SetContext(propName, propValue);
-		objList.Add(gameObject);
+		GameObject row = NGUITools.AddChild(parentObj, this.objPrefab);
+		PropertyItem item = row.GetComponent<PropertyItem>();
+		item.SetContext(propName, propValue);
+		objList.Add(row);
 	}
 
 	public void OnExitClick()
