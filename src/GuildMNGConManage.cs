@@ -119,12 +119,12 @@ public class GuildMNGConManage : MonoBehaviour {
         {
             memberTitles[memberInfo.m_Title].AddMember(memberInfo);
             
-            GameObject gameObject = NGUITools.AddChild(uiGrids[memberInfo.m_Title].gameObject, itemPrefab);
-            goMember.Add(gameObject);
+            GameObject memberRow = NGUITools.AddChild(uiGrids[memberInfo.m_Title].gameObject, itemPrefab);
+            goMember.Add(memberRow);
             // Names sort higher titles first and, within a title, higher levels first, e.g. title
             // 2 level 45 gives Member_7_55.
-            gameObject.name = string.Format("Member_{0}_{1}", 9 - memberInfo.m_Title, 100 - memberInfo.m_Level);
-            GuildMemberOnlineItem item = gameObject.GetComponent<GuildMemberOnlineItem>();
+            memberRow.name = string.Format("Member_{0}_{1}", 9 - memberInfo.m_Title, 100 - memberInfo.m_Level);
+            GuildMemberOnlineItem item = memberRow.GetComponent<GuildMemberOnlineItem>();
             item.showAs(memberInfo);
             item.ownerManage = this;
         }
