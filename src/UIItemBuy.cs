@@ -114,8 +114,7 @@ public class UIItemBuy : PopupBase
                         case ItemType.eIT_EquipPiece:
                             // Piece ids sit 10000 above the whole item, so the icon reuses the
                             // full item's sprite; item 10042 shows "Equip_42".
-                            int equipId = itemId - 10000;
-                            sprEquip.spriteName = "Equip_" + (itemId - 10000).ToString();                     
+                            sprEquip.spriteName = "Equip_" + (itemId - GameDefine.FRAGMENT_START).ToString();                     
                             sprAvatar.gameObject.SetActive(false);
                             equipFrame.gameObject.SetActive(true);
                             // Piece frames are named from quality minus one, so quality 3 uses
@@ -126,11 +125,9 @@ public class UIItemBuy : PopupBase
                             soulStoneFrame.gameObject.SetActive(false);
                             break;
                         case ItemType.eIT_ReelPiece:
-                            int reelId = itemId - 10000;
-                           
                             sprAvatar.gameObject.SetActive(false);
                       
-                            sprEquip.spriteName = "Fragment_" + (itemId - 10000).ToString();
+                            sprEquip.spriteName = "Fragment_" + (itemId - GameDefine.FRAGMENT_START).ToString();
                             equipFrame.gameObject.SetActive(true);
                             equipFrame.spriteName = "piece" + (item.iQuality - 1).ToString();
 
@@ -162,12 +159,12 @@ public class UIItemBuy : PopupBase
 
                     // A null result means the bag holds none of this item. The owned count then
                     // stays 0 for the compound text below.
-                    ITEM_INFO num = CDataPool.GetMe().UserBag_GetItemByID(itemId);
+                    ITEM_INFO bagItem = CDataPool.GetMe().UserBag_GetItemByID(itemId);
                     int ownNum = 0;
-                    if( num != null)
+                    if( bagItem != null)
                     {
-                        ownNum = num.m_Count;
-                        lblOwnNum.text = num.m_Count.ToString();
+                        ownNum = bagItem.m_Count;
+                        lblOwnNum.text = bagItem.m_Count.ToString();
                     }
                     else
                     {
