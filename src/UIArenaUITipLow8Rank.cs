@@ -29,25 +29,25 @@ public class UIArenaHighRank : PopupBase
         if (param != null)
         {
             ArenaHighRankParam arenaHighRankParam = param as ArenaHighRankParam;
-            int num = arenaHighRankParam.rewardDiamond;
-            lblDiamondCount.text = num.ToString();
+            int rewardDiamond = arenaHighRankParam.rewardDiamond;
+            lblDiamondCount.text = rewardDiamond.ToString();
             int rankCurrent = Singleton<ArenaManager>.Instance.GetRankCurrent();
             uint rankMain = 0u;
-            ARENA_GROUP_TYPE aRENA_GROUP_TYPE = GameUtil.GetArenaGroup((uint)rankCurrent, ref rankMain);
+            ARENA_GROUP_TYPE group = GameUtil.GetArenaGroup((uint)rankCurrent, ref rankMain);
             // rankMain is the group's first rank, so the group's first rank shows as 1.
             rankCurrent = (int)((uint)rankCurrent - rankMain) + 1;
-            string text = GameUtil.GetGroupNameByGroupType(aRENA_GROUP_TYPE);
-            text += "(";
-            text = text + rankCurrent.ToString() + ")";
-            lblGroup.text = text;
+            string groupText = GameUtil.GetGroupNameByGroupType(group);
+            groupText += "(";
+            groupText = groupText + rankCurrent.ToString() + ")";
+            lblGroup.text = groupText;
         }
     }
 
     public void OnOk()
     {
-        CGArenaAction cGArenaAction = new CGArenaAction();
-        cGArenaAction.SetAskType(4);
-        NetManager.GetMe().SendCSPacket(cGArenaAction, GameResponseAskAllArena);
+        CGArenaAction request = new CGArenaAction();
+        request.SetAskType(4);
+        NetManager.GetMe().SendCSPacket(request, GameResponseAskAllArena);
         // The loading overlay stays until GameResponseAskAllArena releases it.
         MenuLoading.Create(string.Empty, LoadingType.LoadingType_Network, false);
     }
