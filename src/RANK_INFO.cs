@@ -14,7 +14,7 @@ public class RANK_INFO
     public RANK_INFO()
     {
         name = new byte[UserDefine.ROLE_NAME_MAX_LEN + 1];
-        m_BriefName = new byte[8 + 1];
+        m_BriefName = new byte[UserDefine.UNION_BRIEF_LEN + 1];
     }
 
     public void Read(SocketInputStream iStream)
@@ -28,8 +28,8 @@ public class RANK_INFO
         iStream.ReadInt32(ref param);
         iStream.ReadInt32(ref param2);
         iStream.ReadInt32(ref m_Guild);
-        iStream.Read(m_BriefName, 8);
-        m_BriefName[8] = 0;
+        iStream.Read(m_BriefName, UserDefine.UNION_BRIEF_LEN);
+        m_BriefName[UserDefine.UNION_BRIEF_LEN] = 0;
     }
 
     public void Write(SocketOutputStream oStream)
@@ -42,11 +42,11 @@ public class RANK_INFO
         oStream.WriteInt32(param);
         oStream.WriteInt32(param2);
         oStream.WriteInt32(m_Guild);
-        oStream.Write(m_BriefName, 8);
+        oStream.Write(m_BriefName, UserDefine.UNION_BRIEF_LEN);
     }
 
     public static uint GetSize()
     {
-        return (uint)(4 + 8 + UserDefine.ROLE_NAME_MAX_LEN + 4 + 4 + 4 + 4 + 4 + 8);
+        return (uint)(4 + 8 + UserDefine.ROLE_NAME_MAX_LEN + 4 + 4 + 4 + 4 + 4 + UserDefine.UNION_BRIEF_LEN);
     }
 }

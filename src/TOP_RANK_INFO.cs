@@ -32,7 +32,7 @@ public class TOP_RANK_INFO
         // One byte more than the wire length, so the name always has room for a zero terminator.
         name = new byte[UserDefine.ROLE_NAME_MAX_LEN + 1];
         // Guild short name: 8 wire bytes plus a terminator slot.
-        m_BriefName = new byte[8+1];  
+        m_BriefName = new byte[UserDefine.UNION_BRIEF_LEN+1];  
     }
 
     public void Read(SocketInputStream iStream)
@@ -55,9 +55,9 @@ public class TOP_RANK_INFO
         iStream.ReadUInt8(ref (this.m_PotionTile));
         iStream.ReadUInt8(ref (this.m_DiamondTile));
         iStream.ReadInt32(ref m_Guild);
-        iStream.Read(m_BriefName, 8);
+        iStream.Read(m_BriefName, UserDefine.UNION_BRIEF_LEN);
         // Terminator for the 8-byte short name; index 8 is the spare slot.
-        m_BriefName[8] = 0;
+        m_BriefName[UserDefine.UNION_BRIEF_LEN] = 0;
     }
 
     public void Write(SocketOutputStream oStream)
@@ -75,14 +75,14 @@ public class TOP_RANK_INFO
         oStream.WriteUInt8((this.m_PotionTile));
         oStream.WriteUInt8((this.m_DiamondTile));
         oStream.WriteInt32(m_Guild);
-        oStream.Write(m_BriefName, 8);
+        oStream.Write(m_BriefName, UserDefine.UNION_BRIEF_LEN);
     }
 
     public static uint GetSize()
     {
         // 4 rank + 8 guid + name + five 4-byte ints + 3 tile bytes + 4 guild + 8 short name; with
         // a 32-byte name that is 79.
-        return (uint)(4 + 8 + UserDefine.ROLE_NAME_MAX_LEN + 4 + 4 + 4 + 4 + 4 + 3 + 4 + 8);
+        return (uint)(4 + 8 + UserDefine.ROLE_NAME_MAX_LEN + 4 + 4 + 4 + 4 + 4 + 3 + 4 + UserDefine.UNION_BRIEF_LEN);
     }
 }
 /// <summary>
