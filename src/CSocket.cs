@@ -631,8 +631,7 @@ public class CSocket
 
     public bool IsErrorState()
     {
-        bool flag = (mState == SocketState.StateSocketError);
-        return flag;
+        return (mState == SocketState.StateSocketError);
     }
     void ClearSocketErrorCode()
     {
