@@ -412,8 +412,7 @@ public class NetManager : MonoBehaviour
 		}
 
         // Check Msg
-        int Length = kCSMsgCallArrayLength;
-        for (int index = 0; index < Length; index++)
+        for (int index = 0; index < kCSMsgCallArrayLength; index++)
         {
             MsgInfo msgInfo = GetMsgInfo(index);
             if (msgInfo != null && msgInfo.Callback != null && lastRetryPacket == null)
