@@ -298,8 +298,7 @@ public static class GameUtil
 
 	public static void ShowCurrencyNotEnough(CURRENCY_TYPE type)
 	{
-		string text = string.Empty;
-		text = GetCurrencyNameByType(type);
+		string text = GetCurrencyNameByType(type);
 		text += Localization.Get("UI_TEXT_NOT_ENOUGH");
 		MenuPopUp.Create(MenuPopUp.eStyle.Done, null, null, null, text, new object[0]);
 	}
@@ -321,21 +320,21 @@ public static class GameUtil
 	//更新游戏币
 	public static void updateGoldNum(UISprite sprFrame, UILabel lblGold, BattleType battleType)
 	{
-		uint num = 0;
+		uint coins = 0;
 		if (battleType == BattleType.BATTLE_MOBA)
 		{
-			num = Singleton<PlayerProfile>.Instance.getMobaCoin();
+			coins = Singleton<PlayerProfile>.Instance.getMobaCoin();
 		}
 		else if (battleType == BattleType.BATTLE_BLOOD)
 		{
-			num = Singleton<PlayerProfile>.Instance.getBloodCoin();
+			coins = Singleton<PlayerProfile>.Instance.getBloodCoin();
 		}
 		else if (battleType == BattleType.BATTLE_ARENA)
 		{
-			num = Singleton<PlayerProfile>.Instance.getArenaCoin();
+			coins = Singleton<PlayerProfile>.Instance.getArenaCoin();
 		}
 
-		lblGold.text = string.Format("{0:N0}", num);
+		lblGold.text = string.Format("{0:N0}", coins);
 
 		int totalWidth = 0;
 
