@@ -9,16 +9,16 @@ public class BloodBattleAnim : MonoBehaviour
     /// </summary>
     private void Update()
     {
-        int num = 0;
+        int waveNumber = 0;
         if (ssGameWorld.Instance.IsNormalLevelBlood2())
         {
-            num = ssGameWorld.Instance.mIntWaveNumber + 1;
+            waveNumber = ssGameWorld.Instance.mIntWaveNumber + 1;
         }
         else
         {
-            num = ssBloodBattleMgr.Instance.mIntWaveNumber + 1;
+            waveNumber = ssBloodBattleMgr.Instance.mIntWaveNumber + 1;
         }
-        mLabelWaveNum.text = string.Format(Localization.Get("UI_BLOOD_WAVE"), (object)num);
+        mLabelWaveNum.text = string.Format(Localization.Get("UI_BLOOD_WAVE"), waveNumber);
     }
 
     public void OnAnimStart()
