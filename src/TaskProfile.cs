@@ -53,7 +53,7 @@ public class TaskProfile
 
     public bool IsDailyTaskComplete(uint taskType)
     {
-        bool flag = false;
+        bool isComplete = false;
         ushort[] Data = GetDailyTaskData();
 
         // This allows taskType 64, which IsDailyTaskReward rejects as not rewarded, so Data[63] is
@@ -73,23 +73,23 @@ public class TaskProfile
 
             if (daily == null)
             {
-                flag = false;
+                isComplete = false;
             }
             else if (daily.iOpenConditionID == 2 && daily.iLvCondition > Singleton<PlayerProfile>.Instance.getLevel())
             {
-                flag = false;
+                isComplete = false;
             }
             else if (daily.iOpenConditionID == 5 && daily.iLvCondition > Singleton<PlayerProfile>.Instance.GetVIPLevel())
             {
-                flag = false;
+                isComplete = false;
             }
             else
             {
                 // Data is indexed 1-based here (taskType - 1), as in GetDailyTaskData(uint).
-                flag |= (daily.iFinishCondition1 <= Data[taskType -1]);
+                isComplete |= (daily.iFinishCondition1 <= Data[taskType -1]);
             }
         }
-        return flag;
+        return isComplete;
     }
 
     public bool CanFetchDailyEnergy()
