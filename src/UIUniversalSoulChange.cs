@@ -76,14 +76,14 @@ public class UIUniversalSoulChange : PopupBase
 				star = 4;
 			int need = 0;
 			int destId = 0;
-			int num = 0;
+			int ownedPieces = 0;
 			int money = 0;
 			RESINFO.EvolutionData d = Singleton<ProfileHelper>.Instance.getEvolutionData(heroProfile.baseData.iCategory, star);
 			if(d != null)
 			{
 				need = d.iSumDebris;
 				destId = d.iDebrisID;
-				num = Singleton<PlayerProfile>.Instance.getItemCount(destId);
+				ownedPieces = Singleton<PlayerProfile>.Instance.getItemCount(destId);
 				money = d.iGoldCost;
 			}
 			destItemID = destId;
@@ -93,11 +93,11 @@ public class UIUniversalSoulChange : PopupBase
 				need /= 2;
 			else if(heroProfile.star == 4)
 				need /= 3;
-			// When no evolution data is found, need stays 0 and num/need is NaN or infinity;
+			// When no evolution data is found, need stays 0 and ownedPieces/need is NaN or infinity;
 			// Mathf.Min caps only the upper side.
-			progress.value = Mathf.Min(1f, (float)num/need);
-			lblProgressTip.text = num + "/" + need;
-			destItem.initWithItemData(destId, num);
+			progress.value = Mathf.Min(1f, (float)ownedPieces/need);
+			lblProgressTip.text = ownedPieces + "/" + need;
+			destItem.initWithItemData(destId, ownedPieces);
 			btnOnce.SetEnable(soulCount > 0);
 			// The ten button needs at least two souls; its label shows the real count, capped at
 			// 10.
