@@ -265,10 +265,10 @@ public class PropertyItem : MonoBehaviour {
 				continue;
 			}
 			//根据属性的等级对基础属性数值比进行计算			
-			float num = Singleton<ProfileHelper>.Instance.GetSUD_ParamData(skillId, i);
-			float param2 = Singleton<ProfileHelper>.Instance.GetSUD_ParamGrow(skillId, i);
+			float paramBase = Singleton<ProfileHelper>.Instance.GetSUD_ParamData(skillId, i);
+			float paramGrow = Singleton<ProfileHelper>.Instance.GetSUD_ParamGrow(skillId, i);
 			// Linear growth: base 10, grow 2 and level 5 give 10 + 4 * 2 = 18.
-			float calcNum = num + (skillLevel - 1) * param2;//属性系数，例当前等级，则此处是计算公式
+			float calcNum = paramBase + (skillLevel - 1) * paramGrow;//属性系数，例当前等级，则此处是计算公式
 			
 			string effectType = Singleton<ProfileHelper>.Instance.GetSUD_ParamEffectType(skillId, i);
 			
