@@ -81,8 +81,8 @@ public class CompoundMenu : MonoBehaviour
             // then 2.
             if (equipDics.ContainsKey(selfID))
             {
-                int num = equipDics[selfID];
-                itemNum -= num;
+                int reservedNum = equipDics[selfID];
+                itemNum -= reservedNum;
                 if (itemNum < 0)
                 {
                     itemNum = 0;
