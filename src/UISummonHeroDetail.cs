@@ -9,21 +9,21 @@ public class SummonHeroIcon
     static public void init(GameObject obj, int skillId)
     {
         // icon
-        Transform t1 = obj.transform.FindChild("Skill");
-        if (t1 != null)
+        Transform skillTrans = obj.transform.FindChild("Skill");
+        if (skillTrans != null)
         {
-            UITexture tex = t1.GetComponent<UITexture>();
+            UITexture tex = skillTrans.GetComponent<UITexture>();
             HeroSkillTexture.GetHeroNormalSkillTexture(tex, skillId);
         }
 
         // 名字
-        Transform t2 = obj.transform.FindChild("Name");
-        if (t2 != null)
+        Transform nameTrans = obj.transform.FindChild("Name");
+        if (nameTrans != null)
         {
             string skillName = "SkillName_" + skillId;
             string text = Localization.Get(skillName);
 
-            UILabel name = t2.GetComponent<UILabel>();
+            UILabel name = nameTrans.GetComponent<UILabel>();
             name.text = text;
         }
     }
