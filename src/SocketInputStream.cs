@@ -83,27 +83,27 @@ public class SocketInputStream
         byte[] rport = new byte[1];
         // When too few bytes are buffered, Read copies nothing and dest gets 0 while the return
         // value is 0.
-        uint copyed = Read(rport, 1);
+        uint bytesRead = Read(rport, 1);
         dest = rport[0];
-        return copyed;
+        return bytesRead;
     }
 
     //	从缓冲中读取一个int8 到dest中,返回copy的字节数(正常情况下为1)
     public uint ReadInt8(ref sbyte dest)
     {
         byte data = (byte)0;
-        uint ccopyed = ReadUInt8(ref data);
+        uint bytesRead = ReadUInt8(ref data);
         dest = (sbyte)data;
-        return ccopyed;
+        return bytesRead;
     }
 
     //	从缓冲中读取一个uint16 到dest中,返回copy的字节数(正常情况下为2)
     public uint ReadUInt16(ref ushort dest)
     {
         short data = (short)0;
-        uint copyed = ReadInt16(ref data);
+        uint bytesRead = ReadInt16(ref data);
         dest = (ushort)data;
-        return copyed;
+        return bytesRead;
     }
 
     //	从缓冲中读取一个int16 到dest中,返回copy的字节数(正常情况下为2)
@@ -112,45 +112,45 @@ public class SocketInputStream
         // BitConverter uses the host byte order, so the wire format relies on matching endianness
         // on both sides.
         byte[] rport = new byte[2];
-        uint copyed = Read(rport, 2);
+        uint bytesRead = Read(rport, 2);
         dest = BitConverter.ToInt16(rport, 0);
-        return copyed;
+        return bytesRead;
     }
 
     //	从缓冲中读取一个uint32 到dest中,返回copy的字节数(正常情况下为4)
     public uint ReadUInt32(ref uint dest)
     {
         int data = 0;
-        uint copyed = ReadInt32(ref data);
+        uint bytesRead = ReadInt32(ref data);
         dest = (uint)data;
-        return copyed;
+        return bytesRead;
     }
 
     //	从缓冲中读取一个int32 到dest中,返回copy的字节数(正常情况下为4)
     public uint ReadInt32(ref int dest)
     {
         byte[] rport = new byte[4];
-        uint copyed = Read(rport, 4);
+        uint bytesRead = Read(rport, 4);
         dest = BitConverter.ToInt32(rport, 0);
-        return copyed;
+        return bytesRead;
     }
 
     //	从缓冲中读取一个uint64 到dest中,返回copy的字节数(正常情况下为8)
     public uint ReadUInt64(ref ulong dest)
     {
         long data = (long)0;
-        uint copyed = ReadInt64(ref data);
+        uint bytesRead = ReadInt64(ref data);
         dest = (ulong)data;
-        return copyed;
+        return bytesRead;
     }
 
     //	从缓冲中读取一个int64 到dest中,返回copy的字节数(正常情况下为8)
     public uint ReadInt64(ref long dest)
     {
         byte[] tm = new byte[8];
-        uint copyed = Read(tm, 8);
+        uint bytesRead = Read(tm, 8);
         dest = BitConverter.ToInt64(tm, 0);
-        return copyed;
+        return bytesRead;
     }
 
 	//	从缓冲中读取一个Packet 到 pPacket 并Eraser包内容。返回是否成功
