@@ -10,7 +10,7 @@ public class MainMenu_Page : MonoBehaviour {
 
     void Awake()
     {
-        //Bug11495 - 刷新一次排列顺序，修改从anchor切换到center时造成的错位情况
+        //刷新一次排列顺序，修改从anchor切换到center时造成的错位情况
         UIGrid grid = gameObject.GetComponent<UIGrid>();
         if (grid != null)
         {
