@@ -74,8 +74,8 @@ namespace RESINFO
         /// </summary>
         public TdrError.ErrorType construct()
         {
-            TdrError.ErrorType nONE = TdrError.ErrorType.TDR_NO_ERROR;
-            return nONE;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+            return ret;
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace RESINFO
             // Byte-order conversion is switched off on the caller's buffer for this read. The
             // resource data is taken as stored, and the buffer keeps this setting afterwards.
             srcBuf.disableEndian();
-            TdrError.ErrorType nONE = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             // Clamps cutVer: 0 means "current", and a version newer than this type knows is read
             // as the current one. For example, 0 becomes 1 and 5 becomes 1.
             if ((cutVer == 0) || (CURRVERSION < cutVer))
@@ -124,210 +124,210 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            nONE = srcBuf.readInt32(ref this.iID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iType);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iType);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iMode);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iMode);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iChapter);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iChapter);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             // The full 93 bytes are consumed whatever the string's length, so the next int32
             // always starts at a fixed offset.
             int length = 0x5d;
-            nONE = srcBuf.readCString(ref this.szName, length);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readCString(ref this.szName, length);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iLevelDescID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iLevelDescID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             int num2 = 0x5d;
-            nONE = srcBuf.readCString(ref this.szLvIcon, num2);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readCString(ref this.szLvIcon, num2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iLevelOnceID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iLevelOnceID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             int num3 = 0x5d;
-            nONE = srcBuf.readCString(ref this.szMapName, num3);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readCString(ref this.szMapName, num3);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iPreLevelID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iPreLevelID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iSuccessorLevelID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iSuccessorLevelID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iUnlockLevelID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iUnlockLevelID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iEnterCost);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iEnterCost);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iCost);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iCost);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iExp);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iExp);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iTimesPerDay);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iTimesPerDay);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iGold);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iGold);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDropID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDropID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iEnemy1);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iEnemy1);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iEnemy2);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iEnemy2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iEnemy3);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iEnemy3);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iEnemy4);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iEnemy4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iEnemy5);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iEnemy5);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDrop1);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDrop1);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDrop2);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDrop2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDrop3);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDrop3);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDrop4);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDrop4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDrop5);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDrop5);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDropID1);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDropID1);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDropID2);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDropID2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDropID3);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDropID3);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDropID4);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDropID4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDropID5);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDropID5);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iExtraDropID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iExtraDropID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iSweepItemID1);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iSweepItemID1);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iSweepItemCount1);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iSweepItemCount1);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iSweepItemID2);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iSweepItemID2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iSweepItemCount2);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iSweepItemCount2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iSweepItemID3);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iSweepItemID3);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iSweepItemCount3);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iSweepItemCount3);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             // The last field's read result is the method's result.
             return srcBuf.readInt32(ref this.iLevelResourceConfig);
@@ -363,7 +363,7 @@ namespace RESINFO
         /// </summary>
         public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
         {
-            TdrError.ErrorType nONE = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             // Same version clamp as load. This layout has no version-dependent fields, so cutVer
             // only gates entry.
             if ((cutVer == 0) || (CURRVERSION < cutVer))
@@ -374,34 +374,34 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            nONE = destBuf.writeInt32(this.iID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iType);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iType);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iMode);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iMode);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iChapter);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iChapter);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             // Remembers where the length prefix goes, then reserves its 4 bytes. The length is
             // only known after the string and terminator are written, so it is filled in
             // afterwards at this offset.
             int usedSize = destBuf.getUsedSize();
-            nONE = destBuf.reserve(4);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.reserve(4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             // Start of the string bytes. The prefix is measured from here, so it covers the
             // content and the terminator but not the 4 prefix bytes themselves.
@@ -413,39 +413,39 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            nONE = destBuf.writeCString(this.szName, len);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeCString(this.szName, len);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             // The terminator is written separately because writeCString is given only the content
             // length. unpack rejects a string whose last counted byte is not zero.
-            nONE = destBuf.writeUInt8(0);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt8(0);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             // For example, "abc": the used size grows by 3 + 1, so 4 is written back into the
             // reserved slot.
             int num4 = destBuf.getUsedSize() - num2;
             // Overwrites the reserved slot at the saved offset without moving the write position,
             // so the next field follows the terminator.
-            nONE = destBuf.writeUInt32((uint) num4, usedSize);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt32((uint) num4, usedSize);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iLevelDescID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iLevelDescID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             // Same prefix, string and terminator sequence as szName, for szLvIcon.
             int num5 = destBuf.getUsedSize();
-            nONE = destBuf.reserve(4);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.reserve(4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             int num6 = destBuf.getUsedSize();
             int num7 = TdrTypeUtil.cstrlen(this.szLvIcon);
@@ -453,33 +453,33 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            nONE = destBuf.writeCString(this.szLvIcon, num7);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeCString(this.szLvIcon, num7);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeUInt8(0);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt8(0);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             int num8 = destBuf.getUsedSize() - num6;
-            nONE = destBuf.writeUInt32((uint) num8, num5);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt32((uint) num8, num5);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iLevelOnceID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iLevelOnceID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             // Same prefix, string and terminator sequence as szName, for szMapName.
             int num9 = destBuf.getUsedSize();
-            nONE = destBuf.reserve(4);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.reserve(4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             int num10 = destBuf.getUsedSize();
             int num11 = TdrTypeUtil.cstrlen(this.szMapName);
@@ -487,176 +487,176 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            nONE = destBuf.writeCString(this.szMapName, num11);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeCString(this.szMapName, num11);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeUInt8(0);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt8(0);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             int num12 = destBuf.getUsedSize() - num10;
-            nONE = destBuf.writeUInt32((uint) num12, num9);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt32((uint) num12, num9);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iPreLevelID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iPreLevelID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iSuccessorLevelID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iSuccessorLevelID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iUnlockLevelID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iUnlockLevelID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iEnterCost);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iEnterCost);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iCost);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iCost);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iExp);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iExp);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iTimesPerDay);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iTimesPerDay);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iGold);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iGold);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iDropID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iDropID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iEnemy1);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iEnemy1);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iEnemy2);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iEnemy2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iEnemy3);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iEnemy3);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iEnemy4);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iEnemy4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iEnemy5);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iEnemy5);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iDrop1);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iDrop1);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iDrop2);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iDrop2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iDrop3);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iDrop3);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iDrop4);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iDrop4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iDrop5);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iDrop5);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iDropID1);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iDropID1);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iDropID2);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iDropID2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iDropID3);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iDropID3);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iDropID4);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iDropID4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iDropID5);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iDropID5);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iExtraDropID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iExtraDropID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iSweepItemID1);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iSweepItemID1);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iSweepItemCount1);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iSweepItemCount1);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iSweepItemID2);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iSweepItemID2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iSweepItemCount2);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iSweepItemCount2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iSweepItemID3);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iSweepItemID3);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = destBuf.writeInt32(this.iSweepItemCount3);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iSweepItemCount3);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             // The last field's write result is the method's result.
             return destBuf.writeInt32(this.iLevelResourceConfig);
@@ -695,7 +695,7 @@ namespace RESINFO
         /// </summary>
         public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
         {
-            TdrError.ErrorType nONE = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -704,25 +704,25 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            nONE = srcBuf.readInt32(ref this.iID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iType);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iType);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iMode);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iMode);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iChapter);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iChapter);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             // Each length prefix is checked, in order, against four rules. It must fit in the
             // unread input. It must not exceed the 93-byte field. It must be at least 1, for the
@@ -730,10 +730,10 @@ namespace RESINFO
             // example, a prefix of 4 over 'a','b','c',0 passes. A prefix of 5 over 'a','b',0,'c',0
             // fails the last rule, because cstrlen gives 2 and 2 + 1 is not 5.
             uint num = 0;
-            nONE = srcBuf.readUInt32(ref num);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readUInt32(ref num);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             // The prefix is widened to long before the first comparison, so a prefix of 0x80000000
             // or more fails the check against the unread input.
@@ -750,10 +750,10 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            nONE = srcBuf.readCString(ref this.szName, (int) num);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readCString(ref this.szName, (int) num);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             // Only the last counted byte is checked here. An embedded zero earlier in the string
             // is caught by the cstrlen comparison that follows.
@@ -768,17 +768,17 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            nONE = srcBuf.readInt32(ref this.iLevelDescID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iLevelDescID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             // Same length-prefix checks as szName, applied to szLvIcon.
             uint num3 = 0;
-            nONE = srcBuf.readUInt32(ref num3);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readUInt32(ref num3);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             if (((long) num3) > srcBuf.getLeftSize())
             {
@@ -792,10 +792,10 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            nONE = srcBuf.readCString(ref this.szLvIcon, (int) num3);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readCString(ref this.szLvIcon, (int) num3);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             if (this.szLvIcon[(int) num3 - 1] != 0)
             {
@@ -806,17 +806,17 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            nONE = srcBuf.readInt32(ref this.iLevelOnceID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iLevelOnceID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             // Same length-prefix checks as szName, applied to szMapName.
             uint num5 = 0;
-            nONE = srcBuf.readUInt32(ref num5);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readUInt32(ref num5);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             if (((long) num5) > srcBuf.getLeftSize())
             {
@@ -830,10 +830,10 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            nONE = srcBuf.readCString(ref this.szMapName, (int) num5);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readCString(ref this.szMapName, (int) num5);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             if (this.szMapName[(int) num5 - 1] != 0)
             {
@@ -844,160 +844,160 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            nONE = srcBuf.readInt32(ref this.iPreLevelID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iPreLevelID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iSuccessorLevelID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iSuccessorLevelID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iUnlockLevelID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iUnlockLevelID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iEnterCost);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iEnterCost);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iCost);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iCost);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iExp);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iExp);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iTimesPerDay);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iTimesPerDay);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iGold);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iGold);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDropID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDropID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iEnemy1);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iEnemy1);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iEnemy2);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iEnemy2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iEnemy3);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iEnemy3);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iEnemy4);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iEnemy4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iEnemy5);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iEnemy5);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDrop1);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDrop1);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDrop2);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDrop2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDrop3);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDrop3);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDrop4);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDrop4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDrop5);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDrop5);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDropID1);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDropID1);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDropID2);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDropID2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDropID3);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDropID3);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDropID4);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDropID4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iDropID5);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iDropID5);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iExtraDropID);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iExtraDropID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iSweepItemID1);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iSweepItemID1);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iSweepItemCount1);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iSweepItemCount1);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iSweepItemID2);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iSweepItemID2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iSweepItemCount2);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iSweepItemCount2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iSweepItemID3);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iSweepItemID3);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = srcBuf.readInt32(ref this.iSweepItemCount3);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iSweepItemCount3);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
             // The last field's read result is the method's result.
             return srcBuf.readInt32(ref this.iLevelResourceConfig);
@@ -1030,215 +1030,215 @@ namespace RESINFO
         /// </summary>
         public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
         {
-            TdrError.ErrorType nONE = TdrError.ErrorType.TDR_NO_ERROR;
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iID]", "{0:d}", new object[] { this.iID });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iID]", "{0:d}", new object[] { this.iID });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iType]", "{0:d}", new object[] { this.iType });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iType]", "{0:d}", new object[] { this.iType });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iMode]", "{0:d}", new object[] { this.iMode });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iMode]", "{0:d}", new object[] { this.iMode });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iChapter]", "{0:d}", new object[] { this.iChapter });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iChapter]", "{0:d}", new object[] { this.iChapter });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printString(ref destBuf, indent, separator, "[szName]", this.szName);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printString(ref destBuf, indent, separator, "[szName]", this.szName);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iLevelDescID]", "{0:d}", new object[] { this.iLevelDescID });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iLevelDescID]", "{0:d}", new object[] { this.iLevelDescID });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printString(ref destBuf, indent, separator, "[szLvIcon]", this.szLvIcon);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printString(ref destBuf, indent, separator, "[szLvIcon]", this.szLvIcon);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iLevelOnceID]", "{0:d}", new object[] { this.iLevelOnceID });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iLevelOnceID]", "{0:d}", new object[] { this.iLevelOnceID });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printString(ref destBuf, indent, separator, "[szMapName]", this.szMapName);
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printString(ref destBuf, indent, separator, "[szMapName]", this.szMapName);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iPreLevelID]", "{0:d}", new object[] { this.iPreLevelID });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iPreLevelID]", "{0:d}", new object[] { this.iPreLevelID });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSuccessorLevelID]", "{0:d}", new object[] { this.iSuccessorLevelID });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSuccessorLevelID]", "{0:d}", new object[] { this.iSuccessorLevelID });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iUnlockLevelID]", "{0:d}", new object[] { this.iUnlockLevelID });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iUnlockLevelID]", "{0:d}", new object[] { this.iUnlockLevelID });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iEnterCost]", "{0:d}", new object[] { this.iEnterCost });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iEnterCost]", "{0:d}", new object[] { this.iEnterCost });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iCost]", "{0:d}", new object[] { this.iCost });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iCost]", "{0:d}", new object[] { this.iCost });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iExp]", "{0:d}", new object[] { this.iExp });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iExp]", "{0:d}", new object[] { this.iExp });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iTimesPerDay]", "{0:d}", new object[] { this.iTimesPerDay });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iTimesPerDay]", "{0:d}", new object[] { this.iTimesPerDay });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iGold]", "{0:d}", new object[] { this.iGold });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iGold]", "{0:d}", new object[] { this.iGold });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDropID]", "{0:d}", new object[] { this.iDropID });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDropID]", "{0:d}", new object[] { this.iDropID });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iEnemy1]", "{0:d}", new object[] { this.iEnemy1 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iEnemy1]", "{0:d}", new object[] { this.iEnemy1 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iEnemy2]", "{0:d}", new object[] { this.iEnemy2 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iEnemy2]", "{0:d}", new object[] { this.iEnemy2 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iEnemy3]", "{0:d}", new object[] { this.iEnemy3 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iEnemy3]", "{0:d}", new object[] { this.iEnemy3 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iEnemy4]", "{0:d}", new object[] { this.iEnemy4 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iEnemy4]", "{0:d}", new object[] { this.iEnemy4 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iEnemy5]", "{0:d}", new object[] { this.iEnemy5 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iEnemy5]", "{0:d}", new object[] { this.iEnemy5 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDrop1]", "{0:d}", new object[] { this.iDrop1 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDrop1]", "{0:d}", new object[] { this.iDrop1 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDrop2]", "{0:d}", new object[] { this.iDrop2 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDrop2]", "{0:d}", new object[] { this.iDrop2 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDrop3]", "{0:d}", new object[] { this.iDrop3 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDrop3]", "{0:d}", new object[] { this.iDrop3 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDrop4]", "{0:d}", new object[] { this.iDrop4 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDrop4]", "{0:d}", new object[] { this.iDrop4 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDrop5]", "{0:d}", new object[] { this.iDrop5 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDrop5]", "{0:d}", new object[] { this.iDrop5 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDropID1]", "{0:d}", new object[] { this.iDropID1 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDropID1]", "{0:d}", new object[] { this.iDropID1 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDropID2]", "{0:d}", new object[] { this.iDropID2 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDropID2]", "{0:d}", new object[] { this.iDropID2 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDropID3]", "{0:d}", new object[] { this.iDropID3 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDropID3]", "{0:d}", new object[] { this.iDropID3 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDropID4]", "{0:d}", new object[] { this.iDropID4 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDropID4]", "{0:d}", new object[] { this.iDropID4 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDropID5]", "{0:d}", new object[] { this.iDropID5 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDropID5]", "{0:d}", new object[] { this.iDropID5 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iExtraDropID]", "{0:d}", new object[] { this.iExtraDropID });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iExtraDropID]", "{0:d}", new object[] { this.iExtraDropID });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSweepItemID1]", "{0:d}", new object[] { this.iSweepItemID1 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSweepItemID1]", "{0:d}", new object[] { this.iSweepItemID1 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSweepItemCount1]", "{0:d}", new object[] { this.iSweepItemCount1 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSweepItemCount1]", "{0:d}", new object[] { this.iSweepItemCount1 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSweepItemID2]", "{0:d}", new object[] { this.iSweepItemID2 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSweepItemID2]", "{0:d}", new object[] { this.iSweepItemID2 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSweepItemCount2]", "{0:d}", new object[] { this.iSweepItemCount2 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSweepItemCount2]", "{0:d}", new object[] { this.iSweepItemCount2 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSweepItemID3]", "{0:d}", new object[] { this.iSweepItemID3 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSweepItemID3]", "{0:d}", new object[] { this.iSweepItemID3 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSweepItemCount3]", "{0:d}", new object[] { this.iSweepItemCount3 });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSweepItemCount3]", "{0:d}", new object[] { this.iSweepItemCount3 });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            nONE = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iLevelResourceConfig]", "{0:d}", new object[] { this.iLevelResourceConfig });
-            if (nONE != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iLevelResourceConfig]", "{0:d}", new object[] { this.iLevelResourceConfig });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return nONE;
+                return ret;
             }
-            // At this point nONE always equals TDR_NO_ERROR, since every failure has already
+            // At this point ret always equals TDR_NO_ERROR, since every failure has already
             // returned.
-            return nONE;
+            return ret;
         }
 
         /// <summary>
