@@ -397,7 +397,7 @@ namespace RESINFO
             // Remembers where the length prefix goes, then reserves its 4 bytes. The length is
             // only known after the string and terminator are written, so it is filled in
             // afterwards at this offset.
-            int usedSize = destBuf.getUsedSize();
+            int nameSizePos = destBuf.getUsedSize();
             ret = destBuf.reserve(4);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
@@ -405,15 +405,15 @@ namespace RESINFO
             }
             // Start of the string bytes. The prefix is measured from here, so it covers the
             // content and the terminator but not the 4 prefix bytes themselves.
-            int num2 = destBuf.getUsedSize();
-            int len = TdrTypeUtil.cstrlen(this.szName);
+            int nameStart = destBuf.getUsedSize();
+            int nameLen = TdrTypeUtil.cstrlen(this.szName);
             // A string that fills all 93 bytes with no zero would leave no room for the terminator
             // the reader requires, so 92 is the longest accepted.
-            if (len >= 0x5d)
+            if (nameLen >= 0x5d)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            ret = destBuf.writeCString(this.szName, len);
+            ret = destBuf.writeCString(this.szName, nameLen);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -427,10 +427,10 @@ namespace RESINFO
             }
             // For example, "abc": the used size grows by 3 + 1, so 4 is written back into the
             // reserved slot.
-            int num4 = destBuf.getUsedSize() - num2;
+            int nameSize = destBuf.getUsedSize() - nameStart;
             // Overwrites the reserved slot at the saved offset without moving the write position,
             // so the next field follows the terminator.
-            ret = destBuf.writeUInt32((uint) num4, usedSize);
+            ret = destBuf.writeUInt32((uint) nameSize, nameSizePos);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -441,19 +441,19 @@ namespace RESINFO
                 return ret;
             }
             // Same prefix, string and terminator sequence as szName, for szLvIcon.
-            int num5 = destBuf.getUsedSize();
+            int lvIconSizePos = destBuf.getUsedSize();
             ret = destBuf.reserve(4);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
-            int num6 = destBuf.getUsedSize();
-            int num7 = TdrTypeUtil.cstrlen(this.szLvIcon);
-            if (num7 >= 0x5d)
+            int lvIconStart = destBuf.getUsedSize();
+            int lvIconLen = TdrTypeUtil.cstrlen(this.szLvIcon);
+            if (lvIconLen >= 0x5d)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            ret = destBuf.writeCString(this.szLvIcon, num7);
+            ret = destBuf.writeCString(this.szLvIcon, lvIconLen);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -463,8 +463,8 @@ namespace RESINFO
             {
                 return ret;
             }
-            int num8 = destBuf.getUsedSize() - num6;
-            ret = destBuf.writeUInt32((uint) num8, num5);
+            int lvIconSize = destBuf.getUsedSize() - lvIconStart;
+            ret = destBuf.writeUInt32((uint) lvIconSize, lvIconSizePos);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -475,19 +475,19 @@ namespace RESINFO
                 return ret;
             }
             // Same prefix, string and terminator sequence as szName, for szMapName.
-            int num9 = destBuf.getUsedSize();
+            int mapNameSizePos = destBuf.getUsedSize();
             ret = destBuf.reserve(4);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
-            int num10 = destBuf.getUsedSize();
-            int num11 = TdrTypeUtil.cstrlen(this.szMapName);
-            if (num11 >= 0x5d)
+            int mapNameStart = destBuf.getUsedSize();
+            int mapNameLen = TdrTypeUtil.cstrlen(this.szMapName);
+            if (mapNameLen >= 0x5d)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            ret = destBuf.writeCString(this.szMapName, num11);
+            ret = destBuf.writeCString(this.szMapName, mapNameLen);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -497,8 +497,8 @@ namespace RESINFO
             {
                 return ret;
             }
-            int num12 = destBuf.getUsedSize() - num10;
-            ret = destBuf.writeUInt32((uint) num12, num9);
+            int mapNameSize = destBuf.getUsedSize() - mapNameStart;
+            ret = destBuf.writeUInt32((uint) mapNameSize, mapNameSizePos);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -729,42 +729,42 @@ namespace RESINFO
             // terminator. The bytes it covers must end in zero and contain no earlier zero. For
             // example, a prefix of 4 over 'a','b','c',0 passes. A prefix of 5 over 'a','b',0,'c',0
             // fails the last rule, because cstrlen gives 2 and 2 + 1 is not 5.
-            uint num = 0;
-            ret = srcBuf.readUInt32(ref num);
+            uint nameSize = 0;
+            ret = srcBuf.readUInt32(ref nameSize);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
             // The prefix is widened to long before the first comparison, so a prefix of 0x80000000
             // or more fails the check against the unread input.
-            if (((long) num) > srcBuf.getLeftSize())
+            if (((long) nameSize) > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (((int) num) > this.szName.GetLength(0))
+            if (((int) nameSize) > this.szName.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            // A prefix of 0 would make the index num - 1 below equal to -1.
-            if (1 > num)
+            // A prefix of 0 would make the index nameSize - 1 below equal to -1.
+            if (1 > nameSize)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            ret = srcBuf.readCString(ref this.szName, (int) num);
+            ret = srcBuf.readCString(ref this.szName, (int) nameSize);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
             // Only the last counted byte is checked here. An embedded zero earlier in the string
             // is caught by the cstrlen comparison that follows.
-            if (this.szName[(int) num - 1] != 0)
+            if (this.szName[(int) nameSize - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            // cstrlen stops at the first zero, so this equals num only when that zero is the final
+            // cstrlen stops at the first zero, so this equals nameSize only when that zero is the final
             // byte. For example, "abc\0" gives 3 + 1 = 4.
-            int num2 = TdrTypeUtil.cstrlen(this.szName) + 1;
-            if (num != num2)
+            int nameRealSize = TdrTypeUtil.cstrlen(this.szName) + 1;
+            if (nameSize != nameRealSize)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
@@ -774,35 +774,35 @@ namespace RESINFO
                 return ret;
             }
             // Same length-prefix checks as szName, applied to szLvIcon.
-            uint num3 = 0;
-            ret = srcBuf.readUInt32(ref num3);
+            uint lvIconSize = 0;
+            ret = srcBuf.readUInt32(ref lvIconSize);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
-            if (((long) num3) > srcBuf.getLeftSize())
+            if (((long) lvIconSize) > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (((int) num3) > this.szLvIcon.GetLength(0))
+            if (((int) lvIconSize) > this.szLvIcon.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > num3)
+            if (1 > lvIconSize)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            ret = srcBuf.readCString(ref this.szLvIcon, (int) num3);
+            ret = srcBuf.readCString(ref this.szLvIcon, (int) lvIconSize);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
-            if (this.szLvIcon[(int) num3 - 1] != 0)
+            if (this.szLvIcon[(int) lvIconSize - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int num4 = TdrTypeUtil.cstrlen(this.szLvIcon) + 1;
-            if (num3 != num4)
+            int lvIconRealSize = TdrTypeUtil.cstrlen(this.szLvIcon) + 1;
+            if (lvIconSize != lvIconRealSize)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
@@ -812,35 +812,35 @@ namespace RESINFO
                 return ret;
             }
             // Same length-prefix checks as szName, applied to szMapName.
-            uint num5 = 0;
-            ret = srcBuf.readUInt32(ref num5);
+            uint mapNameSize = 0;
+            ret = srcBuf.readUInt32(ref mapNameSize);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
-            if (((long) num5) > srcBuf.getLeftSize())
+            if (((long) mapNameSize) > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (((int) num5) > this.szMapName.GetLength(0))
+            if (((int) mapNameSize) > this.szMapName.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > num5)
+            if (1 > mapNameSize)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            ret = srcBuf.readCString(ref this.szMapName, (int) num5);
+            ret = srcBuf.readCString(ref this.szMapName, (int) mapNameSize);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
-            if (this.szMapName[(int) num5 - 1] != 0)
+            if (this.szMapName[(int) mapNameSize - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int num6 = TdrTypeUtil.cstrlen(this.szMapName) + 1;
-            if (num5 != num6)
+            int mapNameRealSize = TdrTypeUtil.cstrlen(this.szMapName) + 1;
+            if (mapNameSize != mapNameRealSize)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
