@@ -146,8 +146,7 @@ namespace RESINFO
             }
             // The full 93 bytes are consumed whatever the string's length, so the next int32
             // always starts at a fixed offset.
-            int length = 0x5d;
-            ret = srcBuf.readCString(ref this.szName, length);
+            ret = srcBuf.readCString(ref this.szName, 0x5d);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -157,8 +156,7 @@ namespace RESINFO
             {
                 return ret;
             }
-            int num2 = 0x5d;
-            ret = srcBuf.readCString(ref this.szLvIcon, num2);
+            ret = srcBuf.readCString(ref this.szLvIcon, 0x5d);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -168,8 +166,7 @@ namespace RESINFO
             {
                 return ret;
             }
-            int num3 = 0x5d;
-            ret = srcBuf.readCString(ref this.szMapName, num3);
+            ret = srcBuf.readCString(ref this.szMapName, 0x5d);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
