@@ -36,8 +36,8 @@ namespace RESINFO
 
         public TdrError.ErrorType construct()
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
-            return tdr_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+            return ret;
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace RESINFO
         public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
         {
             srcBuf.disableEndian();
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -95,33 +95,33 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tdr_NO_ERROR = srcBuf.readInt32(ref this.iID);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             // Stops at the first failing slot. Earlier slots and iID keep their new values, so a
             // failed load leaves the record partly overwritten.
             for (int i = 0; i < 4; i++)
             {
-                tdr_NO_ERROR = this.astAttr[i].load(ref srcBuf, cutVer);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                ret = this.astAttr[i].load(ref srcBuf, cutVer);
+                if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return ret;
                 }
             }
-            tdr_NO_ERROR = srcBuf.readUInt8(ref this.bStackable);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readUInt8(ref this.bStackable);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             int howMuch = 0x100;
-            tdr_NO_ERROR = srcBuf.readCString(ref this.szDesc, howMuch);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readCString(ref this.szDesc, howMuch);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
-            return tdr_NO_ERROR;
+            return ret;
         }
 
         public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -147,7 +147,7 @@ namespace RESINFO
         /// </summary>
         public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -156,31 +156,31 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tdr_NO_ERROR = destBuf.writeInt32(this.iID);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             for (int i = 0; i < 4; i++)
             {
-                tdr_NO_ERROR = this.astAttr[i].pack(ref destBuf, cutVer);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                ret = this.astAttr[i].pack(ref destBuf, cutVer);
+                if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return ret;
                 }
             }
-            tdr_NO_ERROR = destBuf.writeUInt8(this.bStackable);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt8(this.bStackable);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             // Remembers where the length prefix goes. Four bytes are reserved now and filled in
             // once the string size is known.
             int usedSize = destBuf.getUsedSize();
-            tdr_NO_ERROR = destBuf.reserve(4);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.reserve(4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             int num3 = destBuf.getUsedSize();
             int length = TdrTypeUtil.cstrlen(this.szDesc);
@@ -190,25 +190,25 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            tdr_NO_ERROR = destBuf.writeCString(this.szDesc, length);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeCString(this.szDesc, length);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
-            tdr_NO_ERROR = destBuf.writeUInt8(0);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt8(0);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             // The length counts the trailing zero. For the description "abc" it is 3 + 1 = 4, and
             // it is written back into the reserved slot.
             int num4 = destBuf.getUsedSize() - num3;
-            tdr_NO_ERROR = destBuf.writeUInt32((uint) num4, usedSize);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt32((uint) num4, usedSize);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
-            return tdr_NO_ERROR;
+            return ret;
         }
 
         public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -229,7 +229,7 @@ namespace RESINFO
         /// </summary>
         public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -238,29 +238,29 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tdr_NO_ERROR = srcBuf.readInt32(ref this.iID);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             for (int i = 0; i < 4; i++)
             {
-                tdr_NO_ERROR = this.astAttr[i].unpack(ref srcBuf, cutVer);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                ret = this.astAttr[i].unpack(ref srcBuf, cutVer);
+                if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return ret;
                 }
             }
-            tdr_NO_ERROR = srcBuf.readUInt8(ref this.bStackable);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readUInt8(ref this.bStackable);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             uint num2 = 0;
-            tdr_NO_ERROR = srcBuf.readUInt32(ref num2);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readUInt32(ref num2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             // Bounds checks come before the copy. The length must fit in the unread input and in
             // the 256-byte array, and it must be at least 1 so the terminator check below has an
@@ -277,10 +277,10 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            tdr_NO_ERROR = srcBuf.readCString(ref this.szDesc, (int) num2);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readCString(ref this.szDesc, (int) num2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             // The last byte counted by the prefix must be zero, and there must be no earlier zero.
             // For a length of 4, bytes 0 to 2 are non-zero and byte 3 is zero.
@@ -293,7 +293,7 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            return tdr_NO_ERROR;
+            return ret;
         }
 
         public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)

@@ -33,8 +33,8 @@ namespace RESINFO
 
         public TdrError.ErrorType construct()
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
-            return tdr_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+            return ret;
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace RESINFO
         public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
         {
             srcBuf.disableEndian();
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -87,58 +87,58 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwID);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readUInt32(ref this.dwID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             int howMuch = 0x5d;
-            tdr_NO_ERROR = srcBuf.readCString(ref this.szName, howMuch);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readCString(ref this.szName, howMuch);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             for (int i = 0; i < 4; i++)
             {
-                tdr_NO_ERROR = srcBuf.readInt32(ref this.BuffIDs[i]);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                ret = srcBuf.readInt32(ref this.BuffIDs[i]);
+                if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return ret;
                 }
             }
-            tdr_NO_ERROR = srcBuf.readUInt8(ref this.bTriggerPhase);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readUInt8(ref this.bTriggerPhase);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
-            tdr_NO_ERROR = srcBuf.readInt32(ref this.iPopRate);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iPopRate);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
-            tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwUnlockLevel);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readUInt32(ref this.dwUnlockLevel);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
-            tdr_NO_ERROR = srcBuf.readUInt8(ref this.bPanelType);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readUInt8(ref this.bPanelType);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             int num4 = 0x100;
-            tdr_NO_ERROR = srcBuf.readCString(ref this.szIconName, num4);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readCString(ref this.szIconName, num4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             int num5 = 0x100;
-            tdr_NO_ERROR = srcBuf.readCString(ref this.szDesc, num5);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readCString(ref this.szDesc, num5);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
-            return tdr_NO_ERROR;
+            return ret;
         }
 
         public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -164,7 +164,7 @@ namespace RESINFO
         /// </summary>
         public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -173,18 +173,18 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tdr_NO_ERROR = destBuf.writeUInt32(this.dwID);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt32(this.dwID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             // Remembers where the name length goes. The four reserved bytes are overwritten once
             // the name is written.
             int usedSize = destBuf.getUsedSize();
-            tdr_NO_ERROR = destBuf.reserve(4);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.reserve(4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             int num3 = destBuf.getUsedSize();
             int length = TdrTypeUtil.cstrlen(this.szName);
@@ -193,58 +193,58 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            tdr_NO_ERROR = destBuf.writeCString(this.szName, length);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeCString(this.szName, length);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
-            tdr_NO_ERROR = destBuf.writeUInt8(0);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt8(0);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             // For the name "Rush" the length is 4 + 1 = 5.
             int num4 = destBuf.getUsedSize() - num3;
-            tdr_NO_ERROR = destBuf.writeUInt32((uint) num4, usedSize);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt32((uint) num4, usedSize);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             for (int i = 0; i < 4; i++)
             {
-                tdr_NO_ERROR = destBuf.writeInt32(this.BuffIDs[i]);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                ret = destBuf.writeInt32(this.BuffIDs[i]);
+                if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return ret;
                 }
             }
-            tdr_NO_ERROR = destBuf.writeUInt8(this.bTriggerPhase);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt8(this.bTriggerPhase);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
-            tdr_NO_ERROR = destBuf.writeInt32(this.iPopRate);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iPopRate);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
-            tdr_NO_ERROR = destBuf.writeUInt32(this.dwUnlockLevel);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt32(this.dwUnlockLevel);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
-            tdr_NO_ERROR = destBuf.writeUInt8(this.bPanelType);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt8(this.bPanelType);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             // Same reserve-then-backfill pattern as the name, using its own offsets. The icon name
             // is limited to 255 characters.
             int num5 = destBuf.getUsedSize();
-            tdr_NO_ERROR = destBuf.reserve(4);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.reserve(4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             int num6 = destBuf.getUsedSize();
             int num7 = TdrTypeUtil.cstrlen(this.szIconName);
@@ -252,29 +252,29 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            tdr_NO_ERROR = destBuf.writeCString(this.szIconName, num7);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeCString(this.szIconName, num7);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
-            tdr_NO_ERROR = destBuf.writeUInt8(0);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt8(0);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             int num8 = destBuf.getUsedSize() - num6;
-            tdr_NO_ERROR = destBuf.writeUInt32((uint) num8, num5);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt32((uint) num8, num5);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             // Same reserve-then-backfill pattern for the description, also limited to 255
             // characters.
             int num9 = destBuf.getUsedSize();
-            tdr_NO_ERROR = destBuf.reserve(4);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.reserve(4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             int num10 = destBuf.getUsedSize();
             int num11 = TdrTypeUtil.cstrlen(this.szDesc);
@@ -282,23 +282,23 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            tdr_NO_ERROR = destBuf.writeCString(this.szDesc, num11);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeCString(this.szDesc, num11);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
-            tdr_NO_ERROR = destBuf.writeUInt8(0);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt8(0);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             int num12 = destBuf.getUsedSize() - num10;
-            tdr_NO_ERROR = destBuf.writeUInt32((uint) num12, num9);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeUInt32((uint) num12, num9);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
-            return tdr_NO_ERROR;
+            return ret;
         }
 
         public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -320,7 +320,7 @@ namespace RESINFO
         /// </summary>
         public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
         {
-            TdrError.ErrorType tdr_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -329,16 +329,16 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwID);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readUInt32(ref this.dwID);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             uint num2 = 0;
-            tdr_NO_ERROR = srcBuf.readUInt32(ref num2);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readUInt32(ref num2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             // The length must be at least 1 so that the index num2 - 1 below is valid.
             if (num2 > srcBuf.getLeftSize())
@@ -353,10 +353,10 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            tdr_NO_ERROR = srcBuf.readCString(ref this.szName, (int) num2);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readCString(ref this.szName, (int) num2);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             // The prefix must match the string exactly: the zero must be the last counted byte,
             // with no zero before it.
@@ -371,37 +371,37 @@ namespace RESINFO
             }
             for (int i = 0; i < 4; i++)
             {
-                tdr_NO_ERROR = srcBuf.readInt32(ref this.BuffIDs[i]);
-                if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                ret = srcBuf.readInt32(ref this.BuffIDs[i]);
+                if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tdr_NO_ERROR;
+                    return ret;
                 }
             }
-            tdr_NO_ERROR = srcBuf.readUInt8(ref this.bTriggerPhase);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readUInt8(ref this.bTriggerPhase);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
-            tdr_NO_ERROR = srcBuf.readInt32(ref this.iPopRate);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iPopRate);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
-            tdr_NO_ERROR = srcBuf.readUInt32(ref this.dwUnlockLevel);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readUInt32(ref this.dwUnlockLevel);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
-            tdr_NO_ERROR = srcBuf.readUInt8(ref this.bPanelType);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readUInt8(ref this.bPanelType);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             uint num4 = 0;
-            tdr_NO_ERROR = srcBuf.readUInt32(ref num4);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readUInt32(ref num4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             if (num4 > srcBuf.getLeftSize())
             {
@@ -415,10 +415,10 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            tdr_NO_ERROR = srcBuf.readCString(ref this.szIconName, (int) num4);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readCString(ref this.szIconName, (int) num4);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             if (this.szIconName[((int) num4) - 1] != 0)
             {
@@ -430,10 +430,10 @@ namespace RESINFO
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
             uint num6 = 0;
-            tdr_NO_ERROR = srcBuf.readUInt32(ref num6);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readUInt32(ref num6);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             if (num6 > srcBuf.getLeftSize())
             {
@@ -447,10 +447,10 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            tdr_NO_ERROR = srcBuf.readCString(ref this.szDesc, (int) num6);
-            if (tdr_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readCString(ref this.szDesc, (int) num6);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_NO_ERROR;
+                return ret;
             }
             if (this.szDesc[((int) num6) - 1] != 0)
             {
@@ -461,7 +461,7 @@ namespace RESINFO
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            return tdr_NO_ERROR;
+            return ret;
         }
 
         public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
