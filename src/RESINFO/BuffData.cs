@@ -176,21 +176,21 @@ namespace RESINFO
             }
             // Remembers where the length prefix goes. Four bytes are reserved now and filled in
             // once the string size is known.
-            int usedSize = destBuf.getUsedSize();
+            int descSizePos = destBuf.getUsedSize();
             ret = destBuf.reserve(4);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
-            int num3 = destBuf.getUsedSize();
-            int length = TdrTypeUtil.cstrlen(this.szDesc);
+            int descStart = destBuf.getUsedSize();
+            int descLen = TdrTypeUtil.cstrlen(this.szDesc);
             // A description needs at most 255 characters so the terminator still fits the 256-byte
             // array that unpack checks against.
-            if (length >= 0x100)
+            if (descLen >= 0x100)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            ret = destBuf.writeCString(this.szDesc, length);
+            ret = destBuf.writeCString(this.szDesc, descLen);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -202,8 +202,8 @@ namespace RESINFO
             }
             // The length counts the trailing zero. For the description "abc" it is 3 + 1 = 4, and
             // it is written back into the reserved slot.
-            int num4 = destBuf.getUsedSize() - num3;
-            ret = destBuf.writeUInt32((uint) num4, usedSize);
+            int descSize = destBuf.getUsedSize() - descStart;
+            ret = destBuf.writeUInt32((uint) descSize, descSizePos);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -256,8 +256,8 @@ namespace RESINFO
             {
                 return ret;
             }
-            uint num2 = 0;
-            ret = srcBuf.readUInt32(ref num2);
+            uint descSize = 0;
+            ret = srcBuf.readUInt32(ref descSize);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -265,31 +265,31 @@ namespace RESINFO
             // Bounds checks come before the copy. The length must fit in the unread input and in
             // the 256-byte array, and it must be at least 1 so the terminator check below has an
             // index.
-            if (num2 > srcBuf.getLeftSize())
+            if (descSize > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (num2 > this.szDesc.GetLength(0))
+            if (descSize > this.szDesc.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > num2)
+            if (1 > descSize)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            ret = srcBuf.readCString(ref this.szDesc, (int) num2);
+            ret = srcBuf.readCString(ref this.szDesc, (int) descSize);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
             // The last byte counted by the prefix must be zero, and there must be no earlier zero.
             // For a length of 4, bytes 0 to 2 are non-zero and byte 3 is zero.
-            if (this.szDesc[((int) num2) - 1] != 0)
+            if (this.szDesc[((int) descSize) - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int num3 = TdrTypeUtil.cstrlen(this.szDesc) + 1;
-            if (num2 != num3)
+            int descRealSize = TdrTypeUtil.cstrlen(this.szDesc) + 1;
+            if (descSize != descRealSize)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }

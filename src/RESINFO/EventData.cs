@@ -180,20 +180,20 @@ namespace RESINFO
             }
             // Remembers where the name length goes. The four reserved bytes are overwritten once
             // the name is written.
-            int usedSize = destBuf.getUsedSize();
+            int nameSizePos = destBuf.getUsedSize();
             ret = destBuf.reserve(4);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
-            int num3 = destBuf.getUsedSize();
-            int length = TdrTypeUtil.cstrlen(this.szName);
+            int nameStart = destBuf.getUsedSize();
+            int nameLen = TdrTypeUtil.cstrlen(this.szName);
             // A name needs at most 92 characters so the zero still fits the 93-byte array.
-            if (length >= 0x5d)
+            if (nameLen >= 0x5d)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            ret = destBuf.writeCString(this.szName, length);
+            ret = destBuf.writeCString(this.szName, nameLen);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -204,8 +204,8 @@ namespace RESINFO
                 return ret;
             }
             // For the name "Rush" the length is 4 + 1 = 5.
-            int num4 = destBuf.getUsedSize() - num3;
-            ret = destBuf.writeUInt32((uint) num4, usedSize);
+            int nameSize = destBuf.getUsedSize() - nameStart;
+            ret = destBuf.writeUInt32((uint) nameSize, nameSizePos);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -240,19 +240,19 @@ namespace RESINFO
             }
             // Same reserve-then-backfill pattern as the name, using its own offsets. The icon name
             // is limited to 255 characters.
-            int num5 = destBuf.getUsedSize();
+            int iconNameSizePos = destBuf.getUsedSize();
             ret = destBuf.reserve(4);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
-            int num6 = destBuf.getUsedSize();
-            int num7 = TdrTypeUtil.cstrlen(this.szIconName);
-            if (num7 >= 0x100)
+            int iconNameStart = destBuf.getUsedSize();
+            int iconNameLen = TdrTypeUtil.cstrlen(this.szIconName);
+            if (iconNameLen >= 0x100)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            ret = destBuf.writeCString(this.szIconName, num7);
+            ret = destBuf.writeCString(this.szIconName, iconNameLen);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -262,27 +262,27 @@ namespace RESINFO
             {
                 return ret;
             }
-            int num8 = destBuf.getUsedSize() - num6;
-            ret = destBuf.writeUInt32((uint) num8, num5);
+            int iconNameSize = destBuf.getUsedSize() - iconNameStart;
+            ret = destBuf.writeUInt32((uint) iconNameSize, iconNameSizePos);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
             // Same reserve-then-backfill pattern for the description, also limited to 255
             // characters.
-            int num9 = destBuf.getUsedSize();
+            int descSizePos = destBuf.getUsedSize();
             ret = destBuf.reserve(4);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
-            int num10 = destBuf.getUsedSize();
-            int num11 = TdrTypeUtil.cstrlen(this.szDesc);
-            if (num11 >= 0x100)
+            int descStart = destBuf.getUsedSize();
+            int descLen = TdrTypeUtil.cstrlen(this.szDesc);
+            if (descLen >= 0x100)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            ret = destBuf.writeCString(this.szDesc, num11);
+            ret = destBuf.writeCString(this.szDesc, descLen);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -292,8 +292,8 @@ namespace RESINFO
             {
                 return ret;
             }
-            int num12 = destBuf.getUsedSize() - num10;
-            ret = destBuf.writeUInt32((uint) num12, num9);
+            int descSize = destBuf.getUsedSize() - descStart;
+            ret = destBuf.writeUInt32((uint) descSize, descSizePos);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -334,38 +334,38 @@ namespace RESINFO
             {
                 return ret;
             }
-            uint num2 = 0;
-            ret = srcBuf.readUInt32(ref num2);
+            uint nameSize = 0;
+            ret = srcBuf.readUInt32(ref nameSize);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
-            // The length must be at least 1 so that the index num2 - 1 below is valid.
-            if (num2 > srcBuf.getLeftSize())
+            // The length must be at least 1 so that the index nameSize - 1 below is valid.
+            if (nameSize > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (num2 > this.szName.GetLength(0))
+            if (nameSize > this.szName.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > num2)
+            if (1 > nameSize)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            ret = srcBuf.readCString(ref this.szName, (int) num2);
+            ret = srcBuf.readCString(ref this.szName, (int) nameSize);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
             // The prefix must match the string exactly: the zero must be the last counted byte,
             // with no zero before it.
-            if (this.szName[((int) num2) - 1] != 0)
+            if (this.szName[((int) nameSize) - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int num3 = TdrTypeUtil.cstrlen(this.szName) + 1;
-            if (num2 != num3)
+            int nameRealSize = TdrTypeUtil.cstrlen(this.szName) + 1;
+            if (nameSize != nameRealSize)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
@@ -397,67 +397,67 @@ namespace RESINFO
             {
                 return ret;
             }
-            uint num4 = 0;
-            ret = srcBuf.readUInt32(ref num4);
+            uint iconNameSize = 0;
+            ret = srcBuf.readUInt32(ref iconNameSize);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
-            if (num4 > srcBuf.getLeftSize())
+            if (iconNameSize > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (num4 > this.szIconName.GetLength(0))
+            if (iconNameSize > this.szIconName.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > num4)
+            if (1 > iconNameSize)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            ret = srcBuf.readCString(ref this.szIconName, (int) num4);
+            ret = srcBuf.readCString(ref this.szIconName, (int) iconNameSize);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
-            if (this.szIconName[((int) num4) - 1] != 0)
+            if (this.szIconName[((int) iconNameSize) - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int num5 = TdrTypeUtil.cstrlen(this.szIconName) + 1;
-            if (num4 != num5)
+            int iconNameRealSize = TdrTypeUtil.cstrlen(this.szIconName) + 1;
+            if (iconNameSize != iconNameRealSize)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            uint num6 = 0;
-            ret = srcBuf.readUInt32(ref num6);
+            uint descSize = 0;
+            ret = srcBuf.readUInt32(ref descSize);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
-            if (num6 > srcBuf.getLeftSize())
+            if (descSize > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            if (num6 > this.szDesc.GetLength(0))
+            if (descSize > this.szDesc.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if (1 > num6)
+            if (1 > descSize)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_SMALL;
             }
-            ret = srcBuf.readCString(ref this.szDesc, (int) num6);
+            ret = srcBuf.readCString(ref this.szDesc, (int) descSize);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
-            if (this.szDesc[((int) num6) - 1] != 0)
+            if (this.szDesc[((int) descSize) - 1] != 0)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
-            int num7 = TdrTypeUtil.cstrlen(this.szDesc) + 1;
-            if (num6 != num7)
+            int descRealSize = TdrTypeUtil.cstrlen(this.szDesc) + 1;
+            if (descSize != descRealSize)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }
