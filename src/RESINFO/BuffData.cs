@@ -115,8 +115,7 @@ namespace RESINFO
             {
                 return ret;
             }
-            int howMuch = 0x100;
-            ret = srcBuf.readCString(ref this.szDesc, howMuch);
+            ret = srcBuf.readCString(ref this.szDesc, 0x100);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;

@@ -92,8 +92,7 @@ namespace RESINFO
             {
                 return ret;
             }
-            int howMuch = 0x5d;
-            ret = srcBuf.readCString(ref this.szName, howMuch);
+            ret = srcBuf.readCString(ref this.szName, 0x5d);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
@@ -126,14 +125,12 @@ namespace RESINFO
             {
                 return ret;
             }
-            int num4 = 0x100;
-            ret = srcBuf.readCString(ref this.szIconName, num4);
+            ret = srcBuf.readCString(ref this.szIconName, 0x100);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
             }
-            int num5 = 0x100;
-            ret = srcBuf.readCString(ref this.szDesc, num5);
+            ret = srcBuf.readCString(ref this.szDesc, 0x100);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
                 return ret;
