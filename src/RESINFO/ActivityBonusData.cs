@@ -13,8 +13,8 @@ namespace RESINFO {
         /// would reject valid data.
         /// </summary>
         public ActivityBonusData() {
-            szDesc = new byte[(int)93];
-            szParameter1 = new byte[(int)93];
+            szDesc = new byte[93];
+            szParameter1 = new byte[93];
             return ;
         }
         public int iActivityID;

@@ -34,8 +34,8 @@ namespace RESINFO
             // terminator. Pack rejects longer strings, unpack rejects length prefixes larger than
             // this capacity, and load reads exactly this many bytes. Changing the size without
             // changing those checks breaks the format.
-            szLvName = new byte[(int)(93)];
-            szDescription = new byte[(int)(93)];
+            szLvName = new byte[93];
+            szDescription = new byte[93];
         }
         /// <summary>
         /// BASEVERSION and CURRVERSION are both 1, so after clamping, 1 is the only cut version any
@@ -601,7 +601,7 @@ namespace RESINFO
             // Always consumes all 93 bytes, whatever the string's actual length, so the fields
             // that follow stay aligned. Unlike unpack, this does not check the terminator or
             // embedded zeros.
-            int szLvNameCount = (int)93;
+            int szLvNameCount = 93;
             iRet = srcBuf.readCString(ref szLvName, szLvNameCount);
             if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
@@ -614,7 +614,7 @@ namespace RESINFO
                 return iRet;
             }
     
-            int szDescriptionCount = (int)93;
+            int szDescriptionCount = 93;
             iRet = srcBuf.readCString(ref szDescription, szDescriptionCount);
             if (iRet != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {

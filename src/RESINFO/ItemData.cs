@@ -136,7 +136,7 @@ namespace RESINFO
             int iStrLen4 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szName);
             // The limit is the array capacity of 93: at most 92 characters fit, leaving room for
             // the terminator that the next steps append.
-            if (iStrLen4 >= (int)(93))
+            if (iStrLen4 >= 93)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
@@ -175,7 +175,7 @@ namespace RESINFO
             int iUsed7 = destBuf.getUsedSize();
 
             int iStrLen8 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szIconPath);
-            if (iStrLen8 >= (int)(93))
+            if (iStrLen8 >= 93)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
@@ -208,7 +208,7 @@ namespace RESINFO
             int iUsed11 = destBuf.getUsedSize();
 
             int iStrLen12 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szDescription);
-            if (iStrLen12 >= (int)(256))
+            if (iStrLen12 >= 256)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
@@ -325,7 +325,7 @@ namespace RESINFO
             int iUsed15 = destBuf.getUsedSize();
 
             int iStrLen16 = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szOutputDesc);
-            if (iStrLen16 >= (int)(93))
+            if (iStrLen16 >= 93)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }

@@ -32,7 +32,7 @@ namespace RESINFO
 		{	
 			// szName always has room for 93 bytes. unpack checks lengths against this array and
 			// load fills all 93 bytes of it, so changing the size here also changes both formats.
-			szName = new byte[(int)93];
+			szName = new byte[93];
 			
 			
 		}

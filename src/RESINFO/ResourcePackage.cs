@@ -96,10 +96,10 @@ public class ResourcePackage : tsf4g_csharp_interface
 		// Every text field holds 93 bytes. Pack accepts at most 92 characters so the terminating
 		// zero still fits, and load reads exactly 93 bytes into each field, so this size must
 		// match the count used in those methods.
-		szTitle = new byte[(int)(93)];
-		szBgPic = new byte[(int)(93)];
-		szDesc1 = new byte[(int)(93)];
-		szDesc2 = new byte[(int)(93)];
+		szTitle = new byte[93];
+		szBgPic = new byte[93];
+		szDesc1 = new byte[93];
+		szDesc2 = new byte[93];
 	}
 
 	/// <summary>

@@ -88,7 +88,7 @@ namespace RESINFO
             int nStrLen1 = TdrTypeUtil.cstrlen(szServerName);
             // 93 or more characters would leave no room for the terminator in the receiver's
             // 93-byte array.
-            if (nStrLen1 >= (int)(93))
+            if (nStrLen1 >= 93)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
@@ -122,7 +122,7 @@ namespace RESINFO
 
             Int32 iBeginPos2 = destBuf.getUsedSize();
             int nStrLen2 = TdrTypeUtil.cstrlen(szServerIp);
-            if (nStrLen2 >= (int)(93))
+            if (nStrLen2 >= 93)
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }

@@ -361,13 +361,13 @@ namespace RESINFO
 			}
 			// Always consumes the full 93 bytes whatever the string length, so every record in the
 			// table file keeps a fixed size.
-			int iSzServerNameByteCount = (int)93;
+			int iSzServerNameByteCount = 93;
 			ret = srcBuf.readCString(ref szServerName, iSzServerNameByteCount);
 			if (ret != TdrError.ErrorType.TDR_NO_ERROR)
 			{
 				return ret;
 			}
-			int iSzServerIpByteCount = (int)93;
+			int iSzServerIpByteCount = 93;
 			ret = srcBuf.readCString(ref szServerIp, iSzServerIpByteCount);
 			if (ret != TdrError.ErrorType.TDR_NO_ERROR)
 			{

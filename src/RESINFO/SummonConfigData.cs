@@ -89,7 +89,7 @@ namespace RESINFO
             // The position of the 4-byte length slot is recorded before reserving it, so the
             // length can be back-filled once the string has been written.
             int iSummonTypePackPos1 = destBuf.getUsedSize();
-            _error = destBuf.reserve(((int)(4)));
+            _error = destBuf.reserve(4);
             if ((_error != TdrError.ErrorType.TDR_NO_ERROR)) {
                 return _error;
             }
@@ -126,7 +126,7 @@ namespace RESINFO
             // Same length-prefix scheme as szType. For an empty description the prefix is 1 and
             // the body is a single zero byte.
             int iSummonDescPackPos1 = destBuf.getUsedSize();
-            _error = destBuf.reserve(((int)(4)));
+            _error = destBuf.reserve(4);
             if ((_error != TdrError.ErrorType.TDR_NO_ERROR)) {
                 return _error;
             }

@@ -97,7 +97,7 @@ namespace RESINFO
             // The offset of the 4-byte length slot is saved before reserving, so the slot can be
             // filled once the text length is known.
             int szConditionTextPackPos1 = destBuf.getUsedSize();
-            _error = destBuf.reserve(((int)(4)));
+            _error = destBuf.reserve(4);
             if ((_error != TdrError.ErrorType.TDR_NO_ERROR)) {
                 return _error;
             }

@@ -81,7 +81,7 @@ namespace RESINFO
             // here and filled in afterwards at pos1.
             int pos1 = destBuf.getUsedSize();
             
-            ret = destBuf.reserve(((int)4));
+            ret = destBuf.reserve(4);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR) 
             {
                 return ret; 
@@ -313,7 +313,7 @@ namespace RESINFO
             
             // The whole 93-byte field is consumed, padding included, so the floats that follow
             // start at a fixed offset of 4 + 93 = 97 bytes from the start of the record.
-            int strLen = (int)(93);
+            int strLen = 93;
             ret = srcBuf.readCString(ref szMonsterScript, strLen);
             if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {

@@ -589,12 +589,12 @@ uint szDescription_len = 0;
 
     // load reads raw table rows, where each string is a fixed 93-byte field with no length prefix,
     // unlike the unpack layout.
-    int szName_loadLen = (int)(93);
+    int szName_loadLen = 93;
     ret = srcBuf.readCString(ref szName, szName_loadLen);
     if( ret != TdrError.ErrorType.TDR_NO_ERROR)
       return ret;
 
-    int szDescription_loadLen = (int)(93);
+    int szDescription_loadLen = 93;
     ret = srcBuf.readCString(ref szDescription, szDescription_loadLen);
     if( ret != TdrError.ErrorType.TDR_NO_ERROR)
       return ret;
