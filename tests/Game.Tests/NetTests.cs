@@ -68,6 +68,16 @@ public class NetTests : IDisposable
     }
 
     [Fact]
+    public void AServerThatClosesBeforeAnsweringIsSeenAsGone()
+    {
+        // Nothing has been read yet, so the stream receives at the buffer's start: the close reads as an error there too.
+        StartServer("");
+        Assert.True(Pump(() => Requests().Length == 1));
+        server.Stop();
+        Assert.True(Pump(() => !NetManager.GetMe().IsConnected));
+    }
+
+    [Fact]
     public void RequestReachesTheServerAndItsReplyRunsTheCallback()
     {
         StartServer(Login + "CGArenaAction -> GCReturnArenaData m_AskType=2 m_AskCount=1 RANK_INFOS[0].rank=5\n");
